@@ -1,0 +1,92 @@
+using System;
+using UnityEngine;
+using Telravo.Soomla;
+using Telravo.LevelUp;
+using Defense.Core.Assets;
+
+
+namespace Defense.LevelUp {
+	public class GateTimerObject : LevelUpTimerObject{
+		public static readonly string ObjectKey = LiteralDecryptor.Decrypt.DecryptLiteral(new byte[] {176, 30, 33, 71, 78, 78}, true);
+
+		public GateTimerObject(StorageManager storageManager, GateAsset asset, ObjectGroupCondition condition, TimeSpan duration) : base( storageManager, asset, duration, ObjectKey, condition, string.Empty){}
+
+		protected override void OnCompleteStarted () {
+			base.MarkComplete ();
+			if(gate == null)
+				SaveSnapshot ();
+		}
+		
+		protected override void OnSkipCompleted () {
+			base.OnPreSave ();
+			if(gate == null)
+				SaveSnapshot ();
+		}
+		
+		protected override void OnRefreshCompleted () {
+			base.OnPreSave ();
+			if(gate == null)
+				SaveSnapshot ();
+		}
+		
+		protected override void OnUnlockCompleted () {
+			base.IHJKCLJPEJF ();
+			if(GetPreviousSnapshot () == null)
+				base.CaptureSnapshot ();
+		}
+		
+		protected override void OnExpireStarted () {
+			base.IHJKCLJPEJF ();
+			if(gate == null)
+				CloneSnapshot ();
+		}
+		
+		protected override void OnExpireCompleted () {
+			base.IHJKCLJPEJF ();
+			if(gate == null)
+				SaveSnapshot ();
+		}
+		
+		protected override void OnUnlockStarted () {
+			base.IHJKCLJPEJF ();
+			if(gate == null)
+				base.CaptureSnapshot ();
+		}
+		
+		protected override void OnRefreshStarted () {
+			base.MarkComplete ();
+			if(gate == null)
+				SaveSnapshot ();
+		}
+
+		protected override void OnCollectStarted () {
+			base.OnPreSave ();
+			if(GetPreviousSnapshot () == null)
+				CloneSnapshot ();
+		}
+
+		protected override void OnCollectCompleted () {
+			base.OnPreSave ();
+			if(GetPreviousSnapshot () == null)
+				SaveSnapshot ();
+		}
+
+		protected override void OnSkipStarted () {
+			base.OnPreSave ();
+			if(gate == null)
+				CloneSnapshot ();
+		}
+
+		protected override void OnCancelStarted () {
+			base.OnPreSave ();
+			if(gate == null)
+				SaveSnapshot ();
+		}
+
+		protected override void OnCancelCompleted () {
+			base.OnPreSave ();
+			if(GetPreviousSnapshot () == null)
+				SaveSnapshot ();
+		}
+	}
+}

@@ -1,0 +1,191 @@
+using Defense.LevelGame;
+
+namespace Defense.LevelGame
+{
+	public class TowerAnimationBehaviour: ConditionBase
+	{
+		
+		
+		public void OnEnterIdle(ConditionContext context) {}
+		
+		
+		public void PlayEndMoveAnimation(ConditionContext context) {context.PlayTowerAnimation(((string)"EndMove"), ((bool)true));}
+		
+		
+		public void OnExitIdle(ConditionContext context) {}
+		
+		
+		public ConditionEnum GetEnterCondition() {return ConditionEnum.MoveForward; }
+		
+		
+		public void OnUpdateStart(ConditionContext context) {}
+		
+		
+		public void OnUpdateEnd(ConditionContext context) {}
+		
+		
+		public bool IsNotMoveCondition(ConditionContext context) {if (((context.GetCurrentConditionType() == typeof(DebugStep)))) { return ((bool)false); } else { return ((bool)true); }}
+		
+		
+		public bool AlwaysAllowTransition(ConditionContext context) {if (((context.GetCurrentConditionType() == typeof(DebugStep)))) { return ((bool)true); } else { return ((bool)true); }}
+		
+		
+		public void OnTransitionIdle(ConditionContext context) {}
+		
+		
+		public bool AlwaysAllowSecondary(ConditionContext context) {if (((context.GetCurrentConditionType() == typeof(DebugStep)))) { return ((bool)true); } else { return ((bool)true); }}
+		
+		
+		public ConditionEnum GetExitCondition() {return ConditionEnum.None; }
+		
+		
+		public bool IsMoveCondition(ConditionContext context) {if (((context.GetCurrentConditionType() == typeof(DebugStep)))) { return ((bool)true); } else { return ((bool)false); }}
+		
+		
+		public ConditionEnum GetFailCondition() {return ConditionEnum.None; }
+		
+		
+		public void PlaySkillConditionStartAnimation(ConditionContext context) {context.PlayTowerAnimation(((string)" skillConditionStart:"), ((bool)false));}
+		
+		
+		public bool CanStartSkill(ConditionContext context) {if (((context.GetCurrentConditionType() == typeof(DebugStep)))) { return ((bool)false); } else { return ((bool)true); }}
+		
+		
+		public void PlayToHalfAnimation(ConditionContext context) {context.PlayTowerAnimation(((string)"to_half"), ((bool)true));}
+		
+		
+		public void OnHalfStart(ConditionContext context) {}
+		
+		
+		public ConditionEnum GetStopCondition() {return ConditionEnum.None; }
+		
+		
+		public void OnSkillEnd(ConditionContext context) {}
+		
+		
+		public void OnSkillStart(ConditionContext context) {}
+		
+		
+		public void PlayHeroAnimation(ConditionContext context) {context.PlayTowerAnimation(((string)"Hero"), ((bool)true));}
+		
+		
+		public void PlayMoveFlagAnimation(ConditionContext context) {context.PlayTowerAnimation(((string)"move_flag"), ((bool)false));}
+		
+		
+		public bool CanStartMove(ConditionContext context) {if (((context.GetCurrentConditionType() == typeof(DebugStep)))) { return ((bool)false); } else { return ((bool)true); }}
+		
+		
+		public void OnMoveUpdate(ConditionContext context) {}
+		
+		
+		public void PlayHeroIdAnimation(ConditionContext context) {context.PlayTowerAnimation(((string)"hero_id"), ((bool)false));}
+		
+		
+		public void OnAlertStart(ConditionContext context) {}
+		
+		
+		public void OnAlertEnd(ConditionContext context) {}
+		
+		
+		public void OnDeathStart(ConditionContext context) {}
+		
+		
+		public void OnDeathEnd(ConditionContext context) {}
+		
+		
+		public bool CanStartDeath(ConditionContext context) {if (((context.GetCurrentConditionType() == typeof(DebugStep)))) { return ((bool)false); } else { return ((bool)true); }}
+		
+		
+		public bool CanStartSpawn(ConditionContext context) {if (((context.GetCurrentConditionType() == typeof(DebugStep)))) { return ((bool)false); } else { return ((bool)true); }}
+		
+		
+		public void PlaySearchAnimation(ConditionContext context) {context.PlayTowerAnimation(((string)"search?game_id=30974&filter={\"metadata.level\":\""), ((bool)false));}
+		
+		
+		public void OnSearchStart(ConditionContext context) {}
+		
+		
+		public void OnSearchEnd(ConditionContext context) {}
+		
+		
+		public void PlayHeroListWarningAnimation(ConditionContext context) {context.PlayTowerAnimation(((string)"Список героев не должен быть пустым"), ((bool)false));}
+		
+		
+		public bool IsCurrentConditionMatch(ConditionContext context) {if (((context.GetCurrentConditionType() == typeof(DebugStep)))) { return ((bool)true); } else { return ((bool)false); }}
+		
+		
+		public void OnRewardStart(ConditionContext context) {}
+		
+		
+		public void OnRewardEnd(ConditionContext context) {}
+		
+		
+		public bool CanStartReward(ConditionContext context) {if (((context.GetCurrentConditionType() == typeof(DebugStep)))) { return ((bool)false); } else { return ((bool)true); }}
+		
+		
+		public void PlayDropLifetimeWarningAnimation(ConditionContext context) {context.PlayTowerAnimation(((string)"Время жизни дропа не должно быть <= 0"), ((bool)false));}
+		
+		
+		public ConditionEnum GetAbortCondition() {return ConditionEnum.None; }
+		
+		
+		public ConditionEnum GetResumeCondition() {return ConditionEnum.MoveForward; }
+		
+		
+		public void PlayDeathAnimation(ConditionContext context) {context.PlayTowerAnimation(((string)"death"), ((bool)false));}
+		
+		
+		public bool CanStartRetreat(ConditionContext context) {if (((context.GetCurrentConditionType() == typeof(DebugStep)))) { return ((bool)true); } else { return ((bool)true); }}
+		
+		
+		public void PlayManaCostAnimation(ConditionContext context) {context.PlayTowerAnimation(((string)"manacost:"), ((bool)true));}
+		
+		
+		public void PlayRewardGuiAnimation(ConditionContext context) {context.PlayTowerAnimation(((string)"RewardGUI"), ((bool)true));}
+		
+		
+		public bool CanStartIdle(ConditionContext context) {if (((context.GetCurrentConditionType() == typeof(DebugStep)))) { return ((bool)true); } else { return ((bool)true); }}
+		
+		
+		public ConditionEnum GetSkipCondition() {return ConditionEnum.MoveForward; }
+		
+		
+		public void OnRetreatStart(ConditionContext context) {}
+		
+		
+		public void OnRetreatEnd(ConditionContext context) {}
+		
+		
+		public ConditionEnum GetTimeoutCondition() {return ConditionEnum.None; }
+		
+		
+		public void OnFrozenStart(ConditionContext context) {}
+		
+		
+		public void PlaySecondHeroAlertAnimation(ConditionContext context) {context.PlayTowerAnimation(((string)"gui@second_hero_alert"), ((bool)false));}
+		
+		
+		public void OnFrozenEnd(ConditionContext context) {}
+		
+		
+		public void PlayIdleAnimation(ConditionContext context) {context.PlayTowerAnimation(((string)"idle"), ((bool)true));}
+		
+		
+		public void OnLoadStart(ConditionContext context) {}
+		
+		
+		public void OnLoadEnd(ConditionContext context) {}
+		
+		
+		public void OnCooldownStart(ConditionContext context) {}
+		
+		
+		public void PlayLoadingAnimation(ConditionContext context) {context.PlayTowerAnimation(((string)"loading@resources"), ((bool)true));}
+		
+		
+		public bool IsBlocked(ConditionContext context) {if (((context.GetCurrentConditionType() == typeof(DebugStep)))) { return ((bool)false); } else { return ((bool)false); }}
+		
+		
+		public bool CanAlwaysStart(ConditionContext context) {if (((context.GetCurrentConditionType() == typeof(DebugStep)))) { return ((bool)true); } else { return ((bool)true); }}
+	}
+}

@@ -1,0 +1,17 @@
+using UnityEngine;
+
+namespace Defense.GUI
+{
+    public class LockNode : MonoBehaviour
+    {
+        public Animator StateAnimator;
+
+        public void UnlockAnimation()
+        {
+            if (StateAnimator.enabled)
+            {
+                StateAnimator.SetTrigger("Unlock");
+            }
+        }
+    }
+}

@@ -1,0 +1,13 @@
+using UnityEngine;
+using UnityEngine.CrashLog;
+
+namespace Defense
+{
+    public class GamePerf : MonoBehaviour
+    {
+        void Start()
+        {
+            CrashReporting.Init ("YOUR_CRASH_REPORTING_APP_ID",CurrentBundleVersionAndroid.version + "." + CurrentBundleVersionAndroid.versionCode, string.Empty);
+        }
+    }
+}

@@ -1,0 +1,116 @@
+using Defense.LevelGame;
+using System;
+using UnityEngine;
+
+namespace Defense.LevelGame
+{
+	public class ComboChain
+	{
+		internal float Duration;
+		private ComboChain.ComboStep[] steps;
+		private int currentIndex;
+
+		internal void ConfigureRandomSteps(int count, float duration, bool log = false)
+		{
+			this.Duration = duration;
+			int num = Mathf.FloorToInt(10f / this.Duration);
+			if (duration == 0f || count == 0)
+			{
+				return;
+			}
+			if (count >= num)
+			{
+				this.steps = new ComboChain.ComboStep[num];
+				int num2 = 0;
+				for (int i = 0; i < count; i++)
+				{
+					if (i >= num2 + this.steps.Length)
+					{
+						num2 += this.steps.Length;
+					}
+					this.steps[i - num2].SetTier(this.steps[i - num2].Tier + 1);
+				}
+				System.Random random = new System.Random();
+				for (int j = this.steps.Length - 1; j >= 0; j--)
+				{
+					int num3 = random.Next(j);
+					ComboChain.ComboStep step = this.steps[j];
+					this.steps[j] = this.steps[num3];
+					this.steps[num3] = step;
+				}
+			}
+			else
+			{
+				this.steps = new ComboChain.ComboStep[count];
+				float share = (10f - duration * (float)count) / (float)count;
+				for (int k = 0; k < this.steps.Length; k++)
+				{
+					this.steps[k].SetTier(1);
+					this.steps[k].Share = share;
+				}
+			}
+		}
+
+		internal ComboChain.ComboStep ReserveStep()
+		{
+			if (this.steps == null)
+			{
+				throw new Exception("Был запрошен следующий комбо, хотя оно еще небыло скалькулированно");
+			}
+			if (this.currentIndex > this.steps.Length - 1)
+			{
+				this.currentIndex = 0;
+			}
+			ComboChain.ComboStep result = this.steps[this.currentIndex];
+			this.currentIndex++;
+			if (this.currentIndex == this.steps.Length)
+			{
+				this.currentIndex = 0;
+			}
+			return result;
+		}
+
+		public override string ToString()
+		{
+			string text = "null";
+			if (this.steps != null)
+			{
+				text = string.Empty;
+				ComboChain.ComboStep[] comboSteps = this.steps;
+				for (int i = 0; i < comboSteps.Length; i++)
+				{
+					ComboChain.ComboStep step = comboSteps[i];
+					string str = text;
+					int tier = step.Tier;
+					float share = step.Share;
+					text = str + tier + ":" + share + " | ";
+				}
+			}
+			return "Combo. Duration: " + this.Duration + " combo: " + text;
+		}
+
+		internal struct ComboStep
+		{
+			private int xp;
+
+			public float Share;
+
+			public void SetTier(int value)
+			{
+				this.Tier = Mathf.Clamp(value, 0, 3);
+			}
+
+			public int Tier
+			{
+				get
+				{
+					return this.xp;
+				}
+				private set
+				{
+					this.xp = value;
+				}
+			}
+		}
+	}
+}

@@ -1,0 +1,14 @@
+using UnityEngine;
+
+namespace Defense.GUI
+{
+    public class SoulMonitor : MonoBehaviour
+    {
+        public bool IsEnabled = false;
+
+        void Start()
+        {
+            GuiMessenger.NHOMBALDLIC(this.transform, IsEnabled);
+        }
+    }
+}

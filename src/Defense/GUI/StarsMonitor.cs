@@ -1,0 +1,12 @@
+using UnityEngine;
+
+namespace Defense.GUI
+{
+    public class StarsMonitor : MonoBehaviour
+    {
+        void Start()
+        {
+            GuiMessenger.NDFMBPHGCAC(this.transform);
+        }
+    }
+}

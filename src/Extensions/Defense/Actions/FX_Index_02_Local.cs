@@ -1,0 +1,12 @@
+using Defense.LevelGame;
+using UnityEngine;
+
+namespace Defense.Actions;
+
+public class FX_Index_02_Local : Action, IActionScript
+{
+	public void Begine(string link)
+	{
+		SpawnEffectFromOthers(1, 0, new Vector2(), true, SpawnLane.Left);
+	}
+}

@@ -1,0 +1,290 @@
+using Telravo;
+using Defense.Core.Assets;
+using UnityEngine.UI;
+using System.Collections.Generic;
+using Defense.LevelUp;
+
+namespace Defense.GUI
+{
+    public class WeaponTreesGUIController : ScrollWindows<WeaponTreeAsset, WeaponTreesContainerController>
+    {
+        public Button ActionButton;
+
+        private List<WeaponTreeAsset> availableTrees;
+        private List<WeaponTreeAsset> unlockableTrees;
+
+        protected override void OnContainerClicked()
+        {
+            CloseButton();
+        }
+
+        protected override List<WeaponTreeAsset> StartBackButtonWait()
+        {
+            return availableTrees ?? (availableTrees = Singleton<LevelUpManager>.Instance2.GetAvailableUpgrades().ConvertAll(LinkedAsTree));
+        }
+
+        public override void ShowBackButtonAndHide()
+        {
+            Singleton<Loader>.Instance2.HHKFMMFKOCJ(SceneNames.LobbyScene, false);
+        }
+
+        protected override void DrawPanel()
+        {
+            ReturnToTreeScene();
+        }
+
+        protected override List<WeaponTreeAsset> ResumeOverrideOnClose()
+        {
+            return unlockableTrees ?? (unlockableTrees = Singleton<LevelUpManager>.Instance2.GetUnlockableUpgrades().ConvertAll(LinkedAsUnlockableTree));
+        }
+
+        public override void OpenTreeSceneAsync()
+        {
+            Singleton<Loader>.Instance2.KECALJNJIGA(SceneNames.LobbyScene, true);
+        }
+
+        protected override List<WeaponTreeAsset> ResetPanel()
+        {
+            return availableTrees ?? (availableTrees = Singleton<LevelUpManager>.Instance2.GetUpgradesForDisplay().ConvertAll(StoredAsTree));
+        }
+
+        protected override List<WeaponTreeAsset> PauseOnCloseTimeScale()
+        {
+            return availableTrees ?? (availableTrees = Singleton<LevelUpManager>.Instance2.GetAvailableUpgrades().ConvertAll(CachedAsTree));
+        }
+
+        private static WeaponTreeAsset LinkedAsTreeAlt(LevelUp.WeaponTreeLevelUp levelUp)
+        {
+            return levelUp.GetLinkedAsset() as WeaponTreeAsset;
+        }
+
+        public override void Start()
+        {
+            base.Start();
+
+            Singleton<PlayerController>.Instance2.FOGOLEFBKAC(Singleton<AssetDataBaseManager>.Instance2.GetGamesAsset2().windowsOpen, false);
+        }
+
+        private static WeaponTreeAsset LinkedAsTree(LevelUp.WeaponTreeLevelUp levelUp)
+        {
+            return levelUp.GetLinkedAsset() as WeaponTreeAsset;
+        }
+
+        public override void ReloadPanel()
+        {
+            base.Start();
+
+            Singleton<PlayerController>.Instance2.FOGOLEFBKAC(Singleton<AssetDataBaseManager>.Instance2.GetGamesAsset2().windowsOpen, false);
+        }
+
+        public override void OverridePauseOnShow()
+        {
+            Singleton<Loader>.Instance2.OGLGOAIPLJO(SceneNames.LobbyScene, false);
+        }
+
+        public override void ResumeTimeOnClose()
+        {
+            ReturnToTreeScene();
+        }
+
+        protected override List<WeaponTreeAsset> ApplyAndNotify()
+        {
+            return availableTrees ?? (availableTrees = Singleton<LevelUpManager>.Instance2.GetAvailableUpgrades().ConvertAll(StoredAsTreeAlt));
+        }
+
+        public override void UnregisterBackButtonOnHide()
+        {
+            ClearOnCloseBase();
+        }
+
+        protected override void LayoutPanel()
+        {
+            UnregisterBackButtonDelete();
+        }
+
+        public override void ScrollPanel()
+        {
+            base.Start();
+
+            Singleton<PlayerController>.Instance2.CEMPMBBBDPC(Singleton<AssetDataBaseManager>.Instance2.GetGamesAsset2().windowsOpen, true);
+        }
+
+        protected override List<WeaponTreeAsset> OpenPanel()
+        {
+            return unlockableTrees ?? (unlockableTrees = Singleton<LevelUpManager>.Instance2.GetUnlockableUpgrades().ConvertAll(LinkedAsUnlockableTree));
+        }
+
+        public override void ClearOnDisableHook()
+        {
+            Singleton<Loader>.Instance2.OGLGOAIPLJO(SceneNames.LobbyScene, true);
+        }
+
+        public override void StartNoticeOnShow()
+        {
+            Singleton<Loader>.Instance2.KECALJNJIGA(SceneNames.LobbyScene, true);
+        }
+
+        private static WeaponTreeAsset CachedAsTree(LevelUp.WeaponTreeLevelUp levelUp)
+        {
+            return levelUp.GetCachedValue() as WeaponTreeAsset;
+        }
+
+        public override void ClearOnCloseBase()
+        {
+            Singleton<Loader>.Instance2.KECALJNJIGA(SceneNames.LobbyScene, true);
+        }
+
+        public override void ClearOnOpenExtra()
+        {
+            ClearOnCloseBase();
+        }
+
+        public override void UnregisterBackButtonDelete()
+        {
+            Singleton<Loader>.Instance2.KECALJNJIGA(SceneNames.LobbyScene, false);
+        }
+
+        protected override List<WeaponTreeAsset> StartSecondaryRoutine()
+        {
+            return unlockableTrees ?? (unlockableTrees = Singleton<LevelUpManager>.Instance2.GetUnlockableUpgrades().ConvertAll(StoredAsUnlockableTree));
+        }
+
+        public override void PauseOnOpenFlag()
+        {
+            base.Start();
+
+            Singleton<PlayerController>.Instance2.FOGOLEFBKAC(Singleton<AssetDataBaseManager>.Instance2.GetGamesAsset2().windowsOpen, true);
+        }
+
+        public override void DestroyViewOnShow()
+        {
+            base.Start();
+
+            Singleton<PlayerController>.Instance2.OCCKJBJIOBG(Singleton<AssetDataBaseManager>.Instance2.GetGamesAsset().windowsOpen, true);
+        }
+
+        private void Awake()
+        {
+            ActionButton.onClick.AddListener(CloseButton);
+        }
+
+        public override void CloseButton()
+        {
+            Singleton<Loader>.Instance2.LoadSceneAsync(SceneNames.LobbyScene, true);
+        }
+
+        protected override void CommitAndNotify()
+        {
+            ShowLobbyImmediate();
+        }
+
+        public override void StartBackRoutine()
+        {
+            base.Start();
+
+            Singleton<PlayerController>.Instance2.FOGOLEFBKAC(Singleton<AssetDataBaseManager>.Instance2.GetGamesAsset().windowsOpen, false);
+        }
+
+        public override void ClearOnCloseAlt()
+        {
+            ReturnToTreeScene();
+        }
+
+        protected override List<WeaponTreeAsset> ResumeOverrideOnOpen()
+        {
+            return unlockableTrees ?? (unlockableTrees = Singleton<LevelUpManager>.Instance2.GetUnlockableUpgrades().ConvertAll(LinkedAsTreeAlt));
+        }
+
+        private static WeaponTreeAsset StoredAsTreeAlt(LevelUp.WeaponTreeLevelUp levelUp)
+        {
+            return levelUp.GetStoredText() as WeaponTreeAsset;
+        }
+
+        private static WeaponTreeAsset StoredAsUnlockableTree(LevelUp.WeaponTreeLevelUp levelUp)
+        {
+            return levelUp.GetStoredText() as WeaponTreeAsset;
+        }
+
+        protected override List<WeaponTreeAsset> ClearOnShowAlt()
+        {
+            return availableTrees ?? (availableTrees = Singleton<LevelUpManager>.Instance2.GetAvailableUpgrades().ConvertAll(LinkedAsTree));
+        }
+
+        public override void ShowLobbyImmediate()
+        {
+            Singleton<Loader>.Instance2.OGLGOAIPLJO(SceneNames.LobbyScene, false);
+        }
+
+        private static WeaponTreeAsset LinkedAsUnlockableTree(LevelUp.WeaponTreeLevelUp levelUp)
+        {
+            return levelUp.GetLinkedAsset() as WeaponTreeAsset;
+        }
+
+        protected override List<WeaponTreeAsset> HideBackButtonAndRelease()
+        {
+            return availableTrees ?? (availableTrees = Singleton<LevelUpManager>.Instance2.GetAvailableUpgrades().ConvertAll(StoredAsTreeAlt));
+        }
+
+        public override void ReturnToTreeScene()
+        {
+            Singleton<Loader>.Instance2.KECALJNJIGA(SceneNames.LobbyScene, false);
+        }
+
+        protected override List<WeaponTreeAsset> ClearOnHideAlt()
+        {
+            return unlockableTrees ?? (unlockableTrees = Singleton<LevelUpManager>.Instance2.GetUnlockableUpgrades().ConvertAll(LinkedAsTreeAlt));
+        }
+
+        protected override void ResumeOnDisableAlt()
+        {
+            base.Start();
+
+            Singleton<PlayerController>.Instance2.OCCKJBJIOBG(Singleton<AssetDataBaseManager>.Instance2.GetGamesAsset().windowsOpen, false);
+        }
+
+        private static WeaponTreeAsset StoredAsTree(LevelUp.WeaponTreeLevelUp levelUp)
+        {
+            return levelUp.GetStoredText() as WeaponTreeAsset;
+        }
+
+        protected override List<WeaponTreeAsset> ResumeOnShow()
+        {
+            return availableTrees ?? (availableTrees = Singleton<LevelUpManager>.Instance2.GetAvailableUpgrades().ConvertAll(LinkedAsTree));
+        }
+
+        protected override List<WeaponTreeAsset> DestroyOwnerNow()
+        {
+            return unlockableTrees ?? (unlockableTrees = Singleton<LevelUpManager>.Instance2.GetUnlockableUpgrades().ConvertAll(LinkedAsTreeAlt));
+        }
+
+        protected override void TerminateAndNotify()
+        {
+            ReturnToTreeScene();
+        }
+
+        public override void ClearOnDestroyHook()
+        {
+            ShowBackButtonAndHide();
+        }
+
+        protected override void OnLobbyRequested()
+        {
+            OverridePauseOnShow();
+        }
+
+        protected override List<WeaponTreeAsset> PauseOnOpenAlt()
+        {
+            return unlockableTrees ?? (unlockableTrees = Singleton<LevelUpManager>.Instance2.GetUnlockableUpgrades().ConvertAll(LinkedAsTreeAlt));
+        }
+
+        protected override List<WeaponTreeAsset> GetAssetList()
+        {
+            return unlockableTrees ?? (unlockableTrees = Singleton<LevelUpManager>.Instance2.GetUnlockableUpgrades().ConvertAll(LinkedAsTreeAlt));
+        }
+
+        protected override List<WeaponTreeAsset> GetScriptableList()
+        {
+            return availableTrees ?? (availableTrees = Singleton<LevelUpManager>.Instance2.GetUpgradesForDisplay().ConvertAll(LinkedAsTree));
+        }
+    }
+}

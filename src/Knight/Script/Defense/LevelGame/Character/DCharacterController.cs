@@ -1,0 +1,56 @@
+using System.Collections;
+using System.Collections.Generic;
+using UnityEngine;
+using Spine;
+using Spine.Unity;
+using Defense.Telravo;
+using Defense.Core.Builder;
+using Defense.Core.Vo;
+
+namespace Defense.LevelGame
+{
+    public partial class DCharacterController<TScriptable, TMechanic> : SpineScriptable<TScriptable, TMechanic>, IActionReceiver, Telravo.IGameCharacter where TScriptable : Defense.Core.Assets.CharacterAssets where TMechanic : CharacterMechanic<TScriptable> 
+    {
+        protected ComboChain Health;
+        protected virtual void InvokeAction(string actionId)
+        {
+            if( actionId == "1" )
+            {
+                GameEvents.InvokeActoinEvent( ActionEvent.LeftMove, string.Empty, this.gameObject ) ;
+            }
+            else if( actionId == "2" )
+            {
+                GameEvents.InvokeActoinEvent( ActionEvent.RightMove, string.Empty, this.gameObject ) ;
+            }
+            else if( actionId == "3" )
+            {
+                GameEvents.InvokeActoinEvent( ActionEvent.UPMove, string.Empty, this.gameObject ) ;
+            }
+            else if( actionId == "4" )
+            {
+                GameEvents.InvokeActoinEvent( ActionEvent.DownMove, string.Empty, this.gameObject ) ;
+            }
+            else if( actionId == "5" )
+            {
+                GameEvents.InvokeActoinEvent( ActionEvent.EnableSkip, string.Empty, this.gameObject ) ;
+            }
+        }
+        private void SetStep(int step)
+        {      
+            ApplySkinName(step);
+        }
+
+        private void RegisterState()
+        {
+            Health.ConfigureRandomSteps(GameEvents.ENIDMFKNDPE, GetWeaponDamage(), this is HeroController);
+        }
+
+        private IEnumerator AutoAttackCoroutine()
+        {
+            isEnabled = false;
+            yield return new WaitForSeconds(GameConfig.FadeDelay) ;
+            isEnabled = true;
+            yield break;
+        }
+    }
+}

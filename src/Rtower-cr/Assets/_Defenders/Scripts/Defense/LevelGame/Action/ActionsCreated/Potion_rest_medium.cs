@@ -1,0 +1,21 @@
+using Defense.LevelGame;
+using Defense.LevelGame.Data;
+using UnityEngine;
+
+namespace Defense.Actions
+{
+    public class Potion_rest_medium : Action
+    {
+        public void Begine(string PEBMLIBEDAE) {
+            float speed = 0;
+            float somethin = 0;
+            if(Application.isPlaying) {
+                var hMech = Telravo.Singleton<LevelController>.Instance2.ActiveHero;
+                somethin = hMech.MaxMana * .75f;
+                speed = hMech.MaxHealth * .75f;
+            }
+            RestoreMana(somethin);
+            Heal(speed);
+        }
+    }
+}

@@ -1,0 +1,12 @@
+using UnityEngine;
+
+namespace Telravo
+{
+	public class DontDestroyOnLoaded : MonoBehaviour {
+
+		void Awake()
+		{
+			DontDestroyOnLoad (gameObject);
+		}
+	}
+}

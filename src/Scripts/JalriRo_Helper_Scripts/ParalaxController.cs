@@ -1,0 +1,2 @@
+using UnityEngine ;
+namespace Telravo { public class ParalaxController : MonoBehaviour { public Transform Target ; public float ParallaxFactor ; private Transform cachedTransform ; private Vector3 origin ; public void Start ( ) { if ( ! ( bool ) Target ) { Target = Camera . main . transform ; } cachedTransform = transform ; origin = cachedTransform . position ; } public void Update ( ) { cachedTransform . position = origin + new Vector3 ( Target . position . x * ParallaxFactor , 0 ) ; } } }

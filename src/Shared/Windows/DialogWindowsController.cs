@@ -1,0 +1,77 @@
+using UnityEngine;
+using System.Collections;
+
+namespace Telravo {
+
+public class DialogWindowsController : MonoBehaviour {
+
+	[Tooltip("При открытии окна, оно становиться на паузу")]
+	public bool PauseOnOpen;
+	[Tooltip("Использовать временное изменение времени игры")]
+	public bool UseTempTimeScale = false;
+	[Tooltip("Отключение работы кнопки Назад")]
+	public bool DisableBackButton = false;
+
+	public virtual void Start() {
+		StartCoroutine(RegisterBackButton());
+	}
+
+	public virtual void OnEnable() {
+		if (PauseOnOpen) {
+			if (UseTempTimeScale) {
+				Singleton<TimeManager>.Instance2.OverridePause (true, gameObject);
+			} else {
+				Singleton<TimeManager>.Instance2.Pause (true);
+			}
+		}
+	}
+
+	public virtual void OnDisable() {
+		if (PauseOnOpen) {
+			if (UseTempTimeScale) {
+				Singleton<TimeManager>.Instance2.OverridePause (false, gameObject);
+			} else {
+				Singleton<TimeManager>.Instance2.Pause (false);
+			}
+		}
+	}
+
+	public virtual void OnDestroy() {
+		if (DisableBackButton) {
+			Singleton<BackButtonController>.Instance2.BlockBackButton (false);
+		}
+		Singleton<BackButtonController>.Instance2.DeleteButton (gameObject);
+	}
+
+	public void URLButton (string url) {
+		if (string.IsNullOrEmpty(url)) 
+			return;
+		Application.OpenURL(url);
+	}
+
+	public virtual void CloseButton() {
+		if (gameObject != null) {
+			Destroy(gameObject);
+		}
+	}
+
+	public virtual void DeterminateButton() {
+	}
+
+	private void OnBackPressed() {
+		DeterminateButton();
+		CloseButton();
+	}
+
+	[System.Diagnostics.DebuggerHiddenAttribute()]
+	private IEnumerator RegisterBackButton() {
+		yield return null;
+		if (DisableBackButton) {
+			Singleton<BackButtonController>.Instance2.BlockBackButton (true);
+		}
+		Singleton<BackButtonController>.Instance2.DeterminateButton (new System.Action(OnBackPressed), gameObject, false);
+	}
+
+}
+
+}

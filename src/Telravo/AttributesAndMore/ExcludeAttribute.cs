@@ -1,0 +1,10 @@
+using System;
+
+namespace Telravo
+{
+    [AttributeUsage(AttributeTargets.Field)]
+    public class ExcludeAttribute : Attribute
+    {
+        public ExcludeAttribute() { }
+    }
+}

@@ -1,0 +1,10 @@
+using Telravo;
+
+
+
+namespace Telravo.RuntimeConsole
+{
+	public class ConsoleController : Singleton<ConsoleController>
+    {
+    }
+}

@@ -1,0 +1,11 @@
+using System;
+using UnityEngine;
+using UnityEngine.Audio;
+
+namespace Telravo.Serialized
+{
+    [Serializable]
+    public class LocalizationAudioAsset : AudioAsset
+    {
+    }
+}
