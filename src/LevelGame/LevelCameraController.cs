@@ -1,5 +1,5 @@
 using Telravo;
-using Telravo.Delegates;
+using static Telravo.Delegates;
 using UnityEngine;
 namespace Defense.LevelGame
 {

@@ -90,6 +90,7 @@ namespace Telravo
         {
             if (!debugMode)
                 return;
+            UnityEngine.Debug.Log(text);
         }
 
         public void OnApplicationPause(bool focusStatus)
@@ -124,6 +125,7 @@ namespace Telravo
                     object_name = Screen.sleepTimeout.ToString();
                     break;
             }
+            UnityEngine.Debug.Log(object_name);
         }
 
         private void ToggleDebug(string[] args)

@@ -1,9 +1,6 @@
 using Defense.Core;
 using Defense.Core.Assets;
-using Defense.Core.Inventories;
 using Defense.GUI;
-using Defense.Macros.Types;
-using Defense.Parser;
 using Telravo;
 using System;
 using System.Runtime.CompilerServices;

@@ -11,7 +11,7 @@ namespace Telravo.Serialized
 
 		private GameObject GetValue()
 		{
-			var folderValue = GetSetting17().JNKBHIKFJDL("folder" + filedName);
+			var folderValue = GetSetting17().ReadStringSetting("folder" + filedName);
 			var folder = string.IsNullOrEmpty(folderValue) ? string.Empty : folderValue + "/";
 			var path = "Prefabs/" + folder + this.path;
 			return Application.isPlaying ? Resources.Load<GameObject>(path) : (GameObject)null;

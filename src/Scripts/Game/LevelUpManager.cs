@@ -10,11 +10,7 @@ using Defense.GUI;
 using Telravo;
 using Telravo.Serialized;
 using Telravo.Soomla;
-using Telravo.Ads;
-using Telravo.Billing;
-using Telravo.SocialServices;
 using Telravo.LevelUp;
-using Telravo.LevelUp.Properties;
 
 namespace Defense.LevelUp
 {

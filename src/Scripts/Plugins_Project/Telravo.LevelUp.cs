@@ -1,18 +1,10 @@
 using System;
 using Telravo.Serialized;
 using System.Collections.Generic;
-using Core.IAP;
-using Defense.Effects;
 using Defense.Core;
-using Defense.GameMode;
-using Defense.Battle;
 using Defense.GUI;
-using Defense.Camp;
-using Defense.Extras;
 using Telravo.LevelUp;
 using Defense.Core.Assets;
-using Defense.Core.Expressions;
-using Defense.Core.Analytics;
 
 namespace Defense.LevelUp
 {

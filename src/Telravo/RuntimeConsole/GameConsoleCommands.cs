@@ -44,6 +44,8 @@ namespace Telravo.RuntimeConsole
 
 		private static void Help(string[] args)
 		{
+			foreach (ConsoleCommand command in Singleton<ConsoleController>.Instance2.GetCommands())
+				Debug.Log(command);
 		}
 
 		private static void Pause(string[] args)

@@ -1,7 +1,6 @@
 namespace Telravo.Notification
 {
     using System.Collections.Generic;
-    using Area730.Notifications;
 
     class NotificationScheduler
     {

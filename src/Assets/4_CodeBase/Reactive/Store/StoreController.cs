@@ -1,9 +1,7 @@
 using UnityEngine.UI;
-using Stores;
 
 using Telravo;
 using System.Collections;
-using Defense.Account;
 using Defense.Core.Assets;
 
 namespace Defense.IAP

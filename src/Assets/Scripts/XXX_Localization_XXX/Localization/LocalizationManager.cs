@@ -158,7 +158,7 @@ namespace Telravo
             {
                 return "?setting";
             }
-            var tagKey = asset.GetSetting17().JNKBHIKFJDL("localization" + asset.filedName) + "@" + asset.value;
+            var tagKey = asset.GetSetting17().ReadStringSetting("localization" + asset.filedName) + "@" + asset.value;
             return GetTextByTag(tagKey, useDefaultLanguage);
         }
     }

@@ -1,5 +1,4 @@
 using UnityEngine;
-using Stores;
 using UnityEngine.UI;
 using UnityEngine.Events;
 using System;

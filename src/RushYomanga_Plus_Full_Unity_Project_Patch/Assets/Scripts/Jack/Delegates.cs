@@ -1,5 +1,4 @@
 using UnityEngine;
-using Stores;
 using UnityEngine.UI;
 
 namespace Telravo

@@ -7,7 +7,6 @@ namespace Defense.LevelUp
   using GUI;
   using Telravo;
   using Telravo.LevelUp;
-  using Telravo.Quests;
   using Telravo.Serialized;
   using Telravo.Soomla;
   using UnityEngine;

@@ -1,9 +1,6 @@
 using System;
 using UnityEngine;
-using Telravo.Reflected;
 using Telravo.Serialized;
-using Defense.UI;
-using Defense.UI.Animation;
 
 namespace Defense.Core.Assets
 {

@@ -1,23 +1,14 @@
 using System;
 using System.Collections;
 using System.Collections.Generic;
-using Defense.Core.Enums;
 using Defense.GUI;
 using UnityEngine;
-using Telravo.Debug;
 using Defense.Core.Assets;
 using Telravo.LevelUp;
 using Object = UnityEngine.Object;
-using Telravo.Biomes;
-using Telravo.Events;
 using Defense.Audio;
-using Telravo.Weapons;
-using Scenes;
-using Telravo.Weapon;
 using Telravo;
-using Defense.Core.Extentions;
 using Defense.Core;
-using Defense.GUI.ResizeGUI;
 
 namespace Defense.LevelUp
 {

@@ -1,9 +1,6 @@
 using UnityEngine;
 using UnityEngine.UI;
-using GreatArcStudios;
 using Telravo;
-using Symbols;
-using Defense.Missions;
 
 namespace Defense.GUI{
 public class ResolveTutorialGUIController : MonoBehaviour {

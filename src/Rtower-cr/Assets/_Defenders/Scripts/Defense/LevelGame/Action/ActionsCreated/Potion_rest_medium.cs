@@ -1,5 +1,4 @@
 using Defense.LevelGame;
-using Defense.LevelGame.Data;
 using UnityEngine;
 
 namespace Defense.Actions

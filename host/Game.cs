@@ -1,0 +1,142 @@
+// The host's part of Unity: it builds each scene from the table when the scene loads, runs the frames,
+// and passes the player's input lines on (see README.md).
+using System;
+using System.Globalization;
+using System.Linq;
+using System.Reflection;
+using Telravo;
+using Telravo.RuntimeConsole;
+using UnityEngine;
+using UnityEngine.SceneManagement;
+using UnityEngine.UI;
+using Object = UnityEngine.Object;
+
+namespace Defense.Host
+{
+    public static class Game
+    {
+        private static bool hooked;
+
+        /// <summary>Starts the game at build index 0, as Unity does, and runs its first frame.</summary>
+        public static void Boot()
+        {
+            SceneManager.BuildScenes = Scenes.BuildOrder;
+            if (!hooked)
+            {
+                hooked = true;
+                SceneManager.sceneLoaded += (scene, mode) => Build(scene.name);
+            }
+            SceneManager.LoadScene(0);
+            EngineLoop.EndOfFrame();
+            EngineLoop.Frame();
+        }
+
+        public static void Frames(int count)
+        {
+            for (int i = 0; i < count && !EngineLoop.QuitRequested; i++)
+                EngineLoop.Frame();
+        }
+
+        /// <summary>One line of the player's input: click, frames, wait, or a line for the game's console.</summary>
+        public static void Input(string line)
+        {
+            string[] words = line.Split((char[])null, StringSplitOptions.RemoveEmptyEntries);
+            if (words.Length == 0)
+                return;
+            try
+            {
+                switch (words[0])
+                {
+                    case "frames":
+                        Frames(int.Parse(words[1], CultureInfo.InvariantCulture));
+                        return;
+                    case "wait":
+                        Frames((int)Math.Ceiling(float.Parse(words[1], CultureInfo.InvariantCulture) / EngineLoop.FrameStep));
+                        return;
+                    case "click":
+                        Click(words[1], words.Length > 2 ? string.Join(" ", words.Skip(2)) : null);
+                        break;
+                    default:
+                        Singleton<ConsoleController>.Instance2.Execute(line);
+                        break;
+                }
+            }
+            catch (Exception e)
+            {
+                Console.WriteLine("error: " + (e is TargetInvocationException t ? t.InnerException : e).Message);
+            }
+            Frames(1);
+        }
+
+        private static void Build(string sceneName)
+        {
+            if (!Scenes.Table.TryGetValue(sceneName, out SceneObject[] objects))
+                return;
+            foreach (SceneObject entry in objects)
+            {
+                var go = new GameObject(entry.Name);
+                go.SetActive(false);
+                foreach (Type type in entry.Components)
+                    go.AddComponent(type);
+                foreach (MonoBehaviour behaviour in go.GetComponents<MonoBehaviour>())
+                    FillPlaceholders(behaviour);
+                entry.Setup?.Invoke(go);
+                go.SetActive(true);
+            }
+        }
+
+        /// <summary>Serialized fields of engine types that the scene filled get blank placeholder objects.</summary>
+        private static void FillPlaceholders(MonoBehaviour behaviour)
+        {
+            for (Type t = behaviour.GetType(); t != null && t.Assembly != typeof(MonoBehaviour).Assembly; t = t.BaseType)
+                foreach (FieldInfo field in t.GetFields(BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic | BindingFlags.DeclaredOnly))
+                {
+                    Type type = field.FieldType;
+                    bool serialized = field.IsPublic || field.IsDefined(typeof(SerializeField));
+                    if (!serialized || field.IsInitOnly || field.IsDefined(typeof(NonSerializedAttribute)) || field.GetValue(behaviour) != null
+                        || type.Assembly != typeof(GameObject).Assembly || type.IsAbstract)
+                        continue;
+                    if (type == typeof(GameObject))
+                        field.SetValue(behaviour, Child(behaviour, field.Name));
+                    else if (typeof(Component).IsAssignableFrom(type))
+                        field.SetValue(behaviour, Child(behaviour, field.Name).AddComponent(type));
+                }
+        }
+
+        private static GameObject Child(Component parent, string name)
+        {
+            var child = new GameObject(name);
+            child.transform.SetParent(parent.transform, false);
+            return child;
+        }
+
+        /// <summary>A tap on a live object of the type: its Button field is clicked, or its method (wired to a button in the scene) is called.</summary>
+        private static void Click(string target, string argument)
+        {
+            int dot = target.LastIndexOf('.');
+            string typeName = target.Substring(0, dot);
+            string memberName = target.Substring(dot + 1);
+            Type type = typeof(Loader).Assembly.GetTypes().FirstOrDefault(t => t.Name == typeName || t.FullName == typeName)
+                ?? throw new ArgumentException("no type " + typeName);
+            object live = Object.FindObjectsOfType(type).FirstOrDefault() ?? throw new ArgumentException("no live " + typeName);
+            const BindingFlags all = BindingFlags.Instance | BindingFlags.Static | BindingFlags.Public | BindingFlags.NonPublic | BindingFlags.FlattenHierarchy;
+            object member = (object)type.GetField(memberName, all)?.GetValue(live) ?? type.GetProperty(memberName, all)?.GetValue(live);
+            if (member is Button button)
+            {
+                button.onClick.Invoke();
+                return;
+            }
+            MethodInfo method = type.GetMethods(all).FirstOrDefault(m => m.Name == memberName && m.GetParameters().Length == (argument == null ? 0 : 1))
+                ?? throw new ArgumentException("no member " + target);
+            object[] args = argument == null ? null : new[] { Parse(argument, method.GetParameters()[0].ParameterType) };
+            method.Invoke(method.IsStatic ? null : live, args);
+        }
+
+        private static object Parse(string text, Type type)
+        {
+            if (type.IsEnum)
+                return Enum.Parse(type, text, true);
+            return type == typeof(string) ? text : Convert.ChangeType(text, type, CultureInfo.InvariantCulture);
+        }
+    }
+}

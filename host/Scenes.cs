@@ -1,0 +1,61 @@
+// The scenes are not written: this table says which of the game's objects each scene holds, as the
+// Unity scene files did. Each entry is one GameObject with its components, and the inspector values
+// that the scene gave them.
+using System;
+using System.Collections.Generic;
+using Defense.Audio;
+using Defense.GUI;
+using Telravo;
+using Telravo.RuntimeConsole;
+using UnityEngine;
+using UnityEngine.UI;
+
+namespace Defense.Host
+{
+    public sealed class SceneObject
+    {
+        public readonly string Name;
+        public readonly Type[] Components;
+        public readonly Action<GameObject> Setup;
+
+        public SceneObject(string name, Action<GameObject> setup, params Type[] components)
+        {
+            Name = name;
+            Components = components;
+            Setup = setup;
+        }
+
+        public SceneObject(string name, params Type[] components) : this(name, null, components) { }
+    }
+
+    public static class Scenes
+    {
+        /// <summary>Build order: index 0 is the Loader scene, where the game starts. The names are GameConfig's, written
+        /// out because GameConfig's first use creates a TimeManager, which must not happen before the Loader scene holds one.</summary>
+        public static readonly string[] BuildOrder =
+        {
+            "Loader", "MainMenu", "Level", "Hero", "Achive", "Mission", "Chest", "Talent", "Item", "Weapon", "Skill", "Amulets",
+            "Info", "Diamonds", "Everyplay", "Weapon2", "CardShop"
+        };
+
+        public static readonly Dictionary<string, SceneObject[]> Table = new Dictionary<string, SceneObject[]>
+        {
+            ["Loader"] = new[]
+            {
+                new SceneObject("TimeManager", typeof(TimeManager)),
+                new SceneObject("LocalizationManager", go =>
+                {
+                    var localization = go.GetComponent<LocalizationManager>();
+                    localization.SelectedLanguage = SystemLanguage.English;
+                    localization.SupportedLanguages = new List<SystemLanguage> { SystemLanguage.English, SystemLanguage.Russian };
+                }, typeof(LocalizationManager)),
+                new SceneObject("Loader", typeof(Loader)),
+                new SceneObject("MainLoading", typeof(MainLoadingController)),
+                new SceneObject("Console", typeof(ConsoleController)),
+                new SceneObject("MenuAudio", go => go.GetComponent<AudioSource>().clip = Resources.Load<AudioClip>("Audio/menu"), typeof(AudioSource), typeof(MenuAudio)),
+                new SceneObject("MemoryManager", typeof(MemoryManager)),
+                new SceneObject("FPS", typeof(Text), typeof(HUDFPS)),
+            },
+        };
+    }
+}

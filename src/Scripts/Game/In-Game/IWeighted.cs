@@ -1,0 +1,7 @@
+namespace Telravo
+{
+    public interface IWeighted
+    {
+        int Weight { get; }
+    }
+}

@@ -1,0 +1,56 @@
+using UnityEngine;
+using UnityEngine.SceneManagement;
+
+namespace Telravo
+{
+    public class Loader : Singleton<Loader>
+    {
+        private string lastScene;
+
+        public string CurrentScene
+        {
+            get { return SceneManager.GetActiveScene().name; }
+        }
+
+        public string AMLACOMICGM
+        {
+            get { return CurrentScene; }
+        }
+
+        private void Awake()
+        {
+            DontDestroyOnLoad(gameObject);
+        }
+
+        public void LoadSceneAsync(string sceneName, bool showLoading)
+        {
+            lastScene = CurrentScene;
+            SceneManager.LoadSceneAsync(sceneName);
+        }
+
+        public void LoadSceneNotAsync(string sceneName, bool showLoading)
+        {
+            lastScene = CurrentScene;
+            SceneManager.LoadScene(sceneName);
+        }
+
+        public void LoadLastSceneNotAcync()
+        {
+            LoadSceneNotAsync(lastScene, true);
+        }
+
+        public void LoadScene(string sceneName, bool showLoading) { LoadSceneNotAsync(sceneName, showLoading); }
+        public void LoadSceneDirect(string sceneName, bool showLoading) { LoadSceneNotAsync(sceneName, showLoading); }
+        public void AttemptToLoadLevel(string sceneName, bool showLoading) { LoadSceneNotAsync(sceneName, showLoading); }
+        public void StartLoadingAnimator(string sceneName, bool showLoading) { LoadSceneAsync(sceneName, showLoading); }
+        public void CallLoadingAnimator(string sceneName, bool showLoading) { LoadSceneAsync(sceneName, showLoading); }
+        public void FadeInOrOut(string sceneName, bool showLoading) { LoadSceneAsync(sceneName, showLoading); }
+        public void NLFHHJFMOEL(string sceneName, bool showLoading) { LoadSceneNotAsync(sceneName, showLoading); }
+        public void AIHAGOIJKJD(string sceneName, bool showLoading) { LoadSceneNotAsync(sceneName, showLoading); }
+        public void CPBJDHEGEOK(string sceneName, bool showLoading) { LoadSceneNotAsync(sceneName, showLoading); }
+        public void KECALJNJIGA(string sceneName, bool showLoading) { LoadSceneAsync(sceneName, showLoading); }
+        public void HHKFMMFKOCJ(string sceneName, bool showLoading) { LoadSceneAsync(sceneName, showLoading); }
+        public void OGLGOAIPLJO(string sceneName, bool showLoading) { LoadSceneAsync(sceneName, showLoading); }
+        public void JKPLNDJDLEF(string sceneName, bool showLoading) { LoadSceneAsync(sceneName, showLoading); }
+    }
+}

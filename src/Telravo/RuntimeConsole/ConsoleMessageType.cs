@@ -1,0 +1,9 @@
+namespace Telravo.RuntimeConsole
+{
+    public enum ConsoleMessageType
+    {
+        Log,
+        Warning,
+        Error
+    }
+}

@@ -1,0 +1,8 @@
+using UnityEngine;
+
+namespace Telravo.Serialized
+{
+    public class KeyValueGUIAsset : ScriptableObject
+    {
+    }
+}
