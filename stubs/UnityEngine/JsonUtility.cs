@@ -1,4 +1,5 @@
 // Stand-in for Unity's UnityEngine.JsonUtility (engine not available here): Unity's field rules on System.Text.Json.
+// A field that refers to an asset may name it by its Resources path: that is how the game's data files refer to each other.
 using System;
 using System.Buffers;
 using System.Collections;
@@ -255,6 +256,7 @@ namespace UnityEngine
 
         private static void WriteObject(Utf8JsonWriter writer, object obj, Type type, int depth)
         {
+            (obj as ISerializationCallbackReceiver)?.OnBeforeSerialize();
             writer.WriteStartObject();
             foreach (FieldInfo f in GetSerializedFields(type))
             {
@@ -382,6 +384,12 @@ namespace UnityEngine
         // Populates target (a class instance or a boxed struct) from a JSON object.
         private static void ReadObject(JsonElement json, object target, Type type)
         {
+            ReadFields(json, target, type);
+            (target as ISerializationCallbackReceiver)?.OnAfterDeserialize();
+        }
+
+        private static void ReadFields(JsonElement json, object target, Type type)
+        {
             foreach (FieldInfo f in GetSerializedFields(type))
             {
                 if (!json.TryGetProperty(f.Name, out JsonElement value))
@@ -389,10 +397,6 @@ namespace UnityEngine
                     continue; // missing keys keep the current value
                 }
                 Kind kind = GetKind(f.FieldType);
-                if (kind == Kind.UnityObject || ((kind == Kind.List || kind == Kind.Array) && GetKind(ElementType(f.FieldType)) == Kind.UnityObject))
-                {
-                    continue; // object references cannot be resolved here
-                }
                 object current = kind == Kind.Composite ? f.GetValue(target) : null;
                 if (TryReadValue(value, f.FieldType, kind, current, out object result))
                 {
@@ -506,6 +510,15 @@ namespace UnityEngine
                     result = current ?? CreateInstance(type);
                     ReadObject(json, result, type);
                     return true;
+                case Kind.UnityObject:
+                    // The stand-in's asset files name a referenced asset by its Resources path; Unity's
+                    // {"instanceID":…} references cannot be resolved and leave the field as it is.
+                    if (json.ValueKind != JsonValueKind.String || string.IsNullOrEmpty(json.GetString()))
+                    {
+                        return false;
+                    }
+                    result = Resources.Load(json.GetString(), type);
+                    return result != null;
             }
             return false;
         }

@@ -1,6 +1,7 @@
 // Stand-in for Unity's UnityEngine.Resources and the asset types it returns (engine not available
 // here): files of the Resources folder beside the program. Text files load as TextAsset, .json data
 // files as the ScriptableObject asked for; art is missing, so art types load as blank placeholders.
+// Paths are matched without regard to case, as in Unity.
 using System;
 using System.Collections.Generic;
 using System.IO;
@@ -26,7 +27,7 @@ namespace UnityEngine
     {
         private static readonly Dictionary<string, Object> loaded = new Dictionary<string, Object>();
 
-        /// <summary>The Resources folder: RESOURCES_PATH if set, else the one beside the program.</summary>
+        /// <summary>The Resources folder: DEFENSE_RESOURCES if set, else the one beside the program.</summary>
         public static string Root
         {
             get { return Environment.GetEnvironmentVariable("DEFENSE_RESOURCES") ?? Path.Combine(AppContext.BaseDirectory, "Resources"); }
@@ -44,7 +45,7 @@ namespace UnityEngine
             string key = file + "|" + systemTypeInstance.FullName;
             if (loaded.TryGetValue(key, out Object cached) && cached != null)
                 return cached;
-            Object result = LoadFile(file, systemTypeInstance);
+            Object result = LoadFile(file, systemTypeInstance, key);
             if (result != null)
             {
                 result.name = Path.GetFileNameWithoutExtension(file);
@@ -83,15 +84,18 @@ namespace UnityEngine
             if (!Directory.Exists(dir))
                 return null;
             string stem = Path.GetFileName(full);
-            return Directory.GetFiles(dir, stem + ".*").OrderBy(f => f, StringComparer.Ordinal).FirstOrDefault();
+            var caseless = new EnumerationOptions { MatchCasing = MatchCasing.CaseInsensitive };
+            return Directory.GetFiles(dir, stem + ".*", caseless).OrderBy(f => f, StringComparer.Ordinal).FirstOrDefault();
         }
 
-        private static Object LoadFile(string file, Type type)
+        private static Object LoadFile(string file, Type type, string key)
         {
             string ext = Path.GetExtension(file).ToLowerInvariant();
             if (typeof(ScriptableObject).IsAssignableFrom(type) && type != typeof(ScriptableObject) && ext == ".json")
             {
                 ScriptableObject asset = ScriptableObject.CreateInstance(type);
+                asset.name = Path.GetFileNameWithoutExtension(file);
+                loaded[key] = asset;
                 JsonUtility.FromJsonOverwrite(File.ReadAllText(file), asset);
                 return asset;
             }

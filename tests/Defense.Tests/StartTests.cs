@@ -20,8 +20,7 @@ namespace Defense.Tests
 
             GuiMessenger.SetLoadingText("loading@resources", string.Empty);
 
-            Assert.Equal(LocalizationManager.GetTextByTag("loading@resources"), loading.MessageText.text);
-            Assert.NotEmpty(loading.MessageText.text);
+            Assert.Equal("Loading the game...", loading.MessageText.text);
         }
 
         [Fact]

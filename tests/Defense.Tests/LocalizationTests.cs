@@ -1,0 +1,29 @@
+using Telravo;
+using UnityEngine;
+using Xunit;
+
+namespace Defense.Tests
+{
+    public class LocalizationTests : GameTest
+    {
+        [Fact]
+        public void ATagIsReadFromItsFileInTheCurrentLanguage()
+        {
+            Assert.Equal("Loading the game...", LocalizationManager.GetTextByTag("loading@resources"));
+            Assert.Equal("Damage", LocalizationManager.GetTextByTag("GUI@weapon_props_damage"));
+
+            LocalizationManager.CurrentLanguage = SystemLanguage.Russian;
+
+            Assert.Equal("Загрузка игры...", LocalizationManager.GetTextByTag("loading@resources"));
+            Assert.Equal("Russian", PlayerPrefs.GetString("SystemLanguage"));
+        }
+
+        [Fact]
+        public void UnknownTagsAndFilesGiveTheNotFoundTexts()
+        {
+            Assert.Equal("?NotFound", LocalizationManager.GetTextByTag("loading@no_such_tag"));
+            Assert.Equal("?Can't read file", LocalizationManager.GetTextByTag("nofile@resources"));
+            Assert.Equal("?unsuported", LocalizationManager.GetTextByTag("no_at_sign"));
+        }
+    }
+}
