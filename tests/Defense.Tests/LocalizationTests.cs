@@ -13,9 +13,15 @@ namespace Defense.Tests
             Assert.Equal("Damage", LocalizationManager.GetTextByTag("GUI@weapon_props_damage"));
 
             LocalizationManager.CurrentLanguage = SystemLanguage.Russian;
-
-            Assert.Equal("Загрузка игры...", LocalizationManager.GetTextByTag("loading@resources"));
-            Assert.Equal("Russian", PlayerPrefs.GetString("SystemLanguage"));
+            try
+            {
+                Assert.Equal("Загрузка игры...", LocalizationManager.GetTextByTag("loading@resources"));
+                Assert.Equal("Russian", PlayerPrefs.GetString("SystemLanguage"));
+            }
+            finally
+            {
+                LocalizationManager.CurrentLanguage = SystemLanguage.English;
+            }
         }
 
         [Fact]
