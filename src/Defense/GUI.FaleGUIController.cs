@@ -207,7 +207,7 @@ namespace Defense.GUI
 			FaleGUIController.OnDismissed.Invoke();
 		}
 
-		public override void ShowVictoryAfterLoad()
+		public virtual void ShowVictoryAfterLoad()
 		{
             base.PauseOverrideOnOpen();
 			Singleton<PlayerController>.Instance2.OCCKJBJIOBG(Singleton<AssetDataBaseManager>.Instance2.GetGamesAsset2().endLoose, true);
@@ -248,7 +248,7 @@ namespace Defense.GUI
 			Singleton<PlayerController>.Instance2.BAIMFDEPMFF(false);
 		}
 
-		public override void DestroyOwnerOnShow()
+		public virtual void DestroyOwnerOnShow()
 		{
             base.ReloadPanel();
 			Singleton<PlayerController>.Instance2.CEMPMBBBDPC(Singleton<AssetDataBaseManager>.Instance2.GetGamesAsset2().endLoose, false);
@@ -323,14 +323,14 @@ namespace Defense.GUI
 			FaleGUIController.OnDismissed.Invoke();
 		}
 
-		public override void PauseOnOpenCheck()
+		public virtual void PauseOnOpenCheck()
 		{
 			base.ClearCloseHandler();
 			Singleton<PlayerController>.Instance2.FOGOLEFBKAC(Singleton<AssetDataBaseManager>.Instance2.GetGamesAsset().endLoose, true);
 			FaleGUIController.OnDismissed.Invoke();
 		}
 
-		public override void ApplyTempSpeedChange()
+		public virtual void ApplyTempSpeedChange()
 		{
 			base.StartNoticeOnShow();
 			Singleton<PlayerController>.Instance2.CEMPMBBBDPC(Singleton<AssetDataBaseManager>.Instance2.GetGamesAsset2().endLoose, false);
@@ -424,7 +424,7 @@ namespace Defense.GUI
 			Singleton<LevelController>.Instance2.StartLevel(new System.Action(this.EnableInputOnPause));
 		}
 
-		public override void ShowVictoryAfterMap()
+		public virtual void ShowVictoryAfterMap()
 		{
 			base.ClearCloseHandler();
 			Singleton<PlayerController>.Instance2.OCCKJBJIOBG(Singleton<AssetDataBaseManager>.Instance2.GetGamesAsset2().endLoose, true);

@@ -239,7 +239,7 @@ namespace Defense.GUI
             base.StartCoroutine(this.BuildItemsRoutineB());
         }
 
-        public override void StartNoticeCoroutine()
+        public virtual void StartNoticeCoroutine()
         {
             base.ReloadPanel();
             Singleton<PlayerController>.Instance2.ChangeAudio(Singleton<AssetDataBaseManager>.Instance2.GetGamesAsset().gameShopAudio, false);

@@ -14,7 +14,7 @@ namespace Defense.Macros
             ScrollWindows<TalentAsset, TalentContainerGUIController>.ContainersLoaded.RemoveListener(OnTalentRefreshSelected);
             GuiMessenger.Upgrade(Asset.contents[2],DelaySellContent7);
         }
-        protected override void AddTalentWindowListener()
+        protected virtual void AddTalentWindowListener()
         {
             ScrollWindows<TalentAsset, TalentContainerGUIController>.ContainersLoaded.AddListener(OnTalentWindowSelected);
         }
@@ -39,11 +39,11 @@ namespace Defense.Macros
         {
             GuiMessenger.Sell(Asset.contents[1],null);
         }
-        protected override void AddTalentWindowListenerB()
+        protected virtual void AddTalentWindowListenerB()
         {
             ScrollWindows<TalentAsset, TalentContainerGUIController>.ContainersLoaded.AddListener(OnTalentWindowSelected);
         }
-        protected override void HandleSceneLoadedB(Scene sn)
+        protected virtual void HandleSceneLoadedB(Scene sn)
         {
             if (sn.name == GameConfig.MainMenuSceneName)
             {
@@ -55,11 +55,11 @@ namespace Defense.Macros
                 DisposeMacro();
             }
         }
-        protected override void AddTalentWindowListenerC()
+        protected virtual void AddTalentWindowListenerC()
         {
             ScrollWindows<TalentAsset, TalentContainerGUIController>.ContainersLoaded.AddListener(OnTalentWindowSelected);
         }
-        protected override void HandleSceneLoadedC(Scene sn)
+        protected virtual void HandleSceneLoadedC(Scene sn)
         {
             if (sn.name == GameConfig.MainMenuSceneName)
             {
@@ -71,7 +71,7 @@ namespace Defense.Macros
                 DisposeMacro();
             }
         }
-        protected override void AddTalentWindowListenerD()
+        protected virtual void AddTalentWindowListenerD()
         {
             ScrollWindows<TalentAsset, TalentContainerGUIController>.ContainersLoaded.AddListener(OnTalentPageSelected);
         }
@@ -88,7 +88,7 @@ namespace Defense.Macros
         {
             DelayedInvokeFourth(406f, SellContent7);
         }
-        protected override void HandleSceneLoadedD(Scene sn)
+        protected virtual void HandleSceneLoadedD(Scene sn)
         {
             if (sn.name == GameConfig.MainMenuSceneName)
             {
@@ -112,7 +112,7 @@ namespace Defense.Macros
         {
             ScrollWindows<TalentAsset, TalentContainerGUIController>.ContainersLoaded.AddListener(OnTalentPageSelected);
         }
-        protected override void AddTalentPageResetListener()
+        protected virtual void AddTalentPageResetListener()
         {
             ScrollWindows<TalentAsset, TalentContainerGUIController>.ContainersLoaded.AddListener(OnTalentPageReset);
         }
@@ -120,7 +120,7 @@ namespace Defense.Macros
         {
             GuiMessenger.Unequip(Asset.contents[1],null);
         }
-        protected override void HandleSceneLoadedE(Scene sn)
+        protected virtual void HandleSceneLoadedE(Scene sn)
         {
             if (sn.name == GameConfig.MainMenuSceneName)
             {
@@ -144,11 +144,11 @@ namespace Defense.Macros
         {
             GuiMessenger.Sell(Asset.contents[0],null);
         }
-        protected override void AddTalentPageResetListenerB()
+        protected virtual void AddTalentPageResetListenerB()
         {
             ScrollWindows<TalentAsset, TalentContainerGUIController>.ContainersLoaded.AddListener(OnTalentPageReset);
         }
-        protected override void HandleSceneLoadedF(Scene sn)
+        protected virtual void HandleSceneLoadedF(Scene sn)
         {
             if (sn.name == GameConfig.MainMenuSceneName)
             {
@@ -176,7 +176,7 @@ namespace Defense.Macros
                 DisposeMacro();
             }
         }
-        protected override void AddTalentPageResetListenerC()
+        protected virtual void AddTalentPageResetListenerC()
         {
             ScrollWindows<TalentAsset, TalentContainerGUIController>.ContainersLoaded.AddListener(OnTalentPageReset);
         }
@@ -185,7 +185,7 @@ namespace Defense.Macros
             ScrollWindows<TalentAsset, TalentContainerGUIController>.ContainersLoaded.RemoveListener(OnTalentRefreshSelected);
             GuiMessenger.Refresh(Asset.contents[7],QueueUnequipContent6);
         }
-        protected override void HandleSceneLoadedH(Scene sn)
+        protected virtual void HandleSceneLoadedH(Scene sn)
         {
             if (sn.name == GameConfig.MainMenuSceneName)
             {
@@ -197,15 +197,15 @@ namespace Defense.Macros
                 DisposeMacro();
             }
         }
-        protected override void AddTalentPageResetListenerD()
+        protected virtual void AddTalentPageResetListenerD()
         {
             ScrollWindows<TalentAsset, TalentContainerGUIController>.ContainersLoaded.AddListener(OnTalentPageReset);
         }
-        protected override void AddTalentWindowListenerF()
+        protected virtual void AddTalentWindowListenerF()
         {
             ScrollWindows<TalentAsset, TalentContainerGUIController>.ContainersLoaded.AddListener(OnTalentWindowSelected);
         }
-        protected override void HandleSceneLoadedI(Scene sn)
+        protected virtual void HandleSceneLoadedI(Scene sn)
         {
             if (sn.name == GameConfig.MainMenuSceneName)
             {

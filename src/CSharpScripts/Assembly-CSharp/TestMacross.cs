@@ -7,49 +7,49 @@ namespace Defense.Macros
 {
     public class TestMacross : BaseMacros
     {
-        protected override void OnSceneLoadedEnableInput(Scene scene)
+        protected virtual void OnSceneLoadedEnableInput(Scene scene)
         {
             if (scene.name == GameConfig.MainMenuSceneName)
             {
                 NextFrameInvokeAlt(new System.Action(ShowInputHint));
             }
         }
-        protected override void OnSceneLoadedFollowUp(Scene scene)
+        protected virtual void OnSceneLoadedFollowUp(Scene scene)
         {
             if (scene.name == GameConfig.MainMenuSceneName)
             {
                 DeferInvokeAlt(new System.Action(ShowPlayerHint));
             }
         }
-        protected override void OnSceneLoadedDragEnd(Scene scene)
+        protected virtual void OnSceneLoadedDragEnd(Scene scene)
         {
             if (scene.name == GameConfig.MainMenuSceneName)
             {
                 DeferInvoke(new System.Action(ShowDragHint));
             }
         }
-        protected override void OnSceneLoadedTimeScale(Scene scene)
+        protected virtual void OnSceneLoadedTimeScale(Scene scene)
         {
             if (scene.name == GameConfig.MainMenuSceneName)
             {
                 DeferInvokeAlt(new System.Action(ShowTimeScaleHint));
             }
         }
-        protected override void OnSceneLoadedEnable(Scene scene)
+        protected virtual void OnSceneLoadedEnable(Scene scene)
         {
             if (scene.name == GameConfig.MainMenuSceneName)
             {
                 NextFrameInvokeAlt(new System.Action(ShowEnableHint));
             }
         }
-        protected override void OnSceneLoadedMarker(Scene scene)
+        protected virtual void OnSceneLoadedMarker(Scene scene)
         {
             if (scene.name == GameConfig.MainMenuSceneName)
             {
                 DeferInvokeAlt(new System.Action(ShowMarkerHint));
             }
         }
-        protected override void OnSceneLoadedAvatar(Scene scene)
+        protected virtual void OnSceneLoadedAvatar(Scene scene)
         {
             if (scene.name == GameConfig.MainMenuSceneName)
             {
@@ -63,70 +63,70 @@ namespace Defense.Macros
                 NextFrameInvokeAlt(new System.Action(ShowTutorialHint));
             }
         }
-        protected override void OnSceneLoadedDragEndAlt(Scene scene)
+        protected virtual void OnSceneLoadedDragEndAlt(Scene scene)
         {
             if (scene.name == GameConfig.MainMenuSceneName)
             {
                 DeferInvokeAlt(new System.Action(ShowDragHint));
             }
         }
-        protected override void OnSceneLoadedTutorial(Scene scene)
+        protected virtual void OnSceneLoadedTutorial(Scene scene)
         {
             if (scene.name == GameConfig.MainMenuSceneName)
             {
                 DeferInvoke(new System.Action(ShowTutorialHintAlt));
             }
         }
-        protected override void OnSceneLoadedEnableAlt(Scene scene)
+        protected virtual void OnSceneLoadedEnableAlt(Scene scene)
         {
             if (scene.name == GameConfig.MainMenuSceneName)
             {
                 NextFrameInvokeAlt(new System.Action(ShowEnableHint));
             }
         }
-        protected override void OnSceneLoadedSkill(Scene scene)
+        protected virtual void OnSceneLoadedSkill(Scene scene)
         {
             if (scene.name == GameConfig.MainMenuSceneName)
             {
                 DeferInvoke(new System.Action(ShowSkillHint));
             }
         }
-        protected override void OnSceneLoadedSkillUse(Scene scene)
+        protected virtual void OnSceneLoadedSkillUse(Scene scene)
         {
             if (scene.name == GameConfig.MainMenuSceneName)
             {
                 DeferInvoke(new System.Action(ShowTimeScaleHint));
             }
         }
-        protected override void OnSceneLoadedMarkerAlt(Scene scene)
+        protected virtual void OnSceneLoadedMarkerAlt(Scene scene)
         {
             if (scene.name == GameConfig.MainMenuSceneName)
             {
                 NextFrameInvokeAlt(new System.Action(ShowMarkerHint));
             }
         }
-        protected override void OnSceneLoadedTutorialAlt(Scene scene)
+        protected virtual void OnSceneLoadedTutorialAlt(Scene scene)
         {
             if (scene.name == GameConfig.MainMenuSceneName)
             {
                 DeferInvokeAlt(new System.Action(ShowTutorialHintAlt));
             }
         }
-        protected override void OnSceneLoadedCreateTutorial(Scene scene)
+        protected virtual void OnSceneLoadedCreateTutorial(Scene scene)
         {
             if (scene.name == GameConfig.MainMenuSceneName)
             {
                 NextFrameInvokeAlt(new System.Action(ShowTutorialHint));
             }
         }
-        protected override void OnSceneLoadedAssetLog(Scene scene)
+        protected virtual void OnSceneLoadedAssetLog(Scene scene)
         {
             if (scene.name == GameConfig.MainMenuSceneName)
             {
                 DeferInvokeAlt(new System.Action(ShowAssetHint));
             }
         }
-        protected override void OnSceneLoadedDragLog(Scene scene)
+        protected virtual void OnSceneLoadedDragLog(Scene scene)
         {
             if (scene.name == GameConfig.MainMenuSceneName)
             {

@@ -182,17 +182,17 @@ namespace Defense.LevelUp
 
         #endregion
 
-        public override string DescribeProgress()
+        public virtual string DescribeProgress()
         {
             return string.Format(LiteralDecryptor.Decrypt.DecryptLiteral(new byte[]{50, 148, 33, 49, 1, 207, 245, 253, 99, 142, 2, 52, 86, 200, 107, 147, 144, 155, 147, 232, 244, 106, 253, 22, 168, 97, 80, 28, 56, 41, 241, 100, 237, 42, 230, 241, 30, 91, 72, 108, 247, 106, 65, 205, 112, 244, 90, 79, 143, 121, 60, 149, 143, 81, 185, 254, 57, 221, 175, 69, 206, 179, 157, 91, 240, 174, 92, 99, 40, 56, 202, 218, 46, 35, 122, 17, 115, 43, 13, 231, 79, 61, 53, 161, 73, 246, 36, 86, 127, 253, 58, 31, 177, 157, 230, 157, 18, 40, 33, 239, 80, 194, 147, 112, 117, 116, 177, 142, 250, 63, 147, 81, 55, 76, 175, 122, 24, 201, 86, 161, 179, 82, 150, 239, 221, 181, 221, 163}, false), SaveToCache().assetName, conditionValue);
         }
 
-        public override string DescribeReward()
+        public virtual string DescribeReward()
         {
             return string.Format(LiteralDecryptor.Decrypt.DecryptLiteral(new byte[]{63, 63, 245, 214, 156, 255, 102, 248, 148, 136, 149, 189, 50, 174, 88, 55, 7, 43, 46, 129, 41, 77, 132, 6, 0, 46, 115, 208, 42, 196, 124, 213, 219, 107, 112, 181, 27, 243, 100, 12, 117, 212, 216, 33, 225, 138, 132, 74, 178, 170, 100, 230, 25, 219, 246, 203, 120, 102, 218, 153, 25, 20, 203, 113, 25, 60, 209, 56, 123, 31, 75, 168, 66, 87, 230, 208, 107, 75, 158, 111, 98, 222, 124, 215, 84, 198, 169, 38, 197, 191, 23, 62, 2, 61, 132, 68, 0, 132, 21, 63, 232, 80, 135, 91, 64, 153, 115, 16, 63, 199, 229, 47, 213, 199, 1, 76, 212, 161, 182, 127, 145, 33, 186, 113, 112, 26, 101, 186}, false), GetValueText().assetName, conditionValue);
         }
 
-        public override string DescribeStatus()
+        public virtual string DescribeStatus()
         {
             return string.Format(LiteralDecryptor.Decrypt.DecryptLiteral(new byte[]{158, 214, 84, 234, 20, 213, 118, 44, 56, 24, 168, 170, 173, 59, 245, 185, 164, 51, 82, 71, 55, 40, 211, 26, 207, 46, 209, 211, 200, 214, 167, 92, 189, 32, 83, 167, 85, 178, 238, 223, 216, 153, 86, 108, 113, 25, 217, 254, 145, 121, 27, 218, 32, 191, 85, 117, 248, 180, 166, 33, 176, 200, 81, 97, 96, 41, 150, 177, 230, 64, 218, 29, 82, 230, 145, 33, 158, 165, 70, 73, 48, 180, 91, 90, 67, 138, 121, 51, 53, 99, 213, 48, 180, 222, 6, 30, 241, 113, 160, 218, 81, 50, 160, 127, 189, 198, 71, 34, 91, 208, 157, 111, 66, 175, 197, 117, 60, 122, 38, 171, 188, 78, 247, 179, 24, 170, 110, 254}, false), GetValueText().assetName, conditionValue);
         }
@@ -202,7 +202,7 @@ namespace Defense.LevelUp
             return string.Format(LiteralDecryptor.Decrypt.DecryptLiteral(new byte[]{74, 184, 56, 138, 102, 187, 102, 246, 220, 62, 192, 25, 28, 98, 109, 93, 23, 232, 67, 188, 64, 129, 151, 120, 123, 144, 41, 26, 38, 95, 80, 202, 195, 146, 212, 196, 62, 199, 198, 72, 168, 150, 106, 92, 218, 57, 16, 17, 245, 80, 232, 240, 239, 15, 9, 250, 150, 241, 89, 153, 89, 202, 20, 14, 45, 123, 121, 51, 81, 32, 61, 74, 90, 155, 112, 215, 53, 233, 248, 60, 227, 97, 162, 146, 87, 71, 215, 166, 79, 121, 116, 35, 168, 17, 220, 23, 156, 18, 147, 164, 34, 152, 35, 39, 141, 22, 62, 227, 13, 20, 187, 104, 75, 109, 151, 107, 82, 226, 169, 176, 208, 33, 88, 232, 165, 96, 8, 24}, false), SaveToCache().assetName, conditionValue);
         }
 
-        public override string DescribeRequirement()
+        public virtual string DescribeRequirement()
         {
             return string.Format(LiteralDecryptor.Decrypt.DecryptLiteral(new byte[]{61, 81, 196, 188, 62, 198, 191, 182, 114, 7, 10, 74, 134, 132, 27, 61, 251, 38, 170, 101, 149, 243, 138, 197, 133, 19, 170, 110, 66, 225, 77, 162, 192, 103, 172, 3, 168, 188, 114, 231, 236, 121, 57, 182, 118, 234, 3, 190, 110, 29, 63, 108, 54, 37, 54, 102, 5, 146, 183, 99, 206, 18, 193, 142, 216, 147, 243, 214, 18, 65, 192, 220, 31, 108, 92, 0, 133, 48, 23, 218, 217, 18, 16, 137, 38, 220, 240, 82, 97, 145, 80, 2, 80, 178, 64, 123, 82, 251, 211, 121, 186, 208, 201, 75, 79, 16, 124, 34, 112, 126, 79, 124, 115, 174, 41, 49, 241, 43, 100, 193, 67, 168, 184, 9, 56, 151, 150, 237}, false), GetLinkedAsset().assetName, conditionValue);
         }
@@ -214,7 +214,7 @@ namespace Defense.LevelUp
 
         #region Overridden functions
 
-        protected override void EvaluateLevelUpQueued()
+        protected virtual void EvaluateLevelUpQueued()
         {
             if (conditionValue >= ((Defense.Core.Assets.MissionAsset)GetCachedValue()).condition.value && !CheckCompletedState(false))
                 base.MarkComplete();

@@ -13,57 +13,57 @@ namespace Defense.Macros
 			EventNode.OnStateChanged.AddListener(new UnityAction(RunSellSequenceNextFrame));
 		}
 
-		protected override void SubscribeIntroAgain()
+		protected virtual void SubscribeIntroAgain()
 		{
 			EventNode.OnStateChanged.AddListener(new UnityAction(LoadStartLevelNextFrame));
 		}
 
-		protected override void SubscribeTutorialEnd()
+		protected virtual void SubscribeTutorialEnd()
 		{
 			EventNode.OnStateChanged.AddListener(new UnityAction(DeferStartLevelOnTutorialEnd));
 		}
 
-		protected override void SubscribeDismissEvent()
+		protected virtual void SubscribeDismissEvent()
 		{
 			EventNode.OnStateChanged.AddListener(new UnityAction(DeferSellSequenceAgain));
 		}
 
-		protected override void SubscribeLevelUpEvent()
+		protected virtual void SubscribeLevelUpEvent()
 		{
 			EventNode.OnStateChanged.AddListener(new UnityAction(DeferSellSequence));
 		}
 
-		protected override void SubscribeEndEvent()
+		protected virtual void SubscribeEndEvent()
 		{
 			EventNode.OnStateChanged.AddListener(new UnityAction(DeferLoadEndLevel));
 		}
 
-		protected override void SubscribeFinishEvent()
+		protected virtual void SubscribeFinishEvent()
 		{
 			EventNode.OnStateChanged.AddListener(new UnityAction(DeferLoadFinishLevel));
 		}
 
-		protected override void SubscribeSelectEvent()
+		protected virtual void SubscribeSelectEvent()
 		{
 			EventNode.OnStateChanged.AddListener(new UnityAction(DeferLoadSelectLevel));
 		}
 
-		protected override void SubscribeStartEvent()
+		protected virtual void SubscribeStartEvent()
 		{
 			EventNode.OnStateChanged.AddListener(new UnityAction(DeferStartLevelOnStart));
 		}
 
-		protected override void SubscribeRunLevelUp()
+		protected virtual void SubscribeRunLevelUp()
 		{
 			EventNode.OnStateChanged.AddListener(new UnityAction(DeferSellSequence));
 		}
 
-		protected override void SubscribeIntroEvent()
+		protected virtual void SubscribeIntroEvent()
 		{
 			EventNode.OnStateChanged.AddListener(new UnityAction(LoadStartLevelNextFrame));
 		}
 
-		protected override void SubscribeUnlockEvent()
+		protected virtual void SubscribeUnlockEvent()
 		{
 			EventNode.OnStateChanged.AddListener(new UnityAction(DeferLoadEndLevel));
 		}

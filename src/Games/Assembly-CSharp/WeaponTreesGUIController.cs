@@ -33,12 +33,12 @@ namespace Defense.GUI
             ReturnToTreeScene();
         }
 
-        protected override List<WeaponTreeAsset> ResumeOverrideOnClose()
+        protected virtual List<WeaponTreeAsset> ResumeOverrideOnClose()
         {
             return unlockableTrees ?? (unlockableTrees = Singleton<LevelUpManager>.Instance2.GetUnlockableUpgrades().ConvertAll(LinkedAsUnlockableTree));
         }
 
-        public override void OpenTreeSceneAsync()
+        public virtual void OpenTreeSceneAsync()
         {
             Singleton<Loader>.Instance2.KECALJNJIGA(SceneNames.LobbyScene, true);
         }
@@ -77,12 +77,12 @@ namespace Defense.GUI
             Singleton<PlayerController>.Instance2.FOGOLEFBKAC(Singleton<AssetDataBaseManager>.Instance2.GetGamesAsset2().windowsOpen, false);
         }
 
-        public override void OverridePauseOnShow()
+        public virtual void OverridePauseOnShow()
         {
             Singleton<Loader>.Instance2.OGLGOAIPLJO(SceneNames.LobbyScene, false);
         }
 
-        public override void ResumeTimeOnClose()
+        public virtual void ResumeTimeOnClose()
         {
             ReturnToTreeScene();
         }
@@ -114,7 +114,7 @@ namespace Defense.GUI
             return unlockableTrees ?? (unlockableTrees = Singleton<LevelUpManager>.Instance2.GetUnlockableUpgrades().ConvertAll(LinkedAsUnlockableTree));
         }
 
-        public override void ClearOnDisableHook()
+        public virtual void ClearOnDisableHook()
         {
             Singleton<Loader>.Instance2.OGLGOAIPLJO(SceneNames.LobbyScene, true);
         }
@@ -144,7 +144,7 @@ namespace Defense.GUI
             Singleton<Loader>.Instance2.KECALJNJIGA(SceneNames.LobbyScene, false);
         }
 
-        protected override List<WeaponTreeAsset> StartSecondaryRoutine()
+        protected virtual List<WeaponTreeAsset> StartSecondaryRoutine()
         {
             return unlockableTrees ?? (unlockableTrees = Singleton<LevelUpManager>.Instance2.GetUnlockableUpgrades().ConvertAll(StoredAsUnlockableTree));
         }
@@ -210,7 +210,7 @@ namespace Defense.GUI
             return availableTrees ?? (availableTrees = Singleton<LevelUpManager>.Instance2.GetAvailableUpgrades().ConvertAll(LinkedAsTree));
         }
 
-        public override void ShowLobbyImmediate()
+        public virtual void ShowLobbyImmediate()
         {
             Singleton<Loader>.Instance2.OGLGOAIPLJO(SceneNames.LobbyScene, false);
         }
@@ -225,12 +225,12 @@ namespace Defense.GUI
             return availableTrees ?? (availableTrees = Singleton<LevelUpManager>.Instance2.GetAvailableUpgrades().ConvertAll(StoredAsTreeAlt));
         }
 
-        public override void ReturnToTreeScene()
+        public virtual void ReturnToTreeScene()
         {
             Singleton<Loader>.Instance2.KECALJNJIGA(SceneNames.LobbyScene, false);
         }
 
-        protected override List<WeaponTreeAsset> ClearOnHideAlt()
+        protected virtual List<WeaponTreeAsset> ClearOnHideAlt()
         {
             return unlockableTrees ?? (unlockableTrees = Singleton<LevelUpManager>.Instance2.GetUnlockableUpgrades().ConvertAll(LinkedAsTreeAlt));
         }
@@ -262,17 +262,17 @@ namespace Defense.GUI
             ReturnToTreeScene();
         }
 
-        public override void ClearOnDestroyHook()
+        public virtual void ClearOnDestroyHook()
         {
             ShowBackButtonAndHide();
         }
 
-        protected override void OnLobbyRequested()
+        protected virtual void OnLobbyRequested()
         {
             OverridePauseOnShow();
         }
 
-        protected override List<WeaponTreeAsset> PauseOnOpenAlt()
+        protected virtual List<WeaponTreeAsset> PauseOnOpenAlt()
         {
             return unlockableTrees ?? (unlockableTrees = Singleton<LevelUpManager>.Instance2.GetUnlockableUpgrades().ConvertAll(LinkedAsTreeAlt));
         }

@@ -1,12 +1,7 @@
 using Telravo;
 using Defense.Core.Assets;
 using UnityEngine;
-using Defense.Save.PersistentData;
-using Cloud.Share;
-using Telravo.Input;
-using Defense.Core.Render;
 using System;
-using Defense.Save;
 
 namespace Defense
 {

@@ -493,7 +493,7 @@ namespace Telravo.LevelUp
 			}
 		}
 
-		protected override void OnDatabaseLost()
+		protected virtual void OnDatabaseLost()
 		{
 			if (!asset.onDataBase)
 			{

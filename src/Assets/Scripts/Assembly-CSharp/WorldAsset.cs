@@ -32,7 +32,7 @@ public class WorldAsset : Scriptable {
 	[Tooltip("Item Ads Generator")][ComponentType(typeof(RewardGeneratorAsset), 1, false)]
 	public List<RewardGeneratorAsset> itemAdsGenerator;
 	
-	public override string ValidateWorldAsset23 ()
+	public virtual string ValidateWorldAsset23 ()
 	{
 		if(this.levels == null || this.levels.Count == 0)
 			return "Список уровней не должен быть пустым";

@@ -6,11 +6,9 @@ using UnityEngine;
 using UnityEngine.Events;
 
 using Telravo;
-using Telravo.Audio;
 using Telravo.LevelUp;
 using Telravo.Serialized;
 
-using Defense.Core.UI;
 using Defense.Core.Assets;
 
 using Defense.LevelUp;

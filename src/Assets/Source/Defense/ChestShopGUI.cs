@@ -11,13 +11,13 @@ namespace Defense.GUI
     {
         public UnityEngine.UI.Button ActionButton;
 
-        public override void ReloadStoreScene()
+        public virtual void ReloadStoreScene()
         {
             GuiMessenger.GHHNLGBKIEG();
             Singleton<Loader>.Instance2.LoadSceneNotAsync(SceneNames.LevelSceneName, false);
         }
 
-        public override void HideBackButtonAndNotify()
+        public virtual void HideBackButtonAndNotify()
         {
             GuiMessenger.GHHNLGBKIEG();
             Singleton<Loader>.Instance2.NLFHHJFMOEL(SceneNames.LevelSceneName, true);
@@ -29,7 +29,7 @@ namespace Defense.GUI
             Singleton<Loader>.Instance2.LoadSceneNotAsync(SceneNames.LevelSceneName, true);
         }
 
-        public override void DestroyOwnerOnShow()
+        public virtual void DestroyOwnerOnShow()
         {
             base.Start();
             ChestContainer.BHAKFFDFMIJ.AddListener(OnChestSelectedShowContent);
@@ -65,19 +65,19 @@ namespace Defense.GUI
             CloseButton();
         }
 
-        protected override List<Core.Assets.ChestAsset> ClearOnEnableHook()
+        protected virtual List<Core.Assets.ChestAsset> ClearOnEnableHook()
         {
             List<ChestLevelUpObject> a = Singleton<LevelUpManager>.Instance2.GetOpenChests();
             return a.ConvertAll((Converter<ChestLevelUpObject, Core.Assets.ChestAsset>)((ChestLevelUpObject chest) => chest.GetLinkedAsset() as Core.Assets.ChestAsset));
         }
 
-        protected override List<Core.Assets.ChestAsset> PauseOnOpenAlt()
+        protected virtual List<Core.Assets.ChestAsset> PauseOnOpenAlt()
         {
             List<ChestLevelUpObject> a = Singleton<LevelUpManager>.Instance2.GetOpenChests();
             return a.ConvertAll((Converter<ChestLevelUpObject, Core.Assets.ChestAsset>)((ChestLevelUpObject chest) => chest.GetStoredText() as Core.Assets.ChestAsset));
         }
 
-        protected override List<Core.Assets.ChestAsset> ApplyOverridePauseOpen()
+        protected virtual List<Core.Assets.ChestAsset> ApplyOverridePauseOpen()
         {
             List<ChestLevelUpObject> a = Singleton<LevelUpManager>.Instance2.GetOpenChests();
             return a.ConvertAll((Converter<ChestLevelUpObject, Core.Assets.ChestAsset>)((ChestLevelUpObject chest) => chest.GetStoredText() as Core.Assets.ChestAsset));
@@ -131,7 +131,7 @@ namespace Defense.GUI
             return a.ConvertAll((Converter<ChestLevelUpObject, Core.Assets.ChestAsset>)((ChestLevelUpObject chest) => chest.GetLinkedAsset() as Core.Assets.ChestAsset));
         }
 
-        protected override List<Core.Assets.ChestAsset> ShowBackButtonDirect()
+        protected virtual List<Core.Assets.ChestAsset> ShowBackButtonDirect()
         {
             List<ChestLevelUpObject> a = Singleton<LevelUpManager>.Instance2.GetOpenChests();
             return a.ConvertAll((Converter<ChestLevelUpObject, Core.Assets.ChestAsset>)((ChestLevelUpObject chest) => chest.GetLinkedAsset() as Core.Assets.ChestAsset));
@@ -143,7 +143,7 @@ namespace Defense.GUI
             return a.ConvertAll((Converter<ChestLevelUpObject, Core.Assets.ChestAsset>)((ChestLevelUpObject chest) => chest.GetLinkedAsset() as Core.Assets.ChestAsset));
         }
 
-        protected override List<Core.Assets.ChestAsset> PauseOnDisableAlt()
+        protected virtual List<Core.Assets.ChestAsset> PauseOnDisableAlt()
         {
             List<ChestLevelUpObject> a = Singleton<LevelUpManager>.Instance2.GetOpenChests();
             return a.ConvertAll((Converter<ChestLevelUpObject, Core.Assets.ChestAsset>)((ChestLevelUpObject chest) => chest.GetStoredText() as Core.Assets.ChestAsset));
@@ -185,7 +185,7 @@ namespace Defense.GUI
             Singleton<Loader>.Instance2.CPBJDHEGEOK(SceneNames.LevelSceneName, true);
         }
 
-        protected override void OnDialogCancel()
+        protected virtual void OnDialogCancel()
         {
             base.Start();
             ChestContainer.BHAKFFDFMIJ.AddListener(OnChestSelectedBlockBack);
@@ -214,7 +214,7 @@ namespace Defense.GUI
             Singleton<PlayerController>.Instance2.CEMPMBBBDPC(Singleton<AssetDataBaseManager>.Instance2.GetGamesAsset2().windowsOpen, false);
         }
 
-        public override void DestroyOwnerOnOpen()
+        public virtual void DestroyOwnerOnOpen()
         {
             base.Start();
             ChestContainer.BHAKFFDFMIJ.AddListener(OnChestSelectedDestroyOwner);
@@ -257,7 +257,7 @@ namespace Defense.GUI
             Singleton<Loader>.Instance2.NLFHHJFMOEL(SceneNames.LevelSceneName, false);
         }
 
-        public override void ApplyClosePause()
+        public virtual void ApplyClosePause()
         {
             base.Start();
             ChestContainer.BHAKFFDFMIJ.AddListener(OnChestSelectedHideBackNotify);
@@ -271,7 +271,7 @@ namespace Defense.GUI
             Singleton<PlayerController>.Instance2.CEMPMBBBDPC(Singleton<AssetDataBaseManager>.Instance2.GetGamesAsset().windowsOpen, true);
         }
 
-        public override void ClearOnHideHook()
+        public virtual void ClearOnHideHook()
         {
             base.Start();
             ChestContainer.BHAKFFDFMIJ.AddListener(OnChestSelectedCollapse);
@@ -315,7 +315,7 @@ namespace Defense.GUI
             Singleton<Loader>.Instance2.LoadSceneNotAsync(SceneNames.LevelSceneName, true);
         }
 
-        public override void PauseOnShow()
+        public virtual void PauseOnShow()
         {
             GuiMessenger.FNNEMHNAPED();
             Singleton<Loader>.Instance2.AIHAGOIJKJD(SceneNames.LevelSceneName, true);
@@ -340,13 +340,13 @@ namespace Defense.GUI
             Singleton<Loader>.Instance2.CPBJDHEGEOK(SceneNames.LevelSceneName, true);
         }
 
-        public override void OnItemRelease()
+        public virtual void OnItemRelease()
         {
             GuiMessenger.FNNEMHNAPED();
             Singleton<Loader>.Instance2.AIHAGOIJKJD(SceneNames.LevelSceneName, false);
         }
 
-        public override void OpenScrollEdge()
+        public virtual void OpenScrollEdge()
         {
             GuiMessenger.EMLJNICNOBH();
             Singleton<Loader>.Instance2.LoadSceneNotAsync(SceneNames.LevelSceneName, true);

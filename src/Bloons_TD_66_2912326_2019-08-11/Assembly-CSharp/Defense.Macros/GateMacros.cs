@@ -7,7 +7,7 @@ namespace Defense.Macros
 {
 	public class GateMacros : BaseMacros
 	{
-		protected override void OnSceneEnterRunOne(Scene scene)
+		protected virtual void OnSceneEnterRunOne(Scene scene)
 		{
 			if (scene.name == GameConfig.MainMenuSceneName)
 			{
@@ -23,7 +23,7 @@ namespace Defense.Macros
 			}
 		}
 
-		protected override void OnSceneEnterQueueOne(Scene scene)
+		protected virtual void OnSceneEnterQueueOne(Scene scene)
 		{
 			if (scene.name == GameConfig.MainMenuSceneName)
 			{
@@ -31,7 +31,7 @@ namespace Defense.Macros
 			}
 		}
 
-		protected override void OnSceneEnterRunThree(Scene scene)
+		protected virtual void OnSceneEnterRunThree(Scene scene)
 		{
 			if (scene.name == GameConfig.MainMenuSceneName)
 			{
@@ -54,7 +54,7 @@ namespace Defense.Macros
 			this.DelayedInvokeQueued(1711f, new Action(this.EquipSecondAndFinish));
 		}
 
-		protected override void OnSceneEnterQueueTwo(Scene scene)
+		protected virtual void OnSceneEnterQueueTwo(Scene scene)
 		{
 			if (scene.name == GameConfig.MainMenuSceneName)
 			{
@@ -73,7 +73,7 @@ namespace Defense.Macros
 			this.DisposeMacro();
 		}
 
-		protected override void OnSceneEnterQueueThree(Scene scene)
+		protected virtual void OnSceneEnterQueueThree(Scene scene)
 		{
 			if (scene.name == GameConfig.MainMenuSceneName)
 			{
@@ -81,7 +81,7 @@ namespace Defense.Macros
 			}
 		}
 
-		protected override void OnSceneEnterQueueFour(Scene scene)
+		protected virtual void OnSceneEnterQueueFour(Scene scene)
 		{
 			if (scene.name == GameConfig.MainMenuSceneName)
 			{
@@ -89,7 +89,7 @@ namespace Defense.Macros
 			}
 		}
 
-		protected override void OnSceneEnterRunFour(Scene scene)
+		protected virtual void OnSceneEnterRunFour(Scene scene)
 		{
 			if (scene.name == GameConfig.MainMenuSceneName)
 			{
@@ -123,7 +123,7 @@ namespace Defense.Macros
 			GuiMessenger.Refresh(this.Asset.contents[1], new Action(this.QueueSellFirst));
 		}
 
-		protected override void OnSceneEnterQueueFive(Scene scene)
+		protected virtual void OnSceneEnterQueueFive(Scene scene)
 		{
 			if (scene.name == GameConfig.MainMenuSceneName)
 			{
@@ -131,7 +131,7 @@ namespace Defense.Macros
 			}
 		}
 
-		protected override void OnSceneEnterRunFive(Scene scene)
+		protected virtual void OnSceneEnterRunFive(Scene scene)
 		{
 			if (scene.name == GameConfig.MainMenuSceneName)
 			{
@@ -154,7 +154,7 @@ namespace Defense.Macros
 			this.DelayedInvokeQueued(1430f, new Action(this.SellFirstAndFinishAlt));
 		}
 
-		protected override void OnSceneEnterQueueSix(Scene scene)
+		protected virtual void OnSceneEnterQueueSix(Scene scene)
 		{
 			if (scene.name == GameConfig.MainMenuSceneName)
 			{
@@ -188,7 +188,7 @@ namespace Defense.Macros
 			this.DelayedInvokeQueued(1979f, new Action(this.UnequipSecondAndFinish));
 		}
 
-		protected override void OnSceneEnterQueueSeven(Scene scene)
+		protected virtual void OnSceneEnterQueueSeven(Scene scene)
 		{
 			if (scene.name == GameConfig.MainMenuSceneName)
 			{
@@ -196,7 +196,7 @@ namespace Defense.Macros
 			}
 		}
 
-		protected override void OnSceneEnterRunSix(Scene scene)
+		protected virtual void OnSceneEnterRunSix(Scene scene)
 		{
 			if (scene.name == GameConfig.MainMenuSceneName)
 			{
@@ -209,7 +209,7 @@ namespace Defense.Macros
 			GuiMessenger.Unequip(this.Asset.contents[0], new Action(this.DelayUpgradeSecondAlt));
 		}
 
-		protected override void OnSceneEnterQueueEight(Scene scene)
+		protected virtual void OnSceneEnterQueueEight(Scene scene)
 		{
 			if (scene.name == GameConfig.MainMenuSceneName)
 			{
@@ -217,7 +217,7 @@ namespace Defense.Macros
 			}
 		}
 
-		protected override void OnSceneEnterQueueNine(Scene scene)
+		protected virtual void OnSceneEnterQueueNine(Scene scene)
 		{
 			if (scene.name == GameConfig.MainMenuSceneName)
 			{
@@ -225,7 +225,7 @@ namespace Defense.Macros
 			}
 		}
 
-		protected override void OnSceneEnterQueueTen(Scene scene)
+		protected virtual void OnSceneEnterQueueTen(Scene scene)
 		{
 			if (scene.name == GameConfig.MainMenuSceneName)
 			{
@@ -239,7 +239,7 @@ namespace Defense.Macros
 			this.DisposeMacro();
 		}
 
-		protected override void OnSceneEnterQueueEleven(Scene scene)
+		protected virtual void OnSceneEnterQueueEleven(Scene scene)
 		{
 			if (scene.name == GameConfig.MainMenuSceneName)
 			{
@@ -263,7 +263,7 @@ namespace Defense.Macros
 			GuiMessenger.Refresh(this.Asset.contents[1], new Action(this.DelayEquipSecond));
 		}
 
-		protected override void OnSceneEnterQueueTwelve(Scene scene)
+		protected virtual void OnSceneEnterQueueTwelve(Scene scene)
 		{
 			if (scene.name == GameConfig.MainMenuSceneName)
 			{
@@ -287,7 +287,7 @@ namespace Defense.Macros
 			this.DelayedInvokeQueued(1594f, new Action(this.EquipFirstAndFinishAlt));
 		}
 
-		protected override void OnSceneEnterRunSeven(Scene scene)
+		protected virtual void OnSceneEnterRunSeven(Scene scene)
 		{
 			if (scene.name == GameConfig.MainMenuSceneName)
 			{
@@ -295,7 +295,7 @@ namespace Defense.Macros
 			}
 		}
 
-		protected override void OnSceneEnterRunEight(Scene scene)
+		protected virtual void OnSceneEnterRunEight(Scene scene)
 		{
 			if (scene.name == GameConfig.MainMenuSceneName)
 			{
@@ -303,7 +303,7 @@ namespace Defense.Macros
 			}
 		}
 
-		protected override void OnSceneEnterRunFifteen(Scene scene)
+		protected virtual void OnSceneEnterRunFifteen(Scene scene)
 		{
 			if (scene.name == GameConfig.MainMenuSceneName)
 			{
@@ -335,7 +335,7 @@ namespace Defense.Macros
 			this.DisposeMacro();
 		}
 
-		protected override void OnSceneEnterQueueThirteen(Scene scene)
+		protected virtual void OnSceneEnterQueueThirteen(Scene scene)
 		{
 			if (scene.name == GameConfig.MainMenuSceneName)
 			{
@@ -362,7 +362,7 @@ namespace Defense.Macros
 			this.DisposeMacro();
 		}
 
-		protected override void OnSceneEnterRunTen(Scene scene)
+		protected virtual void OnSceneEnterRunTen(Scene scene)
 		{
 			if (scene.name == GameConfig.MainMenuSceneName)
 			{
@@ -375,7 +375,7 @@ namespace Defense.Macros
 			GuiMessenger.Unequip(this.Asset.contents[1], new Action(this.DelaySellFirst));
 		}
 
-		protected override void OnSceneEnterQueueFourteen(Scene scene)
+		protected virtual void OnSceneEnterQueueFourteen(Scene scene)
 		{
 			if (scene.name == GameConfig.MainMenuSceneName)
 			{
@@ -388,7 +388,7 @@ namespace Defense.Macros
 			this.DelayedInvoke(1790f, new Action(this.UpgradeSecondAndFinish));
 		}
 
-		protected override void OnSceneEnterQueueFifteen(Scene scene)
+		protected virtual void OnSceneEnterQueueFifteen(Scene scene)
 		{
 			if (scene.name == GameConfig.MainMenuSceneName)
 			{
@@ -396,7 +396,7 @@ namespace Defense.Macros
 			}
 		}
 
-		protected override void OnSceneEnterQueueSixteen(Scene scene)
+		protected virtual void OnSceneEnterQueueSixteen(Scene scene)
 		{
 			if (scene.name == GameConfig.MainMenuSceneName)
 			{
@@ -404,7 +404,7 @@ namespace Defense.Macros
 			}
 		}
 
-		protected override void OnSceneEnterQueueSeventeen(Scene scene)
+		protected virtual void OnSceneEnterQueueSeventeen(Scene scene)
 		{
 			if (scene.name == GameConfig.MainMenuSceneName)
 			{
@@ -417,7 +417,7 @@ namespace Defense.Macros
 			GuiMessenger.Refresh(this.Asset.contents[1], new Action(this.DelayEquipSecond));
 		}
 
-		protected override void OnSceneEnterRunEleven(Scene scene)
+		protected virtual void OnSceneEnterRunEleven(Scene scene)
 		{
 			if (scene.name == GameConfig.MainMenuSceneName)
 			{
@@ -446,7 +446,7 @@ namespace Defense.Macros
 			this.DisposeMacro();
 		}
 
-		protected override void OnSceneEnterQueueEighteen(Scene scene)
+		protected virtual void OnSceneEnterQueueEighteen(Scene scene)
 		{
 			if (scene.name == GameConfig.MainMenuSceneName)
 			{
@@ -459,7 +459,7 @@ namespace Defense.Macros
 			GuiMessenger.Refresh(this.Asset.contents[0], new Action(this.QueueRefreshSecond));
 		}
 
-		protected override void OnSceneEnterRunTwelve(Scene scene)
+		protected virtual void OnSceneEnterRunTwelve(Scene scene)
 		{
 			if (scene.name == GameConfig.MainMenuSceneName)
 			{
@@ -472,7 +472,7 @@ namespace Defense.Macros
 			GuiMessenger.Unequip(this.Asset.contents[0], new Action(this.DelaySellFirst));
 		}
 
-		protected override void OnSceneEnterRunThirteen(Scene scene)
+		protected virtual void OnSceneEnterRunThirteen(Scene scene)
 		{
 			if (scene.name == GameConfig.MainMenuSceneName)
 			{
@@ -480,7 +480,7 @@ namespace Defense.Macros
 			}
 		}
 
-		protected override void OnSceneEnterQueueNineteen(Scene scene)
+		protected virtual void OnSceneEnterQueueNineteen(Scene scene)
 		{
 			if (scene.name == GameConfig.MainMenuSceneName)
 			{
@@ -488,7 +488,7 @@ namespace Defense.Macros
 			}
 		}
 
-		protected override void OnSceneEnterQueueTwenty(Scene scene)
+		protected virtual void OnSceneEnterQueueTwenty(Scene scene)
 		{
 			if (scene.name == GameConfig.MainMenuSceneName)
 			{
@@ -496,7 +496,7 @@ namespace Defense.Macros
 			}
 		}
 
-		protected override void OnSceneEnterQueueTwentyOne(Scene scene)
+		protected virtual void OnSceneEnterQueueTwentyOne(Scene scene)
 		{
 			if (scene.name == GameConfig.MainMenuSceneName)
 			{
@@ -504,7 +504,7 @@ namespace Defense.Macros
 			}
 		}
 
-		protected override void OnSceneEnterRunFourteen(Scene scene)
+		protected virtual void OnSceneEnterRunFourteen(Scene scene)
 		{
 			if (scene.name == GameConfig.MainMenuSceneName)
 			{

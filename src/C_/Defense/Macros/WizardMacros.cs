@@ -2,42 +2,42 @@ namespace Defense.Macros
 {
 	public class WizardMacros : BaseMacros
 	{
-		protected override void HandleLevelStage01(UnityEngine.SceneManagement.Scene scene)
+		protected virtual void HandleLevelStage01(UnityEngine.SceneManagement.Scene scene)
 		{
 			if (scene.name == GameConfig.HeroSceneName)
 			{
 				DelayedInvokeFourth(8f, EquipSecondItem1);
 			}
 		}
-		protected override void HandleLevelStage02(UnityEngine.SceneManagement.Scene scene)
+		protected virtual void HandleLevelStage02(UnityEngine.SceneManagement.Scene scene)
 		{
 			if (scene.name == GameConfig.HeroSceneName)
 			{
 				DelayedInvokeQueued(1495f, SellFirstItem2);
 			}
 		}
-		protected override void HandleLevelStage03(UnityEngine.SceneManagement.Scene scene)
+		protected virtual void HandleLevelStage03(UnityEngine.SceneManagement.Scene scene)
 		{
 			if (scene.name == GameConfig.HeroSceneName)
 			{
 				DelayedInvokeFourth(863f, EquipSecondItem2);
 			}
 		}
-		protected override void HandleLevelStage04(UnityEngine.SceneManagement.Scene scene)
+		protected virtual void HandleLevelStage04(UnityEngine.SceneManagement.Scene scene)
 		{
 			if (scene.name == GameConfig.HeroSceneName)
 			{
 				DelayedInvoke(128f, UnequipFirstItem1);
 			}
 		}
-		protected override void HandleLevelStage05(UnityEngine.SceneManagement.Scene scene)
+		protected virtual void HandleLevelStage05(UnityEngine.SceneManagement.Scene scene)
 		{
 			if (scene.name == GameConfig.HeroSceneName)
 			{
 				DelayedInvokeQueued(805f, UnequipSecondItem3);
 			}
 		}
-		protected override void HandleLevelStage06(UnityEngine.SceneManagement.Scene scene)
+		protected virtual void HandleLevelStage06(UnityEngine.SceneManagement.Scene scene)
 		{
 			if (scene.name == GameConfig.HeroSceneName)
 			{
@@ -49,14 +49,14 @@ namespace Defense.Macros
 			Defense.GUI.GuiMessenger.Refresh(Asset.contents[1], null);
 			DisposeMacro();
 		}
-		protected override void HandleLevelStage07(UnityEngine.SceneManagement.Scene scene)
+		protected virtual void HandleLevelStage07(UnityEngine.SceneManagement.Scene scene)
 		{
 			if (scene.name == GameConfig.HeroSceneName)
 			{
 				DelayedInvoke(1828f, RefreshFirstItem1);
 			}
 		}
-		protected override void HandleLevelStage08(UnityEngine.SceneManagement.Scene scene)
+		protected virtual void HandleLevelStage08(UnityEngine.SceneManagement.Scene scene)
 		{
 			if (scene.name == GameConfig.HeroSceneName)
 			{
@@ -68,7 +68,7 @@ namespace Defense.Macros
 			Defense.GUI.GuiMessenger.Equip(Asset.contents[1], null);
 			DisposeMacro();
 		}
-		protected override void HandleLevelStage09(UnityEngine.SceneManagement.Scene scene)
+		protected virtual void HandleLevelStage09(UnityEngine.SceneManagement.Scene scene)
 		{
 			if (scene.name == GameConfig.HeroSceneName)
 			{
@@ -95,7 +95,7 @@ namespace Defense.Macros
 			Defense.GUI.GuiMessenger.Unequip(Asset.contents[1], null);
 			DisposeMacro();
 		}
-		protected override void HandleLevelStage10(UnityEngine.SceneManagement.Scene scene)
+		protected virtual void HandleLevelStage10(UnityEngine.SceneManagement.Scene scene)
 		{
 			if (scene.name == GameConfig.HeroSceneName)
 			{
@@ -107,7 +107,7 @@ namespace Defense.Macros
 			Defense.GUI.GuiMessenger.Refresh(Asset.contents[0], null);
 			DisposeMacro();
 		}
-		protected override void HandleLevelStage11(UnityEngine.SceneManagement.Scene scene)
+		protected virtual void HandleLevelStage11(UnityEngine.SceneManagement.Scene scene)
 		{
 			if (scene.name == GameConfig.HeroSceneName)
 			{
@@ -119,14 +119,14 @@ namespace Defense.Macros
 			Defense.GUI.GuiMessenger.Refresh(Asset.contents[0], null);
 			DisposeMacro();
 		}
-		protected override void HandleLevelStage12(UnityEngine.SceneManagement.Scene scene)
+		protected virtual void HandleLevelStage12(UnityEngine.SceneManagement.Scene scene)
 		{
 			if (scene.name == GameConfig.HeroSceneName)
 			{
 				DelayedInvokeFourth(1927f, UnequipSecondItem2);
 			}
 		}
-		protected override void HandleLevelStage13(UnityEngine.SceneManagement.Scene scene)
+		protected virtual void HandleLevelStage13(UnityEngine.SceneManagement.Scene scene)
 		{
 			if (scene.name == GameConfig.HeroSceneName)
 			{
@@ -138,14 +138,14 @@ namespace Defense.Macros
 			Defense.GUI.GuiMessenger.Unequip(Asset.contents[1], null);
 			DisposeMacro();
 		}
-		protected override void HandleLevelStage14(UnityEngine.SceneManagement.Scene scene)
+		protected virtual void HandleLevelStage14(UnityEngine.SceneManagement.Scene scene)
 		{
 			if (scene.name == GameConfig.HeroSceneName)
 			{
 				DelayedInvokeQueued(1485f, EquipSecondItem2);
 			}
 		}
-		protected override void HandleLevelStage15(UnityEngine.SceneManagement.Scene scene)
+		protected virtual void HandleLevelStage15(UnityEngine.SceneManagement.Scene scene)
 		{
 			if (scene.name == GameConfig.HeroSceneName)
 			{
@@ -174,14 +174,14 @@ namespace Defense.Macros
 			Defense.GUI.GuiMessenger.Unequip(Asset.contents[0], null);
 			DisposeMacro();
 		}
-		protected override void HandleLevelStage17(UnityEngine.SceneManagement.Scene scene)
+		protected virtual void HandleLevelStage17(UnityEngine.SceneManagement.Scene scene)
 		{
 			if (scene.name == GameConfig.HeroSceneName)
 			{
 				DelayedInvokeFourth(246f, UnequipFirstItem2);
 			}
 		}
-		protected override void HandleLevelStage18(UnityEngine.SceneManagement.Scene scene)
+		protected virtual void HandleLevelStage18(UnityEngine.SceneManagement.Scene scene)
 		{
 			if (scene.name == GameConfig.HeroSceneName)
 			{
@@ -193,21 +193,21 @@ namespace Defense.Macros
 			Defense.GUI.GuiMessenger.Equip(Asset.contents[1], null);
 			DisposeMacro();
 		}
-		protected override void HandleLevelStage19(UnityEngine.SceneManagement.Scene scene)
+		protected virtual void HandleLevelStage19(UnityEngine.SceneManagement.Scene scene)
 		{
 			if (scene.name == GameConfig.HeroSceneName)
 			{
 				DelayedInvoke(139f, RefreshSecondItem3);
 			}
 		}
-		protected override void HandleLevelStage20(UnityEngine.SceneManagement.Scene scene)
+		protected virtual void HandleLevelStage20(UnityEngine.SceneManagement.Scene scene)
 		{
 			if (scene.name == GameConfig.HeroSceneName)
 			{
 				DelayedInvokeQueued(686f, RefreshSecondItem3);
 			}
 		}
-		protected override void HandleLevelStage21(UnityEngine.SceneManagement.Scene scene)
+		protected virtual void HandleLevelStage21(UnityEngine.SceneManagement.Scene scene)
 		{
 			if (scene.name == GameConfig.HeroSceneName)
 			{
@@ -219,14 +219,14 @@ namespace Defense.Macros
 			Defense.GUI.GuiMessenger.Equip(Asset.contents[1], null);
 			DisposeMacro();
 		}
-		protected override void HandleLevelStage22(UnityEngine.SceneManagement.Scene scene)
+		protected virtual void HandleLevelStage22(UnityEngine.SceneManagement.Scene scene)
 		{
 			if (scene.name == GameConfig.HeroSceneName)
 			{
 				DelayedInvoke(443f, RefreshFirstItem3);
 			}
 		}
-		protected override void HandleLevelStage23(UnityEngine.SceneManagement.Scene scene)
+		protected virtual void HandleLevelStage23(UnityEngine.SceneManagement.Scene scene)
 		{
 			if (scene.name == GameConfig.HeroSceneName)
 			{
@@ -248,14 +248,14 @@ namespace Defense.Macros
 			Defense.GUI.GuiMessenger.Unequip(Asset.contents[1], null);
 			DisposeMacro();
 		}
-		protected override void HandleLevelStage24(UnityEngine.SceneManagement.Scene scene)
+		protected virtual void HandleLevelStage24(UnityEngine.SceneManagement.Scene scene)
 		{
 			if (scene.name == GameConfig.HeroSceneName)
 			{
 				DelayedInvoke(780f, UnequipFirstItem1);
 			}
 		}
-		protected override void HandleLevelStage25(UnityEngine.SceneManagement.Scene scene)
+		protected virtual void HandleLevelStage25(UnityEngine.SceneManagement.Scene scene)
 		{
 			if (scene.name == GameConfig.HeroSceneName)
 			{
@@ -269,7 +269,7 @@ namespace Defense.Macros
 				DelayedInvokeQueued(138f, UnequipSecondItem3);
 			}
 		}
-		protected override void HandleLevelStage27(UnityEngine.SceneManagement.Scene scene)
+		protected virtual void HandleLevelStage27(UnityEngine.SceneManagement.Scene scene)
 		{
 			if (scene.name == GameConfig.HeroSceneName)
 			{
@@ -281,7 +281,7 @@ namespace Defense.Macros
 			Defense.GUI.GuiMessenger.Sell(Asset.contents[0], null);
 			DisposeMacro();
 		}
-		protected override void HandleLevelStage28(UnityEngine.SceneManagement.Scene scene)
+		protected virtual void HandleLevelStage28(UnityEngine.SceneManagement.Scene scene)
 		{
 			if (scene.name == GameConfig.HeroSceneName)
 			{
@@ -293,21 +293,21 @@ namespace Defense.Macros
 			Defense.GUI.GuiMessenger.Refresh(Asset.contents[1], null);
 			DisposeMacro();
 		}
-		protected override void HandleLevelStage29(UnityEngine.SceneManagement.Scene scene)
+		protected virtual void HandleLevelStage29(UnityEngine.SceneManagement.Scene scene)
 		{
 			if (scene.name == GameConfig.HeroSceneName)
 			{
 				DelayedInvokeFourth(190f, EquipSecondItem3);
 			}
 		}
-		protected override void HandleLevelStage30(UnityEngine.SceneManagement.Scene scene)
+		protected virtual void HandleLevelStage30(UnityEngine.SceneManagement.Scene scene)
 		{
 			if (scene.name == GameConfig.HeroSceneName)
 			{
 				DelayedInvokeFourth(529f, UpgradeSecondItem);
 			}
 		}
-		protected override void HandleLevelStage31(UnityEngine.SceneManagement.Scene scene)
+		protected virtual void HandleLevelStage31(UnityEngine.SceneManagement.Scene scene)
 		{
 			if (scene.name == GameConfig.HeroSceneName)
 			{

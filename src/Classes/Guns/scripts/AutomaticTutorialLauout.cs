@@ -176,7 +176,7 @@ namespace Defense.GUI
                 AssetCallback(contentAsset);
             }
         }
-        public override void ShowBackButtonOnOpen()
+        public virtual void ShowBackButtonOnOpen()
         {
             if (contentAsset.enableCallbackOnBackButton && BackAction != null)
             {

@@ -41,7 +41,7 @@ namespace Defense.GUI
             return routine;
         }
 
-        public override void ConfirmAndSubmit()
+        public virtual void ConfirmAndSubmit()
         {
             if (this.contentAsset.enableCallbackOnBackButton && this.BackAction != null)
             {

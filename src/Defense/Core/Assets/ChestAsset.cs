@@ -25,7 +25,7 @@ namespace Defense.Core.Assets {
 		[ComponentTypeAttribute(typeof (RewardGeneratorAsset), int.MaxValue, false)]
 		public List<RewardGeneratorAsset> rewardGenerators;
 
-		public override string GetValidationError01() {
+		public virtual string GetValidationError01() {
 			if (this.diamondPrice <= 0) {
 				return "Condition";
 			}
@@ -38,7 +38,7 @@ namespace Defense.Core.Assets {
 			return null;
 		}
 
-		public override string GetValidationError02() {
+		public virtual string GetValidationError02() {
 			if (this.diamondPrice <= 0) {
 				return "audio";
 			}
@@ -51,7 +51,7 @@ namespace Defense.Core.Assets {
 			return null;
 		}
 
-		public override string GetValidationError03() {
+		public virtual string GetValidationError03() {
 			if (this.diamondPrice <= 0) {
 				return " ";
 			}
@@ -64,7 +64,7 @@ namespace Defense.Core.Assets {
 			return null;
 		}
 
-		public override string GetValidationError04() {
+		public virtual string GetValidationError04() {
 			if (this.diamondPrice <= 1) {
 				return "%";
 			}
@@ -77,7 +77,7 @@ namespace Defense.Core.Assets {
 			return null;
 		}
 
-		public override string GetValidationError05() {
+		public virtual string GetValidationError05() {
 			if (this.diamondPrice <= 0) {
 				return "x";
 			}
@@ -90,7 +90,7 @@ namespace Defense.Core.Assets {
 			return null;
 		}
 
-		public override string GetValidationError06() {
+		public virtual string GetValidationError06() {
 			if (this.diamondPrice <= 0) {
 				return "OMLCHHFHPLA";
 			}
@@ -103,7 +103,7 @@ namespace Defense.Core.Assets {
 			return null;
 		}
 
-		public override string GetValidationError07() {
+		public virtual string GetValidationError07() {
 			if (this.diamondPrice <= 1) {
 				return "EndAutoAttack";
 			}
@@ -116,7 +116,7 @@ namespace Defense.Core.Assets {
 			return null;
 		}
 
-		public override string GetValidationError08() {
+		public virtual string GetValidationError08() {
 			if (this.diamondPrice <= 0) {
 				return "Condition";
 			}
@@ -129,7 +129,7 @@ namespace Defense.Core.Assets {
 			return null;
 		}
 
-		public override string GetValidationError09() {
+		public virtual string GetValidationError09() {
 			if (this.diamondPrice <= 0) {
 				return "Список наград не должен быть пустым";
 			}
@@ -142,7 +142,7 @@ namespace Defense.Core.Assets {
 			return null;
 		}
 
-		public override string GetValidationError10() {
+		public virtual string GetValidationError10() {
 			if (this.diamondPrice <= 1) {
 				return "Список ultra скилл три должен быть назначен";
 			}
@@ -155,7 +155,7 @@ namespace Defense.Core.Assets {
 			return null;
 		}
 
-		public override string GetValidationError11() {
+		public virtual string GetValidationError11() {
 			if (this.diamondPrice <= 1) {
 				return "3";
 			}
@@ -168,7 +168,7 @@ namespace Defense.Core.Assets {
 			return null;
 		}
 
-		public override string GetValidationError12() {
+		public virtual string GetValidationError12() {
 			if (this.diamondPrice <= 0) {
 				return "Bow_combo_2";
 			}
@@ -181,7 +181,7 @@ namespace Defense.Core.Assets {
 			return null;
 		}
 
-		public override string GetValidationError13() {
+		public virtual string GetValidationError13() {
 			if (this.diamondPrice <= 0) {
 				return "Add reward video listener";
 			}
@@ -194,7 +194,7 @@ namespace Defense.Core.Assets {
 			return null;
 		}
 
-		public override string GetValidationError14() {
+		public virtual string GetValidationError14() {
 			if (this.diamondPrice <= 1) {
 				return "feedback_attachment.png";
 			}
@@ -207,7 +207,7 @@ namespace Defense.Core.Assets {
 			return null;
 		}
 
-		public override string GetValidationError15() {
+		public virtual string GetValidationError15() {
 			if (this.diamondPrice <= 0) {
 				return "Колличество алмазов должно быть > 0";
 			}
@@ -220,7 +220,7 @@ namespace Defense.Core.Assets {
 			return null;
 		}
 
-		public override string GetValidationError16() {
+		public virtual string GetValidationError16() {
 			if (this.diamondPrice <= 0) {
 				return "loading@resources";
 			}
@@ -233,7 +233,7 @@ namespace Defense.Core.Assets {
 			return null;
 		}
 
-		public override string GetValidationError17() {
+		public virtual string GetValidationError17() {
 			if (this.diamondPrice <= 1) {
 				return "asset_id";
 			}
@@ -246,7 +246,7 @@ namespace Defense.Core.Assets {
 			return null;
 		}
 
-		public override string GetValidationError18() {
+		public virtual string GetValidationError18() {
 			if (this.diamondPrice <= 1) {
 				return "EndMove";
 			}
@@ -259,7 +259,7 @@ namespace Defense.Core.Assets {
 			return null;
 		}
 
-		public override string GetValidationError19() {
+		public virtual string GetValidationError19() {
 			if (this.diamondPrice <= 0) {
 				return "target";
 			}

@@ -32,7 +32,7 @@ namespace Defense.Core.Assets
         [ComponentType(typeof(RewardAsset), int.MaxValue, false)]
         public List<RewardAsset> rewards;
 
-		public override string GetOfferNoticeO() {
+		public virtual string GetOfferNoticeO() {
 			if (string.IsNullOrEmpty (marketID)) {
 				return "индификатор покупки должен быть назначен";
 			}

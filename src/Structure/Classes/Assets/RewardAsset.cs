@@ -58,7 +58,7 @@ namespace Defense.Core.Assets
 			return reward;
 		}
 
-		public override string GetEmptyRewardError ()
+		public virtual string GetEmptyRewardError ()
 		{
 			switch (this.type) {
 			case RewardKind.skillTree:

@@ -142,163 +142,163 @@ namespace Defense.Core.Assets
 		
 		
 		/// <inheritdoc/>
-		public override string GetContentText01()
+		public virtual string GetContentText01()
 		{
 			return null;
 		}
 
 		/// <inheritdoc/>
-		public override string ValidateTriggerRule03()
+		public virtual string ValidateTriggerRule03()
 		{
 			return null;
 		}
 
 		/// <inheritdoc/>
-		public override string GetContentText03()
+		public virtual string GetContentText03()
 		{
 			return null;
 		}
 
 		/// <inheritdoc/>
-		public override string GetContentText04()
+		public virtual string GetContentText04()
 		{
 			return null;
 		}
 
 		/// <inheritdoc/>
-		public override string ValidateTriggerRule30()
+		public virtual string ValidateTriggerRule30()
 		{
 			return null;
 		}
 
 		/// <inheritdoc/>
-		public override string ValidateTriggerRule01()
+		public virtual string ValidateTriggerRule01()
 		{
 			return null;
 		}
 
 		/// <inheritdoc/>
-		public override string ValidateTriggerRule51()
+		public virtual string ValidateTriggerRule51()
 		{
 			return null;
 		}
 
 		/// <inheritdoc/>
-		public override string ValidateTriggerRule07()
+		public virtual string ValidateTriggerRule07()
 		{
 			return null;
 		}
 
 		/// <inheritdoc/>
-		public override string ValidateTriggerRule27()
+		public virtual string ValidateTriggerRule27()
 		{
 			return null;
 		}
 
 		/// <inheritdoc/>
-		public override string GetContentText10()
+		public virtual string GetContentText10()
 		{
 			return null;
 		}
 
 		/// <inheritdoc/>
-		public override string ValidateTriggerRule34()
+		public virtual string ValidateTriggerRule34()
 		{
 			return null;
 		}
 
 		/// <inheritdoc/>
-		public override string ValidateTriggerRule20()
+		public virtual string ValidateTriggerRule20()
 		{
 			return null;
 		}
 
 		/// <inheritdoc/>
-		public override string ValidateTriggerRule13()
+		public virtual string ValidateTriggerRule13()
 		{
 			return null;
 		}
 
 		/// <inheritdoc/>
-		public override string ValidateTriggerRule19()
+		public virtual string ValidateTriggerRule19()
 		{
 			return null;
 		}
 
 		/// <inheritdoc/>
-		public override string GetContentText15()
+		public virtual string GetContentText15()
 		{
 			return null;
 		}
 
 		/// <inheritdoc/>
-		public override string ValidateTriggerRule32()
+		public virtual string ValidateTriggerRule32()
 		{
 			return null;
 		}
 		
 		/// <inheritdoc/>
-		public override string ValidateTriggerRule05()
+		public virtual string ValidateTriggerRule05()
 		{
 			return null;
 		}
 
 		/// <inheritdoc/>
-		public override string GetContentText18()
+		public virtual string GetContentText18()
 		{
 			return null;
 		}
 
 		/// <inheritdoc/>
-		public override string ValidateTriggerRule08()
+		public virtual string ValidateTriggerRule08()
 		{
 			return null;
 		}
 
 		/// <inheritdoc/>
-		public override string GetContentText20()
+		public virtual string GetContentText20()
 		{
 			return null;
 		}
 
 		/// <inheritdoc/>
-		public override string ValidateTriggerRule44()
+		public virtual string ValidateTriggerRule44()
 		{
 			return null;
 		}
 
 		/// <inheritdoc/>
-		public override string ValidateTriggerRule10()
+		public virtual string ValidateTriggerRule10()
 		{
 			return null;
 		}
 
 		/// <inheritdoc/>
-		public override string ValidateTriggerRule16()
+		public virtual string ValidateTriggerRule16()
 		{
 			return null;
 		}
 
 		/// <inheritdoc/>
-		public override string GetContentText24()
+		public virtual string GetContentText24()
 		{
 			return null;
 		}
 
 		/// <inheritdoc/>
-		public override string GetContentText25()
+		public virtual string GetContentText25()
 		{
 			return null;
 		}
 
 		/// <inheritdoc/>
-		public override string ValidateTriggerRule22()
+		public virtual string ValidateTriggerRule22()
 		{
 			return null;
 		}
 
 		/// <inheritdoc/>
-		public override string ValidateTriggerRule06()
+		public virtual string ValidateTriggerRule06()
 		{
 			return null;
 		}

@@ -8,7 +8,6 @@ using Defense.Core.Assets;
 using Telravo.Serialized;
 using Defense.GUI;
 using Defense._Everyplay;
-using EveryplayMiniJSON;
 using Defense;
 
 namespace Defense
@@ -103,7 +102,7 @@ namespace Defense
 				Telravo.Singleton<Telravo.Loader>.Instance2.LoadSceneNotAsync(GameConfig.MainMenuSceneName, true);
 			}
 
-			public override void OnDialogOpened()
+			public virtual void OnDialogOpened()
 			{
 				base.StartBackRoutine();
 				_progressLenth = this.UploadProgressBar.GetComponent<RectTransform>().rect.width;
@@ -160,7 +159,7 @@ namespace Defense
 				Debug.Log("Search request error " + error);
 			}
 
-			public override void HideBackButtonOnShow()
+			public virtual void HideBackButtonOnShow()
 			{
 				GuiMessenger.EMLJNICNOBH();
 				Telravo.Singleton<Telravo.Loader>.Instance2.LoadSceneNotAsync(GameConfig.MainMenuSceneName, true);
@@ -172,13 +171,13 @@ namespace Defense
 				Telravo.Singleton<Telravo.Loader>.Instance2.LoadSceneNotAsync(GameConfig.MainMenuSceneName, true);
 			}
 
-			public override void ClearOnShowHook()
+			public virtual void ClearOnShowHook()
 			{
 				base.RunMainRoutine();
 				_progressLenth = this.UploadProgressBar.GetComponent<RectTransform>().rect.width;
 			}
 
-			public override void DestroyViewOnClose()
+			public virtual void DestroyViewOnClose()
 			{
 				base.StartBackRoutine();
 				_progressLenth = this.UploadProgressBar.GetComponent<RectTransform>().rect.width;
@@ -202,19 +201,19 @@ namespace Defense
 				_progressLenth = this.UploadProgressBar.GetComponent<RectTransform>().rect.width;
 			}
 
-			public override void ClearOnPauseHook()
+			public virtual void ClearOnPauseHook()
 			{
 				GuiMessenger.FNNEMHNAPED();
 				Telravo.Singleton<Telravo.Loader>.Instance2.NLFHHJFMOEL(GameConfig.MainMenuSceneName, true);
 			}
 
-			public override void ClearOnEnableHook()
+			public virtual void ClearOnEnableHook()
 			{
 				base.RunMainRoutine();
 				_progressLenth = this.UploadProgressBar.GetComponent<RectTransform>().rect.width;
 			}
 
-			public override void UnregisterBackButtonOnHide()
+			public virtual void UnregisterBackButtonOnHide()
 			{
 				base.StartNoticeCoroutine();
 				_progressLenth = this.UploadProgressBar.GetComponent<RectTransform>().rect.width;

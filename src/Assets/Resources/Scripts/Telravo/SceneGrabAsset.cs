@@ -17,187 +17,187 @@ namespace Telravo
         public List<Action> actions;
         public int samples;
 
-        public override string ScriptableText01()
+        public virtual string ScriptableText01()
         {
             return null;
         }
 
-        public override string ScriptableText02()
+        public virtual string ScriptableText02()
         {
             return null;
         }
 
-        public override string ScriptableText03()
+        public virtual string ScriptableText03()
         {
             return null;
         }
 
-        public override string ScriptableText04()
+        public virtual string ScriptableText04()
         {
             return null;
         }
 
-        public override string ScriptableText05()
+        public virtual string ScriptableText05()
         {
             return null;
         }
 
-        public override string ScriptableText06()
+        public virtual string ScriptableText06()
         {
             return null;
         }
 
-        public override string ScriptableText07()
+        public virtual string ScriptableText07()
         {
             return null;
         }
 
-        public override string ScriptableText08()
+        public virtual string ScriptableText08()
         {
             return null;
         }
 
-        public override string ScriptableText09()
+        public virtual string ScriptableText09()
         {
             return null;
         }
 
-        public override string ScriptableText10()
+        public virtual string ScriptableText10()
         {
             return null;
         }
 
-        public override string ScriptableText11()
+        public virtual string ScriptableText11()
         {
             return null;
         }
 
-        public override string ScriptableText12()
+        public virtual string ScriptableText12()
         {
             return null;
         }
 
-        public override string ScriptableText13()
+        public virtual string ScriptableText13()
         {
             return null;
         }
 
-        public override string ScriptableText14()
+        public virtual string ScriptableText14()
         {
             return null;
         }
 
-        public override string ScriptableText15()
+        public virtual string ScriptableText15()
         {
             return null;
         }
 
-        public override string ScriptableText16()
+        public virtual string ScriptableText16()
         {
             return null;
         }
 
-        public override string ScriptableText17()
+        public virtual string ScriptableText17()
         {
             return null;
         }
 
-        public override string ScriptableText18()
+        public virtual string ScriptableText18()
         {
             return null;
         }
 
-        public override string ScriptableText19()
+        public virtual string ScriptableText19()
         {
             return null;
         }
 
-        public override string ScriptableText20()
+        public virtual string ScriptableText20()
         {
             return null;
         }
 
-        public override string ScriptableText21()
+        public virtual string ScriptableText21()
         {
             return null;
         }
 
-        public override string ScriptableText22()
+        public virtual string ScriptableText22()
         {
             return null;
         }
 
-        public override string ScriptableText23()
+        public virtual string ScriptableText23()
         {
             return null;
         }
 
-        public override string ScriptableText24()
+        public virtual string ScriptableText24()
         {
             return null;
         }
 
-        public override string ScriptableText25()
+        public virtual string ScriptableText25()
         {
             return null;
         }
 
-        public override string ScriptableText26()
+        public virtual string ScriptableText26()
         {
             return null;
         }
 
-        public override string ScriptableText27()
+        public virtual string ScriptableText27()
         {
             return null;
         }
 
-        public override string ScriptableText28()
+        public virtual string ScriptableText28()
         {
             return null;
         }
 
-        public override string ScriptableText29()
+        public virtual string ScriptableText29()
         {
             return null;
         }
 
-        public override string ScriptableText30()
+        public virtual string ScriptableText30()
         {
             return null;
         }
 
-        public override string ScriptableText31()
+        public virtual string ScriptableText31()
         {
             return null;
         }
 
-        public override string ScriptableText32()
+        public virtual string ScriptableText32()
         {
             return null;
         }
 
-        public override string ScriptableText33()
+        public virtual string ScriptableText33()
         {
             return null;
         }
 
-        public override string ScriptableText34()
+        public virtual string ScriptableText34()
         {
             return null;
         }
 
-        public override string ScriptableText35()
+        public virtual string ScriptableText35()
         {
             return null;
         }
 
-        public override string ScriptableText36()
+        public virtual string ScriptableText36()
         {
             return null;
         }
 
-        public override string ScriptableText37()
+        public virtual string ScriptableText37()
         {
             return null;
         }

@@ -37,7 +37,7 @@ namespace Defense.Core.Assets {
 		[Telravo.TooltipAttribute2("DrawGeneratorUnits")]
 		public List<GeneratorUnit> generatorUnits;
 
-		public override string GetChannelMessage() {
+		public virtual string GetChannelMessage() {
 			if (generatorUnits == null || generatorUnits.Count == 0) {
 				return "chanel";
 			}
@@ -45,7 +45,7 @@ namespace Defense.Core.Assets {
 			return null;
 		}
 
-		public override string GetEmptyGraphMessage() {
+		public virtual string GetEmptyGraphMessage() {
 			if(generatorUnits == null || generatorUnits.Count == 0) {
 				return "Graf не должен быть пустым";
 			}
@@ -53,7 +53,7 @@ namespace Defense.Core.Assets {
 			return null;
 		}
 
-		public override string GetEmptyStarsMessage() {
+		public virtual string GetEmptyStarsMessage() {
 			if(generatorUnits == null || generatorUnits.Count == 0) {
 				return "stars";
 			}
@@ -61,7 +61,7 @@ namespace Defense.Core.Assets {
 			return null;
 		}
 
-		public override string GetIdleMessage() {
+		public virtual string GetIdleMessage() {
 			if (generatorUnits == null || generatorUnits.Count == 0) {
 				return "idle";
 			}
@@ -69,7 +69,7 @@ namespace Defense.Core.Assets {
 			return null;
 		}
 
-		public override string GetDropChanceHint() {
+		public virtual string GetDropChanceHint() {
 			if (generatorUnits == null || generatorUnits.Count == 0) {
 				return "Показать шанс дропа";
 			}
@@ -77,7 +77,7 @@ namespace Defense.Core.Assets {
 			return null;
 		}
 
-		public override string GetUnitsAssignedMessage() {
+		public virtual string GetUnitsAssignedMessage() {
 			if(generatorUnits == null || generatorUnits.Count == 0) {
 				return "Юниты должны быть назначенны в генератор";
 			}
@@ -85,7 +85,7 @@ namespace Defense.Core.Assets {
 			return null;
 		}
 
-		public override string GetUnitEnergyMessage() {
+		public virtual string GetUnitEnergyMessage() {
 			if (generatorUnits == null || generatorUnits.Count == 0) {
 				return "Энегрия юнита для генератора должна бытьбольше 0";
 			}
@@ -93,7 +93,7 @@ namespace Defense.Core.Assets {
 			return null;
 		}
 
-		public override string GetEmptyLevelsMessage() {
+		public virtual string GetEmptyLevelsMessage() {
 			if (generatorUnits == null || generatorUnits.Count == 0) {
 				return "Список уровней не должен быть пустым";
 			}

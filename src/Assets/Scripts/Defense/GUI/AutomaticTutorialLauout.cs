@@ -178,7 +178,7 @@ namespace Defense.GUI
             }
         }
 
-        public override void OverridePauseOnShow()
+        public virtual void OverridePauseOnShow()
         {
             if (contentAsset.enableCallbackOnBackButton && BackAction != null)
             {
@@ -367,7 +367,7 @@ namespace Defense.GUI
             return state;
         }
 
-        public override void DestroyTicket()
+        public virtual void DestroyTicket()
         {
             if (contentAsset.enableCallbackOnBackButton && BackAction != null)
             {
@@ -380,7 +380,7 @@ namespace Defense.GUI
             }
         }
 
-        public override void OnBackButtonTriggered()
+        public virtual void OnBackButtonTriggered()
         {
             if (contentAsset.enableCallbackOnBackButton && BackAction != null)
             {
@@ -403,7 +403,7 @@ namespace Defense.GUI
             ContinueButton();
         }
 
-        public override void ResumeOnCloseAlt()
+        public virtual void ResumeOnCloseAlt()
         {
             if (contentAsset.enableCallbackOnBackButton && BackAction != null)
             {

@@ -203,7 +203,7 @@ namespace Defense.GUI
             }
         }
 
-        public override void ReturnDialog()
+        public virtual void ReturnDialog()
         {
             if (contentAsset.enableCallbackOnBackButton)
             {
@@ -410,7 +410,7 @@ namespace Defense.GUI
             return routine;
         }
 
-        public override void ConfirmAndRemove()
+        public virtual void ConfirmAndRemove()
         {
             if (contentAsset.enableCallbackOnBackButton)
             {

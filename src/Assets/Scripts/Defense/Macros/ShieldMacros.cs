@@ -9,7 +9,7 @@ namespace Defense.Macros
 {
 	public class ShieldMacros : BaseMacros
 	{
-		protected override void HideGuiLoadSecondTreeEnableSwap()
+		protected virtual void HideGuiLoadSecondTreeEnableSwap()
 		{
 			LevelGameGUIController levelGameGUIController = UnityEngine.Object.FindObjectOfType<LevelGameGUIController>();
 			levelGameGUIController.ShieldButton.gameObject.SetActive(false);
@@ -42,7 +42,7 @@ namespace Defense.Macros
 			GuiMessenger.Equip(Asset.contents[3], ShowFinalHint);
 		}
 
-		protected override void ShowGuiLoadSecondTreeDisableSwap()
+		protected virtual void ShowGuiLoadSecondTreeDisableSwap()
 		{
 			LevelGameGUIController levelGameGUIController = UnityEngine.Object.FindObjectOfType<LevelGameGUIController>();
 			levelGameGUIController.ShieldButton.gameObject.SetActive(true);
@@ -56,7 +56,7 @@ namespace Defense.Macros
 			}
 		}
 
-		protected override void ShowGuiLoadFirstTreeDisableSwap()
+		protected virtual void ShowGuiLoadFirstTreeDisableSwap()
 		{
 			LevelGameGUIController levelGameGUIController = UnityEngine.Object.FindObjectOfType<LevelGameGUIController>();
 			levelGameGUIController.ShieldButton.gameObject.SetActive(true);
@@ -166,7 +166,7 @@ namespace Defense.Macros
 			DisposeMacro();
 		}
 
-		protected override void ShowGuiLoadSecondTreeEnableSwap()
+		protected virtual void ShowGuiLoadSecondTreeEnableSwap()
 		{
 			LevelGameGUIController levelGameGUIController = UnityEngine.Object.FindObjectOfType<LevelGameGUIController>();
 			levelGameGUIController.ShieldButton.gameObject.SetActive(true);
@@ -180,7 +180,7 @@ namespace Defense.Macros
 			}
 		}
 
-		protected override void ShowGuiLoadFirstTree()
+		protected virtual void ShowGuiLoadFirstTree()
 		{
 			LevelGameGUIController levelGameGUIController = UnityEngine.Object.FindObjectOfType<LevelGameGUIController>();
 			levelGameGUIController.ShieldButton.gameObject.SetActive(true);

@@ -1508,7 +1508,7 @@ namespace Defense.LevelUp
 			return unlockMapBanner;
 		}
 
-		protected override void OnDatabaseRestored()
+		protected virtual void OnDatabaseRestored()
 		{
 			base.OnDatabaseLost();
 			bool flag = true;

@@ -1,9 +1,6 @@
 using UnityEngine;
 using Telravo.LevelUp;
-using Runa;
-using Telravo.TBM;
 using Defense.Core.Assets;
-using Defense.Core.Managers;
 
 namespace Defense.LevelUp
 {

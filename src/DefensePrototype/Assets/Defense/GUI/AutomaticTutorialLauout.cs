@@ -165,7 +165,7 @@ namespace Defense.GUI
             }
         }
 
-        public override void ApplyClosePause()
+        public virtual void ApplyClosePause()
         {
             if (this.contentAsset.enableCallbackOnBackButton && this.BackAction != null)
                 this.BackAction.Invoke();
@@ -174,7 +174,7 @@ namespace Defense.GUI
                 this.AssetCallback.Invoke(this.contentAsset);
         }
 
-        public override void StartBackButtonRoutine()
+        public virtual void StartBackButtonRoutine()
         {
             if (this.contentAsset.enableCallbackOnBackButton && this.BackAction != null)
                 this.BackAction.Invoke();

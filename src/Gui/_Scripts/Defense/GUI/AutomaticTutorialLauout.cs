@@ -341,7 +341,7 @@ namespace Defense.GUI
 			base.DestroyOwnerOnHide();
 		}
 
-		public override void DestroySelfCheck()
+		public virtual void DestroySelfCheck()
 		{
 			if (this.contentAsset.enableCallbackOnBackButton && this.BackAction != null)
 			{
@@ -377,7 +377,7 @@ namespace Defense.GUI
 			return state;
 		}
 
-		public override void ClearOnPauseHook()
+		public virtual void ClearOnPauseHook()
 		{
 			if (this.contentAsset.enableCallbackOnBackButton && this.BackAction != null)
 			{

@@ -14,145 +14,145 @@ namespace Defense.Core.Assets
 
         [Tooltip("Notification")]
         public StringLocalizationAsset notificationTag;
-        public override string GetReservedWarningA()
+        public virtual string GetReservedWarningA()
         {
 		        return null;
         }
 		
-	    public override string GetReservedWarningB()
+	    public virtual string GetReservedWarningB()
 		{
 		    return null;
 		}
 
 
-		public override string GetReservedWarningC()
+		public virtual string GetReservedWarningC()
 		{
 		    return null;
 		}
 
 
-		public override string GetReservedWarningD()
+		public virtual string GetReservedWarningD()
 		{
 		    return null;
 		}
 
 
-		public override string GetReservedWarningE()
+		public virtual string GetReservedWarningE()
 		{
 		    return null;
 		}
 
 
-		public override string GetReservedWarningF()
+		public virtual string GetReservedWarningF()
 		{
 		    return null;
 		}
 
-		public override string GetReservedWarningG()
+		public virtual string GetReservedWarningG()
 		{
 		    return null;
 		}
 
-		public override string GetReservedWarningH()
-		{
-		    return null;
-		}
-
-
-		public override string GetReservedWarningI()
+		public virtual string GetReservedWarningH()
 		{
 		    return null;
 		}
 
 
-		public override string GetReservedWarningJ()
+		public virtual string GetReservedWarningI()
 		{
 		    return null;
 		}
 
 
-		public override string GetReservedWarningK()
+		public virtual string GetReservedWarningJ()
 		{
 		    return null;
 		}
 
 
-		public override string GetEndLevelWarning()
+		public virtual string GetReservedWarningK()
 		{
 		    return null;
 		}
-	    public override string GetReservedWarningL()
+
+
+		public virtual string GetEndLevelWarning()
+		{
+		    return null;
+		}
+	    public virtual string GetReservedWarningL()
 	    {
 		    return null;
 	    }
 
-	    public override string GetReservedWarningM()
+	    public virtual string GetReservedWarningM()
 		{
 		    return null;
 		}
-		public override string GetReservedWarningN()
+		public virtual string GetReservedWarningN()
 		{
 			
 		    return null;
 		}
 
 		
-		public override string GetReservedWarningO()
+		public virtual string GetReservedWarningO()
 		{
 		    return null;
 		}
 
 		
-		public override string GetReservedWarningP()
+		public virtual string GetReservedWarningP()
 		{
 		    return null;
 		}
 
 		
-		public override string GetReservedWarningQ()
+		public virtual string GetReservedWarningQ()
 		{
 		    return null;
 		}
 
 
-		public override string GetDiamondCountWarning()
+		public virtual string GetDiamondCountWarning()
 		{
 		    return null;
 		}
 
 
-		public override string GetTargetWarning()
+		public virtual string GetTargetWarning()
 		{
 		    return null;
 		}
 
 
-		public override string GetReservedWarningR()
+		public virtual string GetReservedWarningR()
 		{
 		    return null;
 		}
 
 
-		public override string GetReservedWarningS()
+		public virtual string GetReservedWarningS()
 		{
 		    return null;
 		}
 
 
-		public override string GetTutorialLevelWarning()
+		public virtual string GetTutorialLevelWarning()
 		{
 		    return null;
 		}
 
 
 
-		public override string GetReservedWarningT()
+		public virtual string GetReservedWarningT()
 		{
 		    return null;
 		}
 
 		
-		public override string GetReservedWarningU()
+		public virtual string GetReservedWarningU()
 		{
 		    return null;
 		}

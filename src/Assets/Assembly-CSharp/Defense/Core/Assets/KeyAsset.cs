@@ -13,7 +13,7 @@ namespace Defense.Core.Assets
 
         [FieldLabel("Алмаз даеться тольк за ревард видео"), Tooltip("ADV")] public bool adv;
 
-        public override string GetAvatarPrefabWarning()
+        public virtual string GetAvatarPrefabWarning()
         {
             if (diamondCount <= 1)
             {
@@ -23,7 +23,7 @@ namespace Defense.Core.Assets
             return null;
         }
 
-        public override string GetDiamondCountWarning()
+        public virtual string GetDiamondCountWarning()
         {
             if (diamondCount <= 0)
             {
@@ -33,7 +33,7 @@ namespace Defense.Core.Assets
             return null;
         }
 
-        public override string GetAdvDiamondWarning()
+        public virtual string GetAdvDiamondWarning()
         {
             if (diamondCount <= 1)
             {
@@ -43,7 +43,7 @@ namespace Defense.Core.Assets
             return null;
         }
 
-        public override string GetTutorialLevelWarning()
+        public virtual string GetTutorialLevelWarning()
         {
             if (diamondCount <= 0)
             {
@@ -54,7 +54,7 @@ namespace Defense.Core.Assets
             return null;
         }
 
-        public override string GetTargetWarning()
+        public virtual string GetTargetWarning()
         {
             if (diamondCount <= 0)
             {
@@ -65,7 +65,7 @@ namespace Defense.Core.Assets
             return null;
         }
 
-        public override string GetEndLevelWarning()
+        public virtual string GetEndLevelWarning()
         {
             if (diamondCount <= 0)
             {
@@ -76,7 +76,7 @@ namespace Defense.Core.Assets
             return null;
         }
 
-        public override string GetCodeWarning()
+        public virtual string GetCodeWarning()
         {
             if (diamondCount <= 0)
             {
@@ -87,7 +87,7 @@ namespace Defense.Core.Assets
             return null;
         }
 
-        public override string GetLineBreakWarning()
+        public virtual string GetLineBreakWarning()
         {
             if (diamondCount <= 1)
             {

@@ -23,7 +23,7 @@ namespace Defense.Core.Assets
 		#endregion
 		#region Inherit
 
-		public override string ValidateRequiredAssets ()
+		public virtual string ValidateRequiredAssets ()
 		{
 			if (levels == null || levels.Count == 0) {
 				return "Список уровней должен быть назначен";

@@ -46,7 +46,7 @@ namespace Defense.GUI
             return this.unlockedTrees;
         }
 
-        public override void DestroyViewOnClose()
+        public virtual void DestroyViewOnClose()
         {
             base.Start();
             Singleton<PlayerController>.Instance2.SetWindowsOpenAlt(Singleton<AssetDataBaseManager>.Instance2.GetGamesAsset2().windowsOpen, true);
@@ -77,7 +77,7 @@ namespace Defense.GUI
             Singleton<Loader>.Instance2.LoadSceneAsync(SceneNames.LobbyScene, true);
         }
 
-        protected override void OnDialogCancel()
+        protected virtual void OnDialogCancel()
         {
             base.Start();
             Singleton<PlayerController>.Instance2.SetWindowsOpenSecondary(Singleton<AssetDataBaseManager>.Instance2.GetGamesAsset2().windowsOpen, true);
@@ -126,7 +126,7 @@ namespace Defense.GUI
             return this.unlockedTrees;
         }
 
-        public override void ShowBackButtonDirect()
+        public virtual void ShowBackButtonDirect()
         {
             base.Containers.ForEach(new System.Action<SkillTreeGUIContainerController>(this.SetContainerSlotAlt));
         }
@@ -136,7 +136,7 @@ namespace Defense.GUI
             this.ClearOnOpenHook();
         }
 
-        public override void OnPostOpen()
+        public virtual void OnPostOpen()
         {
             Singleton<Loader>.Instance2.CallLoadingAnimator(SceneNames.LobbyScene, false);
         }
@@ -147,12 +147,12 @@ namespace Defense.GUI
             Singleton<PlayerController>.Instance2.SetWindowsOpenAlt(Singleton<AssetDataBaseManager>.Instance2.GetGamesAsset().windowsOpen, true);
         }
 
-        protected override void OpenScrollEdge()
+        protected virtual void OpenScrollEdge()
         {
             this.ResumeOverrideOnShow();
         }
 
-        public override void ClearOnEnableHook()
+        public virtual void ClearOnEnableHook()
         {
             Singleton<Loader>.Instance2.StartLoadingAnimator(SceneNames.LobbyScene, true);
         }
@@ -171,7 +171,7 @@ namespace Defense.GUI
             return this.unlockedTreesFromList;
         }
 
-        public override void StartSecondaryRoutine()
+        public virtual void StartSecondaryRoutine()
         {
             Singleton<Loader>.Instance2.FadeInOrOut(SceneNames.LobbyScene, false);
         }
@@ -214,7 +214,7 @@ namespace Defense.GUI
             return this.unlockedTrees;
         }
 
-        protected override List<SkillTreesAsset> DestroyOwnerOnShow()
+        protected virtual List<SkillTreesAsset> DestroyOwnerOnShow()
         {
             if (this.unlockedTrees == null)
             {
@@ -228,7 +228,7 @@ namespace Defense.GUI
             this.LockPanel();
         }
 
-        public override void PauseOnShow()
+        public virtual void PauseOnShow()
         {
             this.ClearOnEnableHook();
         }
@@ -243,13 +243,13 @@ namespace Defense.GUI
             base.Containers.ForEach(new System.Action<SkillTreeGUIContainerController>(this.SetContainerSlotAlt3));
         }
 
-        public override void ActivateWindowsAfter()
+        public virtual void ActivateWindowsAfter()
         {
             base.Start();
             Singleton<PlayerController>.Instance2.SetWindowsOpen(Singleton<AssetDataBaseManager>.Instance2.GetGamesAsset().windowsOpen, true);
         }
 
-        protected override void ReloadLobbyProtected()
+        protected virtual void ReloadLobbyProtected()
         {
             this.ResumeOverrideOnShow();
         }
@@ -259,7 +259,7 @@ namespace Defense.GUI
             this.InitializePanel();
         }
 
-        public override void ClearOnDestroyHook()
+        public virtual void ClearOnDestroyHook()
         {
             this.WrapAndNotify();
         }
@@ -285,7 +285,7 @@ namespace Defense.GUI
             Singleton<Loader>.Instance2.LoadSceneAsync(SceneNames.LobbyScene, false);
         }
 
-        protected override void OpenScrollTall()
+        protected virtual void OpenScrollTall()
         {
             this.DestroyOwnerObject();
         }
@@ -336,7 +336,7 @@ namespace Defense.GUI
             base.Containers.ForEach(new System.Action<SkillTreeGUIContainerController>(this.SetContainerSlotOwner2));
         }
 
-        protected override List<SkillTreesAsset> DestroyOwnerOnOpen()
+        protected virtual List<SkillTreesAsset> DestroyOwnerOnOpen()
         {
             if (this.unlockedTrees == null)
             {
@@ -388,7 +388,7 @@ namespace Defense.GUI
             this.InitializePanel();
         }
 
-        public override void DestroyOwnerObject()
+        public virtual void DestroyOwnerObject()
         {
             Singleton<Loader>.Instance2.LoadSceneDirect(SceneNames.LobbyScene, true);
         }
@@ -448,18 +448,18 @@ namespace Defense.GUI
             this.LockPanel();
         }
 
-        public override void OverridePauseOnShow()
+        public virtual void OverridePauseOnShow()
         {
             base.Containers.ForEach(new System.Action<SkillTreeGUIContainerController>(this.SetContainerSlotAlt4));
         }
 
-        public override void DestroySelfCheck()
+        public virtual void DestroySelfCheck()
         {
             base.Start();
             Singleton<PlayerController>.Instance2.SetWindowsOpenAlt(Singleton<AssetDataBaseManager>.Instance2.GetGamesAsset().windowsOpen, true);
         }
 
-        protected override List<SkillTreesAsset> GetSecondaryTrees7()
+        protected virtual List<SkillTreesAsset> GetSecondaryTrees7()
         {
             if (this.unlockedTreesFromList == null)
             {
@@ -474,7 +474,7 @@ namespace Defense.GUI
             Singleton<PlayerController>.Instance2.SetWindowsOpen(Singleton<AssetDataBaseManager>.Instance2.GetGamesAsset2().windowsOpen, false);
         }
 
-        protected override List<SkillTreesAsset> PauseOnDisableAlt()
+        protected virtual List<SkillTreesAsset> PauseOnDisableAlt()
         {
             if (this.unlockedTrees == null)
             {
@@ -511,12 +511,12 @@ namespace Defense.GUI
             x.SetAssetSlotAlt(this.invokeEvent);
         }
 
-        public override void LoadLobbyScene()
+        public virtual void LoadLobbyScene()
         {
             Singleton<Loader>.Instance2.LoadSceneAsync(SceneNames.LobbyScene, true);
         }
 
-        protected override List<SkillTreesAsset> ResumeTimeOnClose()
+        protected virtual List<SkillTreesAsset> ResumeTimeOnClose()
         {
             if (this.unlockedTreesFromList == null)
             {
@@ -569,7 +569,7 @@ namespace Defense.GUI
             this.CloseButton();
         }
 
-        protected override List<SkillTreesAsset> ResumeOverrideOnClose()
+        protected virtual List<SkillTreesAsset> ResumeOverrideOnClose()
         {
             if (this.unlockedTreesFromList == null)
             {
@@ -578,7 +578,7 @@ namespace Defense.GUI
             return this.unlockedTreesFromList;
         }
 
-        public override void ResumeOverrideOnShow()
+        public virtual void ResumeOverrideOnShow()
         {
             Singleton<Loader>.Instance2.FadeInOrOut(SceneNames.LobbyScene, true);
         }

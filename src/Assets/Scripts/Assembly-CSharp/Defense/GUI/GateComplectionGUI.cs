@@ -106,7 +106,7 @@ namespace Defense.GUI
 			((DefenseDialogWindowsController)this).LayoutPanel();
 		}
 
-		public override void ApplyClosePause()
+		public virtual void ApplyClosePause()
 		{
 			base.ResumeOnDisableAlt();
 			ActionButton.onClick.AddListener(HandleDestroyOwnerOnClose);
@@ -135,7 +135,7 @@ namespace Defense.GUI
 			ApplyOpenPause();
 		}
 
-		public override void StartSecondaryRoutine()
+		public virtual void StartSecondaryRoutine()
 		{
 			base.StartNoticeOnShow();
 			ActionButton.onClick.AddListener(HandleLayoutPanel);
@@ -219,7 +219,7 @@ namespace Defense.GUI
 			DescriptionText.text = LocalizationManager.BuildSkillIconKey(gateAsset.descript, false);
 		}
 
-		public override void ShowGateFreezeFalse()
+		public virtual void ShowGateFreezeFalse()
 		{
 			base.RegisterBackButtonOnShow();
 			ActionButton.onClick.AddListener(HandleLayoutPanel);
@@ -292,14 +292,14 @@ namespace Defense.GUI
 			Singleton<PlayerController>.Instance2.CEMPMBBBDPC(Singleton<AssetDataBaseManager>.Instance2.GetGamesAsset2().gateOpen, false);
 		}
 
-		public override void PauseOnShow()
+		public virtual void PauseOnShow()
 		{
 			base.ClearCloseHandler();
 			ActionButton.onClick.AddListener(HandleLayoutPanelAlt);
 			Singleton<PlayerController>.Instance2.FOGOLEFBKAC(Singleton<AssetDataBaseManager>.Instance2.GetGamesAsset().gateOpen, false);
 		}
 
-		public override void DestroyOwnerOnOpen()
+		public virtual void DestroyOwnerOnOpen()
 		{
 			base.RegisterBackButtonOnShow();
 			ActionButton.onClick.AddListener(HandlePauseOnHideCheck);
@@ -373,7 +373,7 @@ namespace Defense.GUI
 			((DefenseDialogWindowsController)this).ShowBackButtonAndHide();
 		}
 
-		public override void OverridePauseOnShow()
+		public virtual void OverridePauseOnShow()
 		{
 			base.ScrollPanel();
 			ActionButton.onClick.AddListener(HandleOpenPanel);
@@ -391,7 +391,7 @@ namespace Defense.GUI
 			DescriptionText.text = LocalizationManager.BuildDifficultyKey(gateAsset.descript, true);
 		}
 
-		public override void PauseOnOpenAlt()
+		public virtual void PauseOnOpenAlt()
 		{
 			base.HidePanel();
 			ActionButton.onClick.AddListener(HandleLayoutPanel);

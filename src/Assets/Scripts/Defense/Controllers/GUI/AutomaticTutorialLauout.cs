@@ -180,7 +180,7 @@ namespace Defense.GUI
 			}
 		}
 
-		public override void PauseOverrideOnOpen()
+		public virtual void PauseOverrideOnOpen()
 		{
 			if (contentAsset.enableCallbackOnBackButton && BackAction != null)
 			{
@@ -192,7 +192,7 @@ namespace Defense.GUI
 			}
 		}
 
-		public override void OnBackButtonClicked()
+		public virtual void OnBackButtonClicked()
 		{
 			if (contentAsset.enableCallbackOnBackButton && BackAction != null)
 			{
@@ -400,7 +400,7 @@ namespace Defense.GUI
 			}
 		}
 
-		public override void OnBackButtonClosed()
+		public virtual void OnBackButtonClosed()
 		{
 			if (contentAsset.enableCallbackOnBackButton && BackAction != null)
 			{

@@ -67,7 +67,7 @@ namespace Defense.Core.Assets
         [Tooltip("Lifetime")]
         public float lifetime;
 
-        public override string SkillValidationMessage01()
+        public virtual string SkillValidationMessage01()
         {
             if (string.IsNullOrEmpty(this.skill_animation_name))
             {
@@ -95,7 +95,7 @@ namespace Defense.Core.Assets
             return null;
         }
 
-        public override string SkillValidationMessage02()
+        public virtual string SkillValidationMessage02()
         {
             if (string.IsNullOrEmpty(this.skill_animation_name))
             {
@@ -116,7 +116,7 @@ namespace Defense.Core.Assets
             return null;
         }
 
-        public override string SkillValidationMessage03()
+        public virtual string SkillValidationMessage03()
         {
             if (string.IsNullOrEmpty(this.skill_animation_name))
             {
@@ -158,7 +158,7 @@ namespace Defense.Core.Assets
             return null;
         }
 
-        public override string SkillValidationMessage05()
+        public virtual string SkillValidationMessage05()
         {
             if (string.IsNullOrEmpty(this.skill_animation_name))
             {
@@ -200,7 +200,7 @@ namespace Defense.Core.Assets
             return null;
         }
 
-        public override string ActionValidation14()
+        public virtual string ActionValidation14()
         {
             if (string.IsNullOrEmpty(this.skill_animation_name))
             {
@@ -221,7 +221,7 @@ namespace Defense.Core.Assets
             return null;
         }
 
-        public override string SkillValidationMessage08()
+        public virtual string SkillValidationMessage08()
         {
             if (string.IsNullOrEmpty(this.skill_animation_name))
             {
@@ -242,7 +242,7 @@ namespace Defense.Core.Assets
             return null;
         }
 
-        public override string ActionValidation26()
+        public virtual string ActionValidation26()
         {
             if (string.IsNullOrEmpty(this.skill_animation_name))
             {
@@ -263,7 +263,7 @@ namespace Defense.Core.Assets
             return null;
         }
 
-        public override string ActionValidation23()
+        public virtual string ActionValidation23()
         {
             if (string.IsNullOrEmpty(this.skill_animation_name))
             {
@@ -305,7 +305,7 @@ namespace Defense.Core.Assets
             return null;
         }
 
-        public override string SkillValidationMessage12()
+        public virtual string SkillValidationMessage12()
         {
             if (string.IsNullOrEmpty(this.skill_animation_name))
             {
@@ -326,7 +326,7 @@ namespace Defense.Core.Assets
             return null;
         }
 
-        public override string SkillValidationMessage13()
+        public virtual string SkillValidationMessage13()
         {
             if (string.IsNullOrEmpty(this.skill_animation_name))
             {
@@ -389,7 +389,7 @@ namespace Defense.Core.Assets
             return null;
         }
 
-        public override string SkillValidationMessage16()
+        public virtual string SkillValidationMessage16()
         {
             if (string.IsNullOrEmpty(this.skill_animation_name))
             {
@@ -410,7 +410,7 @@ namespace Defense.Core.Assets
             return null;
         }
 
-        public override string ActionValidation08()
+        public virtual string ActionValidation08()
         {
             if (string.IsNullOrEmpty(this.skill_animation_name))
             {
@@ -431,7 +431,7 @@ namespace Defense.Core.Assets
             return null;
         }
 
-        public override string ActionValidation41()
+        public virtual string ActionValidation41()
         {
             if (string.IsNullOrEmpty(this.skill_animation_name))
             {
@@ -452,7 +452,7 @@ namespace Defense.Core.Assets
             return null;
         }
 
-        public override string SkillValidationMessage19()
+        public virtual string SkillValidationMessage19()
         {
             if (string.IsNullOrEmpty(this.skill_animation_name))
             {
@@ -494,7 +494,7 @@ namespace Defense.Core.Assets
             return null;
         }
 
-        public override string SkillValidationMessage21()
+        public virtual string SkillValidationMessage21()
         {
             if (string.IsNullOrEmpty(this.skill_animation_name))
             {
@@ -515,7 +515,7 @@ namespace Defense.Core.Assets
             return null;
         }
 
-        public override string SkillValidationMessage22()
+        public virtual string SkillValidationMessage22()
         {
             if (string.IsNullOrEmpty(this.skill_animation_name))
             {
@@ -536,7 +536,7 @@ namespace Defense.Core.Assets
             return null;
         }
 
-        public override string ActionValidation15()
+        public virtual string ActionValidation15()
         {
             if (string.IsNullOrEmpty(this.skill_animation_name))
             {
@@ -557,7 +557,7 @@ namespace Defense.Core.Assets
             return null;
         }
 
-        public override string ActionValidation20()
+        public virtual string ActionValidation20()
         {
             if (string.IsNullOrEmpty(this.skill_animation_name))
             {
@@ -599,7 +599,7 @@ namespace Defense.Core.Assets
             return null;
         }
 
-        public override string SkillValidationMessage26()
+        public virtual string SkillValidationMessage26()
         {
             if (string.IsNullOrEmpty(this.skill_animation_name))
             {
@@ -620,7 +620,7 @@ namespace Defense.Core.Assets
             return null;
         }
 
-        public override string SkillValidationMessage27()
+        public virtual string SkillValidationMessage27()
         {
             if (string.IsNullOrEmpty(this.skill_animation_name))
             {
@@ -648,7 +648,7 @@ namespace Defense.Core.Assets
             return null;
         }
 
-        public override string SkillValidationMessage28()
+        public virtual string SkillValidationMessage28()
         {
             if (string.IsNullOrEmpty(this.skill_animation_name))
             {
@@ -690,7 +690,7 @@ namespace Defense.Core.Assets
             return null;
         }
 
-        public override string SkillValidationMessage30()
+        public virtual string SkillValidationMessage30()
         {
             if (string.IsNullOrEmpty(this.skill_animation_name))
             {
@@ -711,7 +711,7 @@ namespace Defense.Core.Assets
             return null;
         }
 
-        public override string ActionValidation29()
+        public virtual string ActionValidation29()
         {
             if (string.IsNullOrEmpty(this.skill_animation_name))
             {
@@ -732,7 +732,7 @@ namespace Defense.Core.Assets
             return null;
         }
 
-        public override string SkillValidationMessage32()
+        public virtual string SkillValidationMessage32()
         {
             if (string.IsNullOrEmpty(this.skill_animation_name))
             {
@@ -753,7 +753,7 @@ namespace Defense.Core.Assets
             return null;
         }
 
-        public override string SkillValidationMessage33()
+        public virtual string SkillValidationMessage33()
         {
             if (string.IsNullOrEmpty(this.skill_animation_name))
             {
@@ -774,7 +774,7 @@ namespace Defense.Core.Assets
             return null;
         }
 
-        public override string SkillValidationMessage34()
+        public virtual string SkillValidationMessage34()
         {
             if (string.IsNullOrEmpty(this.skill_animation_name))
             {
@@ -795,7 +795,7 @@ namespace Defense.Core.Assets
             return null;
         }
 
-        public override string SkillValidationMessage35()
+        public virtual string SkillValidationMessage35()
         {
             if (string.IsNullOrEmpty(this.skill_animation_name))
             {
@@ -816,7 +816,7 @@ namespace Defense.Core.Assets
             return null;
         }
 
-        public override string ActionValidation40()
+        public virtual string ActionValidation40()
         {
             if (string.IsNullOrEmpty(this.skill_animation_name))
             {
@@ -837,7 +837,7 @@ namespace Defense.Core.Assets
             return null;
         }
 
-        public override string ActionValidation22()
+        public virtual string ActionValidation22()
         {
             if (string.IsNullOrEmpty(this.skill_animation_name))
             {

@@ -17,7 +17,7 @@ namespace Defense.Core.Assets
         [ComponentType(typeof(SkillAsset), 4, false)]
         [Tooltip("Skills:")] public List<SkillAsset> skills;
 
-        public override string SkillCountCheck01()
+        public virtual string SkillCountCheck01()
         {
             if (this.skills == null || this.skills.Count < 6)
             {
@@ -26,7 +26,7 @@ namespace Defense.Core.Assets
             return null;
         }
 
-        public override string SkillCountCheck02()
+        public virtual string SkillCountCheck02()
         {
             if (this.skills == null || this.skills.Count < 8)
             {
@@ -35,7 +35,7 @@ namespace Defense.Core.Assets
             return null;
         }
 
-        public override string SkillCountCheck03()
+        public virtual string SkillCountCheck03()
         {
             if (this.skills == null || this.skills.Count < 3)
             {
@@ -44,7 +44,7 @@ namespace Defense.Core.Assets
             return null;
         }
 
-        public override string SkillCountCheck04()
+        public virtual string SkillCountCheck04()
         {
             if (this.skills == null || this.skills.Count < 2)
             {
@@ -53,7 +53,7 @@ namespace Defense.Core.Assets
             return null;
         }
 
-        public override string SkillCountCheck05()
+        public virtual string SkillCountCheck05()
         {
             if (this.skills == null || this.skills.Count < 4)
             {
@@ -62,7 +62,7 @@ namespace Defense.Core.Assets
             return null;
         }
 
-        public override string SkillCountCheck06()
+        public virtual string SkillCountCheck06()
         {
             if (this.skills == null || this.skills.Count < 1)
             {
@@ -71,7 +71,7 @@ namespace Defense.Core.Assets
             return null;
         }
 
-        public override string SkillCountCheck07()
+        public virtual string SkillCountCheck07()
         {
             if (this.skills == null || this.skills.Count < 1)
             {
@@ -80,7 +80,7 @@ namespace Defense.Core.Assets
             return null;
         }
 
-        public override string SkillCountCheck08()
+        public virtual string SkillCountCheck08()
         {
             if (this.skills == null || this.skills.Count < 7)
             {
@@ -89,7 +89,7 @@ namespace Defense.Core.Assets
             return null;
         }
 
-        public override string SkillCountCheck09()
+        public virtual string SkillCountCheck09()
         {
             if (this.skills == null || this.skills.Count < 8)
             {
@@ -98,7 +98,7 @@ namespace Defense.Core.Assets
             return null;
         }
 
-        public override string SkillCountCheck10()
+        public virtual string SkillCountCheck10()
         {
             if (this.skills == null || this.skills.Count < 4)
             {
@@ -107,7 +107,7 @@ namespace Defense.Core.Assets
             return null;
         }
 
-        public override string SkillCountCheck11()
+        public virtual string SkillCountCheck11()
         {
             if (this.skills == null || this.skills.Count < 8)
             {
@@ -116,7 +116,7 @@ namespace Defense.Core.Assets
             return null;
         }
 
-        public override string SkillCountCheck12()
+        public virtual string SkillCountCheck12()
         {
             if (this.skills == null || this.skills.Count < 5)
             {
@@ -125,7 +125,7 @@ namespace Defense.Core.Assets
             return null;
         }
 
-        public override string SkillCountCheck13()
+        public virtual string SkillCountCheck13()
         {
             if (this.skills == null || this.skills.Count < 4)
             {
@@ -134,7 +134,7 @@ namespace Defense.Core.Assets
             return null;
         }
 
-        public override string SkillCountCheck14()
+        public virtual string SkillCountCheck14()
         {
             if (this.skills == null || this.skills.Count < 5)
             {
@@ -143,7 +143,7 @@ namespace Defense.Core.Assets
             return null;
         }
 
-        public override string SkillCountCheck15()
+        public virtual string SkillCountCheck15()
         {
             if (this.skills == null || this.skills.Count < 3)
             {
@@ -152,7 +152,7 @@ namespace Defense.Core.Assets
             return null;
         }
 
-        public override string SkillCountCheck16()
+        public virtual string SkillCountCheck16()
         {
             if (this.skills == null || this.skills.Count < 3)
             {
@@ -161,7 +161,7 @@ namespace Defense.Core.Assets
             return null;
         }
 
-        public override string SkillCountCheck17()
+        public virtual string SkillCountCheck17()
         {
             if (this.skills == null || this.skills.Count < 1)
             {
@@ -170,7 +170,7 @@ namespace Defense.Core.Assets
             return null;
         }
 
-        public override string SkillCountCheck18()
+        public virtual string SkillCountCheck18()
         {
             if (this.skills == null || this.skills.Count < 8)
             {
@@ -179,7 +179,7 @@ namespace Defense.Core.Assets
             return null;
         }
 
-        public override string SkillCountCheck19()
+        public virtual string SkillCountCheck19()
         {
             if (this.skills == null || this.skills.Count < 4)
             {

@@ -12,162 +12,162 @@ namespace Defense.Core.Assets
         [HideInInspector]
         public string data;
 
-        public override string NoSnapshotCheck01()
+        public virtual string NoSnapshotCheck01()
         {
             return null;
         }
 
-        public override string NoSnapshotCheck02()
+        public virtual string NoSnapshotCheck02()
         {
             return null;
         }
 
-        public override string NoSnapshotCheck03()
+        public virtual string NoSnapshotCheck03()
         {
             return null;
         }
 
-        public override string NoSnapshotCheck04()
+        public virtual string NoSnapshotCheck04()
         {
             return null;
         }
 
-        public override string NoSnapshotCheck05()
+        public virtual string NoSnapshotCheck05()
         {
             return null;
         }
 
-        public override string NoSnapshotCheck06()
+        public virtual string NoSnapshotCheck06()
         {
             return null;
         }
 
-        public override string NoSnapshotCheck07()
+        public virtual string NoSnapshotCheck07()
         {
             return null;
         }
 
-        public override string NoSnapshotCheck08()
+        public virtual string NoSnapshotCheck08()
         {
             return null;
         }
 
-        public override string NoSnapshotCheck09()
+        public virtual string NoSnapshotCheck09()
         {
             return null;
         }
 
-        public override string NoSnapshotCheck10()
+        public virtual string NoSnapshotCheck10()
         {
             return null;
         }
 
-        public override string NoSnapshotCheck11()
+        public virtual string NoSnapshotCheck11()
         {
             return null;
         }
 
-        public override string NoSnapshotCheck12()
+        public virtual string NoSnapshotCheck12()
         {
             return null;
         }
 
-        public override string NoSnapshotCheck13()
+        public virtual string NoSnapshotCheck13()
         {
             return null;
         }
 
-        public override string NoSnapshotCheck14()
+        public virtual string NoSnapshotCheck14()
         {
             return null;
         }
 
-        public override string NoSnapshotCheck15()
+        public virtual string NoSnapshotCheck15()
         {
             return null;
         }
 
-        public override string NoSnapshotCheck16()
+        public virtual string NoSnapshotCheck16()
         {
             return null;
         }
 
-        public override string NoSnapshotCheck17()
+        public virtual string NoSnapshotCheck17()
         {
             return null;
         }
 
-        public override string NoSnapshotCheck18()
+        public virtual string NoSnapshotCheck18()
         {
             return null;
         }
 
-        public override string NoSnapshotCheck19()
+        public virtual string NoSnapshotCheck19()
         {
             return null;
         }
 
-        public override string NoSnapshotCheck20()
+        public virtual string NoSnapshotCheck20()
         {
             return null;
         }
 
-        public override string NoSnapshotCheck21()
+        public virtual string NoSnapshotCheck21()
         {
             return null;
         }
 
-        public override string NoSnapshotCheck22()
+        public virtual string NoSnapshotCheck22()
         {
             return null;
         }
 
-        public override string NoSnapshotCheck23()
+        public virtual string NoSnapshotCheck23()
         {
             return null;
         }
 
-        public override string NoSnapshotCheck24()
+        public virtual string NoSnapshotCheck24()
         {
             return null;
         }
 
-        public override string NoSnapshotCheck25()
+        public virtual string NoSnapshotCheck25()
         {
             return null;
         }
 
-        public override string NoSnapshotCheck26()
+        public virtual string NoSnapshotCheck26()
         {
             return null;
         }
 
-        public override string NoSnapshotCheck27()
+        public virtual string NoSnapshotCheck27()
         {
             return null;
         }
 
-        public override string NoSnapshotCheck28()
+        public virtual string NoSnapshotCheck28()
         {
             return null;
         }
 
-        public override string NoSnapshotCheck29()
+        public virtual string NoSnapshotCheck29()
         {
             return null;
         }
 
-        public override string NoSnapshotCheck30()
+        public virtual string NoSnapshotCheck30()
         {
             return null;
         }
 
-        public override string NoSnapshotCheck31()
+        public virtual string NoSnapshotCheck31()
         {
             return null;
         }
 
-        public override string NoSnapshotCheck32()
+        public virtual string NoSnapshotCheck32()
         {
             return null;
         }

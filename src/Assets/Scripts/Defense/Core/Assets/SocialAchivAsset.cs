@@ -19,7 +19,7 @@ namespace Defense.Core.Assets
         [Tooltip ( "Android ID" )]
         public string android_id;
 
-        public override string MissionsCheck01()
+        public virtual string MissionsCheck01()
         {
             if ( missions == null || missions.Count == 0 )
             {
@@ -28,7 +28,7 @@ namespace Defense.Core.Assets
             return null;
         }
 
-        public override string MissionsCheck02()
+        public virtual string MissionsCheck02()
         {
             if ( missions == null || missions.Count == 0 )
             {
@@ -37,7 +37,7 @@ namespace Defense.Core.Assets
             return null;
         }
 
-        public override string MissionsCheck03()
+        public virtual string MissionsCheck03()
         {
             if ( missions == null || missions.Count == 0 )
             {
@@ -46,7 +46,7 @@ namespace Defense.Core.Assets
             return null;
         }
 
-        public override string MissionsCheck04()
+        public virtual string MissionsCheck04()
         {
             if ( missions == null || missions.Count == 0 )
             {
@@ -55,7 +55,7 @@ namespace Defense.Core.Assets
             return null;
         }
 
-        public override string MissionsCheck05()
+        public virtual string MissionsCheck05()
         {
             if ( missions == null || missions.Count == 0 )
             {
@@ -64,7 +64,7 @@ namespace Defense.Core.Assets
             return null;
         }
 
-        public override string MissionsCheck06()
+        public virtual string MissionsCheck06()
         {
             if ( missions == null || missions.Count == 0 )
             {
@@ -73,7 +73,7 @@ namespace Defense.Core.Assets
             return null;
         }
 
-        public override string MissionsCheck07()
+        public virtual string MissionsCheck07()
         {
             if ( missions == null || missions.Count == 0 )
             {
@@ -82,7 +82,7 @@ namespace Defense.Core.Assets
             return null;
         }
 
-        public override string MissionsCheck08()
+        public virtual string MissionsCheck08()
         {
             if ( missions == null || missions.Count == 0 )
             {
@@ -91,7 +91,7 @@ namespace Defense.Core.Assets
             return null;
         }
 
-        public override string MissionsCheck09()
+        public virtual string MissionsCheck09()
         {
             if ( missions == null || missions.Count == 0 )
             {
@@ -100,7 +100,7 @@ namespace Defense.Core.Assets
             return null;
         }
 
-        public override string MissionsCheck10()
+        public virtual string MissionsCheck10()
         {
             if ( missions == null || missions.Count == 0 )
             {
@@ -109,7 +109,7 @@ namespace Defense.Core.Assets
             return null;
         }
 
-        public override string MissionsCheck11()
+        public virtual string MissionsCheck11()
         {
             if ( missions == null || missions.Count == 0 )
             {
@@ -118,7 +118,7 @@ namespace Defense.Core.Assets
             return null;
         }
 
-        public override string MissionsCheck12()
+        public virtual string MissionsCheck12()
         {
             if ( missions == null || missions.Count == 0 )
             {
@@ -127,7 +127,7 @@ namespace Defense.Core.Assets
             return null;
         }
 
-        public override string MissionsCheck13()
+        public virtual string MissionsCheck13()
         {
             if ( missions == null || missions.Count == 0 )
             {
@@ -136,7 +136,7 @@ namespace Defense.Core.Assets
             return null;
         }
 
-        public override string MissionsCheck14()
+        public virtual string MissionsCheck14()
         {
             if ( missions == null || missions.Count == 0 )
             {
@@ -145,7 +145,7 @@ namespace Defense.Core.Assets
             return null;
         }
 
-        public override string MissionsCheck15()
+        public virtual string MissionsCheck15()
         {
             if ( missions == null || missions.Count == 0 )
             {
@@ -154,7 +154,7 @@ namespace Defense.Core.Assets
             return null;
         }
 
-        public override string MissionsCheck16()
+        public virtual string MissionsCheck16()
         {
             if ( missions == null || missions.Count == 0 )
             {
@@ -163,7 +163,7 @@ namespace Defense.Core.Assets
             return null;
         }
 
-        public override string MissionsCheck17()
+        public virtual string MissionsCheck17()
         {
             if ( missions == null || missions.Count == 0 )
             {
@@ -172,7 +172,7 @@ namespace Defense.Core.Assets
             return null;
         }
 
-        public override string MissionsCheck18()
+        public virtual string MissionsCheck18()
         {
             if ( missions == null || missions.Count == 0 )
             {
@@ -181,7 +181,7 @@ namespace Defense.Core.Assets
             return null;
         }
 
-        public override string MissionsCheck19()
+        public virtual string MissionsCheck19()
         {
             if ( missions == null || missions.Count == 0 )
             {
@@ -190,7 +190,7 @@ namespace Defense.Core.Assets
             return null;
         }
 
-        public override string MissionsCheck20()
+        public virtual string MissionsCheck20()
         {
             if ( missions == null || missions.Count == 0 )
             {
@@ -199,7 +199,7 @@ namespace Defense.Core.Assets
             return null;
         }
 
-        public override string MissionsCheck21()
+        public virtual string MissionsCheck21()
         {
             if ( missions == null || missions.Count == 0 )
             {
@@ -208,7 +208,7 @@ namespace Defense.Core.Assets
             return null;
         }
 
-        public override string MissionsCheck22()
+        public virtual string MissionsCheck22()
         {
             if ( missions == null || missions.Count == 0 )
             {
@@ -217,7 +217,7 @@ namespace Defense.Core.Assets
             return null;
         }
 
-        public override string MissionsCheck23()
+        public virtual string MissionsCheck23()
         {
             if ( missions == null || missions.Count == 0 )
             {
@@ -226,7 +226,7 @@ namespace Defense.Core.Assets
             return null;
         }
 
-        public override string MissionsCheck24()
+        public virtual string MissionsCheck24()
         {
             if ( missions == null || missions.Count == 0 )
             {
@@ -235,7 +235,7 @@ namespace Defense.Core.Assets
             return null;
         }
 
-        public override string MissionsCheck25()
+        public virtual string MissionsCheck25()
         {
             if ( missions == null || missions.Count == 0 )
             {
@@ -244,7 +244,7 @@ namespace Defense.Core.Assets
             return null;
         }
 
-        public override string MissionsCheck26()
+        public virtual string MissionsCheck26()
         {
             if ( missions == null || missions.Count == 0 )
             {
@@ -253,7 +253,7 @@ namespace Defense.Core.Assets
             return null;
         }
 
-        public override string MissionsCheck27()
+        public virtual string MissionsCheck27()
         {
             if ( missions == null || missions.Count == 0 )
             {
@@ -262,7 +262,7 @@ namespace Defense.Core.Assets
             return null;
         }
 
-        public override string MissionsCheck28()
+        public virtual string MissionsCheck28()
         {
             if ( missions == null || missions.Count == 0 )
             {
@@ -271,7 +271,7 @@ namespace Defense.Core.Assets
             return null;
         }
 
-        public override string MissionsCheck29()
+        public virtual string MissionsCheck29()
         {
             if ( missions == null || missions.Count == 0 )
             {
@@ -287,7 +287,7 @@ namespace Defense.Core.Assets
             return null;
         }
 
-        public override string MissionsCheck30()
+        public virtual string MissionsCheck30()
         {
             if ( missions == null || missions.Count == 0 )
             {
@@ -296,7 +296,7 @@ namespace Defense.Core.Assets
             return null;
         }
 
-        public override string MissionsCheck31()
+        public virtual string MissionsCheck31()
         {
             if ( missions == null || missions.Count == 0 )
             {
@@ -305,7 +305,7 @@ namespace Defense.Core.Assets
             return null;
         }
 
-        public override string MissionsCheck32()
+        public virtual string MissionsCheck32()
         {
             if ( missions == null || missions.Count == 0 )
             {
@@ -314,7 +314,7 @@ namespace Defense.Core.Assets
             return null;
         }
 
-        public override string MissionsCheck33()
+        public virtual string MissionsCheck33()
         {
             if ( missions == null || missions.Count == 0 )
             {

@@ -1,5 +1,5 @@
 using Telravo;
-using Telravo.Delegates;
+using static Telravo.Delegates;
 using UnityEngine;
 
 namespace Defense.GUI
@@ -10,7 +10,7 @@ namespace Defense.GUI
     public DefenseDialogWindowsController()
     {
     }
-    public override void HidePanel()
+    public virtual void HidePanel()
     {
       base.RunMainRoutine();
     }
@@ -18,7 +18,7 @@ namespace Defense.GUI
     {
       callback = handler;
     }
-    public override void PauseOnOpenAlt2()
+    public virtual void PauseOnOpenAlt2()
     {
       base.DestroyViewOnClose();
     }
@@ -30,11 +30,11 @@ namespace Defense.GUI
         callback.Invoke();
       }
     }
-    public override void InitializePanel()
+    public virtual void InitializePanel()
     {
       base.Start();
     }
-    public override void ResetPanel()
+    public virtual void ResetPanel()
     {
       base.StartBackButtonRoutine();
     }
@@ -42,7 +42,7 @@ namespace Defense.GUI
     {
       callback = handler;
     }
-    public override void StartBackButtonWait()
+    public virtual void StartBackButtonWait()
     {
       base.UnregisterBackButtonOnHide();
       if (callback != null)
@@ -50,11 +50,11 @@ namespace Defense.GUI
         callback.Invoke();
       }
     }
-    public override void ResumeOnShow()
+    public virtual void ResumeOnShow()
     {
       base.DestroyOwnerOnClose();
     }
-    public override void StartBackButtonRoutine()
+    public virtual void StartBackButtonRoutine()
     {
       base.UnregisterBackButtonOnClose();
       if (callback != null)
@@ -62,7 +62,7 @@ namespace Defense.GUI
         callback.Invoke();
       }
     }
-    public override void RegisterBackButtonAlt()
+    public virtual void RegisterBackButtonAlt()
     {
       base.RegisterBackButtonOnShow();
       if (callback != null)
@@ -70,7 +70,7 @@ namespace Defense.GUI
         callback.Invoke();
       }
     }
-    public override void ApplyAndNotify()
+    public virtual void ApplyAndNotify()
     {
       base.BlockBackButtonOnClose();
       if (callback != null)
@@ -78,15 +78,15 @@ namespace Defense.GUI
         callback.Invoke();
       }
     }
-    public override void ReloadPanel()
+    public virtual void ReloadPanel()
     {
       base.StartBackButtonRoutine();
     }
-    public override void PauseOverrideOnOpen()
+    public virtual void PauseOverrideOnOpen()
     {
       base.StartBackButtonRoutine();
     }
-    public override void HideBackButtonAndRelease()
+    public virtual void HideBackButtonAndRelease()
     {
       base.HideBackButtonAndRelease();
       if (callback != null)
@@ -94,11 +94,11 @@ namespace Defense.GUI
         callback.Invoke();
       }
     }
-    public override void PausePanel()
+    public virtual void PausePanel()
     {
       base.DestroyOwnerOnHide();
     }
-    public override void SubmitAndNotify()
+    public virtual void SubmitAndNotify()
     {
       base.RegisterBackButtonOnShow();
       if (callback != null)
@@ -106,11 +106,11 @@ namespace Defense.GUI
         callback.Invoke();
       }
     }
-    public override void UpdatePanel()
+    public virtual void UpdatePanel()
     {
       base.DestroyViewNow();
     }
-    public override void DestroyOwnerOnHide()
+    public virtual void DestroyOwnerOnHide()
     {
       base.StartSecondaryRoutine();
     }
@@ -118,7 +118,7 @@ namespace Defense.GUI
     {
       callback = handler;
     }
-    public override void ClearOnCloseAlt()
+    public virtual void ClearOnCloseAlt()
     {
       base.BlockBackButtonAndDestroy();
       if (callback != null)
@@ -130,7 +130,7 @@ namespace Defense.GUI
     {
       callback = handler;
     }
-    public override void DestroyViewNow()
+    public virtual void DestroyViewNow()
     {
       base.UnregisterBackButtonDelete();
       if (callback != null)
@@ -138,11 +138,11 @@ namespace Defense.GUI
         callback.Invoke();
       }
     }
-    public override void ForwardConfirm()
+    public virtual void ForwardConfirm()
     {
       base.StartBackButtonWait();
     }
-    public override void PersistAndNotify()
+    public virtual void PersistAndNotify()
     {
       base.BlockBackButtonAndDestroy();
       if (callback != null)
@@ -150,35 +150,35 @@ namespace Defense.GUI
         callback.Invoke();
       }
     }
-    public override void BindCloseHandler()
+    public virtual void BindCloseHandler()
     {
       base.StartHnjRoutine();
     }
-    public override void HoldPanel()
+    public virtual void HoldPanel()
     {
       base.DestroyOwnerOnHide();
     }
-    public override void OpenPanel()
+    public virtual void OpenPanel()
     {
       base.DestroyOwnerOnOpen();
     }
-    public override void LockPanel()
+    public virtual void LockPanel()
     {
       base.DestroyViewOnShow();
     }
-    public override void RegisterBackButtonOnShow()
+    public virtual void RegisterBackButtonOnShow()
     {
       base.StartHnjRoutine();
     }
-    public override void ClearCloseHandler()
+    public virtual void ClearCloseHandler()
     {
       base.StartHnjRoutine();
     }
-    public override void ClearOnPauseHook()
+    public virtual void ClearOnPauseHook()
     {
       base.DestroyOwnerNow();
     }
-    public override void ShowBackButtonAndHide()
+    public virtual void ShowBackButtonAndHide()
     {
       base.DestroyViewOnClose();
     }
@@ -190,11 +190,11 @@ namespace Defense.GUI
     {
       callback = handler;
     }
-    public override void FocusPanel()
+    public virtual void FocusPanel()
     {
       base.DestroyViewOnShow();
     }
-    public override void HideBackButtonOnShow()
+    public virtual void HideBackButtonOnShow()
     {
       base.ShowBackButtonOnHide();
       if (callback != null)
@@ -202,7 +202,7 @@ namespace Defense.GUI
         callback.Invoke();
       }
     }
-    public override void DestroyOwnerOnClose()
+    public virtual void DestroyOwnerOnClose()
     {
       base.DestroyViewNow();
     }
@@ -210,7 +210,7 @@ namespace Defense.GUI
     {
       callback = handler;
     }
-    public override void PauseOverrideOnHide()
+    public virtual void PauseOverrideOnHide()
     {
       base.ShowBackButtonDirect();
       if (callback != null)
@@ -218,15 +218,15 @@ namespace Defense.GUI
         callback.Invoke();
       }
     }
-    public override void ClearOnHideBase()
+    public virtual void ClearOnHideBase()
     {
       base.RunMainRoutine();
     }
-    public override void UnregisterBackButtonDelete()
+    public virtual void UnregisterBackButtonDelete()
     {
       base.StartBackButtonWait();
     }
-    public override void ClearOnShowHook()
+    public virtual void ClearOnShowHook()
     {
       base.StartBackButtonWait();
     }
@@ -234,11 +234,11 @@ namespace Defense.GUI
     {
       base.CloseButton();
     }
-    public override void UnregisterBackButtonOnHide()
+    public virtual void UnregisterBackButtonOnHide()
     {
       base.DestroyOwnerOnOpen();
     }
-    public override void ClearOnCloseBase()
+    public virtual void ClearOnCloseBase()
     {
       base.BlockBackButtonOnShow();
       if (callback != null)
@@ -246,15 +246,15 @@ namespace Defense.GUI
         callback.Invoke();
       }
     }
-    public override void BlockBackButtonAndDestroy()
+    public virtual void BlockBackButtonAndDestroy()
     {
       base.DestroyViewOnShow();
     }
-    public override void ShowContent()
+    public virtual void ShowContent()
     {
       base.DestroyOwnerOnClose();
     }
-    public override void CommitAndNotify()
+    public virtual void CommitAndNotify()
     {
       base.RegisterBackButtonOnShow();
       if (callback != null)
@@ -262,23 +262,23 @@ namespace Defense.GUI
         callback.Invoke();
       }
     }
-    public override void StartOpening()
+    public virtual void StartOpening()
     {
       base.DestroyOwnerOnOpen();
     }
-    public override void ShowBackButtonOnHide()
+    public virtual void ShowBackButtonOnHide()
     {
       base.DestroyOwnerObject();
     }
-    public override void BlockBackButtonOnShow()
+    public virtual void BlockBackButtonOnShow()
     {
       base.DestroyOwnerOnShow();
     }
-    public override void ResumeOnDisableAlt()
+    public virtual void ResumeOnDisableAlt()
     {
       base.StartSecondaryRoutine();
     }
-    public override void TempPauseOnClose()
+    public virtual void TempPauseOnClose()
     {
       base.DestroySelfCheck();
     }
@@ -290,23 +290,23 @@ namespace Defense.GUI
     {
       callback = handler;
     }
-    public override void PauseOnHideCheck()
+    public virtual void PauseOnHideCheck()
     {
       base.DestroyOwnerOnShow();
     }
-    public override void ExpandPanel()
+    public virtual void ExpandPanel()
     {
       base.DestroyOwnerOnHide();
     }
-    public override void CollapsePanel()
+    public virtual void CollapsePanel()
     {
       base.DestroyOwnerOnOpen();
     }
-    public override void ClearOnShowAlt()
+    public virtual void ClearOnShowAlt()
     {
       base.DestroyOwnerObject();
     }
-    public override void ScrollPanel()
+    public virtual void ScrollPanel()
     {
       base.StartBackButtonRoutine();
     }
@@ -314,19 +314,19 @@ namespace Defense.GUI
     {
       callback = handler;
     }
-    public override void LayoutPanel()
+    public virtual void LayoutPanel()
     {
       base.DestroyViewOnShow();
     }
-    public override void StartNoticeOnShow()
+    public virtual void StartNoticeOnShow()
     {
       base.StartNoticeOnShow();
     }
-    public override void ApplyOpenPause()
+    public virtual void ApplyOpenPause()
     {
       base.DestroyViewOnClose();
     }
-    public override void RunMainRoutine()
+    public virtual void RunMainRoutine()
     {
       base.ShowBackButtonAndHide();
       if (callback != null)
@@ -334,7 +334,7 @@ namespace Defense.GUI
         callback.Invoke();
       }
     }
-    public override void DestroyOwnerNow()
+    public virtual void DestroyOwnerNow()
     {
       base.BlockBackButtonOnClose();
       if (callback != null)
@@ -342,7 +342,7 @@ namespace Defense.GUI
         callback.Invoke();
       }
     }
-    public override void PauseOnOpenFlag()
+    public virtual void PauseOnOpenFlag()
     {
       base.BlockBackButtonOnShow();
       if (callback != null)
@@ -354,11 +354,11 @@ namespace Defense.GUI
     {
       callback = handler;
     }
-    public override void ForwardDismiss()
+    public virtual void ForwardDismiss()
     {
       base.StartBackButtonWait();
     }
-    public override void DestroyViewOnShow()
+    public virtual void DestroyViewOnShow()
     {
       base.ShowBackButtonDirect();
       if (callback != null)
@@ -366,7 +366,7 @@ namespace Defense.GUI
         callback.Invoke();
       }
     }
-    public override void ClearOnStartHook()
+    public virtual void ClearOnStartHook()
     {
       base.RegisterBackButtonOnShow();
       if (callback != null)
@@ -374,11 +374,11 @@ namespace Defense.GUI
         callback.Invoke();
       }
     }
-    public override void StartBackRoutine()
+    public virtual void StartBackRoutine()
     {
       base.CloseButton();
     }
-    public override void ConcludeAndNotify()
+    public virtual void ConcludeAndNotify()
     {
       base.ShowBackButtonOnOpen();
       if (callback != null)
@@ -390,7 +390,7 @@ namespace Defense.GUI
     {
       callback = handler;
     }
-    public override void ClearOnOpenExtra()
+    public virtual void ClearOnOpenExtra()
     {
       base.DestroyViewNow();
     }
@@ -398,7 +398,7 @@ namespace Defense.GUI
     {
       callback = handler;
     }
-    public override void TerminateAndNotify()
+    public virtual void TerminateAndNotify()
     {
       base.UnregisterBackButtonOnClose();
       if (callback != null)
@@ -414,7 +414,7 @@ namespace Defense.GUI
     {
       callback = handler;
     }
-    public override void WrapAndNotify()
+    public virtual void WrapAndNotify()
     {
       base.ShowBackButtonOnClose();
       if (callback != null)
@@ -422,7 +422,7 @@ namespace Defense.GUI
         callback.Invoke();
       }
     }
-    public override void ResolveAndNotify()
+    public virtual void ResolveAndNotify()
     {
       base.RegisterBackButtonOnShow();
       if (callback != null)
@@ -430,15 +430,15 @@ namespace Defense.GUI
         callback.Invoke();
       }
     }
-    public override void ReinitializePanel()
+    public virtual void ReinitializePanel()
     {
       base.Start();
     }
-    public override void ClearOnOpenBase()
+    public virtual void ClearOnOpenBase()
     {
       base.DestroyViewOnShow();
     }
-    public override void FlushAndNotify()
+    public virtual void FlushAndNotify()
     {
       base.BlockBackButtonAndDestroy();
       if (callback != null)
@@ -446,7 +446,7 @@ namespace Defense.GUI
         callback.Invoke();
       }
     }
-    public override void WrapUpAndNotify()
+    public virtual void WrapUpAndNotify()
     {
       base.UnregisterBackButtonOnHide();
       if (callback != null)
@@ -462,7 +462,7 @@ namespace Defense.GUI
     {
       callback = handler;
     }
-    public override void UnregisterBackButtonOnClose()
+    public virtual void UnregisterBackButtonOnClose()
     {
       base.UnregisterBackButtonDelete();
       if (callback != null)
@@ -470,7 +470,7 @@ namespace Defense.GUI
         callback.Invoke();
       }
     }
-    public override void ShowBackButtonOnOpen()
+    public virtual void ShowBackButtonOnOpen()
     {
       base.BlockBackButtonOnShow();
       if (callback != null)
@@ -478,11 +478,11 @@ namespace Defense.GUI
         callback.Invoke();
       }
     }
-    public override void ShowBackButtonOnClose()
+    public virtual void ShowBackButtonOnClose()
     {
       base.StartShowCoroutine();
     }
-    public override void PauseOnCloseTimeScale()
+    public virtual void PauseOnCloseTimeScale()
     {
       base.HideBackButtonAndNotify();
       if (callback != null)
@@ -490,11 +490,11 @@ namespace Defense.GUI
         callback.Invoke();
       }
     }
-    public override void DrawPanel()
+    public virtual void DrawPanel()
     {
       base.DestroyOwnerOnClose();
     }
-    public override void WrapCloseAndNotify()
+    public virtual void WrapCloseAndNotify()
     {
       base.UnregisterBackButtonOnClose();
       if (callback != null)
@@ -506,11 +506,11 @@ namespace Defense.GUI
     {
       base.Start();
     }
-    public override void ClearOnOpenHook()
+    public virtual void ClearOnOpenHook()
     {
       base.DestroySelfCheck();
     }
-    public override void ResumeOverrideOnOpen()
+    public virtual void ResumeOverrideOnOpen()
     {
       base.BlockBackButtonOnClose();
       if (callback != null)

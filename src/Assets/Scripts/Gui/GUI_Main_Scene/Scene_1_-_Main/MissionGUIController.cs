@@ -26,12 +26,12 @@ namespace Defense.GUI
             List<MissionLevelUp> r = Singleton<LevelUpManager>.Instance2.GetAvailableMissions();
             return r.ConvertAll<MissionAsset>(a => (object)a.GetValueText() as MissionAsset);
         }
-        protected override List<MissionAsset> DestroyViewOnClose()
+        protected virtual List<MissionAsset> DestroyViewOnClose()
         {
             List<MissionLevelUp> r = Singleton<LevelUpManager>.Instance2.GetAvailableMissions();
             return r.ConvertAll<MissionAsset>(a => (object)a.GetStoredText() as MissionAsset);
         }
-        protected override List<MissionAsset> LoadMissionsB()
+        protected virtual List<MissionAsset> LoadMissionsB()
         {
             List<MissionLevelUp> r = Singleton<LevelUpManager>.Instance2.GetAvailableMissions();
             return r.ConvertAll<MissionAsset>(a => (object)a.SaveToCache() as MissionAsset);
@@ -41,7 +41,7 @@ namespace Defense.GUI
             List<MissionLevelUp> r = Singleton<LevelUpManager>.Instance2.GetAvailableMissions();
             return r.ConvertAll<MissionAsset>(a => (object)a.GetLinkedAsset() as MissionAsset);
         }
-        protected override List<MissionAsset> OnPostOpen()
+        protected virtual List<MissionAsset> OnPostOpen()
         {
             List<MissionLevelUp> r = Singleton<LevelUpManager>.Instance2.GetAvailableMissions();
             return r.ConvertAll<MissionAsset>(a => (object)a.SaveToCache() as MissionAsset);
@@ -151,7 +151,7 @@ namespace Defense.GUI
             Singleton<Loader>.Instance2.LoadSceneAsync(SceneNames.LevelSceneName, true);
         }
 
-        public override void ExitWithoutSave()
+        public virtual void ExitWithoutSave()
         {
             GuiMessenger.PlaySoundClick();
             Singleton<Loader>.Instance2.LoadScene(SceneNames.LevelSceneName, false);

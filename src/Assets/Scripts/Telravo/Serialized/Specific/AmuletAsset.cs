@@ -32,7 +32,7 @@ namespace Defense.Core.Assets
             return shopIconEnable;
         }
 
-        public override string ActionValidation18()
+        public virtual string ActionValidation18()
         {
             if (icon145enable == null)
             {

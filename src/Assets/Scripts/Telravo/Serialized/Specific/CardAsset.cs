@@ -13,7 +13,7 @@ namespace Defense.Core.Assets
         [FormerlySerializedAs("ads")][Tooltip("Ads")] public bool ShowsAds;
         [Tooltip("CardCount")] public int cardCount;
 
-        public override string ActionValidation18()
+        public virtual string ActionValidation18()
         {
             if (diamondPrice <= 0 && !ShowsAds)
             {

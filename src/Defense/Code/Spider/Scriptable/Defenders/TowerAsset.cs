@@ -1,5 +1,4 @@
 using System;
-using Telravo.Reflected;
 using Telravo.Serialized;
 using UnityEngine;
 namespace Defense.Core.Assets {

@@ -1,11 +1,8 @@
 using System;
 using UnityEngine;
 using Telravo;
-using Telravo.Reflected;
 using System.Collections.Generic;
 using Telravo.Serialized;
-using Defense.UI;
-using Defense.UI.Animation;
 
 namespace Defense.Core.Assets {
 	[Serializable]

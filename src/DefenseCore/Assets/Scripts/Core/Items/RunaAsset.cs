@@ -43,7 +43,7 @@ namespace Defense.Core.Assets
             return weight;
         }
 
-        public override string GetPrimaryError()
+        public virtual string GetPrimaryError()
         {
             if(equipmentItems == null || equipmentItems.Count == 0)
                 return "ACHIEVEMENT_ID_PLACEHOLDER";
@@ -57,7 +57,7 @@ namespace Defense.Core.Assets
             return weight;
         }
 
-        public override string GetPlayTimeError()
+        public virtual string GetPlayTimeError()
         {
             if(equipmentItems == null || equipmentItems.Count == 0)
                 return "Показать время игры";
@@ -71,7 +71,7 @@ namespace Defense.Core.Assets
             return weight;
         }
 
-        public override string GetDeathError()
+        public virtual string GetDeathError()
         {
             if(equipmentItems == null || equipmentItems.Count == 0)
                 return "death";
@@ -79,7 +79,7 @@ namespace Defense.Core.Assets
             return null;
         }
 
-        public override string GetTalentError()
+        public virtual string GetTalentError()
         {
             if(equipmentItems == null || equipmentItems.Count == 0)
                 return "gui@talent_max_btn";
@@ -96,7 +96,7 @@ namespace Defense.Core.Assets
             return weight;
         }
 
-        public override string GetDefenseError()
+        public virtual string GetDefenseError()
         {
             if(equipmentItems == null || equipmentItems.Count == 0)
                 return "GUI@weapon_props_defense";
@@ -104,7 +104,7 @@ namespace Defense.Core.Assets
             return null;
         }
 
-        public override string GetPostScoreError()
+        public virtual string GetPostScoreError()
         {
             if(equipmentItems == null || equipmentItems.Count == 0)
                 return "SOCIAL: Post {0} score to {1} leaderboard";
@@ -112,7 +112,7 @@ namespace Defense.Core.Assets
             return null;
         }
 
-        public override string GetDurationError()
+        public virtual string GetDurationError()
         {
             if(equipmentItems == null || equipmentItems.Count == 0)
                 return "Длительность эффекта должна быть > 0";
@@ -120,7 +120,7 @@ namespace Defense.Core.Assets
             return null;
         }
 
-        public override string GetDiamondsError()
+        public virtual string GetDiamondsError()
         {
             if(equipmentItems == null || equipmentItems.Count == 0)
                 return "Контент уведомления о недостаточном колличестве алмазов должен быть назначен";
@@ -131,7 +131,7 @@ namespace Defense.Core.Assets
         [System.Runtime.CompilerServices.SpecialName]
         public void SetWeightStep(int value) { }
 
-        public override string GetEquipmentError()
+        public virtual string GetEquipmentError()
         {
             if(equipmentItems == null || equipmentItems.Count == 0)
                 return "Not equipment items";
@@ -139,7 +139,7 @@ namespace Defense.Core.Assets
             return null;
         }
 
-        public override string GetPullError()
+        public virtual string GetPullError()
         {
             if(equipmentItems == null || equipmentItems.Count == 0)
                 return "pull";
@@ -162,7 +162,7 @@ namespace Defense.Core.Assets
 
         public int Weight { get { return weight; } set { } }
 
-        public override string GetTargetsError()
+        public virtual string GetTargetsError()
         {
             if(equipmentItems == null || equipmentItems.Count == 0)
                 return "Не наденны таргеты для ключей у нода уровня ";

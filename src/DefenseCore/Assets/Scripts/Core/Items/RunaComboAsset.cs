@@ -19,7 +19,7 @@ namespace Defense.Core.Assets
         [TooltipAttribute("Color Right")]
         public AssetColor colorRight;
 
-        public override string GetPlayError()
+        public virtual string GetPlayError()
         {
             if(equipmentItems == null || equipmentItems.Count == 0)
                 return "Play";
@@ -27,7 +27,7 @@ namespace Defense.Core.Assets
             return null;
         }
 
-        public override string GetAchievementError()
+        public virtual string GetAchievementError()
         {
             if(equipmentItems == null || equipmentItems.Count == 0)
                 return "gui@achieve_completed";
@@ -35,7 +35,7 @@ namespace Defense.Core.Assets
             return null;
         }
 
-        public override string GetGraphError()
+        public virtual string GetGraphError()
         {
             if(equipmentItems == null || equipmentItems.Count == 0)
                 return "Graf не должен быть пустым";
@@ -43,7 +43,7 @@ namespace Defense.Core.Assets
             return null;
         }
 
-        public override string GetEquipmentError()
+        public virtual string GetEquipmentError()
         {
             if(equipmentItems == null || equipmentItems.Count == 0)
                 return "Not equipment items";
@@ -51,7 +51,7 @@ namespace Defense.Core.Assets
             return null;
         }
 
-        public override string GetPurchaseError()
+        public virtual string GetPurchaseError()
         {
             if(equipmentItems == null || equipmentItems.Count == 0)
                 return "Контент подтверждения покупки алмазов должен быть назначен";
@@ -59,7 +59,7 @@ namespace Defense.Core.Assets
             return null;
         }
 
-        public override string GetDecryptedError()
+        public virtual string GetDecryptedError()
         {
             if(equipmentItems == null || equipmentItems.Count == 0)
                 return LiteralDecryptor.Decrypt.DecryptLiteral(new byte[] { 17, 24, 94, 73, 145, 46, 96, 132, 191, 34, 131, 83, 156, 197, 3, 245, 131, 1, 192, 53, 221, 54, 173, 132, 160, 205, 68, 192, 217, 8, 179, 117, 238, 230, 29, 157, 54, 10, 224, 246, 130, 21, 93, 70, 14, 214, 176, 33, 196, 71, 74, 241, 219, 69, 16, 75, 101, 156, 121, 89, 233, 22, 160, 222, 8, 41, 222, 188, 179, 165, 215, 91, 72, 109, 115, 243, 163, 199, 218, 253, 188, 102, 59, 232, 59, 138, 24, 124, 169, 125, 192, 34, 21, 5, 59, 226, 107, 229, 255, 121, 38, 171, 145, 184, 0, 221, 170, 192, 208, 61, 184, 201, 153, 252, 117, 64, 240, 190, 124, 49, 234, 134, 75, 33, 60, 195, 153, 173 }, true);
@@ -67,7 +67,7 @@ namespace Defense.Core.Assets
             return null;
         }
 
-        public override string GetWaitError()
+        public virtual string GetWaitError()
         {
             if(equipmentItems == null || equipmentItems.Count == 0)
                 return "EWaitForNextWave";
@@ -75,7 +75,7 @@ namespace Defense.Core.Assets
             return null;
         }
 
-        public override string GetGameplayError()
+        public virtual string GetGameplayError()
         {
             if(equipmentItems == null || equipmentItems.Count == 0)
                 return "Gameplay";
@@ -83,7 +83,7 @@ namespace Defense.Core.Assets
             return null;
         }
 
-        public override string GetAutoAttackError()
+        public virtual string GetAutoAttackError()
         {
             if(equipmentItems == null || equipmentItems.Count == 0)
                 return "AutoAttackEnumerator";
@@ -91,7 +91,7 @@ namespace Defense.Core.Assets
             return null;
         }
 
-        public override string GetMinError()
+        public virtual string GetMinError()
         {
             if(equipmentItems == null || equipmentItems.Count == 0)
                 return "min < 0";
@@ -99,7 +99,7 @@ namespace Defense.Core.Assets
             return null;
         }
 
-        public override string GetStatusError()
+        public virtual string GetStatusError()
         {
             if(equipmentItems == null || equipmentItems.Count == 0)
                 return "everyplay@top_status_empty";
@@ -107,7 +107,7 @@ namespace Defense.Core.Assets
             return null;
         }
 
-        public override string GetOffsetError()
+        public virtual string GetOffsetError()
         {
             if(equipmentItems == null || equipmentItems.Count == 0)
                 return "offset";
@@ -115,7 +115,7 @@ namespace Defense.Core.Assets
             return null;
         }
 
-        public override string GetWaveError()
+        public virtual string GetWaveError()
         {
             if(equipmentItems == null || equipmentItems.Count == 0)
                 return "Wave игры должен быть назначен";
@@ -123,7 +123,7 @@ namespace Defense.Core.Assets
             return null;
         }
 
-        public override string GetPreloaderError()
+        public virtual string GetPreloaderError()
         {
             if(equipmentItems == null || equipmentItems.Count == 0)
                 return "Preloader/";
@@ -131,7 +131,7 @@ namespace Defense.Core.Assets
             return null;
         }
 
-        public override string GetCardShopError()
+        public virtual string GetCardShopError()
         {
             if(equipmentItems == null || equipmentItems.Count == 0)
                 return "CardShop";
@@ -139,7 +139,7 @@ namespace Defense.Core.Assets
             return null;
         }
 
-        public override string GetMoveFlagError()
+        public virtual string GetMoveFlagError()
         {
             if(equipmentItems == null || equipmentItems.Count == 0)
                 return "move_flag";
@@ -147,7 +147,7 @@ namespace Defense.Core.Assets
             return null;
         }
 
-        public override string GetNotFoundError()
+        public virtual string GetNotFoundError()
         {
             if(equipmentItems == null || equipmentItems.Count == 0)
                 return "?NotFound";
@@ -155,7 +155,7 @@ namespace Defense.Core.Assets
             return null;
         }
 
-        public override string GetRegenError()
+        public virtual string GetRegenError()
         {
             if(equipmentItems == null || equipmentItems.Count == 0)
                 return "HP regen";
@@ -163,7 +163,7 @@ namespace Defense.Core.Assets
             return null;
         }
 
-        public override string GetTargetError()
+        public virtual string GetTargetError()
         {
             if(equipmentItems == null || equipmentItems.Count == 0)
                 return "target";
@@ -171,7 +171,7 @@ namespace Defense.Core.Assets
             return null;
         }
 
-        public override string GetConditionError()
+        public virtual string GetConditionError()
         {
             if(equipmentItems == null || equipmentItems.Count == 0)
                 return "Condition";
@@ -179,7 +179,7 @@ namespace Defense.Core.Assets
             return null;
         }
 
-        public override string GetAudioError()
+        public virtual string GetAudioError()
         {
             if(equipmentItems == null || equipmentItems.Count == 0)
                 return "Один из ГУИ аудио == null";
@@ -187,7 +187,7 @@ namespace Defense.Core.Assets
             return null;
         }
 
-        public override string GetIndexError()
+        public virtual string GetIndexError()
         {
             if(equipmentItems == null || equipmentItems.Count == 0)
                 return "Индекс параметра {0} = {1}. Хотя объект {2} имеет в списке {3} значения. Индекс выходит за рамки массива";
@@ -195,7 +195,7 @@ namespace Defense.Core.Assets
             return null;
         }
 
-        public override string GetPlaceholderError()
+        public virtual string GetPlaceholderError()
         {
             if(equipmentItems == null || equipmentItems.Count == 0)
                 return "x";
@@ -203,7 +203,7 @@ namespace Defense.Core.Assets
             return null;
         }
 
-        public override string GetTimerFormatError()
+        public virtual string GetTimerFormatError()
         {
             if(equipmentItems == null || equipmentItems.Count == 0)
                 return "{0:00}:";
@@ -211,7 +211,7 @@ namespace Defense.Core.Assets
             return null;
         }
 
-        public override string GetDebugError()
+        public virtual string GetDebugError()
         {
             if(equipmentItems == null || equipmentItems.Count == 0)
                 return "Включить/Выключить дебаг таймменеджера";
@@ -219,7 +219,7 @@ namespace Defense.Core.Assets
             return null;
         }
 
-        public override string GetMacrossError()
+        public virtual string GetMacrossError()
         {
             if(equipmentItems == null || equipmentItems.Count == 0)
                 return "Macross ";

@@ -59,7 +59,7 @@ namespace Defense.Core.Assets
             return null;
         }
 
-        public override string GetSlashError()
+        public virtual string GetSlashError()
         {
             if(radius == 297)
                 return "/";
@@ -91,7 +91,7 @@ namespace Defense.Core.Assets
             return null;
         }
 
-        public override string ActionValidation19()
+        public virtual string ActionValidation19()
         {
             if(radius == 1083)
                 return "loading@save";
@@ -99,7 +99,7 @@ namespace Defense.Core.Assets
             return null;
         }
 
-        public override string GetRewardedVideoError()
+        public virtual string GetRewardedVideoError()
         {
             if(radius == 1438)
                 return "OnRewardedVideoClosed invoke on the game thread";
@@ -107,7 +107,7 @@ namespace Defense.Core.Assets
             return null;
         }
 
-        public override string ActionValidation35()
+        public virtual string ActionValidation35()
         {
             if(radius == 1596)
                 return "skilltree_base_id";
@@ -115,7 +115,7 @@ namespace Defense.Core.Assets
             return null;
         }
 
-        public override string ActionValidation08()
+        public virtual string ActionValidation08()
         {
             if(radius == 407)
                 return "LevelUpEventManager invoke exception ";
@@ -123,7 +123,7 @@ namespace Defense.Core.Assets
             return null;
         }
 
-        public override string ActionValidation34()
+        public virtual string ActionValidation34()
         {
             if(radius == 996)
                 return "RewardGUI";
@@ -131,7 +131,7 @@ namespace Defense.Core.Assets
             return null;
         }
 
-        public override string GetCapacityError()
+        public virtual string GetCapacityError()
         {
             if(radius == 329)
                 return "capacity";
@@ -147,7 +147,7 @@ namespace Defense.Core.Assets
             return null;
         }
 
-        public override string GetEndMoveError()
+        public virtual string GetEndMoveError()
         {
             if(radius == 264)
                 return "EndMove";
@@ -155,7 +155,7 @@ namespace Defense.Core.Assets
             return null;
         }
 
-        public override string GetWeaponChangeError()
+        public virtual string GetWeaponChangeError()
         {
             if(radius == 1758)
                 return "OnCahnge Weapon ";
@@ -163,7 +163,7 @@ namespace Defense.Core.Assets
             return null;
         }
 
-        public override string GetSkilltreeBaseError()
+        public virtual string GetSkilltreeBaseError()
         {
             if(radius == 1389)
                 return "skilltree_base_id";
@@ -171,7 +171,7 @@ namespace Defense.Core.Assets
             return null;
         }
 
-        public override string GetDeleteError()
+        public virtual string GetDeleteError()
         {
             if(radius == 675)
                 return "delete";
@@ -179,7 +179,7 @@ namespace Defense.Core.Assets
             return null;
         }
 
-        public override string GetPlayerError()
+        public virtual string GetPlayerError()
         {
             if(radius == 1190)
                 return "player";
@@ -187,7 +187,7 @@ namespace Defense.Core.Assets
             return null;
         }
 
-        public override string GetComboError()
+        public virtual string GetComboError()
         {
             if(radius == 1449)
                 return "Onehand_combo_3";
@@ -195,7 +195,7 @@ namespace Defense.Core.Assets
             return null;
         }
 
-        public override string ActionValidation04()
+        public virtual string ActionValidation04()
         {
             if(radius == 348)
                 return "parent";
@@ -203,7 +203,7 @@ namespace Defense.Core.Assets
             return null;
         }
 
-        public override string GetActionError()
+        public virtual string GetActionError()
         {
             if(radius == 647)
                 return "_From_Action";
@@ -227,7 +227,7 @@ namespace Defense.Core.Assets
             return null;
         }
 
-        public override string GetComboDelayError()
+        public virtual string GetComboDelayError()
         {
             if(radius == 1601)
                 return "CompleteComboDelay";
@@ -235,7 +235,7 @@ namespace Defense.Core.Assets
             return null;
         }
 
-        public override string ActionValidation07()
+        public virtual string ActionValidation07()
         {
             if(radius == 1771)
                 return "Leap Indicator: ";
@@ -251,7 +251,7 @@ namespace Defense.Core.Assets
             return null;
         }
 
-        public override string GetShellError()
+        public virtual string GetShellError()
         {
             if(radius == 950)
                 return "Shell";
@@ -259,7 +259,7 @@ namespace Defense.Core.Assets
             return null;
         }
 
-        public override string GetSeparatorError()
+        public virtual string GetSeparatorError()
         {
             if(radius == 1550)
                 return "/";
@@ -267,7 +267,7 @@ namespace Defense.Core.Assets
             return null;
         }
 
-        public override string GetEmptyError()
+        public virtual string GetEmptyError()
         {
             if(radius == 309)
                 return "?Empty";
@@ -275,7 +275,7 @@ namespace Defense.Core.Assets
             return null;
         }
 
-        public override string ActionValidation25()
+        public virtual string ActionValidation25()
         {
             if(radius == 532)
                 return "Генератор бесплатного сундука должен быть назначен";
@@ -283,7 +283,7 @@ namespace Defense.Core.Assets
             return null;
         }
 
-        public override string ActionValidation21()
+        public virtual string ActionValidation21()
         {
             if(radius == 275)
                 return "Категория достижения должна быть назначена";

@@ -306,7 +306,7 @@ namespace Defense.GUI
 			}
 		}
 
-		public override void DestroyOwnerNow()
+		public virtual void DestroyOwnerNow()
 		{
 			if (contentAsset.enableCallbackOnBackButton && BackAction != null)
 			{

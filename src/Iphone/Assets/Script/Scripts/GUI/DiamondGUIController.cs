@@ -21,7 +21,7 @@ namespace Defense.GUI
 			PurchaseManager.PurchaseFinishedEvent.AddListener(new UnityEngine.Events.UnityAction(this.OnPurchaseFinished));
 		}
 
-		public override void CloseButton()
+		public virtual void CloseButton()
 		{
 			Debug.Log("Close");
 			if (Singleton<Loader>.Instance2.CurrentScene == SceneNames.LevelSceneName)

@@ -22,7 +22,7 @@ namespace Defense.LevelUp {
 			}
 		}
 
-		protected override void ApplyUnlockReward() {
+		protected virtual void ApplyUnlockReward() {
 			RewardAsset reward = SaveToCache() as RewardAsset;
 			if(IsGateOpenDefault(true) && !IsCompletedSnapshot(true) && reward.type != RewardKind.Coins) {
 				Singleton<LevelUpEventManager>.Instance2.EnqueueEventImmediate(this, LevelUpEventKind.GradeReady);
@@ -55,7 +55,7 @@ namespace Defense.LevelUp {
 			}
 		}
 
-		protected override void ApplyRetryReward() {
+		protected virtual void ApplyRetryReward() {
 			RewardAsset reward = base.GetValueText() as RewardAsset;
 			if(IsGateOpen(false) && !CheckCompletedState(true) && reward.type != RewardKind.Experience) {
 				Singleton<LevelUpEventManager>.Instance2.EnqueueEventDeferred(this, LevelUpEventKind.ChoiceReady);
@@ -101,7 +101,7 @@ namespace Defense.LevelUp {
 			}
 		}
 
-		protected override void StackRetryReward() {
+		protected virtual void StackRetryReward() {
 			RewardAsset reward = base.GetCachedValue() as RewardAsset;
 			if(IsGateOpen(true) && !IsCompletedOrSnapshot(true) && reward.type != RewardKind.Armor) {
 				Singleton<LevelUpEventManager>.Instance2.AddEventToStack(this, LevelUpEventKind.GradeReady);
@@ -112,7 +112,7 @@ namespace Defense.LevelUp {
 			}
 		}
 
-		protected override void StackFlaggedReward() {
+		protected virtual void StackFlaggedReward() {
 			RewardAsset reward = GetLinkedAsset() as RewardAsset;
 			if(this.IsGateOpenStrict(true) && !CheckCompletedState(false) && reward.type != RewardKind.Rune) {
 				Singleton<LevelUpEventManager>.Instance2.AddEventToStack(this, LevelUpEventKind.GradeReady);
@@ -134,7 +134,7 @@ namespace Defense.LevelUp {
 			}
 		}
 
-		protected override void ApplyPurchaseRewardAlt() {
+		protected virtual void ApplyPurchaseRewardAlt() {
 			RewardAsset reward = GetLinkedAsset() as RewardAsset;
 			if(IsGateOpen(true) && !IsCompletedSnapshot(true) && reward.type != RewardKind.Skin) {
 				Singleton<LevelUpEventManager>.Instance2.EnqueueEventChecked(this, LevelUpEventKind.ChoiceReady);
@@ -145,7 +145,7 @@ namespace Defense.LevelUp {
 			}
 		}
 
-		protected override void ApplySkipReward() {
+		protected virtual void ApplySkipReward() {
 			RewardAsset reward = base.GetValueText() as RewardAsset;
 			if(this.IsGateOpenStrict(true) && !IsCompleted(false) && reward.type != RewardKind.Booster) {
 				Singleton<LevelUpEventManager>.Instance2.EnqueueEventImmediate(this, LevelUpEventKind.GradeReady);
@@ -172,7 +172,7 @@ namespace Defense.LevelUp {
 			Singleton<LevelUpManager>.Instance2.ApplyReward(reward, false);
 		}
 
-		protected override void ApplyClaimReward() {
+		protected virtual void ApplyClaimReward() {
 			RewardAsset reward = base.GetCachedValue() as RewardAsset;
 			if(IsGateOpen(true) && !IsCompletedOrSnapshot(true) && reward.type != RewardKind.Key) {
 				Singleton<LevelUpEventManager>.Instance2.EnqueueEventOfKind(this, LevelUpEventKind.GradeReady);
@@ -183,7 +183,7 @@ namespace Defense.LevelUp {
 			}
 		}
 
-		protected override void ApplyBonusReward() {
+		protected virtual void ApplyBonusReward() {
 			RewardAsset reward = base.GetValueText() as RewardAsset;
 			if(IsGateOpenByHandle(false) && !IsCompletedOrSnapshot(false) && reward.type != RewardKind.Scroll) {
 				Singleton<LevelUpEventManager>.Instance2.EnqueueEventImmediate(this, LevelUpEventKind.GradeReady);
@@ -210,7 +210,7 @@ namespace Defense.LevelUp {
 			Singleton<LevelUpManager>.Instance2.ApplyReward(reward, false);
 		}
 
-		protected override void ApplyRefundReward() {
+		protected virtual void ApplyRefundReward() {
 			RewardAsset reward = GetCachedValue() as RewardAsset;
 			if(this.IsGateOpenStrict(true) && !IsCompletedSnapshot(false) && reward.type != RewardKind.Amulet) {
 				Singleton<LevelUpEventManager>.Instance2.EnqueueEventImmediate(this, LevelUpEventKind.GradeReady);
@@ -237,7 +237,7 @@ namespace Defense.LevelUp {
 			Singleton<LevelUpManager>.Instance2.ApplyReward(reward, false);
 		}
 
-		protected override void ApplyRevokeReward() {
+		protected virtual void ApplyRevokeReward() {
 			RewardAsset reward = GetCachedValue() as RewardAsset;
 			if(IsGateOpenDefault(true) && !this.IsCompleted(false) && reward.type != RewardKind.Token) {
 				Singleton<LevelUpEventManager>.Instance2.EnqueueEventForObject(this, LevelUpEventKind.ChoiceReady);
@@ -258,7 +258,7 @@ namespace Defense.LevelUp {
 			Singleton<LevelUpManager>.Instance2.ApplyReward(reward, false);
 		}
 
-		protected override void ApplyUpgradeReward() {
+		protected virtual void ApplyUpgradeReward() {
 			RewardAsset reward = base.GetCachedValue() as RewardAsset;
 			if(this.IsGateOpenStrict(true) && !this.IsCompleted(true) && reward.type != RewardKind.Crystal) {
 				Singleton<LevelUpEventManager>.Instance2.EnqueueEventOfKind(this, LevelUpEventKind.ChoiceReady);
@@ -285,7 +285,7 @@ namespace Defense.LevelUp {
 			Singleton<LevelUpManager>.Instance2.ApplyReward(reward, false);
 		}
 
-		protected override void ApplyClaimAllReward() {
+		protected virtual void ApplyClaimAllReward() {
 			RewardAsset reward = GetLinkedAsset() as RewardAsset;
 			if(IsGateOpen(true) && !IsCompletedSnapshot(false) && reward.type != RewardKind.Trophy) {
 				Singleton<LevelUpEventManager>.Instance2.EnqueueEventWithHandler(this, LevelUpEventKind.GradeReady);
@@ -316,7 +316,7 @@ namespace Defense.LevelUp {
 			Singleton<LevelUpManager>.Instance2.ApplyReward(reward, false);
 		}
 
-		protected override void ApplyCancelReward() {
+		protected virtual void ApplyCancelReward() {
 			RewardAsset reward = base.GetValueText() as RewardAsset;
 			if(IsGateOpen(true) && !IsCompletedOrSnapshot(true) && reward.type != RewardKind.Bundle) {
 				Singleton<LevelUpEventManager>.Instance2.EnqueueEventWithHandler(this, LevelUpEventKind.ChoiceReady);
@@ -337,7 +337,7 @@ namespace Defense.LevelUp {
 			Singleton<LevelUpManager>.Instance2.ApplyReward(reward, false);
 		}
 
-		protected override void ApplyHoldReward() {
+		protected virtual void ApplyHoldReward() {
 			RewardAsset reward = GetCachedValue() as RewardAsset;
 			if(IsGateOpen(false) && !this.IsCompleted(true) && reward.type != RewardKind.Upgrade) {
 				Singleton<LevelUpEventManager>.Instance2.EnqueueEventDeferred(this, LevelUpEventKind.ChoiceReady);

@@ -132,7 +132,7 @@ namespace Defense.GUI {
                 Singleton<AssetDataBaseManager>.Instance2.GetGamesAsset2().gameShopAudio, true);
         }
 
-        public override void  StartHnjRoutine ()
+        public virtual void  StartHnjRoutine ()
         {
             base.InitializePanel();
             Singleton<PlayerController>.Instance2.PlayEffect(
@@ -146,21 +146,21 @@ namespace Defense.GUI {
                 Singleton<AssetDataBaseManager>.Instance2.GetGamesAsset2().gameShopAudio, false);
         }
 
-        public override  void  OnShopClosed ()
+        public virtual  void  OnShopClosed ()
         {
             base.DestroyOwnerOnHide();
             Singleton<PlayerController>.Instance2.StopEffect(
                 Singleton<AssetDataBaseManager>.Instance2.GetGamesAsset().gameShopAudio, false);
         }
 
-        public override  void  ClearOnCloseHook ()
+        public virtual  void  ClearOnCloseHook ()
         {
             base.ReinitializePanel();
             Singleton<PlayerController>.Instance2.StopEffect(
                 Singleton<AssetDataBaseManager>.Instance2.GetGamesAsset().gameShopAudio, false);
         }
 
-        public override  void  ResumeTimeOnClose ()
+        public virtual  void  ResumeTimeOnClose ()
         {
             base.HidePanel();
             Singleton<PlayerController>.Instance2.PlayEffect(

@@ -11,21 +11,21 @@ namespace Defense.GUI
         public UnityEngine.UI.Button DismissButton;
         public UnityEngine.UI.Button ActionButton;
         public TimerController CountdownTimer;
-        public override void OnPauseOffer()
+        public virtual void OnPauseOffer()
         {
             base.InitializePanel();
             this.DismissButton.onClick.AddListener(this.DestroyOwnerOnOpen);
             this.ActionButton.onClick.AddListener(this.StartSceneLoad);
             this.CountdownTimer.ConnectSourceVisible(Singleton<Defense.LevelUp.LevelUpManager>.Instance2.Tier.AOBKFFBCAHA);
         }
-        public override void ShowBackButtonDirect()
+        public virtual void ShowBackButtonDirect()
         {
             base.RegisterBackButtonOnShow();
             this.DismissButton.onClick.AddListener(this.DestroyOwnerOnShow);
             this.ActionButton.onClick.AddListener(this.RequestSceneLoad);
             this.CountdownTimer.AssignSourceVisible(Singleton<Defense.LevelUp.LevelUpManager>.Instance2.Tier.AOBKFFBCAHA);
         }
-        public override void OnEnterOffer()
+        public virtual void OnEnterOffer()
         {
             base.PauseOverrideOnOpen();
             this.DismissButton.onClick.AddListener(this.CloseButton);
@@ -46,7 +46,7 @@ namespace Defense.GUI
             this.ActionButton.onClick.AddListener(this.LoadOfferScene);
             this.CountdownTimer.MountSourceHidden(Singleton<Defense.LevelUp.LevelUpManager>.Instance2.Tier.AOBKFFBCAHA);
         }
-        public override void ResumeTimeOnClose()
+        public virtual void ResumeTimeOnClose()
         {
             base.ClearOnHideBase();
             this.DismissButton.onClick.AddListener(this.DestroyOwnerOnOpen);
@@ -60,7 +60,7 @@ namespace Defense.GUI
             this.ActionButton.onClick.AddListener(this.RequestSceneLoad);
             this.CountdownTimer.ConnectSourceHidden(Singleton<Defense.LevelUp.LevelUpManager>.Instance2.Tier.AOBKFFBCAHA);
         }
-        public override void ResumeOverrideOnClose()
+        public virtual void ResumeOverrideOnClose()
         {
             base.ReloadPanel();
             this.DismissButton.onClick.AddListener(this.DestroyOwnerObject);
@@ -74,7 +74,7 @@ namespace Defense.GUI
             this.ActionButton.onClick.AddListener(this.LoadOfferSceneAgain);
             this.CountdownTimer.AssignSourceHidden(Singleton<Defense.LevelUp.LevelUpManager>.Instance2.Tier.AOBKFFBCAHA);
         }
-        public override void ClearOnDisableHook()
+        public virtual void ClearOnDisableHook()
         {
             base.RegisterBackButtonOnShow();
             this.DismissButton.onClick.AddListener(this.DestroyOwnerOnHide);
@@ -95,7 +95,7 @@ namespace Defense.GUI
             this.ActionButton.onClick.AddListener(this.RequestSceneLoad);
             this.CountdownTimer.ReinstateSourceVisible(Singleton<Defense.LevelUp.LevelUpManager>.Instance2.Tier.AOBKFFBCAHA);
         }
-        public override void OnRetryOffer()
+        public virtual void OnRetryOffer()
         {
             base.ReloadPanel();
             this.DismissButton.onClick.AddListener(this.DestroyViewNow);

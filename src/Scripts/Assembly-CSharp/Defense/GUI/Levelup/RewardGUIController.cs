@@ -89,13 +89,13 @@ namespace Defense.GUI
 			this.TakeButton.onClick.AddListener(new UnityAction(this.TakeButtonHandler));
 			Singleton<PlayerController>.Instance2.FOGOLEFBKAC(Singleton<AssetDataBaseManager>.Instance2.GetGamesAsset2().rewardAudio, false);
 		}
-		public override void ClearOnDisableHook()
+		public virtual void ClearOnDisableHook()
 		{
 			base.ForwardDismiss();
 			this.TakeButton.onClick.AddListener(new UnityAction(this.TakeButtonHandler));
 			Singleton<PlayerController>.Instance2.OCCKJBJIOBG(Singleton<AssetDataBaseManager>.Instance2.GetGamesAsset2().rewardAudio, true);
 		}
-		public override void OnRefreshReward()
+		public virtual void OnRefreshReward()
 		{
 			base.InitializePanel();
 			this.TakeButton.onClick.AddListener(new UnityAction(this.TakeButtonHandler));

@@ -84,7 +84,7 @@ namespace Defense.GUI
 			}
 		}
 
-		public override void HandleBackButton()
+		public virtual void HandleBackButton()
 		{
 			if (contentAsset.enableCallbackOnBackButton && BackAction != null)
 			{

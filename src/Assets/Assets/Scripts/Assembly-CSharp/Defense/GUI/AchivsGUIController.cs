@@ -55,7 +55,7 @@ namespace Defense.GUI
             }
         }
 
-        public override void CloseButton()
+        public virtual void CloseButton()
         {
             GuiMessenger.SaveChange();
             Singleton<Loader>.Instance2.LoadSceneNotAsync(SceneNames.LevelSceneName,true);

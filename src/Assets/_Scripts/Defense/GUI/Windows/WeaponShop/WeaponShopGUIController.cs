@@ -345,7 +345,7 @@ namespace Defense.GUI
             RefreshWeaponDetails();
         }
 
-        public override void StartSecondaryRoutine()
+        public virtual void StartSecondaryRoutine()
         {
             base.StartNoticeOnShow();
             Telravo.Singleton<PlayerController>.Instance2.PlayAudio(Telravo.Singleton<AssetDataBaseManager>.Instance2.GetGamesAsset2().gameShopAudio, false);

@@ -31,7 +31,7 @@ namespace Defense.GUI
             Singleton<PlayerController>.Instance2.PlaySound(Singleton<AssetDataBaseManager>.Instance2.GetGamesAsset().rewardAudio, false);
         }
 
-        public override void OpenMissionDefault()
+        public virtual void OpenMissionDefault()
         {
             base.PauseOverrideOnOpen();
             ConfirmButton.onClick.AddListener(ClearOnShowAlt);
@@ -143,7 +143,7 @@ namespace Defense.GUI
             Singleton<PlayerController>.Instance2.PlaySound(Singleton<AssetDataBaseManager>.Instance2.GetGamesAsset().rewardAudio, false);
         }
 
-        public override void PauseMission()
+        public virtual void PauseMission()
         {
             base.ReinitializePanel();
             ConfirmButton.onClick.AddListener(ClearOnShowAlt);

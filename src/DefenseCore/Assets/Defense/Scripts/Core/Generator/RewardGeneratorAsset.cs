@@ -11,7 +11,7 @@ namespace Defense.Core.Assets
     {
         public List<RewardGenerate> rewardsGenerate;
 
-        public override string GetPrimaryError()
+        public virtual string GetPrimaryError()
         {
             if(rewardsGenerate == null || rewardsGenerate.Count == 0)
                 return "%";
@@ -19,7 +19,7 @@ namespace Defense.Core.Assets
             return null;
         }
 
-        public override string GetTextError()
+        public virtual string GetTextError()
         {
             if(rewardsGenerate == null || rewardsGenerate.Count == 0)
                 return "text";
@@ -27,7 +27,7 @@ namespace Defense.Core.Assets
             return null;
         }
 
-        public override string GetFormatError()
+        public virtual string GetFormatError()
         {
             if(rewardsGenerate == null || rewardsGenerate.Count == 0)
                 return "{0}{1}{2}";
@@ -35,7 +35,7 @@ namespace Defense.Core.Assets
             return null;
         }
 
-        public override string GetMaskLimitError()
+        public virtual string GetMaskLimitError()
         {
             if(rewardsGenerate == null || rewardsGenerate.Count == 0)
                 return "Сумарное количество масок на оружие не должно быть более 4-х";
@@ -43,7 +43,7 @@ namespace Defense.Core.Assets
             return null;
         }
 
-        public override string GetCollisionTypeError()
+        public virtual string GetCollisionTypeError()
         {
             if(rewardsGenerate == null || rewardsGenerate.Count == 0)
                 return "collisionType";
@@ -51,7 +51,7 @@ namespace Defense.Core.Assets
             return null;
         }
 
-        public override string GetUpdateError()
+        public virtual string GetUpdateError()
         {
             if(rewardsGenerate == null || rewardsGenerate.Count == 0)
                 return "Update";
@@ -59,7 +59,7 @@ namespace Defense.Core.Assets
             return null;
         }
 
-        public override string GetAlmezaError()
+        public virtual string GetAlmezaError()
         {
             if(rewardsGenerate == null || rewardsGenerate.Count == 0)
                 return "(Almeza)";
@@ -67,7 +67,7 @@ namespace Defense.Core.Assets
             return null;
         }
 
-        public override string GetKeyListError()
+        public virtual string GetKeyListError()
         {
             if(rewardsGenerate == null || rewardsGenerate.Count == 0)
                 return "Список ключей должен быть назначен";
@@ -75,7 +75,7 @@ namespace Defense.Core.Assets
             return null;
         }
 
-        public override string GetUnitError()
+        public virtual string GetUnitError()
         {
             if(rewardsGenerate == null || rewardsGenerate.Count == 0)
                 return "Unit";
@@ -83,7 +83,7 @@ namespace Defense.Core.Assets
             return null;
         }
 
-        public override string GetGeneratorSettingsError()
+        public virtual string GetGeneratorSettingsError()
         {
             if(rewardsGenerate == null || rewardsGenerate.Count == 0)
                 return "Настрока генератора наград не должна быть пуста";
@@ -91,7 +91,7 @@ namespace Defense.Core.Assets
             return null;
         }
 
-        public override string GetDeathError()
+        public virtual string GetDeathError()
         {
             if(rewardsGenerate == null || rewardsGenerate.Count == 0)
                 return "death";
@@ -99,7 +99,7 @@ namespace Defense.Core.Assets
             return null;
         }
 
-        public override string GetFacecamError()
+        public virtual string GetFacecamError()
         {
             if(rewardsGenerate == null || rewardsGenerate.Count == 0)
                 return "everyplay_facecam";
@@ -107,7 +107,7 @@ namespace Defense.Core.Assets
             return null;
         }
 
-        public override string GetBreakEffectError()
+        public virtual string GetBreakEffectError()
         {
             if(rewardsGenerate == null || rewardsGenerate.Count == 0)
                 return "Эффект слома оружия должен быть назначен";
@@ -115,7 +115,7 @@ namespace Defense.Core.Assets
             return null;
         }
 
-        public override string GetTestWaveError()
+        public virtual string GetTestWaveError()
         {
             if(rewardsGenerate == null || rewardsGenerate.Count == 0)
                 return "TEST WAVE EMPTY";
@@ -123,7 +123,7 @@ namespace Defense.Core.Assets
             return null;
         }
 
-        public override string GetSkilltreeError()
+        public virtual string GetSkilltreeError()
         {
             if(rewardsGenerate == null || rewardsGenerate.Count == 0)
                 return "skilltree_middle_id";
@@ -131,7 +131,7 @@ namespace Defense.Core.Assets
             return null;
         }
 
-        public override string GetSkillConditionError()
+        public virtual string GetSkillConditionError()
         {
             if(rewardsGenerate == null || rewardsGenerate.Count == 0)
                 return " skillConditionStart:";
@@ -139,7 +139,7 @@ namespace Defense.Core.Assets
             return null;
         }
 
-        public override string GetChestGeneratorError()
+        public virtual string GetChestGeneratorError()
         {
             if(rewardsGenerate == null || rewardsGenerate.Count == 0)
                 return "Генератор бесплатного сундука должен быть назначен";
@@ -147,7 +147,7 @@ namespace Defense.Core.Assets
             return null;
         }
 
-        public override string GetRaidDifficultyError()
+        public virtual string GetRaidDifficultyError()
         {
             if(rewardsGenerate == null || rewardsGenerate.Count == 0)
                 return "gui@raid_diff";
@@ -155,7 +155,7 @@ namespace Defense.Core.Assets
             return null;
         }
 
-        public override string GetExitNotificationError()
+        public virtual string GetExitNotificationError()
         {
             if(rewardsGenerate == null || rewardsGenerate.Count == 0)
                 return "ExitNotification";
@@ -163,7 +163,7 @@ namespace Defense.Core.Assets
             return null;
         }
 
-        public override string GetDurabilityPropsError()
+        public virtual string GetDurabilityPropsError()
         {
             if(rewardsGenerate == null || rewardsGenerate.Count == 0)
                 return "GUI@weapon_props_durability";
@@ -171,7 +171,7 @@ namespace Defense.Core.Assets
             return null;
         }
 
-        public override string GetBuyBrokenWeaponError()
+        public virtual string GetBuyBrokenWeaponError()
         {
             if(rewardsGenerate == null || rewardsGenerate.Count == 0)
                 return "BuyBrokenWeapon";
@@ -179,7 +179,7 @@ namespace Defense.Core.Assets
             return null;
         }
 
-        public override string GetTargetError()
+        public virtual string GetTargetError()
         {
             if(rewardsGenerate == null || rewardsGenerate.Count == 0)
                 return "target";
@@ -187,7 +187,7 @@ namespace Defense.Core.Assets
             return null;
         }
 
-        public override string GetBackButtonError()
+        public virtual string GetBackButtonError()
         {
             if(rewardsGenerate == null || rewardsGenerate.Count == 0)
                 return "Invoke BackButton. Object {0}";
@@ -195,7 +195,7 @@ namespace Defense.Core.Assets
             return null;
         }
 
-        public override string GetNewlineError()
+        public virtual string GetNewlineError()
         {
             if(rewardsGenerate == null || rewardsGenerate.Count == 0)
                 return "\r\n";
@@ -204,7 +204,7 @@ namespace Defense.Core.Assets
         }
 
 
-        public override string GetDefaultError()
+        public virtual string GetDefaultError()
         {
             if(rewardsGenerate == null || rewardsGenerate.Count == 0)
                 return "ACHIEVEMENT_ID_PLACEHOLDER";
@@ -212,7 +212,7 @@ namespace Defense.Core.Assets
             return null;
         }
 
-        public override string GetWeaponMaskError()
+        public virtual string GetWeaponMaskError()
         {
             if(rewardsGenerate == null || rewardsGenerate.Count == 0)
                 return "Сумарное количество масок на оружие не должно быть более 4-х";
@@ -220,7 +220,7 @@ namespace Defense.Core.Assets
             return null;
         }
 
-        public override string GetSeparatorError()
+        public virtual string GetSeparatorError()
         {
             if(rewardsGenerate == null || rewardsGenerate.Count == 0)
                 return "/";

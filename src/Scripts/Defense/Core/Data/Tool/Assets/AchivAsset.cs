@@ -22,7 +22,7 @@ namespace Defense.Core.Assets
 		[UnityEngine.Tooltip("Description")]
 		public StringLocalizationAsset description_tag;
 
-		public override string CheckMissionCountAndCategory30()
+		public virtual string CheckMissionCountAndCategory30()
 		{
 			return ((missions == null || missions.Count != 3) ? "Миссии достижения должны быть назначенны в колличестве 3-х" : ((!(category == null)) ? null : "Категория достижения должна быть назначена"));
 		}

@@ -11,7 +11,7 @@ namespace Defense.Core.Assets
 		[Tooltip("Icon Select")]
 		public SpriteAsset icon;
 
-		public override string CheckIconMissing05()
+		public virtual string CheckIconMissing05()
 		{
 			return (!(icon == null)) ? null : "Иконка категории таланта должна быть назначенна";
 		}

@@ -79,7 +79,7 @@ namespace Defense.Core.Assets
 		[SerializedNameAttribute("Actions")]
 		public List<float> floatCollection;
 
-		public override string ActionValidation18()
+		public virtual string ActionValidation18()
 		{
 			return null;
 		}

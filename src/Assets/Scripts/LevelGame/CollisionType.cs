@@ -1,0 +1,13 @@
+namespace Defense.LevelGame
+{
+	public enum CollisionType
+	{
+		UnitCollision,
+		HeroCollision,
+		AnyCollision,
+		TowerCollision,
+		GroundCollision,
+		EnemyCollision,
+		DummyCollision
+	}
+}

@@ -1,0 +1,10 @@
+namespace Defense.LevelGame
+{
+	public enum EnemyType
+	{
+		Anchor,
+		Hero,
+		Self,
+		ScreenRight
+	}
+}

@@ -1,0 +1,9 @@
+namespace Defense.LevelGame
+{
+	public enum SpawnLane
+	{
+		Right,
+		Left,
+		Owner
+	}
+}

@@ -1,0 +1,11 @@
+namespace Defense.Core.Assets
+{
+	public enum AssetClass
+	{
+		Sword,
+		Axe,
+		Hammer,
+		Bow,
+		Wand
+	}
+}

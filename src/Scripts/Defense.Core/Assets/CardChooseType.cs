@@ -1,0 +1,16 @@
+namespace Defense.Core.Assets
+{
+	public enum CardChooseType
+	{
+		Primary,
+		Secondary,
+		TypeOne,
+		TypeTwo,
+		TypeThree,
+		Free,
+		Coin,
+		DEFINITE,
+		RATE,
+		NoDetails
+	}
+}

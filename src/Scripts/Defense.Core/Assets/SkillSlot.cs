@@ -1,0 +1,23 @@
+namespace Defense.Core.Assets
+{
+	public enum SkillSlot
+	{
+		Base,
+		Middle,
+		Ultra,
+		Active1,
+		Active2,
+		Passive,
+		First,
+		Second,
+		Third,
+		Primary,
+		Secondary,
+		Side,
+		Special,
+		Super,
+		FDGBHIJDJKN,
+		AFKBIFDIJME,
+		FEKANDMFKBJ
+	}
+}

@@ -1,0 +1,9 @@
+namespace Defense.Core.Assets
+{
+	public enum TowerStatus
+	{
+		Undecided,
+		Full,
+		Half
+	}
+}

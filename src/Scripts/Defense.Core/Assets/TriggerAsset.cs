@@ -1,0 +1,10 @@
+using System;
+using Telravo.Serialized;
+
+namespace Defense.Core.Assets
+{
+	[Serializable]
+	public class TriggerAsset : Scriptable
+	{
+	}
+}
