@@ -79,35 +79,10 @@ namespace Defense.Host
                 foreach (Type type in entry.Components)
                     go.AddComponent(type);
                 foreach (MonoBehaviour behaviour in go.GetComponents<MonoBehaviour>())
-                    FillPlaceholders(behaviour);
+                    EngineLoop.FillBlankReferences(behaviour);
                 entry.Setup?.Invoke(go);
                 go.SetActive(true);
             }
-        }
-
-        /// <summary>Serialized fields of engine types that the scene filled get blank placeholder objects.</summary>
-        private static void FillPlaceholders(MonoBehaviour behaviour)
-        {
-            for (Type t = behaviour.GetType(); t != null && t.Assembly != typeof(MonoBehaviour).Assembly; t = t.BaseType)
-                foreach (FieldInfo field in t.GetFields(BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic | BindingFlags.DeclaredOnly))
-                {
-                    Type type = field.FieldType;
-                    bool serialized = field.IsPublic || field.IsDefined(typeof(SerializeField));
-                    if (!serialized || field.IsInitOnly || field.IsDefined(typeof(NonSerializedAttribute)) || field.GetValue(behaviour) != null
-                        || type.Assembly != typeof(GameObject).Assembly || type.IsAbstract)
-                        continue;
-                    if (type == typeof(GameObject))
-                        field.SetValue(behaviour, Child(behaviour, field.Name));
-                    else if (typeof(Component).IsAssignableFrom(type))
-                        field.SetValue(behaviour, Child(behaviour, field.Name).AddComponent(type));
-                }
-        }
-
-        private static GameObject Child(Component parent, string name)
-        {
-            var child = new GameObject(name);
-            child.transform.SetParent(parent.transform, false);
-            return child;
         }
 
         /// <summary>A tap on a live object of the type: its Button field is clicked, or its method (wired to a button in the scene) is called.</summary>

@@ -266,6 +266,34 @@ namespace UnityEngine
                 }
         }
 
+        /// <summary>Serialized fields of engine types that a scene or prefab filled in the editor get blank
+        /// placeholder objects (a child object with that component), as the art and layout are missing.</summary>
+        public static void FillBlankReferences(MonoBehaviour behaviour)
+        {
+            for (Type t = behaviour.GetType(); t != null && t.Assembly != typeof(MonoBehaviour).Assembly; t = t.BaseType)
+                foreach (FieldInfo field in t.GetFields(BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic | BindingFlags.DeclaredOnly))
+                {
+                    Type type = field.FieldType;
+                    bool serialized = field.IsPublic || field.IsDefined(typeof(SerializeField));
+                    if (!serialized || field.IsInitOnly || field.IsNotSerialized || field.GetValue(behaviour) is Object o && o != null
+                        || type.Assembly != typeof(GameObject).Assembly || type.IsAbstract)
+                        continue;
+                    if (type == typeof(GameObject))
+                        field.SetValue(behaviour, Child(behaviour, field.Name));
+                    else if (typeof(Component).IsAssignableFrom(type))
+                        field.SetValue(behaviour, Child(behaviour, field.Name).AddComponent(type));
+                }
+        }
+
+        private static GameObject Child(Component parent, string name)
+        {
+            var child = new GameObject(name);
+            if (parent.gameObject.IsAsset)
+                child.MarkAsset();
+            child.transform.SetParent(parent.transform, false);
+            return child;
+        }
+
         /// <summary>Ends the running game: every object and coroutine goes, time starts again (used between tests and on restart).</summary>
         public static void Reset()
         {

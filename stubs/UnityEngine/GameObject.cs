@@ -51,7 +51,7 @@ namespace UnityEngine
                 if (destroyed)
                     return false;
                 for (Transform t = transform; t != null; t = t.parent)
-                    if (!t.gameObject.activeSelfState)
+                    if (!t.gameObject.activeSelfState || t.gameObject.IsAsset)
                         return false;
                 return true;
             }
@@ -72,6 +72,15 @@ namespace UnityEngine
                     mb.RefreshState();
             foreach (Transform child in transform.Children.ToArray())
                 child.gameObject.RefreshHierarchy();
+        }
+
+        /// <summary>A prefab loaded from Resources: it is in no scene, never wakes, and only its clones play.</summary>
+        internal bool IsAsset;
+
+        internal void MarkAsset()
+        {
+            IsAsset = true;
+            All.Remove(this);
         }
 
         internal void MarkPersistent()

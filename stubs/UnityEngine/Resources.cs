@@ -99,6 +99,11 @@ namespace UnityEngine
                 JsonUtility.FromJsonOverwrite(File.ReadAllText(file), asset);
                 return asset;
             }
+            if (type == typeof(GameObject) || typeof(Component).IsAssignableFrom(type))
+            {
+                GameObject prefab = Prefab.Build(File.ReadAllText(file));
+                return type == typeof(GameObject) ? prefab : prefab.GetComponent(type);
+            }
             if (type.IsAssignableFrom(typeof(TextAsset)))
                 return new TextAsset(File.ReadAllText(file));
             if (IsArt(type))

@@ -28,7 +28,7 @@ namespace Defense.Core.Assets
 			if (levels == null || levels.Count == 0) {
 				return "Список уровней должен быть назначен";
 			}
-			if (timer.GetSpanFromSeconds25().TotalSeconds <= 0)
+			if (timer.GetSpanFromSeconds1().TotalSeconds <= 0)
 				return "Таймер не может быть равен нулую";
 			return null;
 

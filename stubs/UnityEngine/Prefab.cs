@@ -1,0 +1,50 @@
+// Stand-in for Unity's prefab assets (engine not available here): a prefab is a plain description
+// file under Resources, {"name", "active", "components": [{"type", "fields": {…}}], "children": […]};
+// each component's fields are read as JsonUtility reads them, and engine objects that the prefab
+// held (a Text, a child object…) are blank placeholders.
+using System;
+using System.Linq;
+using System.Text.Json;
+
+namespace UnityEngine
+{
+    internal static class Prefab
+    {
+        internal static GameObject Build(string json)
+        {
+            using (JsonDocument doc = JsonDocument.Parse(json))
+            {
+                GameObject root = BuildObject(doc.RootElement, null);
+                return root;
+            }
+        }
+
+        private static GameObject BuildObject(JsonElement e, Transform parent)
+        {
+            var go = new GameObject(e.TryGetProperty("name", out JsonElement n) ? n.GetString() : "Prefab");
+            go.MarkAsset();
+            go.transform.SetParent(parent, false);
+            if (e.TryGetProperty("active", out JsonElement active) && active.ValueKind == JsonValueKind.False)
+                go.SetActive(false);
+            if (e.TryGetProperty("components", out JsonElement components))
+                foreach (JsonElement c in components.EnumerateArray())
+                {
+                    Component component = go.AddComponent(TypeNamed(c.GetProperty("type").GetString()));
+                    if (c.TryGetProperty("fields", out JsonElement fields))
+                        JsonUtility.FromJsonOverwrite(fields.GetRawText(), component);
+                }
+            if (e.TryGetProperty("children", out JsonElement children))
+                foreach (JsonElement c in children.EnumerateArray())
+                    BuildObject(c, go.transform);
+            foreach (MonoBehaviour behaviour in go.GetComponents<MonoBehaviour>())
+                EngineLoop.FillBlankReferences(behaviour);
+            return go;
+        }
+
+        private static Type TypeNamed(string name)
+        {
+            return AppDomain.CurrentDomain.GetAssemblies().Select(a => a.GetType(name)).FirstOrDefault(t => t != null)
+                ?? throw new ArgumentException("Prefab component type not found: " + name);
+        }
+    }
+}
