@@ -1,17 +1,10 @@
 using UnityEngine;
-using Telravo.Jobs;
 using Telravo.Serialized;
-using Telravo.Misc;
 using Telravo.Soomla;
 using Defense.Core;
-using Defense.Core.Info;
-using Defense.Core.Mission;
 using Defense.Core.Assets;
-using Defense.Core.Shared;
 
 using Telravo.LevelUp;
-using Defense.Tutorial;
-using Defense.Misc;
 
 namespace Defense.LevelUp
 {

@@ -1,7 +1,6 @@
 using UnityEngine;
 using System;
 using Telravo;
-using Util;
 using Defense.LevelGame;
 using Defense.GUI;
 

@@ -1,9 +1,5 @@
 using Defense.LevelGame;
 using UnityEngine;
-using Defense.Lang;
-using Stores;
-using Defense.GameInput;
-using Facebook.Unity;
 using System;
 using Defense;
 using UnityEngine.UI;

@@ -1,11 +1,7 @@
 using Defense.LevelGame;
 using UnityEngine;
 using Defense;
-using Defense.Lang;
-using Stores;
-using Defense.GameInput;
 
-using Facebook.Unity;
   using System;
 namespace Defense.Actions
 {

@@ -1,6 +1,5 @@
 using Defense.LevelGame;
 using UnityEngine;
-using Stores;
 using Defense;
 
 namespace Defense.Actions

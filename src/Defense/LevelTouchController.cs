@@ -1,7 +1,7 @@
 using UnityEngine;
 using UnityEngine.UI;
 using UnityEngine.EventSystems;
-using Telravo.Delegates;
+using static Telravo.Delegates;
 
 namespace Defense.LevelGame{
 	public class LevelTouchController : MonoBehaviour{

@@ -10,7 +10,6 @@ namespace Defense.LevelUp
 	using Telravo.LevelUp;
 	using Telravo.Soomla;
 	using UnityEngine;
-	using _Appodeal;
 
 	public partial class LevelUpManager : Singleton<LevelUpManager>
 	{

@@ -5,11 +5,7 @@ using UnityEngine;
 using UnityEngine.UI;
 
 using Defense.Core.Assets;
-using Defense.Serialized;
-using Defense.Resources;
-using Telravo.Resources;
 using Telravo.Serialized;
-using Telravo.Resources.GUI;
 
 namespace Defense.GUI
 {

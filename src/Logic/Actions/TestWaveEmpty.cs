@@ -1,6 +1,5 @@
 using UnityEngine;
 using System;
-using Defense.Warehouse;
 using Defense.LevelGame;
 
 namespace Defense.Actions

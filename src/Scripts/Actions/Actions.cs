@@ -1,6 +1,4 @@
 using Defense.LevelGame;
-using DefenseEvent;
-using DefenseConfig;
 using UnityEngine;
 using System;
 using Defense;

@@ -1,12 +1,6 @@
 using System;
 using Defense.Core.Assets;
-using Defense.GameFields;
 using Defense.LevelGame;
-using Defense.Projectiles;
-using Defense.SimpleElements;
-using Defense.Towers;
-using Defense.Units;
-using Defense.Units.UnitState;
 using UnityEngine;
 
 namespace Defense.Actions

@@ -1,12 +1,5 @@
 using Defense.Core.Assets;
-using Defense.GameFields;
 using Defense.LevelGame;
-using Defense.Projectiles;
-using Defense.SimpleElements;
-using Defense.Towers;
-using Defense.UI;
-using Defense.Units;
-using Defense.Units.UnitState;
 using System;
 using UnityEngine;
 

@@ -1,6 +1,4 @@
 using System;
-using Defense.Input;
-using Defense.IO;
 
 namespace Defense.LevelGame
 {

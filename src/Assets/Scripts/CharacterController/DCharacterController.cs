@@ -1,7 +1,4 @@
-using Core.Utilities;
 using Defense.Core.Assets;
-using Defense.Messages.Telravo;
-using Defense.SkillSystem;
 using Telravo;
 using Spine;
 using Spine.Unity;

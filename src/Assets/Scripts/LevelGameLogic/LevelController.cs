@@ -3,13 +3,9 @@ using UnityEngine.Events;
 using UnityEngine.SceneManagement;
 using System.Collections;
 using Telravo;
-using Telravo.Singleton;
 using Telravo.RuntimeConsole;
-using Telravo.RuntimeConsole.Commands;
 using System.Collections.Generic;
-using Defense.Core.DataSaving;
-using Telravo.Delegates;
-using Telravo.Events;
+using static Telravo.Delegates;
 using System;
 using Defense.Core.Assets;
 using System.Linq;
@@ -17,10 +13,6 @@ using Defense.GUI;
 using UnityEngine.UI;
 using Defense.LevelUp;
 using Defense._Appodeal;
-using Defense.Game.System;
-using Defense.Game.System.Quests;
-using Defense.Game.System.Dictionary;
-using Telravo.Extentions;
 
 namespace Defense.LevelGame {
 

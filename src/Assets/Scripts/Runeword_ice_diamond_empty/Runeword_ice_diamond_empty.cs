@@ -1,7 +1,5 @@
 using UnityEngine;
 using System;
-using UI.Boosts;
-using Stores.GameCurrency;
 using Defense.LevelGame;
 namespace Defense.Actions{
 	public class Runeword_ice_diamond_empty: Defense.LevelGame.Action , IActionScript {

@@ -4,11 +4,8 @@ using Telravo.RuntimeConsole;
 using System.Collections;
 using System.Collections.Generic;
 
-using Defense.Attribute;
 using Defense.GUI;
-using Defense.Skill;
 using Defense.LevelUp;
-using Defense.Sound;
 using Defense.Analytic;
 
 namespace Defense.LevelGame

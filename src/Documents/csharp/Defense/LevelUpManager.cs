@@ -1,12 +1,9 @@
 using Telravo;
-using Telravo.PlayerInterface;
 using Telravo.Soomla;
 using UnityEngine;
 using System.Collections;
 using System.Collections.Generic;
-using Defense.Social;
 using Defense.Core.Assets;
-using Telravo.FSM;
 using System;
 using Defense.GUI;
 using Telravo.LevelUp;

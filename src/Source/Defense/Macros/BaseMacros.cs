@@ -2,19 +2,12 @@ using System;
 using System.Collections;
 using System.Collections.Generic;
 using Defense.Core.Assets;
-using Defense.GamePlay.Inventory;
-using Defense.GamePlay.Inventory.InventoryItem;
-using Defense.GameSystem.AssetManager;
-using Defense.GameSystem.Constant;
-using Defense.Helper;
 using Defense.LevelGame;
-using Defense.UI;
 using Telravo;
 using Telravo.LevelUp;
 using UnityEngine;
 using UnityEngine.UI;
 using UnityEngine.SceneManagement;
-using Defense.Core.UI;
 
 namespace Defense.Macros
 {

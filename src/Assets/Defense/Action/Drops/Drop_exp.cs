@@ -1,6 +1,5 @@
 using UnityEngine;
 using Defense;
-using Defense.Ability;
 using Defense.LevelGame;
 using Defense.Actions;
 

@@ -5,19 +5,10 @@ using Telravo.Serialized;
 using UnityEngine;
 using UnityEngine.Events;
 using System;
-using BG;
 using Defense.Core.Assets;
-using Defense.Core.Player;
-using Telravo.Data.Serialized;
 using Telravo.LevelUp;
 using Telravo.Soomla;
 using Defense.GUI;
-using Defense.Core.Attributes;
-using Telravo.Meta;
-using Defense.Core.Weapons;
-using Defense.Core.Data;
-using Telravo.Controllers;
-using LitJson;
 
 namespace Defense.LevelUp
 {

@@ -1,5 +1,4 @@
 using UnityEngine;
-using AssemblyCSharp;
 using Defense.LevelGame;
 
 namespace Defense.Actions {

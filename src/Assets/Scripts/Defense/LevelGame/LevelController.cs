@@ -3,15 +3,8 @@ using System.Collections;
 using System.Collections.Generic;
 using System.Runtime.Serialization.Formatters;
 using UnityEngine;
-using Defense.TelravoAnalitics;
-using Defense.MapGame.Selector;
-using Defense.PlayerControl;
-using Defense.Stats;
-using Defense.Generators;
 using Telravo;
 using Defense.GUI;
-using Defense.Core.Enemiez;
-using Defense.LevelStructure;
 using Defense.Core.Assets;
 using Defense.Analytic;
 

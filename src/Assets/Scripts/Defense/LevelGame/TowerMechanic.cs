@@ -4,7 +4,7 @@
 #pragma warning disable 0649
 using System;
 using System.Collections.Generic;
-using Telravo.Delegates;
+using static Telravo.Delegates;
 using Telravo.Serialized;
 using Telravo;
 using UnityEngine;

@@ -1,8 +1,6 @@
 using Defense.LevelGame;
-using Objects;
 using System;
 using UnityEngine;
-using Utils;
 namespace Defense.Actions
 {
 public class Skill_Berserker : Defense.LevelGame.Action, IActionScript

@@ -1,6 +1,5 @@
 using System;
 using Defense.LevelGame;
-using Defense.Scenes;
 using UnityEngine;
 
 namespace Defense.Actions

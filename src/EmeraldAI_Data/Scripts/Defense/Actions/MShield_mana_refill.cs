@@ -1,5 +1,4 @@
 using Defense.LevelGame;
-using MarchingBytes;
 using Telravo;
 
 namespace Defense.Actions

@@ -3,7 +3,6 @@
 using System.Collections;
 using System.Collections.Generic;
 using Defense.Core.Assets;
-using Defense.Data;
 using Telravo;
 using Spine;
 using Spine.Unity;

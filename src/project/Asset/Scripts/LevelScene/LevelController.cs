@@ -4,7 +4,7 @@ using System.Collections;
 using System.Collections.Generic;
 using Defense.Core.Assets;
 using Telravo;
-using Telravo.Delegates;
+using static Telravo.Delegates;
 using Telravo.RuntimeConsole;
 using Defense.Audio;
 using Defense.GUI;

@@ -4,7 +4,6 @@ using UnityEngine;
 
 using Telravo;
 
-using Description;
 
 namespace Defense.GUI
 {

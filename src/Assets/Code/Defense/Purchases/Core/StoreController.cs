@@ -1,6 +1,4 @@
 using UnityEngine;
-using UnityEngine.Purchasing;
-using UnityEngine.Purchasing.Extension;
 using Telravo;
 using Telravo.Soomla;
 using System.Collections.Generic;
@@ -10,7 +8,6 @@ using System;
 
 using Defense.Analytic;
 using Defense.Core.Assets;
-using UnityEngine.Purchasing.Security;
 
 namespace Defense.IAP
 {

@@ -3,8 +3,6 @@ using Defense.IAP;
 using Telravo;
 using Telravo.LevelUp;
 using Telravo.Soomla;
-using Telravo.UI;
-using Telravo.UI.Shop;
 using System;
 using System.Collections;
 using System.Collections.Generic;

@@ -1,5 +1,4 @@
 using System;
-using Defense.EditorTypes;
 using Defense.LevelGame;
 using UnityEngine;
 

@@ -1,5 +1,5 @@
 using Defense.Core.Assets;
-using Telravo.Delegates;
+using static Telravo.Delegates;
 using System.Collections;
 using System.Collections.Generic;
 using System.Linq;

@@ -2,7 +2,6 @@ using System;
 using Telravo.Soomla;
 using UnityEngine;
 using Defense.Core.Assets;
-using UnityEngine.Purchasing;
 
 namespace Defense.IAP {
 	[System.Serializable]

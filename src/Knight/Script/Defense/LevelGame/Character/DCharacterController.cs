@@ -3,9 +3,6 @@ using System.Collections.Generic;
 using UnityEngine;
 using Spine;
 using Spine.Unity;
-using Defense.Telravo;
-using Defense.Core.Builder;
-using Defense.Core.Vo;
 
 namespace Defense.LevelGame
 {

@@ -1,13 +1,10 @@
 using UnityEngine;
-using Core.Interfaces;
 using System.Collections.Generic;
 using Defense.Core;
 using Defense.Core.Assets;
 using System;
-using CodeStage.AntiCheat.ObscuredTypes;
 using UnityEngine.UI;
 using Telravo;
-using Core.Serialization;
 using Telravo.Serialized;
 using Telravo.LevelUp;
 using Telravo.Soomla;

@@ -1,9 +1,5 @@
 using System.Collections.Generic;
 
-using Defense.ObjectEvents;
-using Defense.TargetingSystem;
-using Defense.TargetingSystem.TargetFilters;
-using Defense.Units.Weapons;
 
 namespace Defense.LevelUp
 {

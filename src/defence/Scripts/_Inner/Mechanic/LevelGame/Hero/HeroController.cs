@@ -12,7 +12,7 @@ using Spine;
 using Defense.Core;
 
 using Telravo;
-using Telravo.Delegates;
+using static Telravo.Delegates;
 
 namespace Defense.LevelGame
 {

@@ -1,9 +1,6 @@
 using Defense.Core.Assets;
-using Defense.Data;
-using Defense.GamePlay;
 using Telravo;
 using Telravo.LevelUp;
-using Telravo.Spec;
 using UnityEngine;
 namespace Defense.LevelUp
 {
