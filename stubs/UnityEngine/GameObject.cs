@@ -107,6 +107,8 @@ namespace UnityEngine
                     if (t != null && GetComponent(t) == null)
                         AddComponent(t);
             var component = (Component)Activator.CreateInstance(componentType, true);
+            if (component is MonoBehaviour)
+                JsonUtility.FillDefaults(component);
             AttachComponent(component);
             if (component is MonoBehaviour mb)
                 mb.RefreshState();

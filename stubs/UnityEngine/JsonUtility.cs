@@ -252,6 +252,40 @@ namespace UnityEngine
             return RuntimeHelpers.GetUninitializedObject(type);
         }
 
+        /// <summary>As Unity's serializer does when it creates a script object: every serialized string, list,
+        /// array and serializable class field that is null gets an empty value.</summary>
+        internal static void FillDefaults(object obj, int depth = 0)
+        {
+            if (depth >= MaxDepth)
+            {
+                return;
+            }
+            foreach (FieldInfo f in GetSerializedFields(obj.GetType()))
+            {
+                if (f.FieldType.IsValueType || f.GetValue(obj) != null)
+                {
+                    continue;
+                }
+                switch (GetKind(f.FieldType))
+                {
+                    case Kind.String:
+                        f.SetValue(obj, "");
+                        break;
+                    case Kind.List:
+                        f.SetValue(obj, Activator.CreateInstance(f.FieldType));
+                        break;
+                    case Kind.Array:
+                        f.SetValue(obj, Array.CreateInstance(f.FieldType.GetElementType(), 0));
+                        break;
+                    case Kind.Composite:
+                        object nested = CreateInstance(f.FieldType);
+                        FillDefaults(nested, depth + 1);
+                        f.SetValue(obj, nested);
+                        break;
+                }
+            }
+        }
+
         // ---- writing ----
 
         private static void WriteObject(Utf8JsonWriter writer, object obj, Type type, int depth)

@@ -177,6 +177,7 @@ namespace UnityEngine
         {
             var so = (ScriptableObject)Activator.CreateInstance(type, true);
             so.name = string.Empty;
+            JsonUtility.FillDefaults(so);
             EngineLoop.Call(so, "Awake");
             EngineLoop.Call(so, "OnEnable");
             return so;

@@ -1,0 +1,42 @@
+using System.Linq;
+using Defense.Core.Assets;
+using Telravo;
+using UnityEngine;
+using Xunit;
+
+namespace Defense.Tests
+{
+    public class ContentTests : GameTest
+    {
+        private static GamesAsset Games { get { return Resources.Load<GamesAsset>("Content/Games"); } }
+
+        [Fact]
+        public void TheShippedContentPassesTheGamesOwnValidation()
+        {
+            Assert.Null(Games.ValidateCoreReferences());
+            Assert.Same(Games.worlds[0], Resources.Load<WorldAsset>("Content/Worlds/World1"));
+        }
+
+        [Fact]
+        public void AssetTextsAreFoundThroughTheFieldSettingsLocalizationFile()
+        {
+            WorldAsset world = Games.worlds[0];
+
+            Assert.Equal("Green valley", LocalizationManager.GetTextByTag(world.name_tag));
+            Assert.All(Games.heroes, hero => Assert.DoesNotMatch(@"^\?", LocalizationManager.GetTextByTag(hero.name_tag)));
+        }
+
+        [Fact]
+        public void PrefabsLoadFromTheirSettingsFolderAndCloneIntoTheScene()
+        {
+            GameObject prefab = Games.heroes[0].prefab.Value;
+            Assert.NotNull(prefab);
+            Assert.DoesNotContain(Object.FindObjectsOfType<GameObject>(), go => go == prefab);
+
+            GameObject hero = Object.Instantiate(prefab);
+
+            Assert.True(hero.activeInHierarchy);
+            Assert.Contains(Object.FindObjectsOfType<GameObject>(), go => go == hero);
+        }
+    }
+}
