@@ -14,13 +14,13 @@ namespace Defense
             this.isOutsideLevelScene = (scene.name != GameConfig.LevelSceneName);
         }
 
-        protected override void StartWatchingScenes()
+        protected virtual void StartWatchingScenes()
         {
             base.Awake();
             UnityEngine.SceneManagement.SceneManager.sceneLoaded += this.OnSceneLoadedStart;
         }
 
-        protected override void ResumeWatchingScenes()
+        protected virtual void ResumeWatchingScenes()
         {
             base.QueryOutsideLoadScene();
             UnityEngine.SceneManagement.SceneManager.sceneLoaded += this.OnSceneLoadedResume;
@@ -31,24 +31,24 @@ namespace Defense
             this.isOutsideLevelScene = (scene.name != GameConfig.LevelSceneName);
         }
 
-        protected override void ReattachSceneWatch()
+        protected virtual void ReattachSceneWatch()
         {
             base.QueryOutsideLoadScene();
             UnityEngine.SceneManagement.SceneManager.sceneLoaded += this.OnSceneLoadedReattach;
         }
 
-        protected override bool QueryOffTargetScene()
+        protected virtual bool QueryOffTargetScene()
         {
             return this.isOutsideLevelScene;
         }
 
-        protected override void StartSceneObserver()
+        protected virtual void StartSceneObserver()
         {
             base.QueryOutsideLoadScene();
             UnityEngine.SceneManagement.SceneManager.sceneLoaded += this.OnSceneLoadedObserver;
         }
 
-        protected override void BeginSceneObserver()
+        protected virtual void BeginSceneObserver()
         {
             base.QueryOutsideLoadScene();
             UnityEngine.SceneManagement.SceneManager.sceneLoaded += this.OnSceneLoadedBegin;
@@ -59,7 +59,7 @@ namespace Defense
             this.isOutsideLevelScene = (scene.name != GameConfig.LevelSceneName);
         }
 
-        protected override bool PollSceneMismatch()
+        protected virtual bool PollSceneMismatch()
         {
             return this.isOutsideLevelScene;
         }
@@ -79,52 +79,52 @@ namespace Defense
             this.isOutsideLevelScene = (scene.name != GameConfig.LevelSceneName);
         }
 
-        protected override bool InspectSceneDivergence()
+        protected virtual bool InspectSceneDivergence()
         {
             return this.isOutsideLevelScene;
         }
 
-        protected override void ActivateSceneWatch()
+        protected virtual void ActivateSceneWatch()
         {
             base.Awake();
             UnityEngine.SceneManagement.SceneManager.sceneLoaded += this.OnSceneLoadedReattach;
         }
 
-        protected override bool ProbeSceneOffTarget()
+        protected virtual bool ProbeSceneOffTarget()
         {
             return this.isOutsideLevelScene;
         }
 
-        protected override void BeginSceneTracking()
+        protected virtual void BeginSceneTracking()
         {
             base.Awake();
             UnityEngine.SceneManagement.SceneManager.sceneLoaded += this.OnSceneLoadedTracking;
         }
 
-        protected override void EnableSceneTracking()
+        protected virtual void EnableSceneTracking()
         {
             base.QueryOutsideLoadScene();
             UnityEngine.SceneManagement.SceneManager.sceneLoaded += this.OnSceneLoadedEnable;
         }
 
-        protected override bool ExamineSceneAway()
+        protected virtual bool ExamineSceneAway()
         {
             return this.isOutsideLevelScene;
         }
 
-        protected override void RegisterSceneWatch()
+        protected virtual void RegisterSceneWatch()
         {
             base.Awake();
             UnityEngine.SceneManagement.SceneManager.sceneLoaded += this.OnSceneLoadedReattach;
         }
 
-        protected override void ConnectSceneWatch()
+        protected virtual void ConnectSceneWatch()
         {
             base.Awake();
             UnityEngine.SceneManagement.SceneManager.sceneLoaded += this.OnSceneLoadedResume;
         }
 
-        protected override void AttachSceneWatch()
+        protected virtual void AttachSceneWatch()
         {
             base.QueryOutsideLoadScene();
             UnityEngine.SceneManagement.SceneManager.sceneLoaded += this.OnSceneLoadedAttach;
@@ -135,13 +135,13 @@ namespace Defense
             this.isOutsideLevelScene = (scene.name != GameConfig.LevelSceneName);
         }
 
-        protected override void StartSceneMonitoring()
+        protected virtual void StartSceneMonitoring()
         {
             base.QueryOutsideLoadScene();
             UnityEngine.SceneManagement.SceneManager.sceneLoaded += this.OnSceneLoadedBegin;
         }
 
-        protected override bool HasLeftMainScene()
+        protected virtual bool HasLeftMainScene()
         {
             return this.isOutsideLevelScene;
         }
@@ -151,7 +151,7 @@ namespace Defense
             this.isOutsideLevelScene = (scene.name != GameConfig.LevelSceneName);
         }
 
-        protected override void BeginSceneMonitoring()
+        protected virtual void BeginSceneMonitoring()
         {
             base.QueryOutsideLoadScene();
             UnityEngine.SceneManagement.SceneManager.sceneLoaded += this.OnSceneLoadedMonitor;
@@ -162,7 +162,7 @@ namespace Defense
             this.isOutsideLevelScene = (scene.name != GameConfig.LevelSceneName);
         }
 
-        protected override void ArmSceneWatch()
+        protected virtual void ArmSceneWatch()
         {
             base.Awake();
             UnityEngine.SceneManagement.SceneManager.sceneLoaded += this.OnSceneLoadedStart;
@@ -173,55 +173,55 @@ namespace Defense
             this.isOutsideLevelScene = (scene.name != GameConfig.LevelSceneName);
         }
 
-        protected override void InitSceneWatch()
+        protected virtual void InitSceneWatch()
         {
             base.Awake();
             UnityEngine.SceneManagement.SceneManager.sceneLoaded += this.OnSceneLoadedResume;
         }
 
-        protected override bool ReadSceneNotMain()
+        protected virtual bool ReadSceneNotMain()
         {
             return this.isOutsideLevelScene;
         }
 
-        protected override bool FetchOutOfMenu()
+        protected virtual bool FetchOutOfMenu()
         {
             return this.isOutsideLevelScene;
         }
 
-        protected override bool TestOutsideHomeScene()
+        protected virtual bool TestOutsideHomeScene()
         {
             return this.isOutsideLevelScene;
         }
 
-        protected override void OpenSceneWatch()
+        protected virtual void OpenSceneWatch()
         {
             base.QueryOutsideLoadScene();
             UnityEngine.SceneManagement.SceneManager.sceneLoaded += this.OnSceneLoadedOpen;
         }
 
-        protected override bool CheckOutsideStartScene()
+        protected virtual bool CheckOutsideStartScene()
         {
             return this.isOutsideLevelScene;
         }
 
-        protected override bool GetOutsideGameScene()
+        protected virtual bool GetOutsideGameScene()
         {
             return this.isOutsideLevelScene;
         }
 
-        protected override void PrimeSceneWatch()
+        protected virtual void PrimeSceneWatch()
         {
             base.Awake();
             UnityEngine.SceneManagement.SceneManager.sceneLoaded += this.OnSceneLoadedResume;
         }
 
-        protected override bool PeekOutsideLobby()
+        protected virtual bool PeekOutsideLobby()
         {
             return this.isOutsideLevelScene;
         }
 
-        protected override bool ScanOutsideLevelScene()
+        protected virtual bool ScanOutsideLevelScene()
         {
             return this.isOutsideLevelScene;
         }
@@ -231,7 +231,7 @@ namespace Defense
             this.isOutsideLevelScene = (scene.name != GameConfig.LevelSceneName);
         }
 
-        protected override void EnableSceneObserver()
+        protected virtual void EnableSceneObserver()
         {
             base.QueryOutsideLoadScene();
             UnityEngine.SceneManagement.SceneManager.sceneLoaded += this.OnSceneLoadedStart;
@@ -242,45 +242,45 @@ namespace Defense
             this.isOutsideLevelScene = (scene.name != GameConfig.LevelSceneName);
         }
 
-        protected override void RunSceneObserver()
+        protected virtual void RunSceneObserver()
         {
             base.QueryOutsideLoadScene();
             UnityEngine.SceneManagement.SceneManager.sceneLoaded += this.OnSceneLoadedResume;
         }
 
-        protected override bool SampleOutsideBootScene()
+        protected virtual bool SampleOutsideBootScene()
         {
             return this.isOutsideLevelScene;
         }
 
-        protected override bool GaugeOutsideTitleScene()
+        protected virtual bool GaugeOutsideTitleScene()
         {
             return this.isOutsideLevelScene;
         }
 
-        protected override bool ViewOutsideSettingsScene()
+        protected virtual bool ViewOutsideSettingsScene()
         {
             return this.isOutsideLevelScene;
         }
 
-        protected override bool SurveyOutsideShopScene()
+        protected virtual bool SurveyOutsideShopScene()
         {
             return this.isOutsideLevelScene;
         }
 
-        protected override void ActivateSceneObserver()
+        protected virtual void ActivateSceneObserver()
         {
             base.Awake();
             UnityEngine.SceneManagement.SceneManager.sceneLoaded += this.OnSceneLoadedActivate;
         }
 
-        protected override void ReviveSceneObserver()
+        protected virtual void ReviveSceneObserver()
         {
             base.QueryOutsideLoadScene();
             UnityEngine.SceneManagement.SceneManager.sceneLoaded += this.OnSceneLoadedRevive;
         }
 
-        protected override void HookSceneObserver()
+        protected virtual void HookSceneObserver()
         {
             base.Awake();
             UnityEngine.SceneManagement.SceneManager.sceneLoaded += this.OnSceneLoadedRevive;
@@ -291,28 +291,28 @@ namespace Defense
             return this.isOutsideLevelScene;
         }
 
-        protected override bool InspectOutsideIntroScene()
+        protected virtual bool InspectOutsideIntroScene()
         {
             return this.isOutsideLevelScene;
         }
 
-        protected override bool ProbeOutsideCreditsScene()
+        protected virtual bool ProbeOutsideCreditsScene()
         {
             return this.isOutsideLevelScene;
         }
 
-        protected override bool ExamineOutsideOptionsScene()
+        protected virtual bool ExamineOutsideOptionsScene()
         {
             return this.isOutsideLevelScene;
         }
 
-        protected override void SetSceneHandler()
+        protected virtual void SetSceneHandler()
         {
             base.QueryOutsideLoadScene();
             UnityEngine.SceneManagement.SceneManager.sceneLoaded += this.OnSceneLoadedHandler;
         }
 
-        protected override void AttachSceneObserver()
+        protected virtual void AttachSceneObserver()
         {
             base.Awake();
             UnityEngine.SceneManagement.SceneManager.sceneLoaded += this.OnSceneLoaded;
@@ -323,7 +323,7 @@ namespace Defense
             this.isOutsideLevelScene = (scene.name != GameConfig.LevelSceneName);
         }
 
-        protected override bool TestOutsideArenaScene()
+        protected virtual bool TestOutsideArenaScene()
         {
             return this.isOutsideLevelScene;
         }
@@ -333,12 +333,12 @@ namespace Defense
             this.isOutsideLevelScene = (scene.name != GameConfig.LevelSceneName);
         }
 
-        protected override bool CheckOutsideMapScene()
+        protected virtual bool CheckOutsideMapScene()
         {
             return this.isOutsideLevelScene;
         }
 
-        protected override void ConnectSceneObserver()
+        protected virtual void ConnectSceneObserver()
         {
             base.Awake();
             UnityEngine.SceneManagement.SceneManager.sceneLoaded += this.OnSceneLoadedReattach;
@@ -349,7 +349,7 @@ namespace Defense
             this.isOutsideLevelScene = (scene.name != GameConfig.LevelSceneName);
         }
 
-        protected override bool GetOutsideResultScene()
+        protected virtual bool GetOutsideResultScene()
         {
             return this.isOutsideLevelScene;
         }

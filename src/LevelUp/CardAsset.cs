@@ -50,7 +50,7 @@ namespace Defense.LevelUp
 			}
 		}
 
-		public int TableWeight
+		public int Weight
 		{
 			get
 			{

@@ -8,7 +8,7 @@ namespace LiteralDecryptor
 {
     public static class Decrypt
     {
-        public static string DecryptLiteral(byte[] data, bool cached)
+        public static string DecryptLiteral(byte[] data, bool findClearText)
         {
             return "k" + Convert.ToHexString(SHA256.HashData(data), 0, 12).ToLowerInvariant();
         }

@@ -192,6 +192,10 @@ namespace Telravo.Soomla {
             Singleton<StorageBehavior>.Instance2.LoadAsset(this, asset);
         }
 
+        internal void AddAssetWithNotify(StorageAsset asset) { AddAndLoadAsset(asset); }
+        internal void AddAsset(StorageAsset asset) { AddAndLoadAsset(asset); }
+        internal void AddAssetAndRegister(StorageAsset asset) { AddAndLoadAsset(asset); }
+
         public string StorageId {
             get { return storageID; }
         }

@@ -23,7 +23,7 @@ namespace Defense.LevelUp
 		}
 		
 		public CardShopTimer(StorageManager storageManager, EventSettingAsset eventSettings)
-			:base(storageManager, eventSettings, eventSettings.cardShopUpdateTimer.GBKGBLFLAAG(), CardShopTimer.StorageKey, null, string.Empty)
+			:base(storageManager, eventSettings, eventSettings.cardShopUpdateTimer.ToTimeSpan(), CardShopTimer.StorageKey, null, string.Empty)
 		{
 			
 		}

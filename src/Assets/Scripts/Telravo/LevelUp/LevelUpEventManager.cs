@@ -42,6 +42,14 @@ namespace Telravo.LevelUp
             }
             eventQueue.Enqueue(entry);
         }
+        public void EnqueueEventChecked(LevelUpObject levelUpObject, LevelUpEventKind kind) { AddEventToStack(levelUpObject, kind); }
+        public void EnqueueEventDeferred(LevelUpObject levelUpObject, LevelUpEventKind kind) { AddEventToStack(levelUpObject, kind); }
+        public void EnqueueEventForObject(LevelUpObject levelUpObject, LevelUpEventKind kind) { AddEventToStack(levelUpObject, kind); }
+        public void EnqueueEventFromSource(LevelUpObject levelUpObject, LevelUpEventKind kind) { AddEventToStack(levelUpObject, kind); }
+        public void EnqueueEventImmediate(LevelUpObject levelUpObject, LevelUpEventKind kind) { AddEventToStack(levelUpObject, kind); }
+        public void EnqueueEventOfKind(LevelUpObject levelUpObject, LevelUpEventKind kind) { AddEventToStack(levelUpObject, kind); }
+        public void EnqueueEventWithHandler(LevelUpObject levelUpObject, LevelUpEventKind kind) { AddEventToStack(levelUpObject, kind); }
+        public void EnqueueLevelUpEvent(LevelUpObject levelUpObject, LevelUpEventKind kind) { AddEventToStack(levelUpObject, kind); }
         public void StartEventsInvoks()
         {
             if (eventRoutine == null)

@@ -118,6 +118,8 @@ namespace Telravo.Serialized
 			return TimeSpan.FromSeconds((double)TotalSeconds);
 		}
 
+		public TimeSpan ToTimeSpan() { return GetSpanFromSeconds1(); }
+
 		public void SetTotalSecondsFromSpan1(TimeSpan value)
 		{
 			TotalSeconds = (int)value.TotalSeconds;

@@ -25,7 +25,7 @@ namespace Defense.GUI
 			{
 				return;
 			}
-			this.levelUpText.text = talentEntry.KNKEJNJIONI().KOCEOLNDDBO.ToString();
+			this.levelUpText.text = talentEntry.KNKEJNJIONI().Level.ToString();
 		}
 
 		public override void Start()

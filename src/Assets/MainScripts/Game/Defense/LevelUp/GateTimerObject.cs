@@ -17,73 +17,73 @@ namespace Defense.LevelUp {
 				SaveSnapshot ();
 		}
 		
-		protected override void OnSkipCompleted () {
+		protected virtual void OnSkipCompleted () {
 			base.OnPreSave ();
 			if(gate == null)
 				SaveSnapshot ();
 		}
 		
-		protected override void OnRefreshCompleted () {
+		protected virtual void OnRefreshCompleted () {
 			base.OnPreSave ();
 			if(gate == null)
 				SaveSnapshot ();
 		}
 		
-		protected override void OnUnlockCompleted () {
+		protected virtual void OnUnlockCompleted () {
 			base.IHJKCLJPEJF ();
 			if(GetPreviousSnapshot () == null)
 				base.CaptureSnapshot ();
 		}
 		
-		protected override void OnExpireStarted () {
+		protected virtual void OnExpireStarted () {
 			base.IHJKCLJPEJF ();
 			if(gate == null)
 				CloneSnapshot ();
 		}
 		
-		protected override void OnExpireCompleted () {
+		protected virtual void OnExpireCompleted () {
 			base.IHJKCLJPEJF ();
 			if(gate == null)
 				SaveSnapshot ();
 		}
 		
-		protected override void OnUnlockStarted () {
+		protected virtual void OnUnlockStarted () {
 			base.IHJKCLJPEJF ();
 			if(gate == null)
 				base.CaptureSnapshot ();
 		}
 		
-		protected override void OnRefreshStarted () {
+		protected virtual void OnRefreshStarted () {
 			base.MarkComplete ();
 			if(gate == null)
 				SaveSnapshot ();
 		}
 
-		protected override void OnCollectStarted () {
+		protected virtual void OnCollectStarted () {
 			base.OnPreSave ();
 			if(GetPreviousSnapshot () == null)
 				CloneSnapshot ();
 		}
 
-		protected override void OnCollectCompleted () {
+		protected virtual void OnCollectCompleted () {
 			base.OnPreSave ();
 			if(GetPreviousSnapshot () == null)
 				SaveSnapshot ();
 		}
 
-		protected override void OnSkipStarted () {
+		protected virtual void OnSkipStarted () {
 			base.OnPreSave ();
 			if(gate == null)
 				CloneSnapshot ();
 		}
 
-		protected override void OnCancelStarted () {
+		protected virtual void OnCancelStarted () {
 			base.OnPreSave ();
 			if(gate == null)
 				SaveSnapshot ();
 		}
 
-		protected override void OnCancelCompleted () {
+		protected virtual void OnCancelCompleted () {
 			base.OnPreSave ();
 			if(GetPreviousSnapshot () == null)
 				SaveSnapshot ();

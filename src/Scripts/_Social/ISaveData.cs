@@ -1,0 +1,22 @@
+namespace Defense._Social
+{
+    /// <summary>Save data that the cloud save sends and receives as one string (StorageManager).</summary>
+    public interface ISaveData
+    {
+        string ToJsonString();
+
+        void MergeFromJson(string dataStr);
+
+        /// <summary>The whole save as a string, to upload.</summary>
+        string EHBHEMNFGDB()
+        {
+            return ToJsonString();
+        }
+
+        /// <summary>Merges a downloaded save into the local one.</summary>
+        void NOLPJJFOHJO(string dataStr)
+        {
+            MergeFromJson(dataStr);
+        }
+    }
+}
