@@ -56,6 +56,46 @@ namespace Telravo.Soomla
             }
         }
 
+        internal string PGNOONMLFJJ() { return Key; }
+        internal string KAMCCKDCOAP() { return Key; }
+        internal string BJAEJPPKOJE() { return Key; }
+        internal string JKPLNDJDLEF() { return Key; }
+        internal string PBGOLBOAEBP() { return Key; }
+        internal string OEGNDLCLFBP() { return Key; }
+        internal string MBLMELCNIGC() { return Key; }
+        internal string GetKeyString() { return Key; }
+        internal string FCDLHHCLMDP() { return Key; }
+        internal string GetKeyName() { return Key; }
+        internal string GetKeyId() { return Key; }
+        internal string GetItemId() { return Key; }
+        internal string CHNBCPNCPIL() { return Key; }
+        internal string NAEBIMNNEAH() { return Key; }
+        internal string GetStoreKey() { return Key; }
+        internal string GetKeyText() { return Key; }
+        internal string GetKeyAlias() { return Key; }
+        internal string GetItemKey() { return Key; }
+        internal string CODJDOKBJLK() { return Key; }
+        internal string KHDDHLMCAOK() { return Key; }
+        internal string GetKeyValue() { return Key; }
+        internal string GetKeyG() { return Key; }
+        internal string GetKeyE() { return Key; }
+        internal string GetKeyB() { return Key; }
+        internal string GetItemName() { return Key; }
+        internal string GetItemCode() { return Key; }
+        internal string GetKeyF() { return Key; }
+        internal string GetKeyD() { return Key; }
+        internal string GetKeyA() { return Key; }
+        internal string GetHeroKey() { return Key; }
+        internal string GetUnlockKey() { return Key; }
+        internal string GetTreeKey() { return Key; }
+        internal string GetLevelKey() { return Key; }
+        internal string GetKeyK() { return Key; }
+        internal string GetKeyJ() { return Key; }
+        internal string GetKeyI() { return Key; }
+        internal string GetKeyH() { return Key; }
+        internal string GetKeyC() { return Key; }
+        internal string GetIdKey() { return Key; }
+
         public StorageAsset(StorageManager storage, string _key, string _value)
         {
             uniquingKey.Add(_key);

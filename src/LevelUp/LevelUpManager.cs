@@ -17,7 +17,6 @@ namespace Defense.LevelUp
 		
 		public List<TalentEntry> Talents { get { return talentList; } private set { talentList = value; } }
 		internal List<TalentEntry> GetInactiveTalents() { return Talents.FindAll((TalentEntry item) => { return !item.IsGateOpenDefault(false); }); }
-		internal List<TalentEntry> GetActiveTalents() { return Talents.FindAll((TalentEntry item) => { return item.IsGateOpenDefault(false); }); }
 
 		public List<MissionLevelUp> Missions { get { return missionList; } private set { missionList = value; } }
 		internal List<MissionLevelUp> GetAvailableMissions() { return Missions.FindAll((MissionLevelUp item) => { return item.IsGateOpenDefault(false) && !item.IsCompletedOrSnapshot(false); }); }

@@ -234,7 +234,7 @@ namespace Defense.LevelUp
                 TokenManager.Instance2.KDJGOALCBJF(this);
         }
 
-        protected override void GetGateValue()
+        protected virtual void GetGateValue()
         {
             if (conditionValue >= ((Defense.Core.Assets.MissionAsset)GetLinkedAsset()).condition.value && !base.IsCompleted(true))
                 MarkCompleteAndNotify();
@@ -244,7 +244,7 @@ namespace Defense.LevelUp
                 TokenManager.Instance2.BAIMFDEPMFF(this);
         }
 
-        protected override void QueueDeferredEventCopy()
+        protected virtual void QueueDeferredEventCopy()
         {
             if (conditionValue >= ((Defense.Core.Assets.MissionAsset)GetLinkedAsset()).condition.value && !IsCompletedOrSnapshot(true))
                 MarkCompleteAndNotify();
@@ -254,7 +254,7 @@ namespace Defense.LevelUp
                 TokenManager.Instance2.LOKIFIGCBAE(this);
         }
 
-        protected override void SaveToCurrent()
+        protected virtual void SaveToCurrent()
         {
             if (conditionValue >= ((Defense.Core.Assets.MissionAsset)GetLinkedAsset()).condition.value && !IsCompleted(true))
                 MarkIncomplete();
@@ -264,7 +264,7 @@ namespace Defense.LevelUp
                 TokenManager.Instance2.MBKBMGJDKIE(this);
         }
 
-        protected override void GetGateHandle()
+        protected virtual void GetGateHandle()
         {
             if (conditionValue >= ((Defense.Core.Assets.MissionAsset)GetLinkedAsset()).condition.value && !IsCompletedSnapshot(false))
                 base.MarkIncompleteAndNotify();
@@ -294,7 +294,7 @@ namespace Defense.LevelUp
                 TokenManager.Instance2.LGFNBHPJPEL(this);
         }
 
-        protected override void ClearSnapshot()
+        protected virtual void ClearSnapshot()
         {
             if (conditionValue >= ((Defense.Core.Assets.MissionAsset)GetCachedValue()).condition.value && !IsCompleted(true))
                 base.MarkComplete();

@@ -18,7 +18,7 @@ namespace Defense.GUI
             CloseButton();
         }
 
-        protected override List<WeaponTreeAsset> StartBackButtonWait()
+        protected virtual List<WeaponTreeAsset> StartBackButtonWait()
         {
             return availableTrees ?? (availableTrees = Singleton<LevelUpManager>.Instance2.GetAvailableUpgrades().ConvertAll(LinkedAsTree));
         }
@@ -28,7 +28,7 @@ namespace Defense.GUI
             Singleton<Loader>.Instance2.HHKFMMFKOCJ(SceneNames.LobbyScene, false);
         }
 
-        protected override void DrawPanel()
+        protected virtual void DrawPanel()
         {
             ReturnToTreeScene();
         }
@@ -43,12 +43,12 @@ namespace Defense.GUI
             Singleton<Loader>.Instance2.KECALJNJIGA(SceneNames.LobbyScene, true);
         }
 
-        protected override List<WeaponTreeAsset> ResetPanel()
+        protected virtual List<WeaponTreeAsset> ResetPanel()
         {
             return availableTrees ?? (availableTrees = Singleton<LevelUpManager>.Instance2.GetUpgradesForDisplay().ConvertAll(StoredAsTree));
         }
 
-        protected override List<WeaponTreeAsset> PauseOnCloseTimeScale()
+        protected virtual List<WeaponTreeAsset> PauseOnCloseTimeScale()
         {
             return availableTrees ?? (availableTrees = Singleton<LevelUpManager>.Instance2.GetAvailableUpgrades().ConvertAll(CachedAsTree));
         }
@@ -87,7 +87,7 @@ namespace Defense.GUI
             ReturnToTreeScene();
         }
 
-        protected override List<WeaponTreeAsset> ApplyAndNotify()
+        protected virtual List<WeaponTreeAsset> ApplyAndNotify()
         {
             return availableTrees ?? (availableTrees = Singleton<LevelUpManager>.Instance2.GetAvailableUpgrades().ConvertAll(StoredAsTreeAlt));
         }
@@ -97,7 +97,7 @@ namespace Defense.GUI
             ClearOnCloseBase();
         }
 
-        protected override void LayoutPanel()
+        protected virtual void LayoutPanel()
         {
             UnregisterBackButtonDelete();
         }
@@ -109,7 +109,7 @@ namespace Defense.GUI
             Singleton<PlayerController>.Instance2.CEMPMBBBDPC(Singleton<AssetDataBaseManager>.Instance2.GetGamesAsset2().windowsOpen, true);
         }
 
-        protected override List<WeaponTreeAsset> OpenPanel()
+        protected virtual List<WeaponTreeAsset> OpenPanel()
         {
             return unlockableTrees ?? (unlockableTrees = Singleton<LevelUpManager>.Instance2.GetUnlockableUpgrades().ConvertAll(LinkedAsUnlockableTree));
         }
@@ -173,7 +173,7 @@ namespace Defense.GUI
             Singleton<Loader>.Instance2.LoadSceneAsync(SceneNames.LobbyScene, true);
         }
 
-        protected override void CommitAndNotify()
+        protected virtual void CommitAndNotify()
         {
             ShowLobbyImmediate();
         }
@@ -190,7 +190,7 @@ namespace Defense.GUI
             ReturnToTreeScene();
         }
 
-        protected override List<WeaponTreeAsset> ResumeOverrideOnOpen()
+        protected virtual List<WeaponTreeAsset> ResumeOverrideOnOpen()
         {
             return unlockableTrees ?? (unlockableTrees = Singleton<LevelUpManager>.Instance2.GetUnlockableUpgrades().ConvertAll(LinkedAsTreeAlt));
         }
@@ -205,7 +205,7 @@ namespace Defense.GUI
             return levelUp.GetStoredText() as WeaponTreeAsset;
         }
 
-        protected override List<WeaponTreeAsset> ClearOnShowAlt()
+        protected virtual List<WeaponTreeAsset> ClearOnShowAlt()
         {
             return availableTrees ?? (availableTrees = Singleton<LevelUpManager>.Instance2.GetAvailableUpgrades().ConvertAll(LinkedAsTree));
         }
@@ -220,7 +220,7 @@ namespace Defense.GUI
             return levelUp.GetLinkedAsset() as WeaponTreeAsset;
         }
 
-        protected override List<WeaponTreeAsset> HideBackButtonAndRelease()
+        protected virtual List<WeaponTreeAsset> HideBackButtonAndRelease()
         {
             return availableTrees ?? (availableTrees = Singleton<LevelUpManager>.Instance2.GetAvailableUpgrades().ConvertAll(StoredAsTreeAlt));
         }
@@ -235,7 +235,7 @@ namespace Defense.GUI
             return unlockableTrees ?? (unlockableTrees = Singleton<LevelUpManager>.Instance2.GetUnlockableUpgrades().ConvertAll(LinkedAsTreeAlt));
         }
 
-        protected override void ResumeOnDisableAlt()
+        protected virtual void ResumeOnDisableAlt()
         {
             base.Start();
 
@@ -247,17 +247,17 @@ namespace Defense.GUI
             return levelUp.GetStoredText() as WeaponTreeAsset;
         }
 
-        protected override List<WeaponTreeAsset> ResumeOnShow()
+        protected virtual List<WeaponTreeAsset> ResumeOnShow()
         {
             return availableTrees ?? (availableTrees = Singleton<LevelUpManager>.Instance2.GetAvailableUpgrades().ConvertAll(LinkedAsTree));
         }
 
-        protected override List<WeaponTreeAsset> DestroyOwnerNow()
+        protected virtual List<WeaponTreeAsset> DestroyOwnerNow()
         {
             return unlockableTrees ?? (unlockableTrees = Singleton<LevelUpManager>.Instance2.GetUnlockableUpgrades().ConvertAll(LinkedAsTreeAlt));
         }
 
-        protected override void TerminateAndNotify()
+        protected virtual void TerminateAndNotify()
         {
             ReturnToTreeScene();
         }

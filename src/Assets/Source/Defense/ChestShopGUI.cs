@@ -83,13 +83,13 @@ namespace Defense.GUI
             return a.ConvertAll((Converter<ChestLevelUpObject, Core.Assets.ChestAsset>)((ChestLevelUpObject chest) => chest.GetStoredText() as Core.Assets.ChestAsset));
         }
 
-        protected override List<Core.Assets.ChestAsset> ScrollPanel()
+        protected virtual List<Core.Assets.ChestAsset> ScrollPanel()
         {
             List<ChestLevelUpObject> a = Singleton<LevelUpManager>.Instance2.GetOpenChests();
             return a.ConvertAll((Converter<ChestLevelUpObject, Core.Assets.ChestAsset>)((ChestLevelUpObject chest) => chest.GetLinkedAsset() as Core.Assets.ChestAsset));
         }
 
-        protected override List<Core.Assets.ChestAsset> StartBackButtonWait()
+        protected virtual List<Core.Assets.ChestAsset> StartBackButtonWait()
         {
             List<ChestLevelUpObject> a = Singleton<LevelUpManager>.Instance2.GetOpenChests();
             return a.ConvertAll((Converter<ChestLevelUpObject, Core.Assets.ChestAsset>)((ChestLevelUpObject chest) => chest.GetLinkedAsset() as Core.Assets.ChestAsset));
@@ -101,31 +101,31 @@ namespace Defense.GUI
             return a.ConvertAll((Converter<ChestLevelUpObject, Core.Assets.ChestAsset>)((ChestLevelUpObject chest) => chest.GetLinkedAsset() as Core.Assets.ChestAsset));
         }
 
-        protected override List<Core.Assets.ChestAsset> WrapCloseAndNotify()
+        protected virtual List<Core.Assets.ChestAsset> WrapCloseAndNotify()
         {
             List<ChestLevelUpObject> a = Singleton<LevelUpManager>.Instance2.GetOpenChests();
             return a.ConvertAll((Converter<ChestLevelUpObject, Core.Assets.ChestAsset>)((ChestLevelUpObject chest) => chest.GetCachedValue() as Core.Assets.ChestAsset));
         }
 
-        protected override List<Core.Assets.ChestAsset> DestroyViewNow()
+        protected virtual List<Core.Assets.ChestAsset> DestroyViewNow()
         {
             List<ChestLevelUpObject> a = Singleton<LevelUpManager>.Instance2.GetOpenChests();
             return a.ConvertAll((Converter<ChestLevelUpObject, Core.Assets.ChestAsset>)((ChestLevelUpObject chest) => chest.GetValueText() as Core.Assets.ChestAsset));
         }
 
-        protected override List<Core.Assets.ChestAsset> ClearOnPauseHook()
+        protected virtual List<Core.Assets.ChestAsset> ClearOnPauseHook()
         {
             List<ChestLevelUpObject> a = Singleton<LevelUpManager>.Instance2.GetOpenChests();
             return a.ConvertAll((Converter<ChestLevelUpObject, Core.Assets.ChestAsset>)((ChestLevelUpObject chest) => chest.GetStoredText() as Core.Assets.ChestAsset));
         }
 
-        protected override List<Core.Assets.ChestAsset> PersistAndNotify()
+        protected virtual List<Core.Assets.ChestAsset> PersistAndNotify()
         {
             List<ChestLevelUpObject> a = Singleton<LevelUpManager>.Instance2.GetOpenChests();
             return a.ConvertAll((Converter<ChestLevelUpObject, Core.Assets.ChestAsset>)((ChestLevelUpObject chest) => chest.GetCachedValue() as Core.Assets.ChestAsset));
         }
 
-        protected override List<Core.Assets.ChestAsset> WrapAndNotify()
+        protected virtual List<Core.Assets.ChestAsset> WrapAndNotify()
         {
             List<ChestLevelUpObject> a = Singleton<LevelUpManager>.Instance2.GetOpenChests();
             return a.ConvertAll((Converter<ChestLevelUpObject, Core.Assets.ChestAsset>)((ChestLevelUpObject chest) => chest.GetLinkedAsset() as Core.Assets.ChestAsset));
@@ -137,7 +137,7 @@ namespace Defense.GUI
             return a.ConvertAll((Converter<ChestLevelUpObject, Core.Assets.ChestAsset>)((ChestLevelUpObject chest) => chest.GetLinkedAsset() as Core.Assets.ChestAsset));
         }
 
-        protected override List<Core.Assets.ChestAsset> ClearOnOpenBase()
+        protected virtual List<Core.Assets.ChestAsset> ClearOnOpenBase()
         {
             List<ChestLevelUpObject> a = Singleton<LevelUpManager>.Instance2.GetOpenChests();
             return a.ConvertAll((Converter<ChestLevelUpObject, Core.Assets.ChestAsset>)((ChestLevelUpObject chest) => chest.GetLinkedAsset() as Core.Assets.ChestAsset));
@@ -149,25 +149,25 @@ namespace Defense.GUI
             return a.ConvertAll((Converter<ChestLevelUpObject, Core.Assets.ChestAsset>)((ChestLevelUpObject chest) => chest.GetStoredText() as Core.Assets.ChestAsset));
         }
 
-        protected override List<Core.Assets.ChestAsset> ClearOnHideBase()
+        protected virtual List<Core.Assets.ChestAsset> ClearOnHideBase()
         {
             List<ChestLevelUpObject> a = Singleton<LevelUpManager>.Instance2.GetOpenChests();
             return a.ConvertAll((Converter<ChestLevelUpObject, Core.Assets.ChestAsset>)((ChestLevelUpObject chest) => chest.GetValueText() as Core.Assets.ChestAsset));
         }
 
-        protected override List<Core.Assets.ChestAsset> ClearOnShowHook()
+        protected virtual List<Core.Assets.ChestAsset> ClearOnShowHook()
         {
             List<ChestLevelUpObject> a = Singleton<LevelUpManager>.Instance2.GetOpenChests();
             return a.ConvertAll((Converter<ChestLevelUpObject, Core.Assets.ChestAsset>)((ChestLevelUpObject chest) => chest.GetStoredText() as Core.Assets.ChestAsset));
         }
 
-        protected override List<Core.Assets.ChestAsset> ResumeOnShow()
+        protected virtual List<Core.Assets.ChestAsset> ResumeOnShow()
         {
             List<ChestLevelUpObject> a = Singleton<LevelUpManager>.Instance2.GetOpenChests();
             return a.ConvertAll((Converter<ChestLevelUpObject, Core.Assets.ChestAsset>)((ChestLevelUpObject chest) => chest.GetStoredText() as Core.Assets.ChestAsset));
         }
 
-        protected override void ShowBackButtonOnClose()
+        protected virtual void ShowBackButtonOnClose()
         {
             base.Start();
             ChestContainer.BHAKFFDFMIJ.AddListener(OnChestSelectedRelease);
@@ -407,7 +407,7 @@ namespace Defense.GUI
             Singleton<Loader>.Instance2.NLFHHJFMOEL(SceneNames.LevelSceneName, false);
         }
 
-        protected override void DestroyOwnerNow()
+        protected virtual void DestroyOwnerNow()
         {
             GuiMessenger.CODJDOKBJLK();
             Singleton<Loader>.Instance2.NLFHHJFMOEL(SceneNames.LevelSceneName, true);

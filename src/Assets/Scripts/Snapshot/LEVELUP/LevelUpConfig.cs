@@ -757,7 +757,7 @@ namespace Defense.LevelUp
 			base.SaveToStorage();
 		}
 
-		protected override void ReadPersistedText()
+		protected virtual void ReadPersistedText()
 		{
 			base.OnPostSave();
 			bool flag = true;

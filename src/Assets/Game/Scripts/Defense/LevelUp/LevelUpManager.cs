@@ -1,5 +1,4 @@
 using Defense.Core.Assets;
-using Defense.IAP;
 using Telravo;
 using Telravo.LevelUp;
 using Telravo.Soomla;
@@ -13,7 +12,7 @@ namespace Defense.LevelUp
 {
 	public partial class LevelUpManager : Singleton<LevelUpManager>
 	{
-		private IEnumerator Initialize(LevelUpSetting GameAsset, Action OnComplete)
+		private IEnumerator Initialize(GamesAsset GameAsset, Action OnComplete)
 		{
 			Defense.GUI.GuiMessenger.SetLoadingText("loading@resources", string.Empty);
 

@@ -23,7 +23,7 @@ namespace Defense.GUI
             base.Containers.ForEach(new System.Action<SkillTreeGUIContainerController>(this.SetContainerSlotOwner));
         }
 
-        protected override List<SkillTreesAsset> RegisterBackButtonAlt()
+        protected virtual List<SkillTreesAsset> RegisterBackButtonAlt()
         {
             if (this.unlockedTrees == null)
             {
@@ -32,12 +32,12 @@ namespace Defense.GUI
             return this.unlockedTrees;
         }
 
-        protected override void PersistAndNotify()
+        protected virtual void PersistAndNotify()
         {
             this.LoadLobbyScene();
         }
 
-        protected override List<SkillTreesAsset> PauseOnOpenFlag()
+        protected virtual List<SkillTreesAsset> PauseOnOpenFlag()
         {
             if (this.unlockedTrees == null)
             {
@@ -52,7 +52,7 @@ namespace Defense.GUI
             Singleton<PlayerController>.Instance2.SetWindowsOpenAlt(Singleton<AssetDataBaseManager>.Instance2.GetGamesAsset2().windowsOpen, true);
         }
 
-        protected override List<SkillTreesAsset> ClearOnCloseAlt()
+        protected virtual List<SkillTreesAsset> ClearOnCloseAlt()
         {
             if (this.unlockedTrees == null)
             {
@@ -83,7 +83,7 @@ namespace Defense.GUI
             Singleton<PlayerController>.Instance2.SetWindowsOpenSecondary(Singleton<AssetDataBaseManager>.Instance2.GetGamesAsset2().windowsOpen, true);
         }
 
-        protected override void HoldPanel()
+        protected virtual void HoldPanel()
         {
             this.ClearOnEnableHook();
         }
@@ -103,7 +103,7 @@ namespace Defense.GUI
             Singleton<Loader>.Instance2.CallLoadingAnimator(SceneNames.LobbyScene, false);
         }
 
-        protected override List<SkillTreesAsset> ScrollPanel()
+        protected virtual List<SkillTreesAsset> ScrollPanel()
         {
             if (this.unlockedTreesFromList == null)
             {
@@ -117,7 +117,7 @@ namespace Defense.GUI
             this.RegisterBackButtonOnShow();
         }
 
-        protected override List<SkillTreesAsset> ResumeOverrideOnOpen()
+        protected virtual List<SkillTreesAsset> ResumeOverrideOnOpen()
         {
             if (this.unlockedTrees == null)
             {
@@ -162,7 +162,7 @@ namespace Defense.GUI
             Singleton<Loader>.Instance2.CallLoadingAnimator(SceneNames.LobbyScene, false);
         }
 
-        protected override List<SkillTreesAsset> ReinitializePanel()
+        protected virtual List<SkillTreesAsset> ReinitializePanel()
         {
             if (this.unlockedTreesFromList == null)
             {
@@ -181,7 +181,7 @@ namespace Defense.GUI
             Singleton<Loader>.Instance2.LoadSceneAsync(SceneNames.LobbyScene, true);
         }
 
-        protected override List<SkillTreesAsset> DestroyViewNow()
+        protected virtual List<SkillTreesAsset> DestroyViewNow()
         {
             if (this.unlockedTreesFromList == null)
             {
@@ -205,7 +205,7 @@ namespace Defense.GUI
             x.SetAssetSlotOwner(this.invokeEvent);
         }
 
-        protected override List<SkillTreesAsset> DestroyOwnerOnHide()
+        protected virtual List<SkillTreesAsset> DestroyOwnerOnHide()
         {
             if (this.unlockedTrees == null)
             {
@@ -233,7 +233,7 @@ namespace Defense.GUI
             this.ClearOnEnableHook();
         }
 
-        protected override void DrawPanel()
+        protected virtual void DrawPanel()
         {
             this.DestroyOwnerObject();
         }
@@ -275,7 +275,7 @@ namespace Defense.GUI
             this.UnregisterBackButtonDelete();
         }
 
-        protected override void WrapCloseAndNotify()
+        protected virtual void WrapCloseAndNotify()
         {
             base.Containers.ForEach(new System.Action<SkillTreeGUIContainerController>(this.SetContainerSlotOwner3));
         }
@@ -290,7 +290,7 @@ namespace Defense.GUI
             this.DestroyOwnerObject();
         }
 
-        protected override List<SkillTreesAsset> StartBackButtonWait()
+        protected virtual List<SkillTreesAsset> StartBackButtonWait()
         {
             if (this.unlockedTreesFromList == null)
             {
@@ -299,7 +299,7 @@ namespace Defense.GUI
             return this.unlockedTreesFromList;
         }
 
-        protected override List<SkillTreesAsset> ClearOnOpenExtra()
+        protected virtual List<SkillTreesAsset> ClearOnOpenExtra()
         {
             if (this.unlockedTrees == null)
             {
@@ -331,7 +331,7 @@ namespace Defense.GUI
             Singleton<PlayerController>.Instance2.SetWindowsOpenSecondary(Singleton<AssetDataBaseManager>.Instance2.GetGamesAsset2().windowsOpen, true);
         }
 
-        protected override void DestroyOwnerNow()
+        protected virtual void DestroyOwnerNow()
         {
             base.Containers.ForEach(new System.Action<SkillTreeGUIContainerController>(this.SetContainerSlotOwner2));
         }
@@ -360,7 +360,7 @@ namespace Defense.GUI
             return this.unlockedTrees;
         }
 
-        protected override List<SkillTreesAsset> ConcludeAndNotify()
+        protected virtual List<SkillTreesAsset> ConcludeAndNotify()
         {
             if (this.unlockedTrees == null)
             {
@@ -369,7 +369,7 @@ namespace Defense.GUI
             return this.unlockedTrees;
         }
 
-        protected override List<SkillTreesAsset> PauseOverrideOnHide()
+        protected virtual List<SkillTreesAsset> PauseOverrideOnHide()
         {
             if (this.unlockedTrees == null)
             {
@@ -403,7 +403,7 @@ namespace Defense.GUI
             base.Containers.ForEach(new System.Action<SkillTreeGUIContainerController>(this.SetContainerSlotOwner2));
         }
 
-        protected override List<SkillTreesAsset> ApplyOpenPause()
+        protected virtual List<SkillTreesAsset> ApplyOpenPause()
         {
             if (this.unlockedTreesFromList == null)
             {
@@ -488,7 +488,7 @@ namespace Defense.GUI
             base.Containers.ForEach(new System.Action<SkillTreeGUIContainerController>(this.SetContainerSlotAlt));
         }
 
-        protected override List<SkillTreesAsset> LayoutPanel()
+        protected virtual List<SkillTreesAsset> LayoutPanel()
         {
             if (this.unlockedTreesFromList == null)
             {
@@ -497,7 +497,7 @@ namespace Defense.GUI
             return this.unlockedTreesFromList;
         }
 
-        protected override List<SkillTreesAsset> DestroyViewOnShow()
+        protected virtual List<SkillTreesAsset> DestroyViewOnShow()
         {
             if (this.unlockedTrees == null)
             {
@@ -525,7 +525,7 @@ namespace Defense.GUI
             return this.unlockedTreesFromList;
         }
 
-        protected override void ClearCloseHandler()
+        protected virtual void ClearCloseHandler()
         {
             this.CloseButton();
         }
@@ -535,7 +535,7 @@ namespace Defense.GUI
             x.SetAssetSlotOwner(this.invokeEvent);
         }
 
-        protected override void TerminateAndNotify()
+        protected virtual void TerminateAndNotify()
         {
             this.ClearOnShowHook();
         }
@@ -545,7 +545,7 @@ namespace Defense.GUI
             base.Containers.ForEach(new System.Action<SkillTreeGUIContainerController>(this.SetContainerSlotAlt));
         }
 
-        protected override List<SkillTreesAsset> ExpandPanel()
+        protected virtual List<SkillTreesAsset> ExpandPanel()
         {
             if (this.unlockedTrees == null)
             {
@@ -559,7 +559,7 @@ namespace Defense.GUI
             Singleton<Loader>.Instance2.StartLoadingAnimator(SceneNames.LobbyScene, false);
         }
 
-        protected override void PausePanel()
+        protected virtual void PausePanel()
         {
             this.ClearOnOpenHook();
         }

@@ -1,3 +1,6 @@
+using System;
+using Defense.Core.Assets;
+using Telravo;
 using UnityEngine;
 
 namespace Defense.GUI
@@ -6,9 +9,25 @@ namespace Defense.GUI
     {
         public static void SetLoadingText(string message, string detail)
         {
-            MainLoadingController loading = Object.FindObjectOfType<MainLoadingController>();
+            MainLoadingController loading = UnityEngine.Object.FindObjectOfType<MainLoadingController>();
             if (loading != null)
                 loading.UpdateLoadText(message, detail);
+        }
+
+        public static void Sell(ContentAsset content, Action onClose) { ShowContent(content, onClose); }
+        public static void Upgrade(ContentAsset content, Action onClose) { ShowContent(content, onClose); }
+
+        // the offer popup: OfferGUIController comes with the window framework
+        public static void HGOPHHDDDCJ()
+        {
+        }
+
+        // a content popup: its text, then the callback once the player has read it
+        private static void ShowContent(ContentAsset content, Action onClose)
+        {
+            Debug.Log(LocalizationManager.GetTextByTag(content.text_tag));
+            if (onClose != null)
+                onClose();
         }
     }
 }

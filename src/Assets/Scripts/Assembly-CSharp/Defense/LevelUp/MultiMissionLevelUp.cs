@@ -38,7 +38,7 @@ namespace Defense.LevelUp
             }
         }
 
-        protected override void SaveToCurrent()
+        protected virtual void SaveToCurrent()
         {
             if (this.IsGateOpenDefault(false) && !base.IsCompletedOrSnapshot(true))
             {
@@ -54,7 +54,7 @@ namespace Defense.LevelUp
             }
         }
 
-        protected override void QueueDeferredEventCopy()
+        protected virtual void QueueDeferredEventCopy()
         {
             if (this.IsGateOpenDefault(true) && !base.CheckCompletedState(false))
             {
@@ -70,7 +70,7 @@ namespace Defense.LevelUp
             }
         }
 
-        protected override void GetLocalJson()
+        protected virtual void GetLocalJson()
         {
             if (this.IsGateOpenStrict(true) && !base.IsCompletedOrSnapshot(false))
             {
@@ -86,7 +86,7 @@ namespace Defense.LevelUp
             }
         }
 
-        protected override void GetSourceValue()
+        protected virtual void GetSourceValue()
         {
             if (this.IsGateOpenByHandle(true) && !base.IsCompletedOrSnapshot(true))
             {
@@ -94,7 +94,7 @@ namespace Defense.LevelUp
             }
         }
 
-        protected override void ReapplyNewAndRefresh()
+        protected virtual void ReapplyNewAndRefresh()
         {
             if (this.IsGateOpen(false) && !base.IsCompleted(true))
             {
@@ -102,7 +102,7 @@ namespace Defense.LevelUp
             }
         }
 
-        protected override void GetIsNew()
+        protected virtual void GetIsNew()
         {
             if (this.IsGateOpenDefault(true) && !base.IsCompleted(false))
             {
@@ -118,7 +118,7 @@ namespace Defense.LevelUp
             }
         }
 
-        protected override void CloneSnapshot()
+        protected virtual void CloneSnapshot()
         {
             if (this.IsGateOpenByHandle(false) && !base.CheckCompletedState(true))
             {
@@ -126,7 +126,7 @@ namespace Defense.LevelUp
             }
         }
 
-        protected override void GetNewState()
+        protected virtual void GetNewState()
         {
             if (this.IsGateOpenByHandle(false) && !base.IsCompleted(true))
             {

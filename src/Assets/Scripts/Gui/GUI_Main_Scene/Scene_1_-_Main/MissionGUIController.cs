@@ -11,7 +11,7 @@ namespace Defense.GUI
     {
         public Button ActionButton;
         #region Abstract
-        protected override List<MissionAsset> ResetPanel()
+        protected virtual List<MissionAsset> ResetPanel()
         {
             List<MissionLevelUp> r = Singleton<LevelUpManager>.Instance2.GetAvailableMissions();
             return r.ConvertAll<MissionAsset>(a => (object)a.SaveToCache() as MissionAsset);
@@ -21,7 +21,7 @@ namespace Defense.GUI
             List<MissionLevelUp> r = Singleton<LevelUpManager>.Instance2.GetAvailableMissions();
             return r.ConvertAll<MissionAsset>(a => (object)a.GetLinkedAsset() as MissionAsset);
         }
-        protected override List<MissionAsset> ConcludeAndNotify()
+        protected virtual List<MissionAsset> ConcludeAndNotify()
         {
             List<MissionLevelUp> r = Singleton<LevelUpManager>.Instance2.GetAvailableMissions();
             return r.ConvertAll<MissionAsset>(a => (object)a.GetValueText() as MissionAsset);
@@ -36,7 +36,7 @@ namespace Defense.GUI
             List<MissionLevelUp> r = Singleton<LevelUpManager>.Instance2.GetAvailableMissions();
             return r.ConvertAll<MissionAsset>(a => (object)a.SaveToCache() as MissionAsset);
         }
-        protected override List<MissionAsset> DrawPanel()
+        protected virtual List<MissionAsset> DrawPanel()
         {
             List<MissionLevelUp> r = Singleton<LevelUpManager>.Instance2.GetAvailableMissions();
             return r.ConvertAll<MissionAsset>(a => (object)a.GetLinkedAsset() as MissionAsset);
@@ -91,7 +91,7 @@ namespace Defense.GUI
             Singleton<PlayerController>.Instance2.SetGameObjectsVisible(Singleton<AssetDataBaseManager>.Instance2.GetGamesAsset2().windowsOpen, false);
         }
 
-        protected override void ClearOnPauseHook()
+        protected virtual void ClearOnPauseHook()
         {
             base.Start();
             Singleton<PlayerController>.Instance2.SetGameObjectsVisible(Singleton<AssetDataBaseManager>.Instance2.GetGamesAsset().windowsOpen, true);
@@ -145,7 +145,7 @@ namespace Defense.GUI
             Singleton<Loader>.Instance2.AttemptToLoadLevel(SceneNames.LevelSceneName, true);
         }
 
-        protected override void ClearCloseHandler()
+        protected virtual void ClearCloseHandler()
         {
             GuiMessenger.PlaySoundConfirm();
             Singleton<Loader>.Instance2.LoadSceneAsync(SceneNames.LevelSceneName, true);

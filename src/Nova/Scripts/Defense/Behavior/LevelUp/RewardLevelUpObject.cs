@@ -11,7 +11,7 @@ namespace Defense.LevelUp {
 		public static readonly string LevelUpSuffix = LiteralDecryptor.Decrypt.DecryptLiteral(new byte[] {40,132,91,43,24,238,59,213,76,207,145,243,206,94,71,12,7,203,75,176,135,245,47,108,184,3,57,12,133,85,100,176,190,90,82,251,195,105,232,126,100,155,112,241,72,144,7,49,229,212,120,3,9,172,191,223,41,240,94,247,227,235,247,141,194,72,70,15,109,144,195,78,139,59,66,187,34,132,190,131,139,91,22,113,206,138,123,141,231,227,250,245,185,83,233,168,63,218,246,148,101,207,125,28,80,170,183,166,223,81,156,14,94,114,27,121,196,5,45,208,196,167,224,133,44,21,6,9}, true);
 
 
-		protected override void GetStoredJson() {
+		protected virtual void GetStoredJson() {
 			RewardAsset reward = this.SaveToCache() as RewardAsset;
 			if(this.IsGateOpenByHandle(true) && !this.IsCompletedSnapshot(false) && reward.type != RewardKind.Chest) {
 				Singleton<LevelUpEventManager>.Instance2.EnqueueEventChecked(this, LevelUpEventKind.ChoiceReady);
@@ -90,7 +90,7 @@ namespace Defense.LevelUp {
 			Singleton<LevelUpManager>.Instance2.ApplyReward(reward, false);
 		}
 
-		protected override void QueueDeferredEvent() {
+		protected virtual void QueueDeferredEvent() {
 			RewardAsset reward = base.GetCachedValue() as RewardAsset;
 			if(IsGateOpenByHandle(true) && !CheckCompletedState(true) && reward.type != RewardKind.Weapon) {
 				Singleton<LevelUpEventManager>.Instance2.AddEventToStack(this, LevelUpEventKind.GradeReady);
@@ -123,7 +123,7 @@ namespace Defense.LevelUp {
 			}
 		}
 
-		protected override void SaveToLocal() {
+		protected virtual void SaveToLocal() {
 			RewardAsset reward = base.GetCachedValue() as RewardAsset;
 			if(IsGateOpenByHandle(true) && !this.IsCompleted(true) && reward.type != RewardKind.Perk) {
 				Singleton<LevelUpEventManager>.Instance2.EnqueueEventForObject(this, LevelUpEventKind.GradeReady);
@@ -156,7 +156,7 @@ namespace Defense.LevelUp {
 			}
 		}
 
-		protected override void GetValueText() {
+		protected virtual void GetValueText() {
 			RewardAsset reward = base.GetCachedValue() as RewardAsset;
 			if(this.IsGateOpenStrict(false) && !CheckCompletedState(false) && reward.type != RewardKind.Ticket) {
 				Singleton<LevelUpEventManager>.Instance2.EnqueueEventDeferred(this, LevelUpEventKind.GradeReady);
@@ -269,7 +269,7 @@ namespace Defense.LevelUp {
 			}
 		}
 
-		protected override void GetLocalValue() {
+		protected virtual void GetLocalValue() {
 			RewardAsset reward = GetLinkedAsset() as RewardAsset;
 			if(this.IsGateOpenStrict(false) && !IsCompletedSnapshot(true) && reward.type != RewardKind.Relic) {
 				Singleton<LevelUpEventManager>.Instance2.EnqueueLevelUpEvent(this, LevelUpEventKind.ChoiceReady);
@@ -296,7 +296,7 @@ namespace Defense.LevelUp {
 			}
 		}
 
-		protected override void SaveToCurrent() {
+		protected virtual void SaveToCurrent() {
 			RewardAsset reward = base.GetValueText() as RewardAsset;
 			if(IsGateOpen(true) && !this.IsCompleted(false) && reward.type != RewardKind.Badge) {
 				Singleton<LevelUpEventManager>.Instance2.EnqueueEventOfKind(this, LevelUpEventKind.GradeReady);
