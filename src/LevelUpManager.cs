@@ -20,7 +20,7 @@ public partial class LevelUpManager : Telravo.Singleton<LevelUpManager>
         if (levelUpObject is AssetTimerLevelUp) {
             RaiseTypedEvent (OnGemGained, levelUpObject);
         } else {
-            Singleton<Telravo.LevelUp.LevelUpEventManager>.Instance2.SetSkipFlagNow ();
+            Singleton<Telravo.LevelUp.LevelUpEventManager>.Instance2.ForseEvent ();
         }
     }
 
@@ -175,6 +175,7 @@ public partial class LevelUpManager : Telravo.Singleton<LevelUpManager>
             return !item.IsGateOpenDefault (false);
         });
     }
+    private static Predicate<WeaponTreeLevelUp> upgradeFilter;
     internal System.Collections.Generic.List<WeaponTreeLevelUp> GetUpgradesForDisplay()
     {
         List<WeaponTreeLevelUp> list = Upgrades;
@@ -291,9 +292,9 @@ public partial class LevelUpManager : Telravo.Singleton<LevelUpManager>
         filter.WeaponTree = weaponTree;
         List<WeaponLevelUp> result = null;
         if (useCatalog) {
-            result = WeaponCatalog.FindAll (filter.ShowStartedOrShieldOption);
+            result = WeaponCatalog.FindAll (filter.AllowsShieldUnlock);
         } else {
-            result = Weapons.FindAll (filter.ShowWeaponOptionFromItem);
+            result = Weapons.FindAll (filter.AllowsWeaponUnlock);
         }
         return result;
     }
@@ -309,6 +310,31 @@ public partial class LevelUpManager : Telravo.Singleton<LevelUpManager>
             result = Weapons.FindAll (filter.IsWeaponInTreeWhenOcncFalseDirect);
         }
         return result;
+    }
+
+    private sealed class HeroAssetFilter
+    {
+        internal HeroesAsset HeroAsset;
+        internal bool IsHeroAssetMatch10(WeaponTreeSkillUpgrade p) { return p.GetLinkedAsset () == HeroAsset; }
+    }
+
+    private sealed class HeroNameFinder
+    {
+        internal string ExpectedKey;
+        internal bool ObjectKeyPropertyMatchesAlt(WeaponTreeSkillUpgrade p) { return p.Asset.Key == ExpectedKey; }
+    }
+
+    private sealed class TreeMembershipFilter
+    {
+        internal WeaponTreeAsset WeaponTree;
+        internal bool IsShieldInTree(WeaponLevelUp p) { return WeaponTree.startedShields.Contains (p.GetLinkedAsset () as WeaponAsset) || WeaponTree.shields.Contains (p.GetLinkedAsset () as WeaponAsset); }
+        internal bool IsWeaponInTreeWhenOcncFalseDirect(WeaponLevelUp p) { return WeaponTree.startedWeapon.Contains (p.GetLinkedAsset () as WeaponAsset) || WeaponTree.weapons.Contains (p.GetLinkedAsset () as WeaponAsset); }
+    }
+
+    private sealed class CandidateCollector
+    {
+        internal List<MissionLevelUp> Results;
+        internal void AddExtraUnavailableMatches(AchievementLevelUp achievement) { Results.AddRange (achievement.Missions.FindAll (m => !m.IsGateOpenDefault (false))); }
     }
 
     #endregion
@@ -366,7 +392,7 @@ public partial class LevelUpManager : Telravo.Singleton<LevelUpManager>
             }
         }
         Weapons.ForEach (accumulator.AddScore11);
-        WeaponCatalog.ForEach (accumulator.AddItemValueE);
+        WeaponCatalog.ForEach (accumulator.AddScore1);
         Boosts.ForEach (accumulator.AddScore2);
         return accumulator.total;
     }
@@ -400,7 +426,7 @@ public partial class LevelUpManager : Telravo.Singleton<LevelUpManager>
         Relics.Restart ();
         if (!Catalog.FirstChestOpened) {
             Catalog.FirstChestOpened = true;
-            Relics.ShiftSlotsFromFirst ();
+            Relics.DAPHDJCGLKN ();
         }
     }
 
@@ -470,7 +496,7 @@ public partial class LevelUpManager : Telravo.Singleton<LevelUpManager>
 
     internal void RunLoadCoroutine(GamesAsset gameAsset, System.Action onComplete)
     {
-        StartCoroutine (LoadGameAssetRoutine (gameAsset, onComplete));
+        StartCoroutine (Initialize (gameAsset, onComplete));
     }
 
     private void SetCatalog(LevelUpConfig value)

@@ -95,6 +95,13 @@ namespace Telravo.Soomla
         internal string GetKeyH() { return Key; }
         internal string GetKeyC() { return Key; }
         internal string GetIdKey() { return Key; }
+        internal string GetNameKey() { return Key; }
+        internal string GetTitleKey() { return Key; }
+        internal string GetCategoryKey() { return Key; }
+        internal string GetDescriptionKey() { return Key; }
+        internal string GetIdentifierKey() { return Key; }
+        internal string GetTagKey() { return Key; }
+        internal string GetGroupKey() { return Key; }
 
         public StorageAsset(StorageManager storage, string _key, string _value)
         {

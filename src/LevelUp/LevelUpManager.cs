@@ -6,6 +6,7 @@ using System.Linq;
 namespace Defense.LevelUp
 {
 	using Core.Assets;
+	using _Appodeal;
 	using Telravo;
 	using Telravo.LevelUp;
 	using Telravo.Soomla;
@@ -205,17 +206,6 @@ namespace Defense.LevelUp
 				LevelUpEventManager.Instance2.ForseEvent();
 		}
 
-		IEnumerator                                                 LoadGameAssetRoutine(GamesAsset levelForProgress, Action callback)
-		{
-			LevelUpInitializer routine = new LevelUpInitializer();
-			routine.GameAsset = levelForProgress;
-			routine.OnComplete = callback;
-			routine.game2 = levelForProgress;
-			routine.onFinished = callback;
-			routine.Owner = this;
-			return routine;
-		}
-
 		internal void ReloadAsset()
 		{
 			Gems.OnReset2();
@@ -231,6 +221,7 @@ namespace Defense.LevelUp
 			return ChestProgressesProperty.Find(chestUnlockFilter) != null || Relics.CheckCompletedState(false);
 		}
 		private static bool IsMilestoneNew(ChestLevelUpObject item) { return item.AsNew; }
+		private static Predicate<ChestLevelUpObject> chestUnlockFilter;
 
 		internal int GetAvailablePoints()
 		{
@@ -293,9 +284,9 @@ namespace Defense.LevelUp
 				for (int i = 0; i < level + 1; i++)
 					accumulator.total += talentAsset.data[i].price;
 			}
-			Weapons.ForEach(accumulator.AddItemFieldValueB);
+			Weapons.ForEach(accumulator.AddScore15);
 			WeaponCatalog.ForEach(accumulator.AddScore15);
-			Boosts.ForEach(accumulator.AddAmuletFieldValue);
+			Boosts.ForEach(accumulator.AddScore2);
 			return accumulator.total;
 		}
 

@@ -415,6 +415,11 @@ namespace Telravo.LevelUp
 			return asset;
 		}
 
+		public Scriptable OIDFFIIKIOP()
+		{
+			return asset;
+		}
+
 		public void SetDatabaseAndClearNew(bool markNew)
 		{
 			if (!database)

@@ -42,6 +42,13 @@ namespace Telravo.Serialized
         public string IFHHFGJKONK() { return id; }
         public string LKLIHOGNNAJ() { return id; }
         public string MGMAJNPGCCC() { return id; }
+        public string GetCurrentValue() { return id; }
+        public string GetEntryValue() { return id; }
+        public string ReadStoredText() { return id; }
+        public string GetSavedValue() { return id; }
+        public string ActionValidation03() { return id; }
+        public string ActionValidation24() { return id; }
+        public string ActionValidation28() { return id; }
 
         #region Validation
         public virtual string ActionValidation02() { return null; }

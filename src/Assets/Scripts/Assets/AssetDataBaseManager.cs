@@ -91,27 +91,6 @@ namespace Defense
             };
         }
 
-        internal List<RunaComboAsset> FilterRunaCombos(List<RunaLevelUpObject> runas)
-        {
-            var results = new List<RunaComboAsset>();
-            ActiveGames.runasCombo.ForEach((combo) =>
-            {
-                bool flag = true;
-                foreach (var item in combo.neededRunas)
-                {
-                    if (!runas.Exists(j=>j.GetLinkedAsset().Equals(item.runaAsset)))
-                    {
-                        flag = false;
-                        break;
-                    }
-                }
-                if (flag) {
-                    results.Add(combo);
-                }
-            });
-            return results;
-        }
-
         public List<ItemAsset> GetAllItems()
         {
             return Singleton<LevelUpManager>.Instance2.GetUpgradesByPriceDescending()
@@ -377,7 +356,7 @@ namespace Defense
             {
                 return ActiveGames.tutorial_hero;
             }
-            var heroKey = Singleton<LevelUpManager>.Instance2.Catalog.GetSelectedHeroKey();
+            var heroKey = Singleton<LevelUpManager>.Instance2.Catalog.GetCurrentHeroKeyAlt();
             if (string.IsNullOrEmpty(heroKey))
             {
                 return ActiveGames.heroes[0];
@@ -397,12 +376,12 @@ namespace Defense
         {
             var player = LevelUpManager.Instance2.FindHero(hero);
             Singleton<LevelUpManager>.Instance2.Catalog.
-                RemoveHeroKey(player.Asset.GetUnlockKey());
+                ChangeHeroKeyWithRefresh(player.Asset.GetUnlockKey());
         }
         internal void ReleaseHero(HeroesAsset hero)
         {
 			WeaponTreeSkillUpgrade heroProgress = Singleton<LevelUpManager>.Instance2.FindHero(hero);
-			Singleton<LevelUpManager>.Instance2.Catalog.RemoveHeroKey(heroProgress.Asset.GetHeroKey());
+			Singleton<LevelUpManager>.Instance2.Catalog.ChangeHeroKeyWithRefresh(heroProgress.Asset.GetHeroKey());
         }
         
         #region LEVELS
@@ -419,7 +398,7 @@ namespace Defense
         {
             if (CurrentLevel == null)
             {
-                var levelKey = Singleton<LevelUpManager>.Instance2.Catalog.GetCurrentLevelKey();
+                var levelKey = Singleton<LevelUpManager>.Instance2.Catalog.GetCurrentLevelId();
                 if (!String.IsNullOrEmpty(levelKey))
                 {
                     var levelProgress = Singleton<LevelUpManager>.Instance2.FindLevel(levelKey);
@@ -457,7 +436,7 @@ namespace Defense
 
             var currentLVLPlayer = Singleton<LevelUpManager>.Instance2.FindLevelProgress(
             level);
-            Singleton<LevelUpManager>.Instance2.Catalog.SetCurrentLevelKey(
+            Singleton<LevelUpManager>.Instance2.Catalog.SetCurrentLevelId(
                 currentLVLPlayer.Asset.GetLevelKey());
             LevelChanged.Invoke(level);
         }
@@ -524,7 +503,7 @@ namespace Defense
         internal void GrantHero(HeroesAsset hero)
         {
 			WeaponTreeSkillUpgrade heroProgress = Singleton<LevelUpManager>.Instance2.FindHero(hero);
-			Singleton<LevelUpManager>.Instance2.Catalog.AddHeroKey(heroProgress.Asset.GetHeroKey());
+			Singleton<LevelUpManager>.Instance2.Catalog.SetHeroKeyAndNotify(heroProgress.Asset.GetHeroKey());
         }
 
         internal AmuletAsset GetAmulet(int slotIndex)

@@ -52,7 +52,7 @@ namespace Defense
                 return runa.GetCachedValue() as ItemAsset;
             }));
 
-            items.AddRange(FilterRunaCombos(runas).ConvertAll((combo) => {
+            items.AddRange(GetMatchingRunaCombos(runas).ConvertAll((combo) => {
                 return GetRunaEquipmentItem(combo);
             }));
             return items;
@@ -676,6 +676,19 @@ namespace Defense
         {
             var heroProgress = LevelUpManager.Instance2.FindHero(GetSelectedHero());
             heroProgress.StoreSkillId(slot, skillTree.id);
+        }
+
+        private sealed class TreeKeyMatcher
+        {
+            internal string TargetKey;
+            internal bool MatchesTreeSlug(WeaponTreeAsset tree) { return tree.GetTreeKey() == TargetKey; }
+        }
+
+        private sealed class CardChooseFilter
+        {
+            internal CardChooseType ExpectedChooseType;
+            internal bool CardChooseTypeMatches11(CardChooseTypeTable table) { return table.cardChooseType == ExpectedChooseType; }
+            internal bool CardChooseTypeMatches35(CardChooseTypeTable table) { return table.cardChooseType == ExpectedChooseType; }
         }
     }
 }

@@ -365,6 +365,23 @@ namespace Defense.LevelUp
 			{
 				return weapon;
 			}
+
+			private static System.Converter<WeaponLevelUp, CardUpgrade> FirstConverter;
+			private static System.Converter<WeaponLevelUp, CardUpgrade> SecondConverter;
+			private static CardUpgrade ReturnRootNode(WeaponLevelUp weapon) { return weapon; }
+			private static CardUpgrade ReturnNonaryNode(WeaponLevelUp weapon) { return weapon; }
+			private static CardUpgrade ReturnUndenaryNode(WeaponLevelUp weapon) { return weapon; }
+			private static CardUpgrade ReturnQuattuordenaryNode(WeaponLevelUp weapon) { return weapon; }
+			private static CardUpgrade ReturnSeptendenaryNode(WeaponLevelUp weapon) { return weapon; }
+			private static CardUpgrade ReturnOctodenaryNode(WeaponLevelUp weapon) { return weapon; }
+			private static CardUpgrade ReturnVigintiNode(WeaponLevelUp weapon) { return weapon; }
+			private static CardUpgrade ReturnVigintiThreeNode(WeaponLevelUp weapon) { return weapon; }
+			private static CardUpgrade ReturnVigintiFourNode(WeaponLevelUp weapon) { return weapon; }
+			private static CardUpgrade ReturnVigintiFiveNode(WeaponLevelUp weapon) { return weapon; }
+			private static CardUpgrade ReturnVigintiSixNode(WeaponLevelUp weapon) { return weapon; }
+			private static CardUpgrade ReturnVigintiSevenNode(WeaponLevelUp weapon) { return weapon; }
+			private static CardUpgrade ReturnVigintiEightNode(WeaponLevelUp weapon) { return weapon; }
+			private static CardUpgrade ReturnTrigintaNode(WeaponLevelUp weapon) { return weapon; }
 		}
 	}
 }

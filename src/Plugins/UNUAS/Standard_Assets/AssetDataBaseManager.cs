@@ -9,6 +9,8 @@ using Defense.Core.Assets;
 namespace Defense {
     public partial class AssetDataBaseManager : Singleton<AssetDataBaseManager> {
         private sealed partial class SkillTreeFilter2 {
+            internal Defense.Core.Assets.SkillTreesAsset TargetSkillTree;
+
             internal bool MatchesRootTree( Defense.LevelUp.SkillTreesLevelUpObject levelUpObject ) {
                 return levelUpObject.GetLinkedAsset( ) == this.TargetSkillTree;
             }

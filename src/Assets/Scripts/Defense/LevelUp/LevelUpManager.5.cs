@@ -5,11 +5,11 @@ namespace Defense.LevelUp
         private sealed partial class IdMatcher
         {
             internal string TargetId;
-            internal bool MatchOwnerName(GateTimerObject gate) { return gate.NJFCJEKBGAJ().PNGGJKKIFFD() == TargetId; }
-            internal bool MatchSourceId(GateTimerObject gate) { return gate.LBOOFBPKDMG().id == TargetId; }
-            internal bool MatchParentType(GateTimerObject gate) { return gate.OnCompleteStarted().LKLIHOGNNAJ() == TargetId; }
-            internal bool MatchSourceOwner(GateTimerObject gate) { return gate.LBOOFBPKDMG().BPHDOGLGPCP() == TargetId; }
-            internal bool MatchOwnerDefinition(GateTimerObject gate) { return gate.NJFCJEKBGAJ().ELPMHLFEDCF() == TargetId; }
+            internal bool MatchOwnerName(GateTimerObject gate) { return gate.GetLinkedAsset().GetId() == TargetId; }
+            internal bool MatchSourceId(GateTimerObject gate) { return gate.GetLinkedAsset().id == TargetId; }
+            internal bool MatchParentType(GateTimerObject gate) { return gate.GetStoredText().LKLIHOGNNAJ() == TargetId; }
+            internal bool MatchSourceOwner(GateTimerObject gate) { return gate.GetLinkedAsset().GetId() == TargetId; }
+            internal bool MatchOwnerDefinition(GateTimerObject gate) { return gate.GetLinkedAsset().GetId() == TargetId; }
         }
 
         private sealed class AchievementFinder
@@ -143,6 +143,7 @@ namespace Defense.LevelUp
 
         private sealed partial class PriceSumAccumulator
         {
+            internal int total;
             internal void AddScore1(WeaponLevelUp weapon)
             {
                 total = total + weapon.GetGradeTally();

@@ -26,7 +26,7 @@ namespace Defense
         private void ApplyTalentFromLevelUp(AmuletLevelUp levelUp)
 		{
 			int id = levelUp.CurrentGrade;
-			var armulet = levelUp.GetStoredText() as AmuletAsset;
+			var armulet = levelUp.GetLinkedAsset() as AmuletAsset;
 
             talentData = TalentData.Sum(talentData, armulet.talent.data[id]);
 		}
@@ -36,6 +36,9 @@ namespace Defense
 		    var levelUpObject= Telravo.Singleton<LevelUpManager>.Instance2.FindSlotItem(id);
 			return levelUpObject == null ? null : levelUpObject.GetValueText() as AmuletAsset;
 		}
+
+		private static System.Converter<RunaLevelUpObject, ItemAsset> CardItemConverter;
+		private static System.Converter<RunaComboAsset, ItemAsset> RunaComboItemConverter;
 
 		internal List<ItemAsset> GetAvailableItems()
 		{

@@ -10,7 +10,7 @@ namespace Defense.LevelUp
 		{
 			internal bool MatchesUpgrade01(GateTimerObject gate)
 			{
-				return gate.OnCompleteStarted().GetCurrentValue() == TargetId;
+				return gate.GetStoredText().GetCurrentValue() == TargetId;
 			}
 
 			internal bool MatchesUpgrade02(GateTimerObject gate)
@@ -35,7 +35,7 @@ namespace Defense.LevelUp
 
 			internal bool MatchesUpgrade06(GateTimerObject gate)
 			{
-				return gate.OnCompleteStarted().ActionValidation02() == TargetId;
+				return gate.GetStoredText().ActionValidation02() == TargetId;
 			}
 
 			internal bool MatchesUpgrade07(GateTimerObject gate)
@@ -70,7 +70,7 @@ namespace Defense.LevelUp
 
 			internal bool MatchesUpgrade13(GateTimerObject gate)
 			{
-				return gate.OnCompleteStarted().ActionValidation12() == TargetId;
+				return gate.GetStoredText().ActionValidation12() == TargetId;
 			}
 
 			internal bool MatchesUpgrade14(GateTimerObject gate)
@@ -105,7 +105,7 @@ namespace Defense.LevelUp
 
 			internal bool MatchesUpgrade20(GateTimerObject gate)
 			{
-				return gate.OnCompleteStarted().ActionValidation30() == TargetId;
+				return gate.GetStoredText().ActionValidation30() == TargetId;
 			}
 
 			internal bool MatchesUpgrade21(GateTimerObject gate)
@@ -120,7 +120,7 @@ namespace Defense.LevelUp
 
 			internal bool MatchesUpgrade23(GateTimerObject gate)
 			{
-				return gate.OnCompleteStarted().ActionValidation12() == TargetId;
+				return gate.GetStoredText().ActionValidation12() == TargetId;
 			}
 
 			internal bool MatchesUpgrade24(GateTimerObject gate)
@@ -130,7 +130,7 @@ namespace Defense.LevelUp
 
 			internal bool MatchesUpgrade25(GateTimerObject gate)
 			{
-				return gate.OnCompleteStarted().ActionValidation28() == TargetId;
+				return gate.GetStoredText().ActionValidation28() == TargetId;
 			}
 
 			internal bool MatchesUpgrade26(GateTimerObject gate)
@@ -150,7 +150,7 @@ namespace Defense.LevelUp
 
 			internal bool MatchesUpgrade29(GateTimerObject gate)
 			{
-				return gate.OnCompleteStarted().ActionValidation37() == TargetId;
+				return gate.GetStoredText().ActionValidation37() == TargetId;
 			}
 
 			internal bool MatchesUpgrade30(GateTimerObject gate)
@@ -180,12 +180,12 @@ namespace Defense.LevelUp
 
 			internal bool MatchesUpgrade35(GateTimerObject gate)
 			{
-				return gate.OnCompleteStarted().ActionValidation38() == TargetId;
+				return gate.GetStoredText().ActionValidation38() == TargetId;
 			}
 
 			internal bool MatchesUpgrade36(GateTimerObject gate)
 			{
-				return gate.OnCompleteStarted().ActionValidation16() == TargetId;
+				return gate.GetStoredText().ActionValidation16() == TargetId;
 			}
 
 			internal bool MatchesUpgrade37(GateTimerObject gate)

@@ -148,6 +148,17 @@ namespace Telravo
             return "?NotFound";
         }
 
+        public static string ResolveAssetText(string tagKey, bool useDefaultLanguage = false) { return GetTextByTag(tagKey, useDefaultLanguage); }
+        public static string ResolveFolderText(string tagKey, bool useDefaultLanguage = false) { return GetTextByTag(tagKey, useDefaultLanguage); }
+        public static string ResolveObjectText(string tagKey, bool useDefaultLanguage = false) { return GetTextByTag(tagKey, useDefaultLanguage); }
+        public static string ResolvePackedText(string tagKey, bool useDefaultLanguage = false) { return GetTextByTag(tagKey, useDefaultLanguage); }
+        public static string ResolveSegmentedText(string tagKey, bool useDefaultLanguage = false) { return GetTextByTag(tagKey, useDefaultLanguage); }
+        public static string ResolveShellText(string tagKey, bool useDefaultLanguage = false) { return GetTextByTag(tagKey, useDefaultLanguage); }
+        public static string ResolveSkillText(string tagKey, bool useDefaultLanguage = false) { return GetTextByTag(tagKey, useDefaultLanguage); }
+        public static string ResolveTaggedText(string tagKey, bool useDefaultLanguage = false) { return GetTextByTag(tagKey, useDefaultLanguage); }
+        public static string ResolveUnitText(string tagKey, bool useDefaultLanguage = false) { return GetTextByTag(tagKey, useDefaultLanguage); }
+        public static string ResolveUserText(string tagKey, bool useDefaultLanguage = false) { return GetTextByTag(tagKey, useDefaultLanguage); }
+
         public static string GetTextByTag(Telravo.Serialized.StringLocalizationAsset asset, bool useDefaultLanguage = false)
         {
             if (asset == null)

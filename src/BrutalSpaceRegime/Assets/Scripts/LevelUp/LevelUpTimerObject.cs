@@ -73,6 +73,10 @@ namespace Telravo.LevelUp {
             return started;
         }
 
+        public bool isAvalible() {
+            return started;
+        }
+
         /// <summary>Starts the timer again for its own duration.</summary>
         public void Restart() {
             LEIBJMIMPHN(duration);

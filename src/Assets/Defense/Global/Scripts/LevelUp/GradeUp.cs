@@ -15,6 +15,11 @@ namespace Defense.LevelUp
 		public UnitLevelUp ( StorageManager storage, GamesAsset asset ) : base ( storage, asset, null, UnitLevelUpKey ) { }
 		[SerializeField] private List<string> list;
 		public List<string> UnlockedIds => list;
+		public List<string> JFFDDAFCBJL ( ) => list;
+		public List<string> PANGIJCNILO ( ) => list;
+		public List<string> PBGOLBOAEBP ( ) => list;
+		public List<string> JHPKGLIHGKO ( ) => list;
+		public List<string> KEACDGONFPC => list;
 		public bool ContainsUnitTag ( UnitAsset unit ) => list.Contains ( unit.JKPLNDJDLEF ( ) );
 		public bool ContainsUnitId ( UnitAsset unit ) => list.Contains ( unit.id );
 		public bool ContainsUnitIcon ( UnitAsset unit ) => list.Contains ( unit.AMOMMEOHFKF ( ) );

@@ -22,7 +22,7 @@ namespace Defense.LevelUp
 
 			ContentTrackerProperty = new LevelUpPanel(StorageManager, GameAsset);
 
-			LevelUpEventManager.PrimaryHandlers.AddListener(IncrementLevelUpObject);
+			LevelUpEventManager.PrimaryHandlers.AddListener(HandleObjectCompleted);
 			LevelUpEventManager.SecondaryHandlers.AddListener(OnLevelUpObjectGranted);
 			LevelUpEventManager.TertiaryHandlers.AddListener(OnLevelUpObjectRewarded);
 			LevelUpEventManager.QuaternaryHandlers.AddListener(HandleGemEarned);
@@ -272,7 +272,7 @@ namespace Defense.LevelUp
 
 			if (!Rank.isAvalible())
 			{
-				Rank.TimeOffer();
+				Rank.Restart();
 			}
 
 			if(Rank.IsCompletedOrSnapshot(false))

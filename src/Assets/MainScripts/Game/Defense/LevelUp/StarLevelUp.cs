@@ -35,6 +35,17 @@ namespace Defense.LevelUp {
 			return world;
 		}
 
+		public WorldLevelUp GetSourceValue()
+		{
+			return world;
+		}
+
+		/// <summary>True for the levels of a world's own chain, false for gate levels and the tutorial level.</summary>
+		public bool IsReady
+		{
+			get { return flag; }
+		}
+
 		/// <summary>Stars won on this level (from the snapshot when useSnapshot and one was taken).</summary>
 		public int GetStars(bool useSnapshot)
 		{

@@ -46,6 +46,22 @@ namespace Defense.LevelUp {
 			return GetLevel();
 		}
 
+		/// <summary>Index in the asset's data of the last level reached; -1 when none is.</summary>
+		public int GetLevelIndex()
+		{
+			return GetLevel() - 1;
+		}
+
+		public int GetTalentIndex()
+		{
+			return GetLevelIndex();
+		}
+
+		public Telravo.Serialized.Scriptable GetTalentAsset()
+		{
+			return GetLinkedAsset();
+		}
+
 		/// <summary>The timer of the next level, the one to start or running; null once every level is reached.</summary>
 		public TalentLevelUpTimer GetLevelTimer()
 		{

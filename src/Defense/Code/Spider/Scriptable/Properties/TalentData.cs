@@ -64,6 +64,7 @@ namespace Defense.Core.Assets
 		public int amunition;
 		public float weapon_manacost_reduction;
 		public int weapon_durability;
+		public int price;
 
 		// методы необходимы для складывания эффектов.
 		public static TalentData Add(TalentData a, TalentData b)
@@ -127,6 +128,11 @@ namespace Defense.Core.Assets
 			a.weapon_durability += b.weapon_durability;
 			return a;
 		}
+
+		public static TalentData Append(TalentData a, TalentData b) { return Add(a, b); }
+		public static TalentData Blend(TalentData a, TalentData b) { return Add(a, b); }
+		public static TalentData Merge(TalentData a, TalentData b) { return Add(a, b); }
+		public static TalentData Sum(TalentData a, TalentData b) { return Add(a, b); }
 
 		public static TalentData Combine(TalentData a, TalentData b)
 		{

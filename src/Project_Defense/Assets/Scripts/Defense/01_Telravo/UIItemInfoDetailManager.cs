@@ -318,6 +318,10 @@ namespace Defense {
 				public ComboColorMatcher() {
 				}
 
+				internal bool MatchesComboColor(Defense.LevelUp.RunaLevelUpObject levelUpObject) {
+					return FirstLeftOrSecondRight(levelUpObject);
+				}
+
 				internal bool FourthNotLeftAndFifthRight(Defense.LevelUp.RunaLevelUpObject levelUpObject) {
 					return ((object)levelUpObject.GetCachedValue() as Defense.Core.Assets.RunaAsset).color != ComboAsset.colorLeft && ((object)levelUpObject.GetStoredText() as Defense.Core.Assets.RunaAsset).color == ComboAsset.colorRight;
 				}

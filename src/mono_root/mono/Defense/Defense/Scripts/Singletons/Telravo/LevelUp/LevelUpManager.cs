@@ -8,6 +8,8 @@ namespace Defense.LevelUp
 	{
 		private sealed partial class LevelAssetFilter
 		{
+			internal LevelAsset Level;
+
 			internal bool MatchesLevelPrimary(StarLevelUp entry)
 			{
 				return entry.GetLinkedAsset() == this.Level;
