@@ -337,7 +337,7 @@ namespace Defense.LevelGame
             return true;
         }
 
-        protected void RunMacro<TMacros>(bool destroyOnLoad, int emptyIndex = 0, int triggerIndex = 0) where TMacros : MacrosBehaviour
+        protected void RunMacro<TMacros>(bool destroyOnLoad, int emptyIndex = 0, int triggerIndex = 0) where TMacros : Defense.Macros.BaseMacros
         {
             if (Application.isPlaying)
             {
@@ -352,7 +352,7 @@ namespace Defense.LevelGame
                 GameObject macrosObject = new GameObject(macrosName);
                 if (!destroyOnLoad)
                     macrosObject.AddComponent<DontDestroyOnLoaded>();
-                MacrosBehaviour macros = macrosObject.AddComponent(typeof(TMacros)) as MacrosBehaviour;
+                Defense.Macros.BaseMacros macros = macrosObject.AddComponent(typeof(TMacros)) as Defense.Macros.BaseMacros;
                 macros.SetAssets(empty, trigger);
             }
         }

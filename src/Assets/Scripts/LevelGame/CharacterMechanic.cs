@@ -36,6 +36,8 @@ namespace Defense.LevelGame {
             }
         }
 
+        public Telravo.ThreeArgEvent<ActionEvent, string, GameObject> BBLJMLAHIGF { get { return _OnAction; } }
+
         public Telravo.ThreeArgEvent<ActionEvent, string, GameObject> ActionEvent {
             get {
                 return _OnAction;

@@ -9,14 +9,14 @@ namespace Defense.LevelGame
 {
 	public class UnitController : DCharacterController<UnitAsset, UnitMechanic>, IGameCharacter
 	{
-		internal override void GetSkeletonHandle()
+		internal virtual void GetSkeletonHandle()
 		{
 			ChangeCondition<UiDebugActions>(false, true);
 			Singleton<LevelController>.Instance2.SetUnitActiveNode(base.transform);
 			StartCoroutine(DeathRoutine());
 		}
 
-		internal override void FetchAudio2()
+		internal virtual void FetchAudio2()
 		{
 			ChangeCondition<UiDebugActions>(true, false);
 			Singleton<LevelController>.Instance2.SetUnitActiveNode(base.transform);
@@ -56,24 +56,24 @@ namespace Defense.LevelGame
 			}
 		}
 
-		protected override void OnDefenseStopped()
+		protected virtual void OnDefenseStopped()
 		{
 			base.OnDefenseStopped();
 			ChangeCondition<TutorialStepRules>(false, false);
 		}
 
-		protected override void GetFrameDeltaSample()
+		protected virtual void GetFrameDeltaSample()
 		{
 			base.OnDefenseStopped();
 			ChangeCondition<TutorialStepRules>(true, true);
 		}
 
-		protected override void SetupSkeletonHandlers()
+		protected virtual void SetupSkeletonHandlers()
 		{
 			base.Update();
 		}
 
-		protected override void StepFrameTime()
+		protected virtual void StepFrameTime()
 		{
 			base.OnSkillStarted();
 			string mechanicId = (string.IsNullOrEmpty(Mechanic.GetCurrencyPrice()) ? "++++ Monster Hit Back ++++" : Mechanic.GetRegenD());
@@ -83,7 +83,7 @@ namespace Defense.LevelGame
 			Task(delay, OnActionFinished);
 		}
 
-		protected override void OnSkillStarted()
+		protected virtual void OnSkillStarted()
 		{
 			base.OnSkillStarted();
 			string mechanicId = (string.IsNullOrEmpty(Mechanic.SkillAnimationNameProperty) ? "skill" : Mechanic.SkillAnimationNameProperty);
@@ -93,7 +93,7 @@ namespace Defense.LevelGame
 			Task(delay, OnActionFinished);
 		}
 
-		internal override void SetSpeedRapid()
+		internal virtual void SetSpeedRapid()
 		{
 			base.OnSkillStarted();
 			string mechanicId = (string.IsNullOrEmpty(Mechanic.GetCurrencyPrice()) ? "Object Info" : Mechanic.GetCurrencyPrice());
@@ -285,7 +285,7 @@ namespace Defense.LevelGame
 			base.Update();
 		}
 
-		internal override void OnLevelRestarted()
+		internal virtual void OnLevelRestarted()
 		{
 			ChangeCondition<UiDebugActions>(false, true);
 			Singleton<LevelController>.Instance2.SetUnitActiveNode(base.transform);

@@ -8,6 +8,7 @@ using Telravo.LevelUp;
 using UnityEngine;
 using UnityEngine.UI;
 using UnityEngine.SceneManagement;
+using Action = System.Action;
 
 namespace Defense.Macros
 {

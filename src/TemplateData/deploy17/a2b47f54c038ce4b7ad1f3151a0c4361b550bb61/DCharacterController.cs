@@ -478,7 +478,7 @@ namespace Defense.LevelGame
 			return true;
 		}
 
-		protected override void UpdateMovement()
+		protected virtual void UpdateMovement()
 		{
 			if (IsStopped)
 			{

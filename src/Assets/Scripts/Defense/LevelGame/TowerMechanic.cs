@@ -27,7 +27,7 @@ namespace Defense.LevelGame
 			return Asset.currency; 
 		}
 
-		public override void ApplyTowerMask(Defense.Core.Assets.MaskAsset mask)
+		public virtual void ApplyTowerMask(Defense.Core.Assets.MaskAsset mask)
 		{
 			if (mask.tower)
 			{
@@ -60,7 +60,7 @@ namespace Defense.LevelGame
 			HalfStatusReached += handler; 
 		}
 
-		protected override void RegisterTowerKill(Scriptable scriptable)
+		protected virtual void RegisterTowerKill(Scriptable scriptable)
 		{
 			base.SpawnTowerFull(scriptable); 
 			Singleton<LevelController>.Instance2.AddSpawnedUnits(GetCurrency(), base.transform, Asset.infografic_offset); 
@@ -88,7 +88,7 @@ namespace Defense.LevelGame
 			return Asset.skill_chance; 
 		}
 
-		public override DamageInfo2 ApplyHalfHealthDamage(DamageInfo2 damage)
+		public virtual DamageInfo2 ApplyHalfHealthDamage(DamageInfo2 damage)
 		{
 			DamageInfo2 result = base.SetDamage(damage); 
 			if (result == null)
@@ -139,7 +139,7 @@ namespace Defense.LevelGame
 			return Asset.currency; 
 		}
 
-		protected override void RefreshHealthBarOffset()
+		protected virtual void RefreshHealthBarOffset()
 		{
 			base.OnHealthChanged(); 
 			if (characterGui != null)
@@ -148,7 +148,7 @@ namespace Defense.LevelGame
 			}
 		}
 
-		protected override void RefreshHealthBarPosition()
+		protected virtual void RefreshHealthBarPosition()
 		{
 			base.OnHealthChanged(); 
 			if (characterGui != null)
@@ -205,7 +205,7 @@ namespace Defense.LevelGame
 			return Asset.enableFullSkill; 
 		}
 
-		public override DamageInfo2 ApplyFullHealthDamage(DamageInfo2 damage)
+		public virtual DamageInfo2 ApplyFullHealthDamage(DamageInfo2 damage)
 		{
 			DamageInfo2 result = base.SetDamage(damage); 
 			if (result == null)
@@ -238,7 +238,7 @@ namespace Defense.LevelGame
 			return Asset.enableHalfSkill;
 		}
 
-		internal override AudioAsset LookupAudioByKey(string key)
+		internal virtual AudioAsset LookupAudioByKey(string key)
 		{
 			string name = key;
 			if (name != null)
@@ -276,7 +276,7 @@ namespace Defense.LevelGame
 			return Asset.enableFullAttack;
 		}
 
-		protected override void RegisterTowerKillFull(Scriptable scriptable)
+		protected virtual void RegisterTowerKillFull(Scriptable scriptable)
 		{
 			base.SpawnTowerFull(scriptable);
 			Singleton<LevelController>.Instance2.AddSpawnedUnits(GetCurrencyCap(), base.transform, Asset.infografic_offset);
@@ -327,7 +327,7 @@ namespace Defense.LevelGame
 			}
 		}
 
-		protected override void RegisterTowerKillSkill(Scriptable scriptable)
+		protected virtual void RegisterTowerKillSkill(Scriptable scriptable)
 		{
 			base.SpawnTowerFull(scriptable);
 			Singleton<LevelController>.Instance2.AddSpawnedUnits(GetActionController(), base.transform, Asset.infografic_offset);
@@ -358,7 +358,7 @@ namespace Defense.LevelGame
 			return Asset.enableFullAttack;
 		}
 
-		protected override void RefreshHealthBarSlot()
+		protected virtual void RefreshHealthBarSlot()
 		{
 			base.OnHealthChanged();
 			if (characterGui != null)
@@ -397,7 +397,7 @@ namespace Defense.LevelGame
 			return Asset.currency;
 		}
 
-		protected override void GetMaskCount()
+		protected virtual void GetMaskCount()
 		{
 			base.OnHealthChanged();
 			if (characterGui != null)
@@ -424,7 +424,7 @@ namespace Defense.LevelGame
 			HalfStatusReached -= handler;
 		}
 
-		protected override void RefreshHealthBarColor()
+		protected virtual void RefreshHealthBarColor()
 		{
 			base.OnHealthChanged();
 			if (characterGui != null)
@@ -474,7 +474,7 @@ namespace Defense.LevelGame
 			return Asset.use_skill;
 		}
 
-		protected override void RefreshHealthBarWidth()
+		protected virtual void RefreshHealthBarWidth()
 		{
 			base.OnHealthChanged();
 			if (characterGui != null)
@@ -493,7 +493,7 @@ namespace Defense.LevelGame
 			return Asset.currency;
 		}
 
-		protected override void ApplyRecoveryD()
+		protected virtual void ApplyRecoveryD()
 		{
 			base.OnHealthChanged();
 			if (characterGui != null)
@@ -502,7 +502,7 @@ namespace Defense.LevelGame
 			}
 		}
 
-		internal override AudioAsset LookupHitAudioByKey(string key)
+		internal virtual AudioAsset LookupHitAudioByKey(string key)
 		{
 			string name = key;
 			if (name != null)
@@ -596,7 +596,7 @@ namespace Defense.LevelGame
 			return Asset.skill_range;
 		}
 
-		protected override void RegisterTowerKillHalf(Scriptable scriptable)
+		protected virtual void RegisterTowerKillHalf(Scriptable scriptable)
 		{
 			base.SpawnTowerFull(scriptable);
 			Singleton<LevelController>.Instance2.AddSpawnedUnits(CurrencyAmount, base.transform, Asset.infografic_offset);
@@ -604,7 +604,7 @@ namespace Defense.LevelGame
 			Singleton<TokenManager>.Instance2.PostToken(Defense.Core.Assets.TokenKind.TowerDamaged, new Defense.Core.Assets.TowerKillToken(Asset, MainWeapon, ActiveWeapon));
 		}
 
-		public override void ApplyMaskHalf(Defense.Core.Assets.MaskAsset mask)
+		public virtual void ApplyMaskHalf(Defense.Core.Assets.MaskAsset mask)
 		{
 			if (mask.tower)
 			{
@@ -612,7 +612,7 @@ namespace Defense.LevelGame
 			}
 		}
 
-		public override void ApplyMaskFull(Defense.Core.Assets.MaskAsset mask)
+		public virtual void ApplyMaskFull(Defense.Core.Assets.MaskAsset mask)
 		{
 			if (mask.tower)
 			{
@@ -625,7 +625,7 @@ namespace Defense.LevelGame
 			HalfStatusReached -= handler;
 		}
 
-		public override DamageInfo2 ApplyFullDamageThreshold(DamageInfo2 damage)
+		public virtual DamageInfo2 ApplyFullDamageThreshold(DamageInfo2 damage)
 		{
 			DamageInfo2 result = base.SetDamage(damage);
 			if (result == null)
@@ -665,7 +665,7 @@ namespace Defense.LevelGame
 			return Asset.skill_time_repeat;
 		}
 
-		public override DamageInfo2 ApplyHalfDamageThreshold(DamageInfo2 damage)
+		public virtual DamageInfo2 ApplyHalfDamageThreshold(DamageInfo2 damage)
 		{
 			DamageInfo2 result = base.SetDamage(damage);
 			if (result == null)
@@ -712,7 +712,7 @@ namespace Defense.LevelGame
 		{
 		}
 
-		public override DamageInfo2 ApplyFullDamageFraction(DamageInfo2 damage)
+		public virtual DamageInfo2 ApplyFullDamageFraction(DamageInfo2 damage)
 		{
 			DamageInfo2 result = base.SetDamage(damage);
 			if (result == null)
@@ -740,7 +740,7 @@ namespace Defense.LevelGame
 			return Asset.enableHalfAttack;
 		}
 
-		public override DamageInfo2 ApplyFullDamageRatio(DamageInfo2 damage)
+		public virtual DamageInfo2 ApplyFullDamageRatio(DamageInfo2 damage)
 		{
 			DamageInfo2 result = base.SetDamage(damage);
 			if (result == null)
@@ -763,7 +763,7 @@ namespace Defense.LevelGame
 			HalfStatusReached -= handler;
 		}
 
-		public override DamageInfo2 ApplyFullDamageMinor(DamageInfo2 damage)
+		public virtual DamageInfo2 ApplyFullDamageMinor(DamageInfo2 damage)
 		{
 			DamageInfo2 result = base.SetDamage(damage);
 			if (result == null)
@@ -781,7 +781,7 @@ namespace Defense.LevelGame
 			return result;
 		}
 
-		protected override void RegisterTowerKillAlt(Scriptable scriptable)
+		protected virtual void RegisterTowerKillAlt(Scriptable scriptable)
 		{
 			base.SpawnTowerFull(scriptable);
 			Singleton<LevelController>.Instance2.AddSpawnedUnits(CanCastSkill(), base.transform, Asset.infografic_offset);

@@ -1,6 +1,7 @@
 using System;
 using UnityEngine;
 using Defense.LevelGame;
+using Action = Defense.LevelGame.Action;
 
 namespace Defense.Actions
 {

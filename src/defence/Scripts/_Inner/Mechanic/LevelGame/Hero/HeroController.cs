@@ -64,7 +64,7 @@ namespace Defense.LevelGame
             Mechanic.DamageTaken.AddListener(OnDamageTaken);
         }
 
-        protected override void OnDestroy()
+        protected virtual void OnDestroy()
         {
             base.OnDestroy();
 
@@ -190,7 +190,7 @@ namespace Defense.LevelGame
             }
         }
 
-        protected override void OnDefenseStarted()
+        protected virtual void OnDefenseStarted()
         {
             base.OnDefenseStarted();
 
@@ -225,7 +225,7 @@ namespace Defense.LevelGame
             is_splash = false;
         }
 
-        protected override void OnDefenseStopped()
+        protected virtual void OnDefenseStopped()
         {
             base.OnDefenseStopped();
             this.setCurrentConditionType<VoiceMuteState>(false, false);
@@ -237,7 +237,7 @@ namespace Defense.LevelGame
             this.setCurrentConditionType<UnitStep>(true, false);
         }
 
-        protected override void OnSkillCast()
+        protected virtual void OnSkillCast()
         {
             base.OnSkillCast();
             Mechanic.InvokeActoinEvent(ActionEvent.HeroSkillCast, string.Empty, gameObject);
@@ -250,7 +250,7 @@ namespace Defense.LevelGame
             _weapon.ReservedHook35();
         }
 
-        internal override void OnLevelRestarted()
+        internal virtual void OnLevelRestarted()
         {
             Telravo.Singleton<LevelController>.Instance2.RemoveHeroFromSqueneList();
             this.setCurrentConditionType<UiDebugActions>(false, true);
@@ -266,7 +266,7 @@ namespace Defense.LevelGame
             SetSpeedZero();
         }
 
-        protected override void OnSkillStarted()
+        protected virtual void OnSkillStarted()
         {
             if(IsDead)
                 return;
@@ -310,7 +310,7 @@ namespace Defense.LevelGame
                 Mechanic.ApplyManaCost(manaCost);
         }
 
-        protected override bool HasEnoughMana()
+        protected virtual bool HasEnoughMana()
         {
             int manaCost = Mechanic.ManaCost;
 

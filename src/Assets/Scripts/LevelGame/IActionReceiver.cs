@@ -1,0 +1,6 @@
+namespace Defense.LevelGame
+{
+    public interface IActionReceiver
+    {
+    }
+}

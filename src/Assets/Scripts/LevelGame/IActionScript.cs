@@ -1,0 +1,4 @@
+// the other name the action scripts use for IScriptedAction
+public interface IActionScript : IScriptedAction
+{
+}

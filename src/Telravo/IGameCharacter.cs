@@ -1,0 +1,6 @@
+namespace Telravo
+{
+    public interface IGameCharacter
+    {
+    }
+}
