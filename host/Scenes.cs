@@ -6,6 +6,7 @@ using System.Collections.Generic;
 using Defense.Audio;
 using Defense.GUI;
 using Telravo;
+using Telravo.LevelUp;
 using Telravo.RuntimeConsole;
 using UnityEngine;
 using UnityEngine.UI;
@@ -55,6 +56,9 @@ namespace Defense.Host
                 new SceneObject("MenuAudio", go => go.GetComponent<AudioSource>().clip = Resources.Load<AudioClip>("Audio/menu"), typeof(AudioSource), typeof(MenuAudio)),
                 new SceneObject("MemoryManager", typeof(MemoryManager)),
                 new SceneObject("FPS", typeof(Text), typeof(HUDFPS)),
+                new SceneObject("LevelUpEventManager", typeof(LevelUpEventManager)),
+                new SceneObject("SNTP", typeof(SNTPAlmeza)),
+                new SceneObject("ServerTime", typeof(TelravoServerTime)),
             },
         };
     }

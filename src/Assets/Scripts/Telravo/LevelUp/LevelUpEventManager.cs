@@ -133,7 +133,7 @@ namespace Telravo.LevelUp
         {
             foreach (LevelUpEventEntry entry in this.eventQueue)
             {
-
+                Debug.Log(entry);
             }
         }
         public List<ConsoleCommand> GetCommands()
