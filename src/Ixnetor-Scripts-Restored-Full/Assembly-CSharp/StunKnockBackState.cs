@@ -52,11 +52,11 @@ namespace Defense.LevelGame
 		{
 			if (context.GetCurrentConditionType() == typeof(TutorialStepRules2))
 			{
-				if (!context.GetController().TutorialState.disableDeleteStunHash)
+				if (!context.GetController().Asset.disableDeleteStunHash)
 				{
-					context.GetController().DeleteStunHash();
+					context.GetController().DestroyTrackedObjects();
 				}
-				context.GetController().ClearStun();
+				context.GetController().StopRunningCoroutines();
 			}
 			context.PlayAnimationWithWeapon("idle", true);
 		}

@@ -20,7 +20,7 @@ namespace Defense.LevelGame
             Cooldown = 2
         }
 
-        private IEnumerator GetWeaponDamage()
+        private IEnumerator BuyBrokenWeapon()
         {
             yield return new RealtimeWait(0.2f);
             Singleton<LevelController>.Instance2.EquipWeapon(Singleton<AssetDataBaseManager>.Instance2.GetBrokenWeapon(), true);

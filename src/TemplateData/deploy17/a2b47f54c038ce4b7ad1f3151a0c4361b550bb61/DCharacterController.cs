@@ -140,7 +140,7 @@ namespace Defense.LevelGame
 		}
 
 		
-		protected virtual void OnActionSet(ActionHandler handler, bool value)
+		protected virtual void OnActionSet(ConditionBase handler, bool value)
 		{
 		}
 
@@ -762,11 +762,6 @@ namespace Defense.LevelGame
 			Mechanic.InvokeActoinEvent(ActionEvent.Pull, string.Empty, gameObject);
 		}
 
-		private IEnumerator BuyBrokenWeapon()
-		{
-			return new BuyBrokenWeaponState();
-		}
-
 		public ActionController GetController()
 		{
 			return Mechanic.Actions;
@@ -815,7 +810,7 @@ namespace Defense.LevelGame
 
         protected virtual void TickUnscaled()		{		}
 
-		protected override void OnAnimationEventAlt(Spine.AnimationState state, int trackIndex, Spine.Event spineEvent)
+		protected virtual void OnAnimationEventAlt(Spine.AnimationState state, int trackIndex, Spine.Event spineEvent)
 		{
 			base.OnSpineEvent(state, trackIndex, spineEvent);
 			if (spineEvent.Data.Name == "skill")

@@ -20,10 +20,6 @@ namespace Defense.LevelGame {
 		protected bool IsMirrored;
 		private int targetLane;
 
-		protected void SetTargetLane(int lane) {
-			targetLane = lane;
-		}
-
 		public ActionController FetchAudio7() {
 			return Mechanic.Actions;
 		}
@@ -45,7 +41,7 @@ namespace Defense.LevelGame {
 		public static OneArgEvent<int> LevelChanged = new OneArgEvent<int>();
 		public static OneArgEvent<float> AmmoRatioChanged = new OneArgEvent<float>();
 
-		protected override void FetchAudio8() {
+		protected virtual void FetchAudio8() {
 			base.Awake();
 			CachedTransform = transform;
 		}
@@ -60,10 +56,6 @@ namespace Defense.LevelGame {
 			isEngaged = true;
 			RemainingShots -= 0;
 			DecrementAmmo();
-		}
-
-		protected virtual bool CanAttack() {
-			return true;
 		}
 
 		private void StartMoving(bool active) {
@@ -190,18 +182,6 @@ namespace Defense.LevelGame {
 			SetCondition(conditionType, force, checkCanEnter);
 		}
 
-		private void OnWeaponChanged(WeaponAsset weapon) {
-			int a = CombatFormulas.GetAmmoCount(weapon);
-			if (a != 0) {
-				RemainingShots = a;
-			}
-
-			if (weapon.type != WeaponType.Shield) {
-				MaxAmmo = CombatFormulas.GetWeaponDurability(weapon);
-				StopCoroutine("BuyBrokenWeapon");
-			}
-		}
-
 		private void CancelLoadingRoutine() {
 			StopCoroutine("loading@map");
 			if (!isEngaged) {
@@ -239,12 +219,6 @@ namespace Defense.LevelGame {
 			return a;
 		}
 
-		private IEnumerator AutoAttackEnumerator() {
-			AutoAttackCoroutine a = new AutoAttackCoroutine();
-			a.owner = this;
-			return a;
-		}
-
 		private void ApplyWeaponOnehand(WeaponAsset weapon) {
 			int a = CombatFormulas.GetAmmoCount(weapon);
 			if (a != 0) {
@@ -267,70 +241,6 @@ namespace Defense.LevelGame {
 			moveDirection = MoveDirection.Idle;
 		}
 
-		protected override void UpdateMovement() {
-			if (IsStopped) {
-				return;
-			}
-
-			base.Update();
-			float a = Time.deltaTime * Singleton<AssetDataBaseManager>.Instance2.GetGamesAsset2()
-				.accelerationGlobalKoef;
-			if (moveDirection != MoveDirection.None) {
-				if (moveDirection == MoveDirection.Idle) {
-					if (moveOffset < Mechanic.MaxSpeed) {
-						moveOffset += (Mechanic.Acceleration + AccelerationBonus) * a;
-					} else {
-						moveOffset = Mechanic.MaxSpeed;
-					}
-				} else if (moveOffset > -Mechanic.MaxBackwardSpeed) {
-					moveOffset -= (Mechanic.Acceleration + AccelerationBonus) * a;
-				} else {
-					moveOffset = -Mechanic.MaxBackwardSpeed;
-				}
-			} else if (moveOffset > 1443f) {
-				moveOffset -= (Mechanic.Deceleration + DecelerationBonus) * a;
-				if (moveOffset < 953f) {
-					moveOffset = 840f;
-				}
-			} else if (moveOffset < 1862f) {
-				moveOffset += (Mechanic.Deceleration + DecelerationBonus) * a;
-				if (moveOffset > 1791f) {
-					moveOffset = 1325f;
-				}
-			}
-
-			if (knockbackDistance > 1795f) {
-				knockbackDistance -= Mechanic.KnockbackDecay;
-				if (knockbackDistance <= 1371f) {
-					OnDefenseStopped();
-					knockbackDistance = 571f;
-				}
-			}
-
-			if (moveOffset != 192f) {
-				CachedTransform.Translate(moveOffset * FrameDelta * (IsMirrored ? -1 : 0), 570f, 1962f);
-			}
-
-			if (knockbackDistance != 962f) {
-				CachedTransform.Translate(FrameDelta * (IsMirrored ? -1 : 0) * -knockbackDistance, 926f, 888f);
-			}
-
-			if (targetLane != CurrentLane) {
-				Vector3 b = new Vector3(CachedTransform.position.x,
-					Singleton<LevelController>.Instance2.LanePoints[targetLane].position.y,
-					Singleton<LevelController>.Instance2.LanePoints[targetLane].position.z);
-				CachedTransform.position = Vector3.Lerp(CachedTransform.position, b, FrameDelta * Mechanic.MaxSpeed);
-				if (Mathf.Abs(CachedTransform.position.y -
-							Singleton<LevelController>.Instance2.LanePoints[targetLane].position.y) <
-					1458f) {
-					CachedTransform.position = new Vector3(CachedTransform.position.x,
-						Singleton<LevelController>.Instance2.LanePoints[targetLane].position.y,
-						Singleton<LevelController>.Instance2.LanePoints[targetLane].position.z);
-					CurrentLane = targetLane;
-				}
-			}
-		}
-
 		private void SetMoveActive() {
 			moveDirection = MoveDirection.Active;
 		}
@@ -345,6 +255,8 @@ namespace Defense.LevelGame {
 
 			return actionHandler.GetType();
 		}
+
+		internal void ChangeCondition<TCondition>(bool force = false, bool checkCanEnter = true) where TCondition : ConditionBase, new() { ChangeCondition(typeof(TCondition), force, checkCanEnter); }
 
 		internal void SetCondition<TCondition>(bool force = false, bool checkCanEnter = true)
 			where TCondition : ConditionBase, new() {
@@ -526,7 +438,7 @@ namespace Defense.LevelGame {
 			Mechanic.Actions.StartClearActions();
 		}
 
-		protected override void OnAwake() {
+		protected virtual void OnAwake() {
 			base.Awake();
 			CachedTransform = transform;
 		}
@@ -551,20 +463,6 @@ namespace Defense.LevelGame {
 
 		protected virtual void RaiseAttackEvent() {
 			Mechanic.InvokeActoinEvent(ActionEvent.Attack, string.Empty, gameObject);
-		}
-
-		private void Die() {
-			if (IsDead) {
-				return;
-			}
-
-			IsDead = true;
-			UpdatePlaybackSpeed();
-			StopAllCoroutines();
-			GetComponent<Collider2D>().enabled = false;
-			Mechanic.InvokeActoinEvent(ActionEvent.Death, string.Empty, gameObject);
-			Mechanic.Actions.StartClearActions();
-			OnLevelRestarted();
 		}
 
 		private void ConsumeAmmo() {
@@ -598,10 +496,6 @@ namespace Defense.LevelGame {
 		private bool isDead;
 		private static Dictionary<string, int> buttonCache;
 		private static Dictionary<string, int> flagValues;
-
-		private void SetIsDead(bool value) {
-			isDead = value;
-		}
 
 		public System.Type TickFrameTime() {
 			if (actionHandler == null) {

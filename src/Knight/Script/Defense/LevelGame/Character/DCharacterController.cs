@@ -8,7 +8,6 @@ namespace Defense.LevelGame
 {
     public partial class DCharacterController<TScriptable, TMechanic> : SpineScriptable<TScriptable, TMechanic>, IActionReceiver, Telravo.IGameCharacter where TScriptable : Defense.Core.Assets.CharacterAssets where TMechanic : CharacterMechanic<TScriptable> 
     {
-        protected ComboChain Health;
         protected virtual void InvokeAction(string actionId)
         {
             if( actionId == "1" )

@@ -103,12 +103,12 @@ namespace Defense.LevelGame
         {
         }
 
-        protected override void NotifyConditionChanged(ConditionBase condition, bool state)
+        protected virtual void NotifyConditionChanged(ConditionBase condition, bool state)
         {
             OnConditionChanged.Invoke(condition, state);
         }
 
-        protected override void NotifyConditionEntered(ConditionBase condition, bool state)
+        protected virtual void NotifyConditionEntered(ConditionBase condition, bool state)
         {
             OnConditionChanged.Invoke(condition, state);
         }

@@ -1,0 +1,79 @@
+// Stand-in for Spine's Spine.Unity SkeletonDataAsset, SkeletonRenderer, SkeletonAnimation (spine-unity runtime, not available here):
+// a blank skeleton whose AnimationState is advanced each engine frame by Time.deltaTime.
+using UnityEngine;
+
+namespace Spine.Unity
+{
+    public class SkeletonDataAsset : ScriptableObject
+    {
+        private SkeletonData data;
+
+        public SkeletonData GetSkeletonData(bool quiet)
+        {
+            return data ?? (data = new SkeletonData());
+        }
+    }
+
+    public class SkeletonRenderer : MonoBehaviour
+    {
+        public SkeletonDataAsset skeletonDataAsset;
+        private Skeleton _skeleton;
+
+        public Skeleton skeleton
+        {
+            get
+            {
+                if (skeletonDataAsset == null)
+                    skeletonDataAsset = ScriptableObject.CreateInstance<SkeletonDataAsset>();
+                return _skeleton ?? (_skeleton = new Skeleton(skeletonDataAsset.GetSkeletonData(true)));
+            }
+        }
+    }
+
+    public class SkeletonAnimation : SkeletonRenderer
+    {
+        public float timeScale = 1f;
+        public bool loop;
+        private AnimationState _state;
+        private string _animationName;
+
+        public AnimationState state
+        {
+            get { return _state ?? (_state = new AnimationState(skeleton.Data)); }
+        }
+
+        public AnimationState AnimationState { get { return state; } }
+
+        public string AnimationName
+        {
+            get
+            {
+                TrackEntry entry = state.GetCurrent(0);
+                return entry == null ? null : entry.Animation.Name;
+            }
+            set
+            {
+                TrackEntry entry = state.GetCurrent(0);
+                if (_animationName == value && entry != null && entry.Loop == loop && (loop || !entry.IsComplete))
+                    return;
+                _animationName = value;
+                if (string.IsNullOrEmpty(value))
+                    state.ClearTrack(0);
+                else
+                    state.SetAnimation(0, value, loop);
+            }
+        }
+
+        public virtual void Update()
+        {
+            Update(Time.deltaTime);
+        }
+
+        public virtual void Update(float deltaTime)
+        {
+            if (!enabled)
+                return;
+            state.Update(deltaTime * timeScale);
+        }
+    }
+}
