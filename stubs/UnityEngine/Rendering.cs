@@ -43,6 +43,8 @@ namespace UnityEngine
             return new Vector3((p.x - c.x) * pixelsPerUnit + Screen.width / 2f, (p.y - c.y) * pixelsPerUnit + Screen.height / 2f, p.z - c.z);
         }
 
+        public Vector3 ScreenToViewportPoint(Vector3 p) { return new Vector3(p.x / Screen.width, p.y / Screen.height, p.z); }
+
         public Vector3 ViewportToWorldPoint(Vector3 p) { return ScreenToWorldPoint(new Vector3(p.x * Screen.width, p.y * Screen.height, p.z)); }
 
         public Vector3 WorldToViewportPoint(Vector3 p)
@@ -84,6 +86,11 @@ namespace UnityEngine
     }
 
     public class MeshRenderer : Renderer { }
+
+    public class Light : Behaviour
+    {
+        public Color color = Color.white;
+    }
 
     public class ParticleSystemRenderer : Renderer { }
 

@@ -208,5 +208,14 @@ namespace Defense
         {
             return this.storedValue - this.offset + this.noise;
         }
+
+        public int GetCurHP() { return GetValue(); }
+        public int GetDifficultyLevel() { return GetValue(); }
+        public static ObfuscatedInt op_Increment2(ObfuscatedInt left) { return left + 1; }
+        public static ObfuscatedInt op_UnaryPlus5(ObfuscatedInt left) { return +left; }
+        public static bool op_LessThan2(ObfuscatedInt left, int right) { return left < right; }
+        public static ObfuscatedInt op_Addition4(ObfuscatedInt left, int right) { return left + right; }
+        public static ObfuscatedInt op_Subtraction2(ObfuscatedInt left, int right) { return left - right; }
+        public static ObfuscatedInt op_Subtraction5(ObfuscatedInt left, int right) { return left - right; }
     }
 }

@@ -36,6 +36,8 @@ namespace Defense.LevelGame {
 				StartCoroutine(routine);
 			}
 		}
+		internal List<MaskAsset> GNBAJPMCPLM { get { return ActiveMasks(); } }
+
 		internal List<MaskAsset> ActiveMasks ()
 		{
 			return new List<MaskAsset>(scheduledMasks.Keys);

@@ -111,7 +111,7 @@ namespace Defense.LevelGame
         }
         internal DamageInfo2 CreateEffect2()
         {
-            return CombatFormulas.CalculateHitDamage(Actions.LevelGame.GetAsset(), Actions.LevelGame.GetWeapon(), Asset, Actions.LevelGame.GetMask());
+            return CombatFormulas.CalculateHitDamage(Actions.LevelEvents.GetAsset(), Actions.LevelEvents.GetWeapon(), Asset, Actions.LevelEvents.GetAction().GetComponent<MasksController>());
         }
         internal DamageInfo2 CreateFadedEffect2(float distance)
         {
@@ -119,11 +119,11 @@ namespace Defense.LevelGame
         }
         internal DamageInfo2 CreateEffect4()
         {
-            return CombatFormulas.CalculateHitDamage(Actions.LevelGame.GetAsset(), Actions.LevelGame.GetWeapon(), Asset, Actions.LevelGame.GetMask());
+            return CombatFormulas.CalculateHitDamage(Actions.LevelEvents.GetAsset(), Actions.LevelEvents.GetWeapon(), Asset, Actions.LevelEvents.GetAction().GetComponent<MasksController>());
         }
         internal DamageInfo2 CreateEffect3()
         {
-            return CombatFormulas.CalculateHitDamage(Actions.LevelGame.GetAsset(), Actions.LevelGame.GetWeapon(), Asset, Actions.LevelGame.GetMask());
+            return CombatFormulas.CalculateHitDamage(Actions.LevelEvents.GetAsset(), Actions.LevelEvents.GetWeapon(), Asset, Actions.LevelEvents.GetAction().GetComponent<MasksController>());
         }
 
         internal DamageInfo2 CreateFadedEffect4(float distance)
@@ -132,7 +132,7 @@ namespace Defense.LevelGame
         }
         internal DamageInfo2 CreateEffect()
         {
-            return CombatFormulas.CalculateHitDamage(Actions.LevelGame.GetAsset(), Actions.LevelGame.GetWeapon(), Asset, Actions.LevelGame.GetMask());
+            return CombatFormulas.CalculateHitDamage(Actions.LevelEvents.GetAsset(), Actions.LevelEvents.GetWeapon(), Asset, Actions.LevelEvents.GetAction().GetComponent<MasksController>());
         }
 
         internal DamageInfo2 CreateFadedEffect3(float distance)

@@ -51,6 +51,11 @@ namespace Defense.Audio
             sound.Play();
         }
         
+        internal void PlaySound(AudioAsset assets, bool loop = false, bool ignorePause = false, bool internalCall = false) { PlayChannelSound(assets, loop, ignorePause, internalCall); }
+        internal void PlaySoundAlt(AudioAsset assets, bool loop = false, bool ignorePause = false, bool internalCall = false) { PlayChannelSound(assets, loop, ignorePause, internalCall); }
+        internal void PlaySoundExclusive(AudioAsset assets, bool loop = false, bool ignorePause = false, bool internalCall = false) { PlayChannelSound(assets, loop, ignorePause, internalCall); }
+        internal void SetUseRuna(AudioAsset assets, bool loop = false, bool ignorePause = false, bool internalCall = false) { PlayChannelSound(assets, loop, ignorePause, internalCall); }
+
         private AudioSource GetAudioSource(int index) 
         {
             if (index >= audioSources.Count)

@@ -16,6 +16,8 @@ namespace Defense.LevelGame
         Transform GetTransform();
         void Healing(float value);
         CharacterAssets GetAsset();
+        WeaponAsset GetWeapon();
+        void InvokeActoinEvent(ActionEvent actionEvent, string value, GameObject target);
         ActionController GetAction();
         void RemoveAllNagativeMasks();
     }

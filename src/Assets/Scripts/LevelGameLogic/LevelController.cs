@@ -161,11 +161,6 @@ namespace Defense.LevelGame {
 		get { return energyCap; }
 		private set { energyCap = value; }
 		}
-		internal SkillAsset GetNextSkill(SkillSlot slot)  {
-		SkillTreesAsset skillTree = Telravo.Singleton<AssetDataBaseManager>.Instance2.GetSkillTreeByGame(slot);
-		int grade = GetSkillGradeBySlot(slot);
-		return grade < skillTree.skills.Count ? skillTree.skills[grade] : null;
-		}
 		internal WeaponController InstantiateHeroWeapon(WeaponAsset weaponAsset, Transform parent)  {
 		return InstantiateWeapon(weaponAsset,parent, heroHolder);
 		}
@@ -196,7 +191,7 @@ namespace Defense.LevelGame {
 		}
 		if (ObfuscatedInt.op_LessThan2 (CurrentLevel, nextThreshold) && total >= nextThreshold) {
 			if(total - followingThreshold > 1 && followingThreshold != 0) {
-				CurrentState = ObfuscatedInt.op_Increment (CurrentState);
+				CurrentState = ObfuscatedInt.op_Increment2 (CurrentState);
 			QueueLevelUp (target);
 			effectAudio.PlaySoundAlt (Telravo.Singleton<AssetDataBaseManager>.Instance2.GetGamesAsset ().levelUpAudio, false, true, false);
 			}

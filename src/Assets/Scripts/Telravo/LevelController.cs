@@ -273,7 +273,7 @@ namespace Defense.LevelGame
             var remainingTime = Mathf.Clamp(nextWaveTime - Time.realtimeSinceStartup, 0, float.MaxValue);
 
             AddWaveBonus(CombatFormulas.GetScaledValue(remainingTime), null);
-            AddSpawnedUnits(CombatFormulas.GetScaledMinValue(remainingTime), null, ActiveHero.InfoOffset);
+            AddSpawnedUnits(CombatFormulas.GetScaledMinValue(remainingTime), null, ActiveHero.InfograficOffset);
 
             StartCoroutine(GameOverRoutine());
         }
@@ -479,7 +479,7 @@ namespace Defense.LevelGame
             var diamondChance = Singleton<AssetDataBaseManager>.Instance2.GetGamesAsset2().diamondChance;
 
             if (CombatFormulas.RollChance(diamondChance) &&
-                Singleton<LevelUpManager>.Instance2.Catalog.DiamondsEnabled)
+                Singleton<LevelUpManager>.Instance2.Catalog.GetDropDiamondsUnlocked())
                 DropDiamondReward(infographicParent, forced);
             else
                 SpawnRuna(infographicParent, forced);
@@ -617,7 +617,7 @@ namespace Defense.LevelGame
                     StartCoroutine(SpawnTimelineUnit(delay, wave, index));
 
                 if (wave.timelineGrafs[index].empty != null)
-                    StartCoroutine(SpawnEmptyRoutine(delay, wave.timelineGrafs[index].empty));
+                    StartCoroutine(ActionSpawnRoutine(delay, wave.timelineGrafs[index].empty));
             }
         }
 

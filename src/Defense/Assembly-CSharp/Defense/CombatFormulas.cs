@@ -735,7 +735,7 @@ namespace Defense
         public static int GetRadeEnergy()
         {
             var spentPoints = Singleton<LevelUpManager>.Instance2.GetTotalSpentPoints();
-            float energyPerPoint = Singleton<LevelUpManager>.Instance2.Catalog.RadeEnergyPerPoint;
+            float energyPerPoint = Singleton<LevelUpManager>.Instance2.Catalog.RadeEnergy;
             float pointsEnergy = energyPerPoint * spentPoints;
             return (int)pointsEnergy + Singleton<AssetDataBaseManager>.Instance2.GetGamesAsset2().baseRadeEnergy;
         }

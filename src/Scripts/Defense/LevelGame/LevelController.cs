@@ -3,7 +3,6 @@ using System.Collections;
 using System.Collections.Generic;
 using UnityEngine;
 using Telravo;
-using Telravo.Notification;
 using System.Linq;
 using Debug = UnityEngine.Debug;
 using Telravo.RuntimeConsole;

@@ -31,6 +31,8 @@ namespace Defense
 
         internal IUnitSkillSource LevelEvents;
 
+        internal IUnitSkillSource ELOMLHDENNP { get { return LevelEvents; } }
+
         internal void Initialize(ActionAsset asset, IUnitSkillSource levelEvents)
         {
             this.LevelEvents = levelEvents;

@@ -11,7 +11,7 @@ namespace Defense.LevelGame
         IEnumerator ShowWaveUnitLater(float delay, WaveAsset wave, int unitIndex) {
 		
 		yield return new DelayInstruction(delay);
-        resultPanel.waveUnits[wave][unitIndex].unitObject.SetActive(true);
+        resultPanel.WaveObjects[wave][unitIndex].Instance.SetActive(true);
 		}
     }
 }

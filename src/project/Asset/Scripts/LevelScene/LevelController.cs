@@ -452,7 +452,7 @@ namespace Defense.LevelGame
 
                 comboLevel++;
 
-                AddSpawnedUnits(CombatFormulas.ScaleByLevel(killsComboAsset.currency), null, ActiveHero.RewardPoint);
+                AddSpawnedUnits(CombatFormulas.ScaleByLevel(killsComboAsset.currency), null, ActiveHero.InfograficOffset);
 
                 comboKills = 0;
 
@@ -476,13 +476,6 @@ namespace Defense.LevelGame
         internal bool HasNextWave()
         {
             return WaveIndex + 1 < LevelAsset.waves.Count;
-        }
-
-        private IEnumerator EWaitForNextWave()
-        {
-            DelayedStartIterator routine = new DelayedStartIterator();
-            routine.Owner = this;
-            return routine;
         }
     }
 }

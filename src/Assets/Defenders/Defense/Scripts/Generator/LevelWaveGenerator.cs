@@ -54,7 +54,7 @@ namespace Defense.Generator
 
 		private static bool IsUnlockedUnit(Defense.Core.Assets.GeneratorUnit generatorUnit)
 		{
-			return Singleton<LevelUpManager>.Instance2.Profile.EAKCHFCMALA.Contains(generatorUnit.unitAsset[0].id);
+			return Singleton<LevelUpManager>.Instance2.Profile.UnitCollection.Contains(generatorUnit.unitAsset[0].id);
 		}
 
 		public override void Generate()

@@ -67,6 +67,17 @@ namespace Defense.LevelUp
 			get { return unitCollectionHas;}
 		}
 
+		// the most waves reached in the wave mode
+		public int MaxOpenedLevel { get { return eventwavesprogress; } }
+		public int HighScore { get { return eventwavesprogress; } }
+		public int HightLevel { get { return eventwavesprogress; } }
+
+		public void SetHightLevel(int waves)
+		{
+			eventwavesprogress = waves;
+			base.SaveToStorage ();
+		}
+
 		public string GetCurrentLevelId() { return currentlevelid; }
 		public string GetLevelIdValue() { return currentlevelid; }
 		public string GetLevelId() { return currentlevelid; }

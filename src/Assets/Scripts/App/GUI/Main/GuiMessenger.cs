@@ -22,6 +22,24 @@ namespace Defense.GUI
         {
         }
 
+        // the popup of a new card: it comes with the window framework
+        public static void FAJMPGNEFEP(Telravo.LevelUp.LevelUpObject card)
+        {
+        }
+
+        // the level's HUD goes with its scene; nothing stays to hide
+        public static void HideHUD()
+        {
+        }
+
+        public static void FNNEMHNAPED() { HideHUD(); }
+
+        // the level scene starts building: the loading text says so
+        public static void NotifySceneBuilding()
+        {
+            SetLoadingText(string.Empty, string.Empty);
+        }
+
         // a content popup: its text, then the callback once the player has read it
         private static void ShowContent(ContentAsset content, Action onClose)
         {

@@ -23,7 +23,7 @@ namespace Defense.LevelGame
         private IEnumerator StartingLevelGame(RunaAsset pRuna)
         {
             yield return new WaitForSeconds(1f);
-            OnRunaChanged(pRuna);
+            OnRunaChanged.Invoke(pRuna);
         }
 
         #endregion

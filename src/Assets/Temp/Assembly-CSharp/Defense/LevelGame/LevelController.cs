@@ -51,7 +51,7 @@ namespace Defense.LevelGame {
 						this.State = 2;
 						return true;
 					case 2u:
-						LevelController.OnHeroDied();
+						LevelController.OnHeroDied.Invoke();
 						this.State = -1;
 						break;
 				}

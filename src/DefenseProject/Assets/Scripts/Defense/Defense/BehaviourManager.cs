@@ -170,7 +170,7 @@ namespace Defense {
 		}
 		public void CachePrefabIfMissing(Telravo.Serialized.PrefabAsset itm) {
 			if (!mActionPrefabs.ContainsKey(itm.path)) {
-				mActionPrefabs.Add(itm.path, itm.GetBowCombo2Prefab());
+				mActionPrefabs.Add(itm.path, itm.Value);
 			}
 		}
 		private IEnumerator DelayDestroyGameObject(GameObject gameObject, float delay) {

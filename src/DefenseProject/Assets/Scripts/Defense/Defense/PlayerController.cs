@@ -34,5 +34,14 @@ namespace Defense
         {
             PlaySound(sound, interrupt);
         }
+
+        // the first (tutorial) level ended
+        public void SendPlayerWinLevelInArenaEvent()
+        {
+            Singleton<AnaliticManager>.Instance2.SendEvent("tutorial level ended");
+        }
+
+        public void SendPlayerWinLevelInArenaEventX2Gold() { SendPlayerWinLevelInArenaEvent(); }
+        public void OBLAJKJJDHN() { SendPlayerWinLevelInArenaEvent(); }
     }
 }

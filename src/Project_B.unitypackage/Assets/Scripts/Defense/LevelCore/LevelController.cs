@@ -48,7 +48,7 @@ namespace Defense.LevelGame
                         EntryIndex++;
                         break;
                     case 2:
-                        Owner.PrepareLevel();
+                        Owner.PlaceLevelObjects();
                         CurrentValue = null;
                         State = 3;
                         return true;

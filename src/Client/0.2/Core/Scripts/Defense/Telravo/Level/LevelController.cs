@@ -11,7 +11,7 @@ namespace Defense.LevelGame {
 
     public IEnumerator TriggerActionsDelayed(EmptyAsset asset, float delay) {
       yield return new DelayInstruction(delay);
-      this.TriggerActions((ActionAsset)asset, base.transform, this.ActionHandler.DefaultTarget, this.ActionHandler.OnEffectSpawned, asset.livetime);
+      this.TriggerActions((ActionAsset)asset, base.transform, this.ActionHandler.LevelEvents, this.ActionHandler.TrackObjectForDestroy, asset.livetime);
     }
 
     #endregion

@@ -1,0 +1,26 @@
+// Stand-in for Unity's touch and mouse input (engine not available here): the host passes the player's input
+// as taps on objects, so no finger is ever down and the mouse stays where it is set.
+using System.Collections.Generic;
+
+namespace UnityEngine
+{
+    public enum TouchPhase { Began, Moved, Stationary, Ended, Canceled }
+
+    public struct Touch
+    {
+        public int fingerId { get; set; }
+        public Vector2 position { get; set; }
+        public TouchPhase phase { get; set; }
+    }
+
+    public static class Input
+    {
+        private static readonly List<Touch> touches = new List<Touch>();
+
+        public static Vector3 mousePosition { get; set; }
+
+        public static int touchCount { get { return touches.Count; } }
+
+        public static Touch GetTouch(int index) { return touches[index]; }
+    }
+}
