@@ -421,6 +421,25 @@ namespace Defense.GUI
             }
         }
 
+        private WeaponAsset ResolveSelectedWeapon() { return SelectedWeapon; }
+        private WeaponAsset ResolveSelectedWeaponB() { return SelectedWeapon; }
+        private WeaponAsset ResolveTargetWeapon() { return SelectedWeapon; }
+        private void SetSelectedWeaponA(WeaponAsset weapon) { SelectedWeapon = weapon; }
+        private void SetSelectedWeaponB(WeaponAsset weapon) { SelectedWeapon = weapon; }
+        private void RefreshDetails() { RefreshWeaponDetails(); }
+        private void SelectAndRefresh(WeaponAsset weapon) { OnWeaponSlotSelected(weapon); }
+        private void OnWeaponSelectedD(WeaponAsset weapon) { OnWeaponSlotSelected(weapon); }
+        private void OnWeaponSelectedF(WeaponAsset weapon) { OnWeaponSlotSelected(weapon); }
+        private void OnWeaponSelectedH(WeaponAsset weapon) { OnWeaponSlotSelected(weapon); }
+        private void OnWeaponSelectedI(WeaponAsset weapon) { OnWeaponSlotSelected(weapon); }
+        private void OnWeaponSelectedJ(WeaponAsset weapon) { OnWeaponSlotSelected(weapon); }
+        private void OnWeaponSelectedK(WeaponAsset weapon) { OnWeaponSlotSelected(weapon); }
+        private IEnumerator BuildSlotsRoutineB() { return RunShopRoutine(); }
+        private IEnumerator BuildSlotsRoutineD() { return RunShopRoutine(); }
+        private static int GetWeaponPrice2(WeaponAsset weapon) { return weapon.price; }
+        private static int PriceKey(WeaponAsset weapon) { return weapon.price; }
+        private static int PriceKeyFifth(WeaponAsset weapon) { return weapon.price; }
+
         public void ResumeOnCloseAlt()
         {
             Singleton<LevelController>.Instance2.EquipWeapon(this.ResolveWeaponAsset(), false);

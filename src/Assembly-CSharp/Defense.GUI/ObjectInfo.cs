@@ -29,5 +29,9 @@ namespace Defense.GUI
 			}));
 			BehaviourManager.Instance.DestroyGameObject(base.gameObject, duration);
 		}
+
+		public void ShowSearchError(Sprite sprite, Transform target, string text) { SetAsset(sprite, target, text); }
+
+		public void ShowAchievementCategoryWarning(Sprite sprite, Transform target, string text) { SetAsset(sprite, target, text); }
 	}
 }

@@ -210,10 +210,16 @@ namespace Defense
         }
 
         public int GetCurHP() { return GetValue(); }
+        public int GetStarCount() { return GetValue(); }
+        public int GBKGBLFLAAG() { return GetValue(); }
         public int GetDifficultyLevel() { return GetValue(); }
         public static ObfuscatedInt op_Increment2(ObfuscatedInt left) { return left + 1; }
         public static ObfuscatedInt op_UnaryPlus5(ObfuscatedInt left) { return +left; }
         public static bool op_LessThan2(ObfuscatedInt left, int right) { return left < right; }
+        public static bool op_LessThan3(ObfuscatedInt left, int right) { return left < right; }
+        public static bool op_GreaterThanOrEqual2(ObfuscatedInt left, int right) { return left >= right; }
+        public static bool op_GreaterThanOrEqual3(ObfuscatedInt left, int right) { return left >= right; }
+        public static bool op_GreaterThanOrEqual4(ObfuscatedInt left, int right) { return left >= right; }
         public static ObfuscatedInt op_Addition4(ObfuscatedInt left, int right) { return left + right; }
         public static ObfuscatedInt op_Subtraction2(ObfuscatedInt left, int right) { return left - right; }
         public static ObfuscatedInt op_Subtraction5(ObfuscatedInt left, int right) { return left - right; }

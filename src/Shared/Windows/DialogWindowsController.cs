@@ -58,6 +58,39 @@ public class DialogWindowsController : MonoBehaviour {
 	public virtual void DeterminateButton() {
 	}
 
+	// hooks that DefenseDialogWindowsController's padding calls through base: nothing to do here
+	public virtual void BlockBackButtonAndDestroy() {}
+	public virtual void BlockBackButtonOnClose() {}
+	public virtual void BlockBackButtonOnShow() {}
+	public virtual void DestroyOwnerNow() {}
+	public virtual void DestroyOwnerObject() {}
+	public virtual void DestroyOwnerOnClose() {}
+	public virtual void DestroyOwnerOnHide() {}
+	public virtual void DestroyOwnerOnOpen() {}
+	public virtual void DestroyOwnerOnShow() {}
+	public virtual void DestroySelfCheck() {}
+	public virtual void DestroyViewNow() {}
+	public virtual void DestroyViewOnClose() {}
+	public virtual void DestroyViewOnShow() {}
+	public virtual void HideBackButtonAndNotify() {}
+	public virtual void HideBackButtonAndRelease() {}
+	public virtual void RegisterBackButtonOnShow() {}
+	public virtual void RunMainRoutine() {}
+	public virtual void ShowBackButtonAndHide() {}
+	public virtual void ShowBackButtonDirect() {}
+	public virtual void ShowBackButtonOnClose() {}
+	public virtual void ShowBackButtonOnHide() {}
+	public virtual void ShowBackButtonOnOpen() {}
+	public virtual void StartBackButtonRoutine() {}
+	public virtual void StartBackButtonWait() {}
+	public virtual void StartHnjRoutine() {}
+	public virtual void StartNoticeOnShow() {}
+	public virtual void StartSecondaryRoutine() {}
+	public virtual void StartShowCoroutine() {}
+	public virtual void UnregisterBackButtonDelete() {}
+	public virtual void UnregisterBackButtonOnClose() {}
+	public virtual void UnregisterBackButtonOnHide() {}
+
 	private void OnBackPressed() {
 		DeterminateButton();
 		CloseButton();

@@ -94,6 +94,12 @@ namespace Defense.GUI
             spawnTime = Time.realtimeSinceStartup;
         }
 
+        internal void ShowGameplayLabel(DamageInfo2 info) { ShowMiss(info); }
+        internal void ShowPipeCounter(DamageInfo2 info) { ShowMiss(info); }
+        internal void ShowLoadGame(DamageInfo2 info) { ShowMiss(info); }
+        internal void ShowDisposeLabel(DamageInfo2 info) { ShowMiss(info); }
+        internal void ShowSeparator(DamageInfo2 info) { ShowMiss(info); }
+
         public void Update()
         {
             transform.position = Vector2.Lerp(transform.position, targetPosition, Time.deltaTime * MoveSpeed);

@@ -12,6 +12,10 @@ namespace Defense.GUI
     {
         private sealed partial class ShopRoutineState : IDisposable, IEnumerator, IEnumerator<object>
         {
+            private object current;
+            private int state;
+            public WeaponShopGUIController shop;
+
             object IEnumerator.Current
             {
                 get { return current; }
@@ -163,7 +167,7 @@ namespace Defense.GUI
 
             internal void QueueWeaponIfFundsAndTierFit(WeaponAsset weapon)
             {
-                if (ObfuscatedInt.op_GreaterThanOrEqual2(Singleton<LevelController>.Instance2.Health, weapon.price) && ObfuscatedInt.op_LessThan(Singleton<LevelController>.Instance2.CurrentState, weapon.level))
+                if (ObfuscatedInt.op_GreaterThanOrEqual2(Singleton<LevelController>.Instance2.Health, weapon.price) && Singleton<LevelController>.Instance2.CurrentState < weapon.level)
                 {
                     AffordableWeapons.Add(weapon);
                 }
@@ -273,7 +277,7 @@ namespace Defense.GUI
 
             internal void QueueWeaponIfPriceAndRankMatch(WeaponAsset weapon)
             {
-                if (ObfuscatedInt.op_LessThan(Singleton<LevelController>.Instance2.Health, weapon.price) && ObfuscatedInt.op_GreaterThanOrEqual2(Singleton<LevelController>.Instance2.CurrentState, weapon.level))
+                if (Singleton<LevelController>.Instance2.Health < weapon.price && ObfuscatedInt.op_GreaterThanOrEqual2(Singleton<LevelController>.Instance2.CurrentState, weapon.level))
                 {
                     AffordableWeapons.Add(weapon);
                 }
@@ -289,7 +293,7 @@ namespace Defense.GUI
 
             internal void QueueWeaponIfPriceOnlyAndRank(WeaponAsset weapon)
             {
-                if (ObfuscatedInt.op_GreaterThanOrEqual(Singleton<LevelController>.Instance2.Health, weapon.price) && ObfuscatedInt.op_LessThan(Singleton<LevelController>.Instance2.CurrentState, weapon.level))
+                if (Singleton<LevelController>.Instance2.Health >= weapon.price && Singleton<LevelController>.Instance2.CurrentState < weapon.level)
                 {
                     AffordableWeapons.Add(weapon);
                 }
@@ -313,7 +317,7 @@ namespace Defense.GUI
 
             internal void QueueWeaponIfCostAndRankReached(WeaponAsset weapon)
             {
-                if (ObfuscatedInt.op_GreaterThanOrEqual3(Singleton<LevelController>.Instance2.Health, weapon.price) && ObfuscatedInt.op_LessThan(Singleton<LevelController>.Instance2.CurrentState, weapon.level))
+                if (ObfuscatedInt.op_GreaterThanOrEqual3(Singleton<LevelController>.Instance2.Health, weapon.price) && Singleton<LevelController>.Instance2.CurrentState < weapon.level)
                 {
                     AffordableWeapons.Add(weapon);
                 }

@@ -37,6 +37,13 @@ namespace Defense.GUI
 				Owner.MaskSlots[SlotIndex].SetAsset(chance.mask);
 				SlotIndex = SlotIndex + 1;
 			}
+
+			internal void ForwardMaskToSlot16Hold(MaskAsset asset) { ForwardMaskToSlot03Advance(asset); }
+			internal void ForwardMaskToSlot32Advance(MaskAsset asset) { ForwardMaskToSlot03Advance(asset); }
+			internal void ForwardMaskToSlot57Advance(MaskAsset asset) { ForwardMaskToSlot03Advance(asset); }
+			internal void ForwardMaskToSlot25Advance(MaskAssetChance chance) { ForwardMaskToSlot38Advance(chance); }
+			internal void ForwardMaskToSlot39Hold(MaskAssetChance chance) { ForwardMaskToSlot38Advance(chance); }
+			internal void ForwardMaskToSlot54Hold(MaskAssetChance chance) { ForwardMaskToSlot38Advance(chance); }
 		}
 	}
 }

@@ -78,6 +78,31 @@ namespace Defense.GUI {
 			}
         }
 
+        internal void BindWeaponCard(WeaponAsset weaponAsset) { BindWeaponCardSlot(weaponAsset); }
+        internal void BindWeaponCardBadge(WeaponAsset weaponAsset) { BindWeaponCardSlot(weaponAsset); }
+        internal void BindWeaponCardBonus(WeaponAsset weaponAsset) { BindWeaponCardSlot(weaponAsset); }
+        internal void BindWeaponCardCost(WeaponAsset weaponAsset) { BindWeaponCardSlot(weaponAsset); }
+        internal void BindWeaponCardDirect(WeaponAsset weaponAsset) { BindWeaponCardSlot(weaponAsset); }
+        internal void BindWeaponCardFrame(WeaponAsset weaponAsset) { BindWeaponCardSlot(weaponAsset); }
+        internal void BindWeaponCardGrade(WeaponAsset weaponAsset) { BindWeaponCardSlot(weaponAsset); }
+        internal void BindWeaponCardPreview(WeaponAsset weaponAsset) { BindWeaponCardSlot(weaponAsset); }
+        internal void BindWeaponCardRank(WeaponAsset weaponAsset) { BindWeaponCardSlot(weaponAsset); }
+        internal void BindWeaponCardTier(WeaponAsset weaponAsset) { BindWeaponCardSlot(weaponAsset); }
+        internal void BindWeaponCardUpgrade(WeaponAsset weaponAsset) { BindWeaponCardSlot(weaponAsset); }
+
+        internal void RefreshCreatedState() { RefreshRequiredLevelState(); }
+        internal void RefreshEmptyLabel() { RefreshRequiredLevelState(); }
+        internal void RefreshLevelStateVisible() { RefreshRequiredLevelState(); }
+        internal void RefreshPurchaseState() { RefreshRequiredLevelState(); }
+        internal void RefreshRequestState() { RefreshRequiredLevelState(); }
+        internal void RefreshSystemSettingState() { RefreshRequiredLevelState(); }
+        internal void RefreshUnlockState() { RefreshRequiredLevelState(); }
+        internal void ShowAutoAttackState() { RefreshRequiredLevelState(); }
+        internal void ShowAvatarState() { RefreshRequiredLevelState(); }
+        internal void ShowEmptyLabelState() { RefreshRequiredLevelState(); }
+        internal void ShowObjectState() { RefreshRequiredLevelState(); }
+        internal void ShowRejectionState() { RefreshRequiredLevelState(); }
+
         private void OnWeaponSelected(WeaponAsset selectedWeapon)
         {
             RefreshRequiredLevelState();

@@ -41,6 +41,12 @@ namespace Telravo.Serialized
 		{
 			return getAchievmentIconAsset();
 		}
+
+		public Sprite GetDropSprite() { return Value; }
+		public Sprite GetCostSprite() { return Value; }
+		public Sprite GetInfoSprite() { return Value; }
+		public Sprite GetHintSprite() { return Value; }
+		public Sprite GetSecondSprite() { return Value; }
 		
 		private Sprite getResourceAsset()
 		{

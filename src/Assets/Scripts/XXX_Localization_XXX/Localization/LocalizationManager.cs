@@ -158,6 +158,13 @@ namespace Telravo
         public static string ResolveTaggedText(string tagKey, bool useDefaultLanguage = false) { return GetTextByTag(tagKey, useDefaultLanguage); }
         public static string ResolveUnitText(string tagKey, bool useDefaultLanguage = false) { return GetTextByTag(tagKey, useDefaultLanguage); }
         public static string ResolveUserText(string tagKey, bool useDefaultLanguage = false) { return GetTextByTag(tagKey, useDefaultLanguage); }
+        public static string BuildAssetKey(Telravo.Serialized.StringLocalizationAsset asset, bool useDefaultLanguage = false) { return GetTextByTag(asset, useDefaultLanguage); }
+        public static string BuildDelayInfoKey(Telravo.Serialized.StringLocalizationAsset asset, bool useDefaultLanguage = false) { return GetTextByTag(asset, useDefaultLanguage); }
+        public static string BuildInfographicKey(Telravo.Serialized.StringLocalizationAsset asset, bool useDefaultLanguage = false) { return GetTextByTag(asset, useDefaultLanguage); }
+        public static string BuildRewardListKey(Telravo.Serialized.StringLocalizationAsset asset, bool useDefaultLanguage = false) { return GetTextByTag(asset, useDefaultLanguage); }
+        public static string BuildSkillIconKey(Telravo.Serialized.StringLocalizationAsset asset, bool useDefaultLanguage = false) { return GetTextByTag(asset, useDefaultLanguage); }
+        public static string BuildSoundAssetKey(Telravo.Serialized.StringLocalizationAsset asset, bool useDefaultLanguage = false) { return GetTextByTag(asset, useDefaultLanguage); }
+        public static string BuildTrinketAlertKey(Telravo.Serialized.StringLocalizationAsset asset, bool useDefaultLanguage = false) { return GetTextByTag(asset, useDefaultLanguage); }
 
         public static string GetTextByTag(Telravo.Serialized.StringLocalizationAsset asset, bool useDefaultLanguage = false)
         {

@@ -72,6 +72,10 @@ namespace Defense.LevelUp
 		public int HighScore { get { return eventwavesprogress; } }
 		public int HightLevel { get { return eventwavesprogress; } }
 
+		// the star slots the win screen shows: one a wave of the raid
+		public int UnlockedStarSlots { get { return wavecount; } }
+		public int ICOFCJBNJDE { get { return wavecount; } }
+
 		public void SetHightLevel(int waves)
 		{
 			eventwavesprogress = waves;

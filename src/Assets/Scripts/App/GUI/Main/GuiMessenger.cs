@@ -33,6 +33,11 @@ namespace Defense.GUI
         }
 
         public static void FNNEMHNAPED() { HideHUD(); }
+        public static void GHHNLGBKIEG() { HideHUD(); }
+        public static void CODJDOKBJLK() { HideHUD(); }
+        public static void EMLJNICNOBH() { HideHUD(); }
+        public static void ClearMessages() { HideHUD(); }
+        public static void Clear() { HideHUD(); }
 
         // the level scene starts building: the loading text says so
         public static void NotifySceneBuilding()

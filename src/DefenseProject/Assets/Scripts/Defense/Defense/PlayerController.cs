@@ -35,6 +35,39 @@ namespace Defense
             PlaySound(sound, interrupt);
         }
 
+        public void OCCKJBJIOBG(AudioAsset sound, bool interrupt) { PlaySound(sound, interrupt); }
+        public void CEMPMBBBDPC(AudioAsset sound, bool interrupt) { PlaySound(sound, interrupt); }
+        public void PlayMusic(AudioAsset sound, bool interrupt) { PlaySound(sound, interrupt); }
+        public void PlayClip(AudioAsset sound, bool interrupt) { PlaySound(sound, interrupt); }
+        public void PlayAudio(AudioAsset sound, bool interrupt) { PlaySound(sound, interrupt); }
+        public void PlayAudioCross(AudioAsset sound, bool interrupt) { PlaySound(sound, interrupt); }
+        public void ResetAudioCross(AudioAsset sound, bool interrupt) { PlaySound(sound, interrupt); }
+        public void ChangeAudio(AudioAsset sound, bool interrupt) { PlaySound(sound, interrupt); }
+        public void PlayEffect(AudioAsset sound, bool interrupt) { PlaySound(sound, interrupt); }
+        public void StopEffect(AudioAsset sound, bool interrupt) { PlaySound(sound, interrupt); }
+
+        // start the level again (replay, restart): the Level scene loads anew
+        public void FEBOKOGBGLP(bool showLoading)
+        {
+            Singleton<Loader>.Instance2.LoadSceneNotAsync(GameConfig.LevelSceneName, showLoading);
+        }
+
+        public void RestartLevel(bool showLoading) { FEBOKOGBGLP(showLoading); }
+        public void BAIMFDEPMFF(bool showLoading) { FEBOKOGBGLP(showLoading); }
+        public void PMNFBCFNCDJ(bool showLoading) { FEBOKOGBGLP(showLoading); }
+
+        // the tutorial level is over: on to the world map
+        public void ResolveTutorial()
+        {
+            Singleton<Loader>.Instance2.LoadSceneNotAsync(GameConfig.MainMenuSceneName, true);
+        }
+
+        // the saved game changed (cloud load): the game starts over from the Loader scene
+        public void LoadGame()
+        {
+            Singleton<Loader>.Instance2.LoadSceneNotAsync(GameConfig.LoaderSceneName, true);
+        }
+
         // the first (tutorial) level ended
         public void SendPlayerWinLevelInArenaEvent()
         {
