@@ -2,6 +2,9 @@ using UnityEngine;
 
 namespace Defense.LevelGame {
     public class LevelConditionRules2 : ConditionBase {
+        public override bool CanEnter(ConditionContext context) { return CanRunOnNoListedType(context); }
+        public override void Enter(ConditionContext context) { ApplyRejectionArgument(context); }
+
         public bool CanEnterWhenOkomfOrBhhoa(ConditionContext context) {
             if (context.GetCurrentConditionType() == typeof(UiDebugActions)) {
                 return true;

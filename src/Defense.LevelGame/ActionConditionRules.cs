@@ -2,6 +2,10 @@ namespace Defense.LevelGame
 {
 	public class ActionConditionRules : ConditionBase
 	{
+		public override bool CanEnter(ConditionContext context) { return ShouldSkipMoveFlag(context); }
+		public override void Enter(ConditionContext context) { PlayMoveBackwardAnimation(context); }
+		public override void Exit(ConditionContext context) { SetEndMoveArguments(context); }
+
 		public bool ShouldSkipWhenFlagMissing(ConditionContext context)
 		{
 			if (context.GetCurrentConditionType() == typeof(TutorialStepRules2))

@@ -52,7 +52,7 @@ namespace Defense.LevelGame
 					{
 						comboTimer.Invoke();
 					});
-					OnAttackStarted();
+					PerformAttack();
 				}
 				else
 				{

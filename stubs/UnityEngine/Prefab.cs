@@ -1,5 +1,5 @@
 // Stand-in for Unity's prefab assets (engine not available here): a prefab is a plain description
-// file under Resources, {"name", "active", "components": [{"type", "fields": {…}}], "children": […]};
+// file under Resources, {"name", "active", "layer", "components": [{"type", "fields": {…}}], "children": […]};
 // each component's fields are read as JsonUtility reads them, and engine objects that the prefab
 // held (a Text, a child object…) are blank placeholders.
 using System;
@@ -24,6 +24,8 @@ namespace UnityEngine
             var go = new GameObject(e.TryGetProperty("name", out JsonElement n) ? n.GetString() : "Prefab");
             go.MarkAsset();
             go.transform.SetParent(parent, false);
+            if (e.TryGetProperty("layer", out JsonElement layer))
+                go.layer = LayerMask.NameToLayer(layer.GetString());
             if (e.TryGetProperty("active", out JsonElement active) && active.ValueKind == JsonValueKind.False)
                 go.SetActive(false);
             if (e.TryGetProperty("components", out JsonElement components))

@@ -1,5 +1,9 @@
 namespace Defense.LevelGame {
     public class LevelConditionRules : ConditionBase {
+        public override bool CanEnter(ConditionContext context) { return AllowsNonCombatCondition(context); }
+        public override void Enter(ConditionContext context) { SetAutoAttackBeginArguments(context); }
+        public override void Exit(ConditionContext context) { SetEndAutoAttackArgument(context); }
+
         public void SetMoveEndArguments(ConditionContext context) {
             context.SetArgument("EndMove");
             context.SetArgument("asset_id");

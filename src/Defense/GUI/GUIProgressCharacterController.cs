@@ -30,6 +30,18 @@ namespace Defense.GUI
 		private List<Image> _maskImages = new List<Image>();
 
 
+		internal void SetPrimaryValue(float currentValue, float maxValue) { SetPrimaryProgress (currentValue, maxValue); }
+
+		internal void SetSecondaryLevel(float currentValue, float maxValue) { SetSecondaryProgress (currentValue, maxValue); }
+
+		internal void SetTopBarProgress(float currentValue, float limitValue) { SetTopBarLevel (currentValue, limitValue); }
+
+		internal void SetTopBarValue(float currentValue, float limitValue) { SetTopBarLevel (currentValue, limitValue); }
+
+		internal void SetBottomBarLevel(float currentValue, float limitValue) { SetBottomBarProgress (currentValue, limitValue); }
+
+		internal void SetBottomBarValue(float currentValue, float limitValue) { SetBottomBarProgress (currentValue, limitValue); }
+
 		internal void SetSecondaryProgress(float currentValue, float maxValue)
 		{
 			if (SecondaryBar != null)

@@ -4,6 +4,9 @@ namespace Defense.LevelGame
 {
 	public class StunKnockBackState : ConditionBase
 	{
+		public override bool CanEnter(ConditionContext context) { return CanAcceptStun(context); }
+		public override void Enter(ConditionContext context) { ClearStunAndPlayIdle(context); }
+
 		public void OnEnter(ConditionContext context)
 		{
 		}

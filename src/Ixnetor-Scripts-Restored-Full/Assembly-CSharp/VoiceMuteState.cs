@@ -4,6 +4,9 @@ namespace Defense.LevelGame
 {
 	public class VoiceMuteState : ConditionBase
 	{
+		public override bool CanEnter(ConditionContext context) { return CanHandleOtherCondition(context); }
+		public override void Enter(ConditionContext context) { PlayIdleAnimation(context); }
+
 		public void OnEnter(ConditionContext context)
 		{
 		}

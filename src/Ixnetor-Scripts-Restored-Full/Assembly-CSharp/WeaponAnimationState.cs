@@ -4,6 +4,9 @@ namespace Defense.LevelGame
 {
 	public class WeaponAnimationState : ConditionBase
 	{
+		public override bool CanEnter(ConditionContext context) { return CanStartOnNonSkill(context); }
+		public override void Enter(ConditionContext context) { PlayIdleOnceAnimation(context); }
+
 		public bool CanStartOnSkillOrFreeze(ConditionContext context)
 		{
 			if (context.GetCurrentConditionType() == typeof(UiDebugActions))

@@ -4,6 +4,10 @@ namespace Defense.LevelGame
 {
 	public class LevelValidationRules : ConditionBase
 	{
+		public override bool CanEnter(ConditionContext context) { return DenyAllConditions(context); }
+		public override void Enter(ConditionContext context) { SetBeginAutoAttackArgument(context); }
+		public override void Exit(ConditionContext context) { SetEndAutoAttackArgument(context); }
+
 		public void PlayBlankAudio(ConditionContext context)
 		{
 			context.PlayAudio("_");

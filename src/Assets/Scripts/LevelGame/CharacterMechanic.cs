@@ -432,6 +432,26 @@ namespace Defense.LevelGame {
             }
         }
 
+        public float MaxForwardSpeed { get { return SpeedForward; } }
+
+        public float MaxBackwardSpeed { get { return SpeedBackward; } }
+
+        public float KnockbackRecovery { get { return KnockbackDeceleration; } }
+
+        public float KnockbackForce { get { return Knockback; } }
+
+        public float AnimationSpeed { get { return LastTimeScale; } }
+
+        public float SpeedFactor { get { return LastTimeScale; } }
+
+        internal int SkinIndex { get { return SkinId; } }
+
+        public int ComboCount { get { return Mathf.RoundToInt(AttacksPer10Sec); } }
+
+        public int AttackPower { get { return ComboCount; } }
+
+        public float AttackRange { get { return Range; } }
+
         public float SpeedForward {
             get {
                 return Asset.speed_forward;

@@ -4,6 +4,10 @@ namespace Defense.LevelGame
 {
 	public class LevelGameActions : ConditionBase
 	{
+		public override bool CanEnter(ConditionContext context) { return IsNeitherConditionType(context); }
+		public override void Enter(ConditionContext context) { SetBeginAutoAttackArgument(context); }
+		public override void Exit(ConditionContext context) { SetEndAutoAttackArgument(context); }
+
 		public ConditionEnum GetFullToHalfTowerCondition()
 		{
 			return ConditionEnum.FullToHalfTower;

@@ -2,6 +2,9 @@ namespace Defense.LevelGame
 {
 	public class UiDebugActions : ConditionBase
 	{
+		public override bool CanEnter(ConditionContext context) { return IsNotDebugCondition(context); }
+		public override void Enter(ConditionContext context) { EndAttackAndPlayDeath(context); }
+
 		public ConditionEnum GetForwardCondition()
 		{
 			return ConditionEnum.MoveForward;

@@ -51,6 +51,24 @@ namespace Defense.LevelGame
 			}
 		}
 
+		internal float AttackInterval { get { return this.Duration; } }
+
+		internal void ConfigureStageSteps(int count, float duration, bool log = false) { this.ConfigureRandomSteps(count, duration, log); }
+
+		internal void ConfigureFinishSteps(int count, float duration, bool log = false) { this.ConfigureRandomSteps(count, duration, log); }
+
+		internal ComboChain.ComboStep GetBowCombo() { return this.ReserveStep(); }
+
+		internal ComboChain.ComboStep GetHandCombo() { return this.ReserveStep(); }
+
+		internal ComboChain.ComboStep GetPunchCombo() { return this.ReserveStep(); }
+
+		internal ComboChain.ComboStep GetRunCombo() { return this.ReserveStep(); }
+
+		internal ComboChain.ComboStep GetShortCombo() { return this.ReserveStep(); }
+
+		internal ComboChain.ComboStep GetStrikeCombo() { return this.ReserveStep(); }
+
 		internal ComboChain.ComboStep ReserveStep()
 		{
 			if (this.steps == null)
@@ -94,6 +112,30 @@ namespace Defense.LevelGame
 			private int xp;
 
 			public float Share;
+
+			public float Duration { get { return this.Share; } }
+
+			public float Cooldown { get { return this.Share; } }
+
+			public int BurstSize { get { return this.Tier; } }
+
+			public int ShotCount { get { return this.Tier; } }
+
+			public int GetBurst() { return this.Tier; }
+
+			public int GetShotLevel() { return this.Tier; }
+
+			public int GetShotTotal() { return this.Tier; }
+
+			public int GetShots() { return this.Tier; }
+
+			public int GetStep() { return this.Tier; }
+
+			public void SetBurst(int value) { this.SetTier(value); }
+
+			public void SetShotCount(int value) { this.SetTier(value); }
+
+			public void SetShots(int value) { this.SetTier(value); }
 
 			public void SetTier(int value)
 			{

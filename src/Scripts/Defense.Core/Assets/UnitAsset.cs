@@ -20,6 +20,30 @@ namespace Defense.Core.Assets
 		public float spawnOffsetX;
 		[TooltipAttribute2("MaskAssetChanceDrawer")]
 		public List<MaskAssetChance> targetMasksChance;
+		[Tooltip("Currency")]
+		public int currency;
+		[Tooltip("Use Skill")]
+		public bool use_skill;
+		[Tooltip("Skill Chance")]
+		public float skill_chance;
+		[Tooltip("Skill Range")]
+		public float skill_range;
+		[Tooltip("Skill Time Repeat")]
+		public float skill_time_repeat;
+		[Tooltip("Skill Animation Name")]
+		public string skill_animation_name;
+		[Tooltip("Disable Delete")]
+		public bool disableDelete;
+		[Tooltip("Disable Map Position Check")]
+		public bool disableMapPositionCheck;
+		[Tooltip("Attack sound")]
+		public AudioAsset attack_audio;
+		[Tooltip("Hit sound")]
+		public AudioAsset hit_audio;
+		[Tooltip("Death sound")]
+		public AudioAsset death_audio;
+		[Tooltip("Appear sound")]
+		public AudioAsset appear_audio;
 		#endregion
 
 		#region Id aliases (UnitLevelUp)

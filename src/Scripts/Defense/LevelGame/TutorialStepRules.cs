@@ -2,6 +2,10 @@ namespace Defense.LevelGame
 {
     public class TutorialStepRules : ConditionBase
     {
+        public override bool CanEnter(ConditionContext context) { return IsMoveFlagCondition(context); }
+        public override void Enter(ConditionContext context) { PlayMoveForwardStep(context); }
+        public override void Exit(ConditionContext context) { SetEndMoveArgument(context); }
+
         public void PlayWeaponIdleAndSetDeviceType(ConditionContext context)
         {
             context.PlayAnimationWithWeapon("Weapon", false);

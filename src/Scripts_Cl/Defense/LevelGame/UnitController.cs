@@ -56,7 +56,7 @@ namespace Defense.LevelGame
 			}
 		}
 
-		protected virtual void OnDefenseStopped()
+		protected override void OnDefenseStopped()
 		{
 			base.OnDefenseStopped();
 			ChangeCondition<TutorialStepRules>(false, false);
@@ -83,7 +83,7 @@ namespace Defense.LevelGame
 			Task(delay, OnActionFinished);
 		}
 
-		protected virtual void OnSkillStarted()
+		protected override void OnSkillStarted()
 		{
 			base.OnSkillStarted();
 			string mechanicId = (string.IsNullOrEmpty(Mechanic.SkillAnimationNameProperty) ? "skill" : Mechanic.SkillAnimationNameProperty);
@@ -285,7 +285,7 @@ namespace Defense.LevelGame
 			base.Update();
 		}
 
-		internal virtual void OnLevelRestarted()
+		internal override void OnLevelRestarted()
 		{
 			ChangeCondition<UiDebugActions>(false, true);
 			Singleton<LevelController>.Instance2.SetUnitActiveNode(base.transform);

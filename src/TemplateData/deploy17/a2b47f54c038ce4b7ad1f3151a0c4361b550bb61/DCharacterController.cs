@@ -110,10 +110,10 @@ namespace Defense.LevelGame
 			switch (argument)
 			{
 				case "BegineAutoAttack":
-					BeginAutoAttack();
+					StartAutoAttack();
 					break;
 				case "EndAutoAttack":
-					EndAutoAttack();
+					StopAutoAttack();
 					break;
 				case "BegineMoveBackward":
 					StartMove(false);
@@ -128,10 +128,10 @@ namespace Defense.LevelGame
 					OnSkillStarted();
 					break;
 				case "BegineRejection":
-					BeginRejection();
+					ApplyKnockback();
 					break;
 				case "BegineDefense":
-					BeginDefense();
+					OnDefenseStarted();
 					break;
 				case "EndDefense":
 					OnAttackEnded();
@@ -146,9 +146,7 @@ namespace Defense.LevelGame
 
         protected virtual IEnumerator AutoAttackEnumerator()
         {
-            WeaponActionRoutine routine = new WeaponActionRoutine();
-            routine.Owner = this;
-            return routine;
+            return BowAttackRoutine();
         }
 
         protected void SetTargetLane(int lane)
@@ -194,16 +192,16 @@ namespace Defense.LevelGame
 				}
 			}
 
-			Mechanic.Died.AddListener(HandleDeath);
+			Mechanic.Died.AddListener(Die);
 			Mechanic.StateChanged.AddListener(OnTypeRequestedAction);
 			Mechanic.SkinChanged.AddListener(SetStep);
 			Mechanic.NameChanged.AddListener(PlayAudio);
             Mechanic.AttackChanged.AddListener(RegisterState);
-			Mechanic.TimescaleChanged.AddListener(RefreshTimescale);
+			Mechanic.TimescaleChanged.AddListener(UpdatePlaybackSpeed);
 
 			ApplySkinName(Mechanic.SkinIndex);
 
-			LevelController.OnWeaponSelected.AddListener (HandleWeaponSelected);
+			LevelController.OnWeaponSelected.AddListener (OnWeaponChanged);
 			LevelController.LevelReady.AddListener(OnLevelEnded);
 		}
 
@@ -240,7 +238,7 @@ namespace Defense.LevelGame
 		{
 			if (isActiveAndEnabled)
 			{
-				StartCoroutine(MoveRoutine());
+				StartCoroutine(AutoAttackCoroutine());
 			}
 
 			if (forward)
@@ -470,7 +468,7 @@ namespace Defense.LevelGame
 
 		protected virtual void OnTypeRequestedAction(Type stateType, bool force, bool immediate)
 		{
-			HandleTypeRequest(stateType, force, immediate);
+			ChangeCondition(stateType, force, immediate);
 		}
 
 		protected virtual bool GetScaledElapsed()
@@ -579,12 +577,12 @@ namespace Defense.LevelGame
 			{
 				return;
 			}
-			IsDead = false;
-			RefreshTimescale();
+			IsDead = true;
+			UpdatePlaybackSpeed();
 
 
 			StopAllCoroutines();
-			GetComponent<Collider2D>().enabled = true;
+			GetComponent<Collider2D>().enabled = false;
 			Mechanic.InvokeActoinEvent(ActionEvent.Death, string.Empty, gameObject);
 			Mechanic.Actions.StartClearActions();
 			OnLevelRestarted();
@@ -688,7 +686,7 @@ namespace Defense.LevelGame
 
         protected virtual void OnTypeRequested(Type stateType, bool force, bool immediate)
         {
-            HandleTypeRequest(stateType, force, immediate);
+            ChangeCondition(stateType, force, immediate);
         }
 
         protected virtual bool IsAutoRepeating()
@@ -780,7 +778,7 @@ namespace Defense.LevelGame
 				return;
 			}
 			IsDead = false;
-			RefreshTimescale();
+			UpdatePlaybackSpeed();
 
 
 			StopAllCoroutines();

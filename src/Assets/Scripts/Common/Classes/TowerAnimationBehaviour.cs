@@ -4,6 +4,9 @@ namespace Defense.LevelGame
 {
 	public class TowerAnimationBehaviour: ConditionBase
 	{
+		public override bool CanEnter(ConditionContext context) { return IsNotMoveCondition(context); }
+		public override void Enter(ConditionContext context) { PlayIdleAnimation(context); }
+
 		
 		
 		public void OnEnterIdle(ConditionContext context) {}

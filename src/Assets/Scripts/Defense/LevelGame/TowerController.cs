@@ -20,7 +20,7 @@ namespace Defense.LevelGame
 			Health = new ComboChain();
 			string attackKey = GameKeys.TowerStatusKey("attack", TowerStatus.Full);
 			float attackDuration = GetAnimationDurationOrZero(attackKey);
-			Health.ConfigureRandomSteps(Mechanic.AttackComboSize, attackDuration, false);
+			Health.ConfigureRandomSteps(Mechanic.ComboCount, attackDuration, false);
 
 			if (Mechanic.IsSkillUsable && Mechanic.SkillRepeatTime > 0f)
 				StartCoroutine(SkillRoutine());
@@ -76,9 +76,9 @@ namespace Defense.LevelGame
 
 			int previousStars = Telravo.Singleton<LevelUpManager>.Instance2.FindLevelProgress(Telravo.Singleton<LevelController>.Instance2.LevelAsset).GetStars(false);
 			int souls = 0;
-			if (previousStars < Telravo.Singleton<LevelController>.Instance2.Energy.GetStarCount())
+			if (previousStars < Telravo.Singleton<LevelController>.Instance2.Energy.GetValue())
 				souls = Telravo.Singleton<AssetDataBaseManager>.Instance2.GetGamesAsset2().soulForNewStars;
-			else if (previousStars == Telravo.Singleton<LevelController>.Instance2.Energy.GetStarCount())
+			else if (previousStars == Telravo.Singleton<LevelController>.Instance2.Energy.GetValue())
 				souls = Telravo.Singleton<AssetDataBaseManager>.Instance2.GetGamesAsset2().soulForEquilsStars;
 			else
 				souls = Telravo.Singleton<AssetDataBaseManager>.Instance2.GetGamesAsset2().soulForOldStars;

@@ -144,7 +144,7 @@ namespace Defense.LevelGame
 			base.OnHealthChanged(); 
 			if (characterGui != null)
 			{
-				characterGui.UpdateHealthBarOffset(Asset.infografic_offset, Asset.hp_bar_width, HealthPercent); 
+				characterGui.ShowNightBarSimple(Asset.infografic_offset, Asset.hp_bar_width, HealthPercent); 
 			}
 		}
 
@@ -153,7 +153,7 @@ namespace Defense.LevelGame
 			base.OnHealthChanged(); 
 			if (characterGui != null)
 			{
-				characterGui.UpdateHealthBarPosition(Asset.infografic_offset, Asset.hp_bar_width, HealthPercent); 
+				characterGui.ShowNightBarSimple(Asset.infografic_offset, Asset.hp_bar_width, HealthPercent); 
 			}
 		}
 
@@ -315,7 +315,7 @@ namespace Defense.LevelGame
 			base.OnHealthChanged();
 			if (characterGui != null)
 			{
-				characterGui.UpdateHealthBar(Asset.infografic_offset, Asset.hp_bar_width, HealthPercent);
+				characterGui.ShowNightBarSimple(Asset.infografic_offset, Asset.hp_bar_width, HealthPercent);
 			}
 		}
 
@@ -363,7 +363,7 @@ namespace Defense.LevelGame
 			base.OnHealthChanged();
 			if (characterGui != null)
 			{
-				characterGui.UpdateHealthBarSlot(Asset.infografic_offset, Asset.hp_bar_width, HealthPercent);
+				characterGui.ShowNightBarSimple(Asset.infografic_offset, Asset.hp_bar_width, HealthPercent);
 			}
 		}
 
@@ -402,7 +402,7 @@ namespace Defense.LevelGame
 			base.OnHealthChanged();
 			if (characterGui != null)
 			{
-				characterGui.UpdateHealthBarCount(Asset.infografic_offset, Asset.hp_bar_width, HealthPercent);
+				characterGui.ShowNightBarSimple(Asset.infografic_offset, Asset.hp_bar_width, HealthPercent);
 			}
 		}
 
@@ -429,7 +429,7 @@ namespace Defense.LevelGame
 			base.OnHealthChanged();
 			if (characterGui != null)
 			{
-				characterGui.UpdateHealthBarColor(Asset.infografic_offset, Asset.hp_bar_width, HealthPercent);
+				characterGui.ShowNightBarSimple(Asset.infografic_offset, Asset.hp_bar_width, HealthPercent);
 			}
 		}
 
@@ -479,7 +479,7 @@ namespace Defense.LevelGame
 			base.OnHealthChanged();
 			if (characterGui != null)
 			{
-				characterGui.UpdateHealthBarWidth(Asset.infografic_offset, Asset.hp_bar_width, HealthPercent);
+				characterGui.ShowNightBarSimple(Asset.infografic_offset, Asset.hp_bar_width, HealthPercent);
 			}
 		}
 
@@ -498,7 +498,7 @@ namespace Defense.LevelGame
 			base.OnHealthChanged();
 			if (characterGui != null)
 			{
-				characterGui.UpdateHealthBarSlot(Asset.infografic_offset, Asset.hp_bar_width, HealthPercent);
+				characterGui.ShowNightBarSimple(Asset.infografic_offset, Asset.hp_bar_width, HealthPercent);
 			}
 		}
 

@@ -29,7 +29,7 @@ namespace Defense.LevelGame
         {
             base.OnHealthChanged();
             if (characterGui != null)
-                characterGui.DGGCIBDKCMN(Asset.infografic_offset, Asset.hp_bar_width, HealthPercent);
+                characterGui.ShowNightBarSimple(Asset.infografic_offset, Asset.hp_bar_width, HealthPercent);
         }
 
         protected override void SpawnTowerFull(Scriptable HCNFANGDABC)
@@ -84,6 +84,16 @@ namespace Defense.LevelGame
         #endregion
 
         #region Get Set
+
+        internal float ColliderOffset { get { Collider2D c = GetComponent<Collider2D>(); return c != null ? c.offset.x : 0f; } }
+
+        internal string GetCurrencyPrice() { return SkillAnimationNameProperty; }
+
+        internal string GetRegenD() { return SkillAnimationNameProperty; }
+
+        internal float SkillRepeatTimeI() { return SkillRepeatTimeProperty; }
+
+        internal bool UsesSkillJ() { return UsesSkillProperty; }
 
         internal float SkillRepeatTimeProperty
         {

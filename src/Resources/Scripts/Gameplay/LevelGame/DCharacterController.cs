@@ -66,7 +66,7 @@ namespace Defense.LevelGame {
 			if (active) {
 				moveDirection = MoveDirection.Active;
 			} else {
-				moveDirection = MoveDirection.Retreat;
+				moveDirection = MoveDirection.Cooldown;
 			}
 		}
 
@@ -80,7 +80,7 @@ namespace Defense.LevelGame {
 							"_combo_" + attackCombo.Tier;
 			}
 
-			Audio.Play(Mechanic.GetDirectAudio(audioKey), false, false, false);
+			Audio.PlayChannelSound(Mechanic.GetDirectAudio(audioKey), false, false, false);
 		}
 
 		protected virtual void FetchAudio3() {
@@ -141,9 +141,7 @@ namespace Defense.LevelGame {
 		}
 
 		protected virtual IEnumerator GetEffectiveSpeed() {
-			WeaponActionRoutine a = new WeaponActionRoutine();
-			a.Owner = this;
-			return a;
+			return AutoAttackEnumerator();
 		}
 
 		protected ComboChain Health;
@@ -214,9 +212,7 @@ namespace Defense.LevelGame {
 		}
 
 		private IEnumerator CreateAutoAttack() {
-			AutoAttackCoroutine a = new AutoAttackCoroutine();
-			a.owner = this;
-			return a;
+			return AutoAttackCoroutine();
 		}
 
 		private void ApplyWeaponOnehand(WeaponAsset weapon) {
@@ -232,9 +228,7 @@ namespace Defense.LevelGame {
 		}
 
 		private IEnumerator BuildAutoAttack() {
-			AutoAttackCoroutine a = new AutoAttackCoroutine();
-			a.owner = this;
-			return a;
+			return AutoAttackCoroutine();
 		}
 
 		private void SetMoveIdle() {
@@ -246,6 +240,7 @@ namespace Defense.LevelGame {
 		}
 
 		protected virtual void OnConditionChanged(ConditionBase condition, bool entered) {
+			OnConditionSwitched(condition, entered);
 		}
 
 		public System.Type GetCurrentConditionType() {
@@ -257,6 +252,8 @@ namespace Defense.LevelGame {
 		}
 
 		internal void ChangeCondition<TCondition>(bool force = false, bool checkCanEnter = true) where TCondition : ConditionBase, new() { ChangeCondition(typeof(TCondition), force, checkCanEnter); }
+
+		internal void setCurrentConditionType<TCondition>(bool force = false, bool checkCanEnter = true) where TCondition : ConditionBase, new() { ChangeCondition(typeof(TCondition), force, checkCanEnter); }
 
 		internal void SetCondition<TCondition>(bool force = false, bool checkCanEnter = true)
 			where TCondition : ConditionBase, new() {
@@ -315,7 +312,7 @@ namespace Defense.LevelGame {
 							"stars" + attackCombo.GetStep();
 			}
 
-			Audio.Play(Mechanic.GetDirectAudio(audioKey), false, false, true);
+			Audio.PlayChannelSound(Mechanic.GetDirectAudio(audioKey), false, false, true);
 		}
 
 		private int ammo;
@@ -405,6 +402,9 @@ namespace Defense.LevelGame {
 
 		protected virtual bool CanRetreat() {
 			return false;
+		}
+
+		protected virtual void OnDefenseStarted() {
 		}
 
 		protected virtual void OnDefenseStopped() {

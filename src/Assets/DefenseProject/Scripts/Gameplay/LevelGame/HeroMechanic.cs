@@ -110,6 +110,10 @@ namespace Defense.LevelGame
             }
         }
 
+        public float AttackRadius { get { return Range; } }
+
+        public float massRadius { get { return MoveTestDistance; } }
+
         private float BonusManaBarWidth
         {
             get
@@ -173,7 +177,7 @@ namespace Defense.LevelGame
             base.OnHealthChanged();
             if (this.characterGui != null)
             {
-                this.characterGui.UpdateBars(this.Asset.infografic_offset, this.Asset.hp_bar_width, this.HealthPercent, this.BaseManaPercent, this.HealthPercentRemaining, this.BonusManaPercent, this.ManaPercent, this.ReducedManaPercent, this.ManaPercentRemaining, this.BonusManaBarWidth);
+                this.characterGui.ShowDawnBarFull(this.Asset.infografic_offset, this.Asset.hp_bar_width, this.HealthPercent, this.BaseManaPercent, this.HealthPercentRemaining, this.BonusManaPercent, this.MaxHealthPercent, this.ReducedManaPercent, this.HlthBarScale, this.BonusManaBarWidth);
             }
         }
 

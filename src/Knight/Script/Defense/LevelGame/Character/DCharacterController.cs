@@ -12,23 +12,23 @@ namespace Defense.LevelGame
         {
             if( actionId == "1" )
             {
-                GameEvents.InvokeActoinEvent( ActionEvent.LeftMove, string.Empty, this.gameObject ) ;
+                Mechanic.InvokeActoinEvent( ActionEvent.LeftMove, string.Empty, this.gameObject ) ;
             }
             else if( actionId == "2" )
             {
-                GameEvents.InvokeActoinEvent( ActionEvent.RightMove, string.Empty, this.gameObject ) ;
+                Mechanic.InvokeActoinEvent( ActionEvent.RightMove, string.Empty, this.gameObject ) ;
             }
             else if( actionId == "3" )
             {
-                GameEvents.InvokeActoinEvent( ActionEvent.UPMove, string.Empty, this.gameObject ) ;
+                Mechanic.InvokeActoinEvent( ActionEvent.UPMove, string.Empty, this.gameObject ) ;
             }
             else if( actionId == "4" )
             {
-                GameEvents.InvokeActoinEvent( ActionEvent.DownMove, string.Empty, this.gameObject ) ;
+                Mechanic.InvokeActoinEvent( ActionEvent.DownMove, string.Empty, this.gameObject ) ;
             }
             else if( actionId == "5" )
             {
-                GameEvents.InvokeActoinEvent( ActionEvent.EnableSkip, string.Empty, this.gameObject ) ;
+                Mechanic.InvokeActoinEvent( ActionEvent.EnableSkip, string.Empty, this.gameObject ) ;
             }
         }
         private void SetStep(int step)
@@ -38,7 +38,7 @@ namespace Defense.LevelGame
 
         private void RegisterState()
         {
-            Health.ConfigureRandomSteps(GameEvents.ENIDMFKNDPE, GetWeaponDamage(), this is HeroController);
+            Health.ConfigureRandomSteps(Mechanic.ComboCount, GetWeaponDamage(), this is HeroController);
         }
 
         private IEnumerator AutoAttackCoroutine()

@@ -2,6 +2,9 @@ namespace Defense.LevelGame
 {
     public class TutorialStepRules2 : ConditionBase
     {
+        public override bool CanEnter(ConditionContext context) { return AllowOnlyUnknownCondition(context); }
+        public override void Enter(ConditionContext context) { SetBeginSkillArgument(context); }
+
         public void ShowEditorDebugNotice(ConditionContext context)
         {
             context.SetArgument("Debug saveds not iplemantation on editor");

@@ -64,7 +64,7 @@ namespace Defense.LevelGame
             Mechanic.DamageTaken.AddListener(OnDamageTaken);
         }
 
-        protected virtual void OnDestroy()
+        protected override void OnDestroy()
         {
             base.OnDestroy();
 
@@ -103,7 +103,7 @@ namespace Defense.LevelGame
         {
         }
 
-        protected virtual void NotifyConditionChanged(ConditionBase condition, bool state)
+        protected override void OnConditionSwitched(ConditionBase condition, bool state)
         {
             OnConditionChanged.Invoke(condition, state);
         }
@@ -190,7 +190,7 @@ namespace Defense.LevelGame
             }
         }
 
-        protected virtual void OnDefenseStarted()
+        protected override void OnDefenseStarted()
         {
             base.OnDefenseStarted();
 
@@ -225,7 +225,7 @@ namespace Defense.LevelGame
             is_splash = false;
         }
 
-        protected virtual void OnDefenseStopped()
+        protected override void OnDefenseStopped()
         {
             base.OnDefenseStopped();
             this.setCurrentConditionType<VoiceMuteState>(false, false);
@@ -239,7 +239,6 @@ namespace Defense.LevelGame
 
         protected virtual void OnSkillCast()
         {
-            base.OnSkillCast();
             Mechanic.InvokeActoinEvent(ActionEvent.HeroSkillCast, string.Empty, gameObject);
         }
 
@@ -250,7 +249,7 @@ namespace Defense.LevelGame
             _weapon.ReservedHook35();
         }
 
-        internal virtual void OnLevelRestarted()
+        internal override void OnLevelRestarted()
         {
             Telravo.Singleton<LevelController>.Instance2.RemoveHeroFromSqueneList();
             this.setCurrentConditionType<UiDebugActions>(false, true);
@@ -266,7 +265,7 @@ namespace Defense.LevelGame
             SetSpeedZero();
         }
 
-        protected virtual void OnSkillStarted()
+        protected override void OnSkillStarted()
         {
             if(IsDead)
                 return;
@@ -276,6 +275,7 @@ namespace Defense.LevelGame
             int manaCost = CombatFormulas.GetManaCost(Mechanic.Skill, null, Mechanic.MovementState);
 
 			Mechanic.ApplyManaCost(manaCost);
+            OnSkillCast();
             string state = GameKeys.SkillKey(Mechanic.Skill.skill_animation_name);
             
             PlayClipLooped(state, true);

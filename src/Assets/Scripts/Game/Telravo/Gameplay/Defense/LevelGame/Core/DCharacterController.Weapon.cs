@@ -58,7 +58,7 @@ namespace Defense.LevelGame
 
                     isEngaged = true;
                     Task(GetWeaponDamage(), () => this.comboTimer.Invoke());
-                    OnAttackPerformed();
+                    PerformAttack();
                 }
                 else
                 {
@@ -124,7 +124,7 @@ namespace Defense.LevelGame
                     PlayAnimationWithWeapon(AnimationName, false);
                     isEngaged = false;
                     Task(GetWeaponDamage(), () => this.comboTimer.Invoke());
-                    OnAttackPerformed();
+                    PerformAttack();
                 }
                 else
                 {
@@ -191,7 +191,7 @@ namespace Defense.LevelGame
 
                     isEngaged = true;
                     Task(GetWeaponDamage(), () => this.comboTimer.Invoke());
-                    OnAttackPerformed();
+                    PerformAttack();
                 }
                 else
                 {
@@ -256,7 +256,7 @@ namespace Defense.LevelGame
                     PlayAnimationWithWeapon(AnimationName, false);
                     isEngaged = false;
                     Task(GetWeaponDamage(), () => this.comboTimer.Invoke());
-                    OnAttackPerformed();
+                    PerformAttack();
                 }
                 else
                 {
@@ -323,7 +323,7 @@ namespace Defense.LevelGame
                     PlayAnimationWithWeapon(AnimationName, true);
                     isEngaged = false;
                     Task(GetWeaponDamage(), () => this.comboTimer.Invoke());
-                    OnAttackPerformed();
+                    PerformAttack();
                 }
                 else
                 {
