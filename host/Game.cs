@@ -17,7 +17,7 @@ namespace Defense.Host
     {
         private static bool hooked;
 
-        /// <summary>Starts the game at build index 0, as Unity does, and runs its first frame.</summary>
+        /// <summary>Starts the game at build index 0, as Unity does, and lets it run its first second (the loading).</summary>
         public static void Boot()
         {
             SceneManager.BuildScenes = Scenes.BuildOrder;
@@ -28,7 +28,7 @@ namespace Defense.Host
             }
             SceneManager.LoadScene(0);
             EngineLoop.EndOfFrame();
-            EngineLoop.Frame();
+            Frames((int)(1f / EngineLoop.FrameStep));
         }
 
         public static void Frames(int count)

@@ -4,6 +4,8 @@
 using System;
 using System.Collections.Generic;
 using Defense.Audio;
+using Defense.Core.Assets;
+using Defense.LevelUp;
 using Defense.GUI;
 using Telravo;
 using Telravo.LevelUp;
@@ -50,6 +52,8 @@ namespace Defense.Host
                     localization.SelectedLanguage = SystemLanguage.English;
                     localization.SupportedLanguages = new List<SystemLanguage> { SystemLanguage.English, SystemLanguage.Russian };
                 }, typeof(LocalizationManager)),
+                new SceneObject("AssetDataBase", go => go.GetComponent<AssetDataBaseManager>().Games = Resources.Load<GamesAsset>("Content/Games"), typeof(AssetDataBaseManager)),
+                new SceneObject("LevelUpManager", typeof(LevelUpManager)),
                 new SceneObject("Loader", typeof(Loader)),
                 new SceneObject("MainLoading", typeof(MainLoadingController)),
                 new SceneObject("Console", typeof(ConsoleController)),

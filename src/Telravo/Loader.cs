@@ -1,3 +1,6 @@
+using Defense;
+using Defense.Core.Assets;
+using Defense.LevelUp;
 using UnityEngine;
 using UnityEngine.SceneManagement;
 
@@ -20,6 +23,17 @@ namespace Telravo
         private void Awake()
         {
             DontDestroyOnLoad(gameObject);
+        }
+
+        private void Start()
+        {
+            GamesAsset games = Singleton<AssetDataBaseManager>.Instance2.GetGamesAsset();
+            Singleton<LevelUpManager>.Instance2.RunLoadCoroutine(games, OnLoaded);
+        }
+
+        private void OnLoaded()
+        {
+            LoadSceneNotAsync(GameConfig.MainMenuSceneName, true);
         }
 
         public void LoadSceneAsync(string sceneName, bool showLoading)

@@ -15,6 +15,12 @@ namespace Defense.Tests
 
         protected GameTest()
         {
+            Restart();
+        }
+
+        /// <summary>Starts the game again over the same saved data, as a player who quits and comes back.</summary>
+        protected void Restart()
+        {
             EngineLoop.Reset();
             Application.persistentDataPath = DataPath;
             Game.Boot();

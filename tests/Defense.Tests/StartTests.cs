@@ -1,5 +1,8 @@
+using System;
+using Object = UnityEngine.Object;
 using System.Diagnostics;
 using System.IO;
+using System.Linq;
 using Defense.GUI;
 using Telravo;
 using UnityEngine;
@@ -11,16 +14,26 @@ namespace Defense.Tests
     public class StartTests : GameTest
     {
         [Fact]
-        public void TheGameStartsAtTheLoaderSceneWhichShowsLoadingTexts()
+        public void TheGameStartsAtTheLoaderSceneAndLoadsTheProgressBeforeTheMainMenu()
         {
-            Assert.Equal("Loader", SceneManager.GetActiveScene().name);
-            Assert.Equal(0, SceneManager.GetActiveScene().buildIndex);
-            var loading = Object.FindObjectOfType<MainLoadingController>();
-            Assert.False(loading.LoadingPanel.activeSelf);
+            PlayerPrefs.DeleteAll();
+            PlayerPrefs.Save();
+            var screen = new StringWriter();
+            TextWriter console = Console.Out;
+            Console.SetOut(screen);
+            try
+            {
+                Restart();
+            }
+            finally
+            {
+                Console.SetOut(console);
+            }
 
-            GuiMessenger.SetLoadingText("loading@resources", string.Empty);
-
-            Assert.Equal("Loading the game...", loading.MessageText.text);
+            string[] lines = screen.ToString().Replace("\r", "").Split('\n');
+            Assert.Equal(new[] { "== scene Loader ==", "[MessageText] Loading the game...", "[MessageText] Preparing the first launch...", "== scene MainMenu ==" },
+                lines.Where(l => l.StartsWith("==") || l.StartsWith("[MessageText]")));
+            Assert.Equal("MainMenu", SceneManager.GetActiveScene().name);
         }
 
         [Fact]

@@ -32,7 +32,7 @@ namespace Defense.GUI
 			InfoTextThree.text = ((int)(HeroMechanic.ManaRegen + HeroMechanic.HealthRegen)) + "/" + LocalizationManager.GetTextByTag("gui@persec", false);
 			InfoTextFour.text = ((int)(HeroMechanic.ManaPerTick + HeroMechanic.ManaRegenRate)) + "/" + LocalizationManager.GetTextByTag("gui@persec", false);
 			DamageText.text = ((int)HeroMechanic.GetDamage().ComputeTotalDamage()).ToString();
-			CountText.text = HeroMechanic.ENIDMFKNDPE.ToString();
+			CountText.text = HeroMechanic.ComboCount.ToString();
 			DamageInfo2 fireAccuracyProperty = new DamageInfo2(DamageKind.FDGBHIJDJKN, string.Empty);
 			fireAccuracyProperty.Power = 100f;
 			fireAccuracyProperty.IsActive = true;

@@ -209,7 +209,7 @@ namespace Defense._Social
         void OnGiftReceived(SingleMissionLevelUp levelUp)
         {
             SocialAchivAsset asset = levelUp.GetLinkedAsset() as SocialAchivAsset;
-            int score = levelUp.Criterion.GetValue();
+            int score = levelUp.Criterion.GetAmount();
             string leaderboardId = asset.android_id;
             ReportScore(score, leaderboardId);
         }

@@ -39,6 +39,17 @@ namespace Defense.GUI
         public static void ClearMessages() { HideHUD(); }
         public static void Clear() { HideHUD(); }
 
+        // the cloud-save prompts (SocialManager): the wait and its text go on the loading text, a message to the log;
+        // no choice dialog yet: the player keeps this device's progress (reached only when signed in, which the stand-in never is)
+        public static void BeginWait() { }
+        public static void BeginItemWait() { BeginWait(); }
+        public static void BeginTableWait() { BeginWait(); }
+        public static void ShowStatus(string message, string detail) { SetLoadingText(message, detail); }
+        public static void ShowTitle(string message, string detail) { ShowStatus(message, detail); }
+        public static void ShowMessage(string message, string detail) { Debug.Log(LocalizationManager.GetTextByTag(message)); }
+        public static void ShowChoice(Action onConfirm, Action onCancel) { if (onCancel != null) onCancel(); }
+        public static void ShowConfirm(Action onConfirm, Action onCancel) { ShowChoice(onConfirm, onCancel); }
+
         // the level scene starts building: the loading text says so
         public static void NotifySceneBuilding()
         {
