@@ -294,12 +294,14 @@ namespace UnityEngine
             return child;
         }
 
-        /// <summary>Ends the running game: every object and coroutine goes, time starts again (used between tests and on restart).</summary>
+        /// <summary>Ends the running game as the program's end does: every object is destroyed, the prefs are saved,
+        /// and coroutines and time start again (used between tests and to start the game over).</summary>
         public static void Reset()
         {
             foreach (GameObject go in GameObject.All.ToArray())
                 if (go.transform.parent == null)
                     go.DestroyNow();
+            PlayerPrefs.Save();
             coroutines.Clear();
             destroys.Clear();
             behaviours.Clear();

@@ -38,5 +38,21 @@ namespace Defense.Tests
             Assert.True(hero.activeInHierarchy);
             Assert.Contains(Object.FindObjectsOfType<GameObject>(), go => go == hero);
         }
+
+        [Fact]
+        public void AssetDataBaseManagerAnswersTheLookupsTheJobsRestOn()
+        {
+            AssetDataBaseManager data = Singleton<AssetDataBaseManager>.Instance2;
+            Assert.Same(Games, data.GetGamesAsset());
+            Assert.Same(Games.worlds[0].levels[0], data.GetCurrentLevel());
+            Assert.Same(data.GetSelectedHero().weaponTreeDefault, data.GetWeaponTree());
+            Assert.Same(Games.keys[0], data.FindKey("no_such_key"));
+            Assert.Same(Games.keys[1], data.FindKey(Games.keys[1].id));
+
+            data.SetCurrentLevel(Games.worlds[1].levels[0]);
+            Restart();
+
+            Assert.Same(Games.worlds[1].levels[0], Singleton<AssetDataBaseManager>.Instance2.GetCurrentLevel());
+        }
     }
 }

@@ -16,6 +16,7 @@ namespace Defense.Tests
         [Fact]
         public void TheGameStartsAtTheLoaderSceneAndLoadsTheProgressBeforeTheMainMenu()
         {
+            EngineLoop.Reset();
             PlayerPrefs.DeleteAll();
             PlayerPrefs.Save();
             var screen = new StringWriter();
