@@ -22,19 +22,19 @@ namespace Defense.GUI
 		public void SetAsset(Defense.LevelUp.GateTimerObject Asset)
 		{
 			this.Asset = Asset;
-			base.name = Asset.GetConfig().id;
+			base.name = Asset.GetValueText().id;
 			this.Repaint();
 		}
 
 		public void Repaint()
 		{
 			bool flag = true;
-			if (!this.Asset.IsShown(flag))
+			if (this.Asset.GetIsNew())
 			{
 				this.StateAnimator.SetTrigger("Show");
-				this.Asset.MarkShown();
+				this.Asset.ClearNewIfSet();
 			}
-			if (this.Asset.IsCoolingDown())
+			if (this.Asset.IsInProgress())
 			{
 				this.CooldownTimer.gameObject.SetActive(flag);
 				this.CooldownTimer.SetAsset(new TimerController.RemainingTimeProvider(this.Asset.GetRemainingTime));
@@ -43,8 +43,8 @@ namespace Defense.GUI
 			{
 				this.CooldownTimer.gameObject.SetActive(false);
 			}
-			this.LockOverlay.SetActive(!this.Asset.IsUnlocked(false));
-			this.ActionButton.interactable = !this.Asset.IsUnlocked(false);
+			this.LockOverlay.SetActive(!this.Asset.IsCompleted(false));
+			this.ActionButton.interactable = !this.Asset.IsCompleted(false);
 		}
 
 		private void OnDestroy()

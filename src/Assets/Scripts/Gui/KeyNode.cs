@@ -43,7 +43,7 @@ namespace Defense.GUI
 		private void Use()
 		{
 			animator.SetTrigger("Use");
-			Singleton<LevelUpManager>.Instance2.Gems.Spend();
+			Singleton<LevelUpManager>.Instance2.Gems.GrantWasGet();
 			Singleton<LevelUpManager>.Instance2.AddGold(asset.diamondCount);
 			Singleton<TokenManager>.Instance2.RaiseToken(TokenKind.KeyUsed, new KeyToken(asset), false);
 			Singleton<LevelUpManager>.Instance2.ReloadAsset();

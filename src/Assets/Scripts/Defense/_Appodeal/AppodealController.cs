@@ -7,12 +7,17 @@ namespace Defense._Appodeal
     {
         public static NoArgEvent RewardedVideoFinished = new NoArgEvent();
         public static NoArgEvent VideoCompleted = RewardedVideoFinished;
+        public static NoArgEvent RewardVideoClosed = new NoArgEvent();
 
         // shows an interstitial if one is loaded
         public bool TryShowInterstitial(bool force)
         {
             return false;
         }
+
+        public bool IsRewardedVideoLoaded() { return LMAEBFILIKC(); }
+        public bool IsRewardedVideoAvailable() { return LMAEBFILIKC(); }
+        public bool IsShown() { return LMAEBFILIKC(); }
 
         public bool LMAEBFILIKC()
         {

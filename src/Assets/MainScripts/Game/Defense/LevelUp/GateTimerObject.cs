@@ -11,6 +11,9 @@ namespace Defense.LevelUp {
 
 		public GateTimerObject(StorageManager storageManager, GateAsset asset, ObjectGroupCondition condition, TimeSpan duration) : base( storageManager, asset, duration, ObjectKey, condition, string.Empty){}
 
+		public bool IsInProgress () { return MNDLLPEOFCB () && !IsCompleted (false); }
+		public TimeSpan GetRemainingTime () { return AOBKFFBCAHA (); }
+
 		protected override void OnCompleteStarted () {
 			base.MarkComplete ();
 			if(gate == null)

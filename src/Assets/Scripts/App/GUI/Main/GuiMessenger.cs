@@ -17,6 +17,34 @@ namespace Defense.GUI
         public static void Sell(ContentAsset content, Action onClose) { ShowContent(content, onClose); }
         public static void Upgrade(ContentAsset content, Action onClose) { ShowContent(content, onClose); }
 
+        public static void Refresh(ContentAsset content, Action onClose) { ShowContent(content, onClose); }
+
+        // the map's popups: the game's own controllers, made from their prefabs
+        public static GateInfoGUI ShowGateInfo() { return Creat<GateInfoGUI>("GateInfoGUI", null); }
+        public static GateInfoGUI GetGateInfo() { return ShowGateInfo(); }
+        public static KeyGUIController OpenKeyGUIController() { return Creat<KeyGUIController>("KeyGUIController", null); }
+
+        // the event window (EventGUIController) comes with the events: nothing opens yet
+        public static void BABDBIMEPOG()
+        {
+        }
+
+        // the currency counters: each monitor puts its counter under itself
+        public static void NHOMBALDLIC(Transform parent, bool enabled) { Creat<SoulMonitorController>("SoulMonitorController", parent); }
+        public static void NDFMBPHGCAC(Transform parent) { Creat<StarsMonitorController>("StarsMonitorController", parent); }
+        public static void LCLANEMJAEM(Transform parent) { Creat<LeaderMonitorController>("LeaderMonitorController", parent); }
+
+        // a window of the game: its prefab under Resources/Prefabs/GUI when there is one, else a new object with the controller
+        private static T Creat<T>(string name, Transform parent) where T : Component
+        {
+            GameObject prefab = Resources.Load<GameObject>("Prefabs/GUI/" + name);
+            GameObject window = prefab != null ? UnityEngine.Object.Instantiate(prefab) : new GameObject(name);
+            if (parent != null)
+                window.transform.SetParent(parent, false);
+            T controller = window.GetComponent<T>();
+            return controller != null ? controller : window.AddComponent<T>();
+        }
+
         // the offer popup: OfferGUIController comes with the window framework
         public static void HGOPHHDDDCJ()
         {

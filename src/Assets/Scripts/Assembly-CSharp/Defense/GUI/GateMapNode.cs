@@ -39,7 +39,7 @@ namespace Defense.GUI
         private void OnBecameVisible()
         {
              gateTimer = Telravo.Singleton<LevelUpManager>.Instance2.FindProfileEntry(UpgradeKey);
-             if (gateTimer.IsAvailable(true))
+             if (gateTimer.IsInDatabase(true))
              {
                  SpawnGateNode();
              }

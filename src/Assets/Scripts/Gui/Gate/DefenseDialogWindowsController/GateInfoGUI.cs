@@ -43,7 +43,7 @@ namespace Defense.GUI
 				return;
 			}
 
-			this.levelUpAsset.StartTimer();
+			this.levelUpAsset.LEIBJMIMPHN();
 			this.Repaint();
 			Singleton<AnaliticManager>.Instance2.SendEvent(new GateSnapshot(this.asset));
 		}
@@ -55,7 +55,7 @@ namespace Defense.GUI
 		private void OnSpeedUp(int returnStatus)
 		{
 			Debug.Log("Gate SpeedUp");
-			this.levelUpAsset.SpeedUp();
+			this.levelUpAsset.DAPHDJCGLKN();
 
 			this.CloseButton();
 			Singleton<TokenManager>.Instance2.SendToken(TokenKind.GateSpeedUp, new GateToken(this.asset), false);
@@ -88,7 +88,7 @@ namespace Defense.GUI
 		public void SetAsset(GateTimerObject gateTimer)
 		{
 			this.levelUpAsset = gateTimer;
-			this.asset = gateTimer.GetAsset() as GateAsset;
+			this.asset = gateTimer.GetValueText() as GateAsset;
 			this.Repaint();
 		}
 		private void OnFinishFullUpgradeBuildingTimer(GateTimerObject gateTimer)

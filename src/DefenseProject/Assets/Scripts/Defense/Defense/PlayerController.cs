@@ -45,6 +45,10 @@ namespace Defense
         public void ChangeAudio(AudioAsset sound, bool interrupt) { PlaySound(sound, interrupt); }
         public void PlayEffect(AudioAsset sound, bool interrupt) { PlaySound(sound, interrupt); }
         public void StopEffect(AudioAsset sound, bool interrupt) { PlaySound(sound, interrupt); }
+        public void PlayOnAmbientSource(AudioAsset sound, bool interrupt) { PlaySound(sound, interrupt); }
+        public void PlayDownSound() { PlaySound(Singleton<AssetDataBaseManager>.Instance2.GetGamesAsset2().clickButton, false); }
+        public void PlayUpSound() { PlayDownSound(); }
+        public void PlayClickSound() { PlayDownSound(); }
 
         // start the level again (replay, restart): the Level scene loads anew
         public void FEBOKOGBGLP(bool showLoading)
