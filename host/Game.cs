@@ -85,15 +85,23 @@ namespace Defense.Host
             }
         }
 
-        /// <summary>A tap on a live object of the type: its Button field is clicked, or its method (wired to a button in the scene) is called.</summary>
+        /// <summary>A tap on a live object of the type (Type@name picks the object of that name): its Button field
+        /// is clicked, or its method (wired to a button in the scene) is called.</summary>
         private static void Click(string target, string argument)
         {
             int dot = target.LastIndexOf('.');
             string typeName = target.Substring(0, dot);
             string memberName = target.Substring(dot + 1);
+            string objectName = null;
+            if (typeName.Contains('@'))
+            {
+                objectName = typeName.Substring(typeName.IndexOf('@') + 1);
+                typeName = typeName.Substring(0, typeName.IndexOf('@'));
+            }
             Type type = typeof(Loader).Assembly.GetTypes().FirstOrDefault(t => t.Name == typeName || t.FullName == typeName)
                 ?? throw new ArgumentException("no type " + typeName);
-            object live = Object.FindObjectsOfType(type).FirstOrDefault() ?? throw new ArgumentException("no live " + typeName);
+            object live = Object.FindObjectsOfType(type).FirstOrDefault(o => objectName == null || o.name == objectName)
+                ?? throw new ArgumentException("no live " + typeName);
             const BindingFlags all = BindingFlags.Instance | BindingFlags.Static | BindingFlags.Public | BindingFlags.NonPublic | BindingFlags.FlattenHierarchy;
             object member = (object)type.GetField(memberName, all)?.GetValue(live) ?? type.GetProperty(memberName, all)?.GetValue(live);
             if (member is Button button)

@@ -5,6 +5,7 @@ using System;
 using System.Collections.Generic;
 using Defense.Audio;
 using Defense.Core.Assets;
+using Defense.LevelGame;
 using Defense.LevelUp;
 using Defense.GUI;
 using Telravo;
@@ -12,6 +13,7 @@ using Telravo.LevelUp;
 using Telravo.RuntimeConsole;
 using UnityEngine;
 using UnityEngine.UI;
+using Object = UnityEngine.Object;
 
 namespace Defense.Host
 {
@@ -64,6 +66,28 @@ namespace Defense.Host
                 new SceneObject("SNTP", typeof(SNTPAlmeza)),
                 new SceneObject("ServerTime", typeof(TelravoServerTime)),
             },
+            ["MainMenu"] = new[]
+            {
+                new SceneObject("MapCamera", typeof(Camera), typeof(LevelCameraController)),
+                new SceneObject("Map", go =>
+                {
+                    var map = go.GetComponent<MapController>();
+                    map.StarsNodePrefab = Resources.Load<StarsNode>("Prefabs/Map/StarsNode");
+                    map.LockNodePrefab = Resources.Load<LockNode>("Prefabs/Map/LockNode");
+                    map.GateNodePrefab = map.SecondGateNodePrefab = Resources.Load<GateNode>("Prefabs/Map/GateNode");
+                    map.EventNodePrefab = Resources.Load<EventNode>("Prefabs/Map/EventNode");
+                    map.KeyNodePrefab = Resources.Load<KeyNode>("Prefabs/Map/KeyNode");
+                    map.LevelCamera = Object.FindObjectOfType<LevelCameraController>();
+                }, typeof(MapController)),
+                LevelNode("level_world1_1"), LevelNode("level_world1_2"), LevelNode("level_gate1_1"), LevelNode("level_gate1_2"),
+                LevelNode("level_world2_1"), LevelNode("level_world2_2"),
+            },
         };
+
+        /// <summary>A level's node on the world map, named after the level it opens.</summary>
+        private static SceneObject LevelNode(string levelId)
+        {
+            return new SceneObject(levelId, go => go.GetComponent<LevelNodeController>().assetId = levelId, typeof(LevelNodeController));
+        }
     }
 }
