@@ -64,13 +64,13 @@ namespace Defense.GUI {
             AchievePanel.SetActive(Singleton<LevelUpManager>.Instance2.HasNewAchievement());
             RewardPanel.SetActive(Singleton<LevelUpManager>.Instance2.CanAffordAnyTalent());
             LevelUpPanel.SetActive(Singleton<LevelUpManager>.Instance2.HasUnopenedChest());
-            LockedPanel.SetActive(!Singleton<LevelUpManager>.Instance2.Rank.IsUnlocked);
+            LockedPanel.SetActive(!Singleton<LevelUpManager>.Instance2.Rank.IsDisplayed);
             ProfileButton.onClick.AddListener(OpenEveryplayScene);
             BonusButton.onClick.AddListener(OpenCardShopScene);
-            BonusButton.gameObject.SetActive(Singleton<LevelUpManager>.Instance2.Catalog.HasBonus);
+            BonusButton.gameObject.SetActive(Singleton<LevelUpManager>.Instance2.Catalog.CardShopEnabled);
             int num = UnityEngine.Random.Range(0, 100);
-            if (num < 6 && Singleton<LevelUpManager>.Instance2.Catalog.AdsEnabled() && hasStartedBefore) {
-                Singleton<Defense._Appodeal.AppodealController>.Instance2.ShowInterstitial(false);
+            if (num < 6 && Singleton<LevelUpManager>.Instance2.Catalog.IsInterstitialOn() && hasStartedBefore) {
+                Singleton<Defense._Appodeal.AppodealController>.Instance2.TryShowInterstitial(false);
             }
 
             StartCoroutine(EventStartRoutine());
@@ -102,7 +102,7 @@ namespace Defense.GUI {
         }
 
         private void Update() {
-            if (!StartButton.gameObject.activeSelf && Singleton<LevelUpManager>.Instance2.Catalog.IsStartReady()) {
+            if (!StartButton.gameObject.activeSelf && Singleton<LevelUpManager>.Instance2.Catalog.FirstChestOpened) {
                 StartButton.gameObject.SetActive(true);
             }
             if (Singleton<LevelUpEventManager>.Instance2.HasQueuedEvents || Singleton<TokenManager>.Instance2.IsBusy) {

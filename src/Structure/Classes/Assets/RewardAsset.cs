@@ -162,6 +162,14 @@ namespace Defense.Core.Assets
 			return null;
 		}
 
+		public static UnityEngine.Sprite GetAltIconEight (global::Defense.Core.Assets.RewardAsset reward) { return GetAltIconNine (reward); }
+		public static UnityEngine.Sprite GetAltIconEleven (global::Defense.Core.Assets.RewardAsset reward) { return GetAltIconNine (reward); }
+		public static UnityEngine.Sprite GetAltIconSeven (global::Defense.Core.Assets.RewardAsset reward) { return GetAltIconNine (reward); }
+		public static UnityEngine.Sprite GetSecondaryIcon (global::Defense.Core.Assets.RewardAsset reward) { return GetAltIconNine (reward); }
+		public static string GetRewardButtonText (global::Defense.Core.Assets.RewardAsset reward) { return GetNewRewardAlertText (reward); }
+		public static string GetRewardHintText (global::Defense.Core.Assets.RewardAsset reward) { return GetNewRewardAlertText (reward); }
+		public static string GetTypeTitle (global::Defense.Core.Assets.RewardAsset reward) { return GetNewRewardAlertText (reward); }
+
 		public static string GetNewRewardAlertText (global::Defense.Core.Assets.RewardAsset reward)
 		{
 			switch (reward.type) {

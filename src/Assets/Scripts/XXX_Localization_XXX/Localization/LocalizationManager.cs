@@ -159,7 +159,10 @@ namespace Telravo
         public static string ResolveUnitText(string tagKey, bool useDefaultLanguage = false) { return GetTextByTag(tagKey, useDefaultLanguage); }
         public static string ResolveUserText(string tagKey, bool useDefaultLanguage = false) { return GetTextByTag(tagKey, useDefaultLanguage); }
         public static string BuildAssetKey(Telravo.Serialized.StringLocalizationAsset asset, bool useDefaultLanguage = false) { return GetTextByTag(asset, useDefaultLanguage); }
+        public static string BuildComboKey(Telravo.Serialized.StringLocalizationAsset asset, bool useDefaultLanguage = false) { return GetTextByTag(asset, useDefaultLanguage); }
         public static string BuildDelayInfoKey(Telravo.Serialized.StringLocalizationAsset asset, bool useDefaultLanguage = false) { return GetTextByTag(asset, useDefaultLanguage); }
+        public static string BuildDiamondConfirmKey(Telravo.Serialized.StringLocalizationAsset asset, bool useDefaultLanguage = false) { return GetTextByTag(asset, useDefaultLanguage); }
+        public static string BuildDifficultyKey(Telravo.Serialized.StringLocalizationAsset asset, bool useDefaultLanguage = false) { return GetTextByTag(asset, useDefaultLanguage); }
         public static string BuildInfographicKey(Telravo.Serialized.StringLocalizationAsset asset, bool useDefaultLanguage = false) { return GetTextByTag(asset, useDefaultLanguage); }
         public static string BuildRewardListKey(Telravo.Serialized.StringLocalizationAsset asset, bool useDefaultLanguage = false) { return GetTextByTag(asset, useDefaultLanguage); }
         public static string BuildSkillIconKey(Telravo.Serialized.StringLocalizationAsset asset, bool useDefaultLanguage = false) { return GetTextByTag(asset, useDefaultLanguage); }

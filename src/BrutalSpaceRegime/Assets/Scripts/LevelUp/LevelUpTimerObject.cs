@@ -27,6 +27,9 @@ namespace Telravo.LevelUp {
         [NonSerialized]
         private bool watching;
 
+        [NonSerialized]
+        private bool speedUp;
+
         public LevelUpTimerObject(StorageManager storageManager, Scriptable asset, TimeSpan duration, string key, ConditionBase condition, string timerName)
             : base(storageManager, asset, condition, key) {
             this.duration = duration;
@@ -77,6 +80,11 @@ namespace Telravo.LevelUp {
             return started;
         }
 
+        /// <summary>True when the timer was finished early (skipped) rather than run out.</summary>
+        public bool WasSpeedUp {
+            get { return speedUp; }
+        }
+
         /// <summary>Starts the timer again for its own duration.</summary>
         public void Restart() {
             LEIBJMIMPHN(duration);
@@ -89,6 +97,7 @@ namespace Telravo.LevelUp {
         /// <summary>Starts the timer for the given time; it is over (and the object completed) at now + time.</summary>
         public void LEIBJMIMPHN(TimeSpan time) {
             started = true;
+            speedUp = false;
             endticks = (Now + time).Ticks;
             SaveToNew();
             CheckTimeOver();
@@ -102,6 +111,7 @@ namespace Telravo.LevelUp {
 
         public void IHJKCLJPEJF() {
             started = true;
+            speedUp = true;
             endticks = Now.Ticks;
             SaveToNew();
             CheckTimeOver();

@@ -24,6 +24,20 @@ namespace Defense.GUI
         public static GateInfoGUI GetGateInfo() { return ShowGateInfo(); }
         public static KeyGUIController OpenKeyGUIController() { return Creat<KeyGUIController>("KeyGUIController", null); }
 
+        // the main menu's popups
+        public static TalenUpdateNotification ShowTalentUpdateNotification() { return Creat<TalenUpdateNotification>("TalenUpdateNotification", null); }
+        public static RewardGUIController ShowRewardGUI() { return Creat<RewardGUIController>("RewardGUIController", null); }
+        public static AchiveCompleteGUI ShowAchiveCompleteGUI() { return Creat<AchiveCompleteGUI>("AchiveCompleteGUI", null); }
+        public static MissionRewardGUIController ShowMissionRewardGUI() { return Creat<MissionRewardGUIController>("MissionRewardGUIController", null); }
+        public static GateComplectionGUI ShowGateComplectionGUI() { return Creat<GateComplectionGUI>("GateComplectionGUI", null); }
+        public static ExitNotificationController ShowExitDialog() { return Creat<ExitNotificationController>("ExitNotificationController", null); }
+
+        // the player's new leader level: the project has no popup of its own for it, the level goes to the log
+        public static void ShowDefenseUpgradeGUI(int level)
+        {
+            Debug.Log("leader level " + level);
+        }
+
         // the event window (EventGUIController) comes with the events: nothing opens yet
         public static void BABDBIMEPOG()
         {

@@ -57,6 +57,7 @@ namespace Defense
         }
 
         public void RestartLevel(bool showLoading) { FEBOKOGBGLP(showLoading); }
+        public void SetPlayerActive(bool active) { if (active) FEBOKOGBGLP(true); }
         public void BAIMFDEPMFF(bool showLoading) { FEBOKOGBGLP(showLoading); }
         public void PMNFBCFNCDJ(bool showLoading) { FEBOKOGBGLP(showLoading); }
 
