@@ -106,7 +106,9 @@ namespace Defense.Host
             object member = (object)type.GetField(memberName, all)?.GetValue(live) ?? type.GetProperty(memberName, all)?.GetValue(live);
             if (member is Button button)
             {
-                button.onClick.Invoke();
+                if (!button.isActiveAndEnabled || !button.interactable)
+                    throw new ArgumentException(target + " is not shown");
+                button.OnPointerClick(null);
                 return;
             }
             MethodInfo method = type.GetMethods(all).FirstOrDefault(m => m.Name == memberName && m.GetParameters().Length == (argument == null ? 0 : 1))

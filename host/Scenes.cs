@@ -79,6 +79,7 @@ namespace Defense.Host
                     map.KeyNodePrefab = Resources.Load<KeyNode>("Prefabs/Map/KeyNode");
                     map.LevelCamera = Object.FindObjectOfType<LevelCameraController>();
                 }, typeof(MapController)),
+                new SceneObject("MainMenuGUI", go => go.GetComponent<MainMenuGUI>().PauseController = Resources.Load<PauseGUIController>("Prefabs/GUI/PauseGUIController"), typeof(MainMenuGUI)),
                 LevelNode("level_world1_1"), LevelNode("level_world1_2"), LevelNode("level_gate1_1"), LevelNode("level_gate1_2"),
                 LevelNode("level_world2_1"), LevelNode("level_world2_2"),
             },

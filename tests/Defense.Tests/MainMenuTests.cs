@@ -1,0 +1,53 @@
+using System.Diagnostics;
+using System.IO;
+using Defense.GUI;
+using Telravo;
+using UnityEngine;
+using UnityEngine.SceneManagement;
+using Xunit;
+
+namespace Defense.Tests
+{
+    public class MainMenuTests : GameTest
+    {
+        [Fact]
+        public void EachHubButtonOpensItsScene()
+        {
+            var buttons = new (string button, string scene)[]
+            {
+                ("StartButton", "Chest"), ("ContinueButton", "Achive"), ("NewGameButton", "Talent"), ("ShopButton", "Mission"),
+                ("LevelSelectButton", "Hero"), ("ProfileButton", "Everyplay"), ("BonusButton", "CardShop"),
+            };
+            foreach (var (button, scene) in buttons)
+            {
+                Singleton<Loader>.Instance2.LoadSceneNotAsync(GameConfig.MainMenuSceneName, true);
+                EngineLoop.Frame();
+                EngineLoop.Frame();
+                var hub = Object.FindObjectOfType<MainMenuGUI>();
+                ((UnityEngine.UI.Button)typeof(MainMenuGUI).GetField(button).GetValue(hub)).onClick.Invoke();
+                EngineLoop.Frame();
+                Assert.Equal(scene, SceneManager.GetActiveScene().name);
+            }
+        }
+
+        [Fact]
+        public void TheBackKeyOnTheMapAsksAndTheExitDialogQuits()
+        {
+            var start = new ProcessStartInfo("dotnet", Path.Combine(System.AppContext.BaseDirectory, "Defense.Host.dll"))
+            {
+                RedirectStandardInput = true,
+                RedirectStandardOutput = true,
+            };
+            start.Environment["DEFENSE_DATA"] = DataPath;
+            using Process host = Process.Start(start);
+            host.StandardInput.Write("click BackButtonController.BackButton\nclick ExitNotificationController.ConfirmButton\nhelp\n");
+            host.StandardInput.Close();
+            string output = host.StandardOutput.ReadToEnd();
+            host.WaitForExit();
+
+            Assert.Equal(0, host.ExitCode);
+            Assert.Contains("== scene MainMenu ==", output);
+            Assert.DoesNotContain("[help-]", output);
+        }
+    }
+}
