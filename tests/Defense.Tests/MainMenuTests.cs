@@ -49,5 +49,34 @@ namespace Defense.Tests
             Assert.Contains("== scene MainMenu ==", output);
             Assert.DoesNotContain("[help-]", output);
         }
+
+        [Fact]
+        public void ADiamondPriceIsPaidOnlyWhenThePlayerHasTheDiamonds()
+        {
+            var progress = Singleton<Defense.LevelUp.LevelUpManager>.Instance2;
+            var shown = new System.Collections.Generic.List<string>();
+            Application.logMessageReceived += (message, stack, type) => shown.Add(message);
+            var button = new GameObject("SpeedUp").AddComponent<DiamondButton>();
+            button.LevelText = button.gameObject.AddComponent<UnityEngine.UI.Text>();
+            int paid = 0;
+            progress.AddTalentPoints(10);
+
+            button.SetAsset(25, price => paid = price);
+            button.OnPointerClick(null);
+            EngineLoop.Frame();
+
+            Assert.Contains("Not enough diamonds.", shown);
+            Assert.Equal(10, progress.GetPointsAvailable());
+            Assert.Equal(0, paid);
+            Assert.Equal("Diamonds", SceneManager.GetActiveScene().name);
+
+            button = new GameObject("SpeedUp").AddComponent<DiamondButton>();
+            button.SetAsset(4, price => paid = price);
+            button.OnPointerClick(null);
+
+            Assert.Contains("Spend diamonds?", shown);
+            Assert.Equal(6, progress.GetPointsAvailable());
+            Assert.Equal(4, paid);
+        }
     }
 }
