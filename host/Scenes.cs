@@ -80,6 +80,9 @@ namespace Defense.Host
                     map.LevelCamera = Object.FindObjectOfType<LevelCameraController>();
                 }, typeof(MapController)),
                 new SceneObject("MainMenuGUI", go => go.GetComponent<MainMenuGUI>().PauseController = Resources.Load<PauseGUIController>("Prefabs/GUI/PauseGUIController"), typeof(MainMenuGUI)),
+                new SceneObject("Souls", typeof(SoulMonitor)),
+                new SceneObject("Stars", typeof(StarsMonitor)),
+                new SceneObject("Leader", typeof(LeaderMonitor)),
                 LevelNode("level_world1_1"), LevelNode("level_world1_2"), LevelNode("level_gate1_1"), LevelNode("level_gate1_2"),
                 LevelNode("level_world2_1"), LevelNode("level_world2_2"),
             },

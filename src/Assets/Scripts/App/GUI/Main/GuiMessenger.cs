@@ -44,7 +44,7 @@ namespace Defense.GUI
         }
 
         // the currency counters: each monitor puts its counter under itself
-        public static void NHOMBALDLIC(Transform parent, bool enabled) { Creat<SoulMonitorController>("SoulMonitorController", parent); }
+        public static void NHOMBALDLIC(Transform parent, bool enabled) { Creat<SoulMonitorController>("SoulMonitorController", parent).SetAsset(enabled); }
         public static void NDFMBPHGCAC(Transform parent) { Creat<StarsMonitorController>("StarsMonitorController", parent); }
         public static void LCLANEMJAEM(Transform parent) { Creat<LeaderMonitorController>("LeaderMonitorController", parent); }
 
