@@ -1,5 +1,6 @@
 // Each test starts the game afresh, as the host does, over its own empty saved data.
 using System;
+using System.Diagnostics;
 using System.IO;
 using Defense.Host;
 using UnityEngine;
@@ -24,6 +25,25 @@ namespace Defense.Tests
             EngineLoop.Reset();
             Application.persistentDataPath = DataPath;
             Game.Boot();
+        }
+
+        /// <summary>Runs the host program over this test's saved data with the given input lines; its exit code and output.</summary>
+        protected (int exitCode, string output) RunHost(string input)
+        {
+            var start = new ProcessStartInfo("dotnet", Path.Combine(AppContext.BaseDirectory, "Defense.Host.dll"))
+            {
+                RedirectStandardInput = true,
+                RedirectStandardOutput = true,
+            };
+            start.Environment["DEFENSE_DATA"] = DataPath;
+            using (Process host = Process.Start(start))
+            {
+                host.StandardInput.Write(input);
+                host.StandardInput.Close();
+                string output = host.StandardOutput.ReadToEnd();
+                host.WaitForExit();
+                return (host.ExitCode, output.Replace("\r", ""));
+            }
         }
 
         public void Dispose()

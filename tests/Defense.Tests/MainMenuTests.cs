@@ -1,5 +1,3 @@
-using System.Diagnostics;
-using System.IO;
 using Defense.GUI;
 using Telravo;
 using UnityEngine;
@@ -33,19 +31,9 @@ namespace Defense.Tests
         [Fact]
         public void TheBackKeyOnTheMapAsksAndTheExitDialogQuits()
         {
-            var start = new ProcessStartInfo("dotnet", Path.Combine(System.AppContext.BaseDirectory, "Defense.Host.dll"))
-            {
-                RedirectStandardInput = true,
-                RedirectStandardOutput = true,
-            };
-            start.Environment["DEFENSE_DATA"] = DataPath;
-            using Process host = Process.Start(start);
-            host.StandardInput.Write("click BackButtonController.BackButton\nclick ExitNotificationController.ConfirmButton\nhelp\n");
-            host.StandardInput.Close();
-            string output = host.StandardOutput.ReadToEnd();
-            host.WaitForExit();
+            var (exitCode, output) = RunHost("click BackButtonController.BackButton\nclick ExitNotificationController.ConfirmButton\nhelp\n");
 
-            Assert.Equal(0, host.ExitCode);
+            Assert.Equal(0, exitCode);
             Assert.Contains("== scene MainMenu ==", output);
             Assert.DoesNotContain("[help-]", output);
         }

@@ -1,6 +1,5 @@
 using System;
 using Object = UnityEngine.Object;
-using System.Diagnostics;
 using System.IO;
 using System.Linq;
 using Defense.GUI;
@@ -57,22 +56,12 @@ namespace Defense.Tests
         [Fact]
         public void TheHostRunsThePlayersLinesAndEndsAtStop()
         {
-            var start = new ProcessStartInfo("dotnet", Path.Combine(System.AppContext.BaseDirectory, "Defense.Host.dll"))
-            {
-                RedirectStandardInput = true,
-                RedirectStandardOutput = true,
-            };
-            start.Environment["DEFENSE_DATA"] = DataPath;
-            using Process host = Process.Start(start);
-            host.StandardInput.Write("help\ntimemanagerdebug\npause\nplay\nstop\nhelp\n");
-            host.StandardInput.Close();
-            string output = host.StandardOutput.ReadToEnd();
-            host.WaitForExit();
+            var (exitCode, output) = RunHost("help\ntimemanagerdebug\npause\nplay\nstop\nhelp\n");
 
-            Assert.Equal(0, host.ExitCode);
+            Assert.Equal(0, exitCode);
             Assert.StartsWith("== scene Loader ==", output);
             Assert.Contains("[pause-] ", output);
-            Assert.Contains("Time Scale set: 0\nTime Scale set: 1\n", output.Replace("\r", ""));
+            Assert.Contains("Time Scale set: 0\nTime Scale set: 1\n", output);
             Assert.Single(System.Text.RegularExpressions.Regex.Matches(output, @"\[help-\]"));
         }
     }
