@@ -7,6 +7,7 @@ using System.Reflection;
 using Telravo;
 using Telravo.RuntimeConsole;
 using UnityEngine;
+using UnityEngine.EventSystems;
 using UnityEngine.SceneManagement;
 using UnityEngine.UI;
 using Object = UnityEngine.Object;
@@ -111,9 +112,10 @@ namespace Defense.Host
                 button.OnPointerClick(null);
                 return;
             }
-            MethodInfo method = type.GetMethods(all).FirstOrDefault(m => m.Name == memberName && m.GetParameters().Length == (argument == null ? 0 : 1))
+            MethodInfo method = type.GetMethods(all).FirstOrDefault(m => m.Name == memberName && (m.GetParameters().Length == (argument == null ? 0 : 1)
+                    || (argument == null && m.GetParameters().Length == 1 && typeof(BaseEventData).IsAssignableFrom(m.GetParameters()[0].ParameterType))))
                 ?? throw new ArgumentException("no member " + target);
-            object[] args = argument == null ? null : new[] { Parse(argument, method.GetParameters()[0].ParameterType) };
+            object[] args = method.GetParameters().Length == 0 ? null : new[] { argument == null ? null : Parse(argument, method.GetParameters()[0].ParameterType) };
             method.Invoke(method.IsStatic ? null : live, args);
         }
 

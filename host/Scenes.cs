@@ -80,13 +80,28 @@ namespace Defense.Host
                     map.LevelCamera = Object.FindObjectOfType<LevelCameraController>();
                 }, typeof(MapController)),
                 new SceneObject("MainMenuGUI", go => go.GetComponent<MainMenuGUI>().PauseController = Resources.Load<PauseGUIController>("Prefabs/GUI/PauseGUIController"), typeof(MainMenuGUI)),
+                new SceneObject("Diamonds", typeof(DiamondMonitor)),
                 new SceneObject("Souls", typeof(SoulMonitor)),
                 new SceneObject("Stars", typeof(StarsMonitor)),
                 new SceneObject("Leader", typeof(LeaderMonitor)),
-                LevelNode("level_world1_1"), LevelNode("level_world1_2"), LevelNode("level_gate1_1"), LevelNode("level_gate1_2"),
+                LevelNode("level_world1_1"), LevelNode("level_world1_2"), GateLevelNode("level_gate1_1", "gate_1"), GateLevelNode("level_gate1_2", "gate_1"),
                 LevelNode("level_world2_1"), LevelNode("level_world2_2"),
             },
         };
+
+        /// <summary>The node of a level behind a gate: a tap on it while locked shows the gate.</summary>
+        private static SceneObject GateLevelNode(string levelId, string gateId)
+        {
+            return new SceneObject(levelId, go =>
+            {
+                var gate = new GameObject("Gate").AddComponent<GateMapNode>();
+                gate.UpgradeKey = gateId;
+                gate.transform.SetParent(go.transform, false);
+                var node = go.GetComponent<LevelNodeController>();
+                node.assetId = levelId;
+                node.gateNode = gate;
+            }, typeof(LevelNodeController));
+        }
 
         /// <summary>A level's node on the world map, named after the level it opens.</summary>
         private static SceneObject LevelNode(string levelId)

@@ -21,7 +21,7 @@ namespace Defense.GUI
 		}
 
 		void OpenDiamondsScene() {
-			if (!Singleton<StoreController>.Instance2.ActiveStore.KOJJEHAJDKH ()) {
+			if (!Singleton<StoreController>.Instance2.ActiveStore.IsStoreReadyF ()) {
 				GuiMessenger.Sell (Singleton<AssetDataBaseManager>.Instance2.GetNotInternetContent (), null);
 				return;
 			}

@@ -315,6 +315,11 @@ namespace Defense.LevelUp
 			SaveToNew();
 		}
 
+		public void IEBFDGGIFEG() { DisableInterlisteners(); }
+		public void MBNOCFFBJAM() { DisableInterlisteners(); }
+		public void AJFBLHLHHEI() { DisableInterlisteners(); }
+		public void NDMGEBIPPBM() { DisableInterlisteners(); }
+
 		public bool CanUseSkillTree(SkillSlot skillSlot)
 		{
 			if (PlayerStateChecks.IsTriggered(Singleton<AssetDataBaseManager>.Instance2.GetLevel0Trigger()))

@@ -1,4 +1,7 @@
 using UnityEngine;
+using UnityEngine.Purchasing;
+using UnityEngine.Purchasing.Extension;
+using UnityEngine.Purchasing.Security;
 using Telravo;
 using Telravo.Soomla;
 using System.Collections.Generic;
@@ -387,7 +390,7 @@ namespace Defense.IAP
 
 				MJHGIIEGHHI analiticsEvent;
 				analiticsEvent = new MJHGIIEGHHI(store.FetchAsset());
-				Singleton<AnaliticManager>.Instance2.KDMBNGMDNAN(analiticsEvent);
+				Singleton<AnaliticManager>.Instance2.SendEvent(analiticsEvent);
 
 				PurchaseSucceededEvent.Invoke (store);
 			}
@@ -428,7 +431,7 @@ namespace Defense.IAP
 				analiticsEvent = new MJHGIIEGHHI(store.SaveToCache());
 
 
-				Singleton<AnaliticManager>.Instance2.GBBFJFIBHPL(analiticsEvent);
+				Singleton<AnaliticManager>.Instance2.SendEvent(analiticsEvent);
 
 				PurchaseSucceededEvent.Invoke (store);
 			}
@@ -465,7 +468,7 @@ namespace Defense.IAP
 
 				MJHGIIEGHHI analiticsEvent;
 				analiticsEvent = new MJHGIIEGHHI(store.SaveToCache());
-				Singleton<AnaliticManager>.Instance2.JKPLNDJDLEF(analiticsEvent);
+				Singleton<AnaliticManager>.Instance2.SendEvent(analiticsEvent);
 
 				PurchaseSucceededEvent.Invoke (store);
 			}
@@ -504,7 +507,7 @@ namespace Defense.IAP
 
 				MJHGIIEGHHI analiticsEvent;
 				analiticsEvent = new MJHGIIEGHHI(store.ReadAsset());
-				Singleton<AnaliticManager>.Instance2.MBKBMGJDKIE(analiticsEvent);
+				Singleton<AnaliticManager>.Instance2.SendEvent(analiticsEvent);
 
 				PurchaseSucceededEvent.Invoke(store);
 			}
@@ -542,7 +545,7 @@ namespace Defense.IAP
 
 				MJHGIIEGHHI analiticsEvent;
 				analiticsEvent = new MJHGIIEGHHI(store.ReadAsset());
-				Singleton<AnaliticManager>.Instance2.PNGGJKKIFFD(analiticsEvent);
+				Singleton<AnaliticManager>.Instance2.SendEvent(analiticsEvent);
 
 				PurchaseSucceededEvent.Invoke(store);
 			}

@@ -47,6 +47,7 @@ namespace Defense.GUI
         public static void NHOMBALDLIC(Transform parent, bool enabled) { Creat<SoulMonitorController>("SoulMonitorController", parent).SetAsset(enabled); }
         public static void NDFMBPHGCAC(Transform parent) { Creat<StarsMonitorController>("StarsMonitorController", parent); }
         public static void LCLANEMJAEM(Transform parent) { Creat<LeaderMonitorController>("LeaderMonitorController", parent); }
+        public static void HNKNHFBHJPC(Transform parent, bool enabled) { Creat<DiamondMonitorController>("DiamondMonitorController", parent).SetAsset(enabled); }
 
         // a window of the game: its prefab under Resources/Prefabs/GUI when there is one, else a new object with the controller
         private static T Creat<T>(string name, Transform parent) where T : Component

@@ -1,6 +1,7 @@
 using System;
 using Telravo.Soomla;
 using UnityEngine;
+using UnityEngine.Purchasing;
 using Defense.Core.Assets;
 
 namespace Defense.IAP {
