@@ -80,6 +80,7 @@ namespace Defense.Host
                     map.LevelCamera = Object.FindObjectOfType<LevelCameraController>();
                 }, typeof(MapController)),
                 new SceneObject("MainMenuGUI", go => go.GetComponent<MainMenuGUI>().PauseController = Resources.Load<PauseGUIController>("Prefabs/GUI/PauseGUIController"), typeof(MainMenuGUI)),
+                new SceneObject("MapLoader", typeof(MapLoader)),
                 new SceneObject("Diamonds", typeof(DiamondMonitor)),
                 new SceneObject("Souls", typeof(SoulMonitor)),
                 new SceneObject("Stars", typeof(StarsMonitor)),
