@@ -33,7 +33,7 @@ namespace Defense.Actions
             int needpiece = Singleton<AssetDataBaseManager>.Instance2.GetExperienceAtLevel(1);
             if (waitpower < needpiece)
             {
-                level_controller.AddWaitingPower(needpiece -waitpower +1, level_controller.HeroTransform);
+                level_controller.AddExperience(needpiece -waitpower +1, level_controller.HeroTransform);
             }
 
             System.Action act = ShowW;

@@ -424,8 +424,59 @@ namespace Defense.LevelGame
             {
                 if (this == null)
                     return;
-                controller.LevelEvents.ChangeCondition<TCondition>();
+                controller.LevelEvents.ChangeCondition(typeof(TCondition));
             }
         }
+
+        protected void SpawnShell(int shellIndex = 0, int pointIndex = 0, Vector2 offset = default(Vector2), CollisionType collisionType = CollisionType.UnitCollision, bool flip = false, SpawnLane lane = SpawnLane.Right) { SpawnShellAt(shellIndex, pointIndex, offset, collisionType, flip, lane); }
+        protected void SpawnShellAtPoint(int shellIndex = 0, int pointIndex = 0, Vector2 offset = default(Vector2), CollisionType collisionType = CollisionType.UnitCollision, bool flip = false, SpawnLane lane = SpawnLane.Right) { SpawnShellAt(shellIndex, pointIndex, offset, collisionType, flip, lane); }
+        protected void SpawnEffect(int effectIndex = 0, int pointIndex = 0, Vector2 offset = default(Vector2), bool flip = false, SpawnLane lane = SpawnLane.Right) { SpawnEffectFromOthers(effectIndex, pointIndex, offset, flip, lane); }
+        protected void SpawnEffectAt(int effectIndex = 0, int pointIndex = 0, Vector2 offset = default(Vector2), bool flip = false, SpawnLane lane = SpawnLane.Right) { SpawnEffectFromOthers(effectIndex, pointIndex, offset, flip, lane); }
+        protected void SpawnEffectNode(int effectIndex = 0, int pointIndex = 0, Vector2 offset = default(Vector2), bool flip = false, SpawnLane lane = SpawnLane.Right) { SpawnEffectFromOthers(effectIndex, pointIndex, offset, flip, lane); }
+        protected void SpawnEffectOnController(int effectIndex = 0, int pointIndex = 0, Vector2 offset = default(Vector2), bool flip = false, SpawnLane lane = SpawnLane.Right) { SpawnEffectFromOthers(effectIndex, pointIndex, offset, flip, lane); }
+        protected void SpawnEffectFromController(int effectIndex = 0, int pointIndex = 0, Vector2 offset = default(Vector2), bool flip = false, SpawnLane lane = SpawnLane.Right) { SpawnEffectFromOthers(effectIndex, pointIndex, offset, flip, lane); }
+        protected void SpawnEmpty(int emptyIndex = 0) { SpawnEmptyFromController(emptyIndex); }
+        protected void SpawnEmptyEffect(int emptyIndex = 0) { SpawnEmptyFromController(emptyIndex); }
+        protected void SpawnEmptyFromItem(int emptyIndex = 0) { SpawnEmptyFromController(emptyIndex); }
+        protected void SpawnEmptyFromSkill(int emptyIndex = 0) { SpawnEmptyFromController(emptyIndex); }
+        protected void DelayedCallbackAlt(float delay, System.Action callback) { DelayedCallback(delay, callback); }
+        protected void ResetCore() { ResetController(); }
+        protected void AddMaskOnController(int maskIndex = 0) { GrantMask(maskIndex); }
+        protected void AddMaskOnItem(int maskIndex = 0) { AddMaskToUnits(maskIndex); }
+        protected void PlayAudio(int audioIndex) { PlayAudioOneShot(audioIndex); }
+        protected void PlayAudioFromItem(int audioIndex) { PlayAudioOneShot(audioIndex); }
+        protected void PlayBgm(int audioIndex) { PlayAudioOnAsset(audioIndex); }
+        protected void PlayAudioFromController(int audioIndex) { PlayAudioOnAsset(audioIndex); }
+        protected void RestoreMana(float value) { AddMana(value); }
+        protected void IncreaseManaNode(float value) { AddMana(value); }
+        protected void ReplenishMana(float value) { AddMana(value); }
+        protected void AddManaOnController(float value) { AddMana(value); }
+        protected void HealController(float value) { Heal(value); }
+        protected void ApplyDamageOnController(float power, float multiplier) { ApplyDamage(power, multiplier); }
+        protected void ApplyDamageAlt(float power, float multiplier) { ApplyDamageToPlayer(power, multiplier); }
+        protected void ApplyDamageNode(float power, float multiplier) { ApplyDamageToUnits(power, multiplier); }
+        protected void ShowContentFromAsset(int contentIndex = 0, System.Action callback = null) { ShowContent(contentIndex, callback); }
+        protected void ShowContentPanelAlt(int contentIndex = 0, System.Action callback = null) { ShowContentPanel(contentIndex, callback); }
+        protected void StartAction(int actionIndex = 0) { PlayActionCoroutine(actionIndex); }
+        protected void PlayAction(int actionIndex = 0) { PlayActionCoroutine(actionIndex); }
+        protected void StartActionFromItems(int actionIndex = 0) { PlayActionFromController(actionIndex); }
+        protected void StartActionFromUnit(int actionIndex = 0) { PlayActionFromController(actionIndex); }
+        protected void ExitView() { ActivateView(); }
+        protected void ExitViewAlt() { ActivateView(); }
+        protected void DeactivateView() { ActivateView(); }
+        protected void ShowLevelView() { ShowView(); }
+        protected void ShakeCameraAlt(float strength) { ShakeCamera(strength); }
+        protected void ShakeCameraDirect(float strength) { ShakeCamera(strength); }
+        protected float GetFloat(int valueIndex) { return GetFloatValue(valueIndex); }
+        protected float GetFloatCollection(int valueIndex) { return GetFloatValue(valueIndex); }
+        protected float GetFloatFallback(int valueIndex) { return GetFloatValue(valueIndex); }
+        protected float GetFloatFromAsset(int valueIndex) { return GetFloatValue(valueIndex); }
+        protected float GetFloatFromStatic(int valueIndex) { return GetFloatValue(valueIndex); }
+        protected void SetSkinOnPlayer(int skinIndex) { SetSkin(skinIndex); }
+        protected void SetSkinOnController(int skinIndex) { SetSkin(skinIndex); }
+        protected void SetSkinOnLevel(int skinIndex) { SetSkin(skinIndex); }
+        protected void SwapSkin(int skinIndex) { SetSkin(skinIndex); }
+        protected void SwapSkinOnController(int skinIndex) { SetSkin(skinIndex); }
+        protected void ApplySkin(int skinIndex) { SetSkin(skinIndex); }
     }
 }

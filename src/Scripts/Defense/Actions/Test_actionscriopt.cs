@@ -15,7 +15,7 @@ namespace Defense.Actions
             int elemType2 = 0;
             int weaponNum = 0;
             position = new Vector2();
-            SpawnShellAt(elemType2, weaponNum, position, Defense.LevelGame.CollisionType.UnitCollision, forceStart: false, Defense.LevelGame.SpawnLane.Right);
+            SpawnShellAt(elemType2, weaponNum, position, Defense.LevelGame.CollisionType.UnitCollision, false, Defense.LevelGame.SpawnLane.Right);
         }
     }
 }

@@ -9,11 +9,11 @@ public class Jelly_snowboss_skill : Defense.LevelGame.Action, IScriptedAction
 	public void Begine(string argument)
 	{
 		DelayedCallback(0.08f, SpawnRandomUnit);
-		SpawnEffectFromOthers(4, 0, Vector2.zero, isAngry: false, SpawnLane.Right);
+		SpawnEffectFromOthers(4, 0, Vector2.zero, false, SpawnLane.Right);
 	}
 
 	private void SpawnRandomUnit()
 	{
-		SpawnUnitInRange(0, UnityEngine.Random.Range(0, 3), UnitPlacement.Primary, 0f);
+		SpawnUnitInRange(0, UnityEngine.Random.Range(0, 3), EnemyType.Anchor, 0f);
 	}
 }

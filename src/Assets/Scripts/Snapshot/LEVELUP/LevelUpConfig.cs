@@ -999,6 +999,8 @@ namespace Defense.LevelUp
 			}
 			return true;
 		}
+		public bool IsSlotUnlocked(SkillSlot skillSlot) { return CanUseSkillTreeAlt(skillSlot); }
+		public bool IsAvailableForSlot(SkillSlot skillSlot) { return CanUseSkillTreeAlt(skillSlot); }
 
 		public string GetCurrentHeroKeyAlt()
 		{

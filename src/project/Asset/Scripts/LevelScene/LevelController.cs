@@ -63,7 +63,7 @@ namespace Defense.LevelGame
         private GameObject heroHolder;
         private GameObject levelHolder;
         private List<RunaAsset> equippedRunas;
-        private Action onCompleted;
+        private System.Action onCompleted;
 
         private int killMultiplier;
         private ObfuscatedInt energyBuffer;
@@ -199,7 +199,7 @@ namespace Defense.LevelGame
             return routine;
         }
 
-        internal void StartLevel(Action callback)
+        internal void StartLevel(System.Action callback)
         {
             onCompleted = callback;
             if (Singleton<LevelUpManager>.Instance2.CanUseRerollTimer())

@@ -67,6 +67,11 @@ namespace Defense.LevelGame
 
         public float ManaRegenRate => CombatFormulas.GetMaskMpRegen(this.Asset, this.Masks);
 
+        public float GetMaximumManaA() => MaxMana;
+        public float GetMaximumHealthA() => MaxHealth;
+        public float GetMaximumHealthB() => BaseHealth;
+        public float GetMaskCount() => Masks.ActiveMasks().Count;
+
         internal float DefenseDelay => this.Asset.defense_delay;
 
         private float BonusManaPercent

@@ -16,6 +16,8 @@ namespace Defense.GUI
 
         public static void Sell(ContentAsset content, Action onClose) { ShowContent(content, onClose); }
         public static void Upgrade(ContentAsset content, Action onClose) { ShowContent(content, onClose); }
+        public static void Equip(ContentAsset content, Action onClose) { ShowContent(content, onClose); }
+        public static void Unequip(ContentAsset content, Action onClose) { ShowContent(content, onClose); }
 
         public static void Refresh(ContentAsset content, Action onClose) { ShowContent(content, onClose); }
 

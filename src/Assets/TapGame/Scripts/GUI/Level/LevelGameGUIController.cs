@@ -106,7 +106,7 @@ namespace Defense.GUI {
                 }
                 LevelNameText.text = LocalizationManager.GetTextByTag(level.name_tag, false);
             } else {
-                LevelNameText.text = Singleton<LevelUpManager>.Instance2.Profile.GetTitle(false);
+                LevelNameText.text = Singleton<LevelUpManager>.Instance2.Profile.GetRaidDiffLabel(false);
                 RewardPanel.SetActive(false);
             }
         }

@@ -114,7 +114,7 @@ namespace Defense.GUI{
 		/// </summary>
 		internal void RefreshSkillNextGrade()
 		{
-			_skillAsset = Telravo.Singleton<LevelController>.Instance2.GetSkill(SkillSlot);
+			_skillAsset = Telravo.Singleton<LevelController>.Instance2.GetSkillForSlot(SkillSlot);
 			SkillIcon.sprite = _skillAsset.icon160.Value;
 			SkillIcon.SetNativeSize();
 			int grade = Telravo.Singleton<LevelController>.Instance2.GetSkillGradeBySlot(SkillSlot) + 1;
@@ -202,7 +202,7 @@ namespace Defense.GUI{
 			//Конвертация координат касания в координаты мира
 			Vector2 worldPoint = Camera.main.ScreenToWorldPoint(target);
 			//Закрепление точки действия скилла
-			Telravo.Singleton<LevelController>.Instance2.ApproveUseSkillPoint(worldPoint);
+			Telravo.Singleton<LevelController>.Instance2.SetSpawnPosition(worldPoint);
 			//Использование скилла
 			UseSkill();
 		}
