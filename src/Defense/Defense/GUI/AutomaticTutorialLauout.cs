@@ -10,6 +10,8 @@ namespace Defense.GUI
 {
 	public partial class AutomaticTutorialLauout : NotificationGUIController
 	{
+		private System.Collections.Generic.List<PresetContentController> ContentPresets { get { return ContentPrefabs; } }
+
 		public void ShowTutorial7(ContentAsset asset, Action backAction, Action<ContentAsset> assetCallback)
 		{
 			TutorialContext context = new TutorialContext();

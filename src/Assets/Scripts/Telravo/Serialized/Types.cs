@@ -47,6 +47,13 @@ namespace Telravo.Serialized
 		public Sprite GetInfoSprite() { return Value; }
 		public Sprite GetHintSprite() { return Value; }
 		public Sprite GetSecondSprite() { return Value; }
+		public Sprite GetSprite() { return Value; }
+		public Sprite LoadSprite() { return Value; }
+		public Sprite GetValue() { return Value; }
+		public Sprite GetSpriteAlt() { return Value; }
+		public Sprite ICPOJBEGLHG() { return Value; }
+		public Sprite BFKKGCPGNFA() { return Value; }
+		public Sprite NJFCJEKBGAJ() { return Value; }
 		
 		private Sprite getResourceAsset()
 		{

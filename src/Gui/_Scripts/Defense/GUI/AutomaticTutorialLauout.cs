@@ -320,7 +320,7 @@ namespace Defense.GUI
 			this.MainButton.transform.SetAsLastSibling();
 			if ((float)context.contentAsset.lifeTime > 515f)
 			{
-				base.StartCoroutine(this.BuildSequence());
+				base.StartCoroutine(this.WaitForLifetimeRoutine());
 				this.BackgroundImage.raycastTarget = false;
 			}
 		}
