@@ -113,6 +113,7 @@ public partial class LevelUpManager : Telravo.Singleton<LevelUpManager>
     #region ParametersLevelUp
 
     public WaveProgressTimerObject Profile { get { return profile; } private set { profile = value; } }
+    public WaveProgressTimerObject GetCurrentWorld() { return Profile; }
 
     public List<WorldLevelUp> Skills
     {

@@ -90,6 +90,15 @@ namespace Defense
             return this.storedValue - this.offset + this.noise;
         }
 
+        public int GetLevelValue1() { return GetValue(); }
+        public int GetLevelValue2() { return GetValue(); }
+        public int GetLevelValue3() { return GetValue(); }
+        public int GetLevelValue4() { return GetValue(); }
+        public int GetLevelValue5() { return GetValue(); }
+        public int GetLevelValue6() { return GetValue(); }
+        public int GetLevelValue7() { return GetValue(); }
+        public int GetLevelValue8() { return GetValue(); }
+
         public static ObfuscatedInt operator +(ObfuscatedInt left)
         {
             return left + 0;

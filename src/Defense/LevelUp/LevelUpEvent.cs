@@ -14,5 +14,9 @@ namespace Defense.LevelUp
         public TimedLevelUp(StorageManager storageManager, EventSettingAsset eventAsset, TimeSpan duration) : base(storageManager, eventAsset, duration, StorageKey, null, string.Empty)
         {
         }
+
+        // the offer shows while its timer runs
+        public bool IsOfferAvailable() { return AOBKFFBCAHA().TotalSeconds > 0; }
+        public bool IsOfferHidden(bool unused) { return !MNDLLPEOFCB(); }
     }
 }

@@ -145,6 +145,8 @@ namespace Defense.LevelUp
             return conditionValue;
         }
 
+        public int JOPCFMDCIPF() { return GetAmount(); }
+
         public int GetMinLevel()
         {
             return aef;

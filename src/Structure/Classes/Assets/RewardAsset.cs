@@ -58,6 +58,8 @@ namespace Defense.Core.Assets
 			return reward;
 		}
 
+		public static RewardAsset CreateRewardFromGenerateFour (System.Collections.Generic.List<RewardGenerate> generates) { return CreateRewardFromGenerate (generates); }
+
 		public virtual string GetEmptyRewardError ()
 		{
 			switch (this.type) {

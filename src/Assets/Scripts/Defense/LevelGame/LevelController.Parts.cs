@@ -171,6 +171,9 @@ namespace Defense.LevelGame
         private void SelectFirstItem(ItemAsset item, int slot) { SelectItem(item, slot); }
         private void SelectSecondItem(ItemAsset item, int slot) { SelectItem(item, slot); }
         internal void AddWaveBonus(int amount, Transform target) { AddExperience(amount, target); }
+        // the potions of wisdom: the hero gains experience
+        internal void CastPotion(int amount, Transform target) { AddExperience(amount, target); }
+        internal void EnableModifier(int amount, Transform target) { AddExperience(amount, target); }
         internal void ClearEquippedItem(ItemAsset item, int slot) { SelectItem(item, slot); }
         internal SkillAsset GetSkillForSlot(SkillSlot slot) { return GetSkillLevelBySlot(slot); }
         internal WeaponController CreateWeaponCallback(WeaponAsset weapon, Transform parent) { return InstantiateHeroWeapon(weapon, parent); }

@@ -7,6 +7,7 @@ namespace Defense._Appodeal
     {
         public static NoArgEvent RewardedVideoFinished = new NoArgEvent();
         public static NoArgEvent VideoCompleted = RewardedVideoFinished;
+        public static NoArgEvent PBOKHGAOJKH = RewardedVideoFinished;
         public static NoArgEvent RewardVideoClosed = new NoArgEvent();
 
         // shows an interstitial if one is loaded

@@ -54,6 +54,12 @@ namespace Telravo.Serialized
 		public Sprite ICPOJBEGLHG() { return Value; }
 		public Sprite BFKKGCPGNFA() { return Value; }
 		public Sprite NJFCJEKBGAJ() { return Value; }
+		public Sprite GetSpriteB() { return Value; }
+		public Sprite GetValueAlt() { return Value; }
+		public Sprite GetValueSecondary() { return Value; }
+		public Sprite AJEOBMHCPJJ() { return Value; }
+		public Sprite BAIMFDEPMFF() { return Value; }
+		public Sprite IHJKCLJPEJF() { return Value; }
 		
 		private Sprite getResourceAsset()
 		{

@@ -42,6 +42,14 @@ namespace Telravo
         public SystemLanguage SelectedLanguage;
         public List<SystemLanguage> SupportedLanguages;
         public static event Delegates.Callback LanguageChanged;
+        public static void AddSubscriber(Delegates.Callback handler) { LanguageChanged += handler; }
+        public static void AddCallbackHandler(Delegates.Callback handler) { LanguageChanged += handler; }
+        public static void AddLanguageListener(Delegates.Callback handler) { LanguageChanged += handler; }
+        public static void AddNotifyHandler(Delegates.Callback handler) { LanguageChanged += handler; }
+        public static void AddObserver(Delegates.Callback handler) { LanguageChanged += handler; }
+        public static void RemoveSubscriber(Delegates.Callback handler) { LanguageChanged -= handler; }
+        public static void RemoveNotifyHandler(Delegates.Callback handler) { LanguageChanged -= handler; }
+        public static void RemoveUpdateHandler(Delegates.Callback handler) { LanguageChanged -= handler; }
 
         public static SystemLanguage CurrentLanguage
         {

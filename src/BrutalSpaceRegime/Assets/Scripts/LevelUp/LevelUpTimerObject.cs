@@ -59,6 +59,10 @@ namespace Telravo.LevelUp {
             return left;
         }
 
+        public TimeSpan GetRemainingTime() { return AOBKFFBCAHA(); }
+        public TimeSpan ResetRemainingTimeSpan() { return AOBKFFBCAHA(); }
+        public TimeSpan EndTime() { return AOBKFFBCAHA(); }
+
         /// <summary>True once the timer was started (and not reset since).</summary>
         public bool MNDLLPEOFCB() {
             return started;
@@ -108,6 +112,8 @@ namespace Telravo.LevelUp {
         public void DAPHDJCGLKN() {
             IHJKCLJPEJF();
         }
+
+        public void DeductTime() { IHJKCLJPEJF(); }
 
         public void IHJKCLJPEJF() {
             started = true;

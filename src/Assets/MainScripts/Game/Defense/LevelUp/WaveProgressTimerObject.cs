@@ -70,6 +70,7 @@ namespace Defense.LevelUp
 		// the most waves reached in the wave mode
 		public int MaxOpenedLevel { get { return eventwavesprogress; } }
 		public int HighScore { get { return eventwavesprogress; } }
+		public int ClearedWaveCount { get { return eventwavesprogress; } }
 		public int HightLevel { get { return eventwavesprogress; } }
 
 		// the star slots the win screen shows: one a wave of the raid
@@ -91,6 +92,13 @@ namespace Defense.LevelUp
 		public string GetLevelIdKey() { return currentlevelid; }
 		public string GetLevelIdTag() { return currentlevelid; }
 		public string GetLevelIdName() { return currentlevelid; }
+		public string GetUnlockLevelId() { return currentlevelid; }
+		public string GetStartLevelId() { return currentlevelid; }
+		public string GetIntroLevelId() { return currentlevelid; }
+		public string GetSelectLevelId() { return currentlevelid; }
+		public string GetEndLevelId() { return currentlevelid; }
+		public string GetFinishLevelId() { return currentlevelid; }
+		public string GetHeroName(bool unused) { return currentlevelid; }
 
 		public int GetEventSeed() { return eventseed; }
 		public int GetEventSeedValue() { return eventseed; }

@@ -29,6 +29,7 @@ namespace Defense.GUI
         // the main menu's popups
         public static TalenUpdateNotification ShowTalentUpdateNotification() { return Creat<TalenUpdateNotification>("TalenUpdateNotification", null); }
         public static RewardGUIController ShowRewardGUI() { return Creat<RewardGUIController>("RewardGUIController", null); }
+        public static RewardGUIController PEHFMBJFOCL() { return ShowRewardGUI(); }
         public static AchiveCompleteGUI ShowAchiveCompleteGUI() { return Creat<AchiveCompleteGUI>("AchiveCompleteGUI", null); }
         public static MissionRewardGUIController ShowMissionRewardGUI() { return Creat<MissionRewardGUIController>("MissionRewardGUIController", null); }
         public static GateComplectionGUI ShowGateComplectionGUI() { return Creat<GateComplectionGUI>("GateComplectionGUI", null); }
@@ -61,6 +62,27 @@ namespace Defense.GUI
             T controller = window.GetComponent<T>();
             return controller != null ? controller : window.AddComponent<T>();
         }
+
+        // the buttons' sounds
+        public static void PlayClickSound() { Singleton<PlayerController>.Instance2.PlayClickSound(); }
+        public static void PlaySoundClick() { PlayClickSound(); }
+        public static void PlaySoundConfirm() { PlayClickSound(); }
+        public static void PlaySoundCancel() { PlayClickSound(); }
+
+        // the ads (AppodealController): no ad is ever available, nothing shows
+        public static void RequestRewardAd() { }
+        public static void RequestInterstitialAd() { RequestRewardAd(); }
+        public static void RequestBannerReload() { RequestRewardAd(); }
+
+        // the progress is written out before the scene changes
+        public static void SaveChange() { PlayerPrefs.Save(); }
+
+        // the upgrade window of a card and the tutorial's hint on a mask: no window of their own, the asset goes to the log
+        public static void HNJKCIEFDMJ(Defense.Core.Assets.AssetBase asset) { Debug.Log("upgrade " + asset); }
+        public static void DCKNHDODBOC(MaskAsset mask) { Debug.Log("mask " + mask.name); }
+
+        // back in the level from the shop: its HUD comes with the scene, nothing to show again
+        public static void Restore() { }
 
         // the offer popup: OfferGUIController comes with the window framework
         public static void HGOPHHDDDCJ()

@@ -46,6 +46,20 @@ namespace Defense
         public void PlayEffect(AudioAsset sound, bool interrupt) { PlaySound(sound, interrupt); }
         public void StopEffect(AudioAsset sound, bool interrupt) { PlaySound(sound, interrupt); }
         public void PlayOnAmbientSource(AudioAsset sound, bool interrupt) { PlaySound(sound, interrupt); }
+        public void PlaySoundAlt(AudioAsset sound, bool interrupt) { PlaySound(sound, interrupt); }
+        public void PlaySoundSecondary(AudioAsset sound, bool interrupt) { PlaySound(sound, interrupt); }
+        public void playSFX(AudioAsset sound, bool interrupt) { PlaySound(sound, interrupt); }
+        public void SetSoundEffect(AudioAsset sound, bool interrupt) { PlaySound(sound, interrupt); }
+        // a window or panel opens or closes: its sound plays
+        public void OpenWindowSetting(AudioAsset sound, bool interrupt) { PlaySound(sound, interrupt); }
+        public void OpenPanel(AudioAsset sound, bool interrupt) { PlaySound(sound, interrupt); }
+        public void SetWindowsOpen(AudioAsset sound, bool interrupt) { PlaySound(sound, interrupt); }
+        public void SetWindowsOpenAlt(AudioAsset sound, bool interrupt) { PlaySound(sound, interrupt); }
+        public void SetWindowsOpenSecondary(AudioAsset sound, bool interrupt) { PlaySound(sound, interrupt); }
+        public void SetPlayerPanelActive(AudioAsset sound, bool interrupt) { PlaySound(sound, interrupt); }
+        public void SetActiveGameObjects(AudioAsset sound, bool interrupt) { PlaySound(sound, interrupt); }
+        public void SetGameObjectsVisible(AudioAsset sound, bool interrupt) { PlaySound(sound, interrupt); }
+        public void SetStateMainHero(AudioAsset sound, bool interrupt) { PlaySound(sound, interrupt); }
         public void PlayDownSound() { PlaySound(Singleton<AssetDataBaseManager>.Instance2.GetGamesAsset2().clickButton, false); }
         public void PlayUpSound() { PlayDownSound(); }
         public void PlayClickSound() { PlayDownSound(); }
@@ -60,12 +74,22 @@ namespace Defense
         public void SetPlayerActive(bool active) { if (active) FEBOKOGBGLP(true); }
         public void BAIMFDEPMFF(bool showLoading) { FEBOKOGBGLP(showLoading); }
         public void PMNFBCFNCDJ(bool showLoading) { FEBOKOGBGLP(showLoading); }
+        // the weapon tree changed (tutorial macros): the level loads anew with it
+        public void ReloadWeapons(bool showLoading) { FEBOKOGBGLP(showLoading); }
+        public void ResetWeapons(bool showLoading) { FEBOKOGBGLP(showLoading); }
+        public void RebuildWeapons(bool showLoading) { FEBOKOGBGLP(showLoading); }
+        // a main-menu tutorial hint is done, or the hero window's Play: the level starts
+        public void SetMovementEnabled(bool showLoading) { FEBOKOGBGLP(showLoading); }
+        public void SetControlsEnabled(bool showLoading) { FEBOKOGBGLP(showLoading); }
+        public void LockCameraInput(bool showLoading) { FEBOKOGBGLP(showLoading); }
 
         // the tutorial level is over: on to the world map
         public void ResolveTutorial()
         {
             Singleton<Loader>.Instance2.LoadSceneNotAsync(GameConfig.MainMenuSceneName, true);
         }
+
+        public void GoToMenu() { ResolveTutorial(); }
 
         // the saved game changed (cloud load): the game starts over from the Loader scene
         public void LoadGame()
