@@ -3,18 +3,8 @@ using Defense.LevelGame;
 namespace Defense.Analytic
 {
     // a level completed with its stars
-    public class LevelCompletedEvent
+    public class LevelCompletedEvent : AnalyticEvent
     {
-        private readonly LevelController level;
-
-        public LevelCompletedEvent(LevelController level)
-        {
-            this.level = level;
-        }
-
-        public override string ToString()
-        {
-            return "level completed " + level.LevelAsset.id + " stars " + level.Energy.GetValue();
-        }
+        public LevelCompletedEvent(LevelController level) : base("level completed " + level.LevelAsset.id + " stars " + level.Energy.GetValue()) { }
     }
 }

@@ -3,18 +3,8 @@ using Defense.LevelUp;
 namespace Defense.Analytic
 {
     // a talent's level-up started
-    public class LevelUpAnalyticEvent
+    public class LevelUpAnalyticEvent : AnalyticEvent
     {
-        private readonly TalentEntry talent;
-
-        public LevelUpAnalyticEvent(TalentEntry talent)
-        {
-            this.talent = talent;
-        }
-
-        public override string ToString()
-        {
-            return "talent level up " + talent.GetLinkedAsset().id;
-        }
+        public LevelUpAnalyticEvent(TalentEntry talent) : base("talent level up " + talent.GetLinkedAsset().id) { }
     }
 }

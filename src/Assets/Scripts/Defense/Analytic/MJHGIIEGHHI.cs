@@ -3,18 +3,8 @@ using Defense.Core.Assets;
 namespace Defense.Analytic
 {
     // a purchase went through
-    public class MJHGIIEGHHI
+    public class MJHGIIEGHHI : AnalyticEvent
     {
-        private readonly PuchasedAsset asset;
-
-        public MJHGIIEGHHI(PuchasedAsset asset)
-        {
-            this.asset = asset;
-        }
-
-        public override string ToString()
-        {
-            return "purchase " + asset.marketID + " diamonds " + asset.diamonds;
-        }
+        public MJHGIIEGHHI(PuchasedAsset asset) : base("purchase " + asset.marketID + " diamonds " + asset.diamonds) { }
     }
 }

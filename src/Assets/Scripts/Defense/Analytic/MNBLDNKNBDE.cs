@@ -3,18 +3,8 @@ using Defense.LevelUp;
 namespace Defense.Analytic
 {
     // an achievement completed
-    public class MNBLDNKNBDE
+    public class MNBLDNKNBDE : AnalyticEvent
     {
-        private readonly AchievementLevelUp achievement;
-
-        public MNBLDNKNBDE(AchievementLevelUp achievement)
-        {
-            this.achievement = achievement;
-        }
-
-        public override string ToString()
-        {
-            return "achievement " + achievement.GetLinkedAsset().id;
-        }
+        public MNBLDNKNBDE(AchievementLevelUp achievement) : base("achievement " + achievement.GetLinkedAsset().id) { }
     }
 }

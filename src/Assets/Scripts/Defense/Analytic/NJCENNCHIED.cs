@@ -1,11 +1,8 @@
 namespace Defense.Analytic
 {
     // a purchase whose receipt did not validate
-    public class NJCENNCHIED
+    public class NJCENNCHIED : AnalyticEvent
     {
-        public override string ToString()
-        {
-            return "purchase receipt invalid";
-        }
+        public NJCENNCHIED() : base("purchase receipt invalid") { }
     }
 }

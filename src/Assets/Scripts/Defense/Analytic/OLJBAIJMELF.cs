@@ -3,18 +3,8 @@ using Defense.Core.Assets;
 namespace Defense.Analytic
 {
     // a chest opened
-    public class OLJBAIJMELF
+    public class OLJBAIJMELF : AnalyticEvent
     {
-        private readonly ChestAsset chest;
-
-        public OLJBAIJMELF(ChestAsset chest)
-        {
-            this.chest = chest;
-        }
-
-        public override string ToString()
-        {
-            return "chest opened " + chest.id;
-        }
+        public OLJBAIJMELF(ChestAsset chest) : base("chest opened " + chest.id) { }
     }
 }

@@ -3,18 +3,8 @@ using Defense.Core.Assets;
 namespace Defense.Analytic
 {
     // an item used in a level
-    public class UseItemEvent
+    public class UseItemEvent : AnalyticEvent
     {
-        private readonly ItemAsset item;
-
-        public UseItemEvent(ItemAsset item)
-        {
-            this.item = item;
-        }
-
-        public override string ToString()
-        {
-            return "item used " + item.id;
-        }
+        public UseItemEvent(ItemAsset item) : base("item used " + item.id) { }
     }
 }
