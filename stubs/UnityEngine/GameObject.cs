@@ -268,14 +268,14 @@ namespace UnityEngine
 
         internal GameObject CloneHierarchy(Dictionary<object, object> map)
         {
-            var clones = new List<(Component source, Component copy)>();
+            var clones = new List<Component>();
             GameObject root = CloneInto(map, clones);
-            foreach (var (source, copy) in clones)
+            foreach (Component copy in clones)
                 EngineLoop.RemapFields(copy, map);
             return root;
         }
 
-        private GameObject CloneInto(Dictionary<object, object> map, List<(Component, Component)> clones)
+        private GameObject CloneInto(Dictionary<object, object> map, List<Component> clones)
         {
             var copy = new GameObject(name, false) { tag = tag, layer = layer };
             copy.activeSelfState = false;
@@ -288,7 +288,7 @@ namespace UnityEngine
                 Component cc = c.CloneComponent();
                 map[c] = cc;
                 copy.AttachComponent(cc);
-                clones.Add((c, cc));
+                clones.Add(cc);
             }
             foreach (Transform child in transform.Children)
             {

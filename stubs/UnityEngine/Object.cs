@@ -104,9 +104,8 @@ namespace UnityEngine
             GameObject source = original as GameObject ?? (original as Component)?.gameObject;
             if (source == null)
             {
-                Object copy = (Object)original.MemberwiseClone();
+                Object copy = original.ShallowCopy();
                 copy.destroyed = false;
-                copy.instanceId = ++nextId;
                 if (copy is ScriptableObject so)
                     ScriptableObject.All.Add(so);
                 copy.name = original.name + "(Clone)";
