@@ -751,6 +751,8 @@ namespace Defense.LevelUp
 			SaveToNew();
 		}
 
+		public void DLDCOGGHKHG(string itemKey, int slot) { SetItemKey(itemKey, slot); }
+
 		public bool IsEventOpen()
 		{
 			return unlockEvent;
@@ -969,6 +971,10 @@ namespace Defense.LevelUp
 			}
 			return num;
 		}
+
+		public int NGNHCJAGKKI() { return CountAmuletSlotsActive(); }
+		public int IHJKCLJPEJF() { return CountAmuletSlots(); }
+		public int OMADNNFBBOG() { return CountAmuletSlotsTwo(); }
 
 		public bool CardShopEnabled
 		{

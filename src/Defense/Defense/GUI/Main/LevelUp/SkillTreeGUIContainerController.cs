@@ -61,6 +61,9 @@ namespace Defense.GUI
             skillSlot = slot;
         }
 
+        internal void SetAssetSlotAlt(SkillSlot slot) { SetAssetSlot(slot); }
+        internal void SetAssetSlotOwner(SkillSlot slot) { SetAssetSlot(slot); }
+
         private void OnDestroy()
         {
             if (skillController != null)
