@@ -4,6 +4,7 @@ using System.Diagnostics;
 using System.IO;
 using Defense.Host;
 using UnityEngine;
+using Object = UnityEngine.Object;
 using Xunit;
 
 [assembly: CollectionBehavior(DisableTestParallelization = true)]
@@ -44,6 +45,16 @@ namespace Defense.Tests
                 host.WaitForExit();
                 return (host.ExitCode, output.Replace("\r", ""));
             }
+        }
+
+        /// <summary>The text of the open content popup (the game's content window); taps its button, then lets a frame run.</summary>
+        protected static string TapContentPopup()
+        {
+            var popup = Object.FindObjectOfType<Defense.GUI.AutomaticTutorialLauout>();
+            string text = popup.GetComponentInChildren<Defense.GUI.PresetContentController>().LabelText.text;
+            popup.MainButton.onClick.Invoke();
+            EngineLoop.Frame();
+            return text;
         }
 
         public void Dispose()

@@ -42,8 +42,6 @@ namespace Defense.Tests
         public void ADiamondPriceIsPaidOnlyWhenThePlayerHasTheDiamonds()
         {
             var progress = Singleton<Defense.LevelUp.LevelUpManager>.Instance2;
-            var shown = new System.Collections.Generic.List<string>();
-            Application.logMessageReceived += (message, stack, type) => shown.Add(message);
             var button = new GameObject("SpeedUp").AddComponent<DiamondButton>();
             button.LevelText = button.gameObject.AddComponent<UnityEngine.UI.Text>();
             int paid = 0;
@@ -53,7 +51,8 @@ namespace Defense.Tests
             button.OnPointerClick(null);
             EngineLoop.Frame();
 
-            Assert.Contains("Not enough diamonds.", shown);
+            Assert.Equal("MainMenu", SceneManager.GetActiveScene().name);
+            Assert.Equal("Not enough diamonds.", TapContentPopup());
             Assert.Equal(10, progress.GetPointsAvailable());
             Assert.Equal(0, paid);
             Assert.Equal("Diamonds", SceneManager.GetActiveScene().name);
@@ -62,7 +61,8 @@ namespace Defense.Tests
             button.SetAsset(4, price => paid = price);
             button.OnPointerClick(null);
 
-            Assert.Contains("Spend diamonds?", shown);
+            Assert.Equal(0, paid);
+            Assert.Equal("Spend diamonds?", TapContentPopup());
             Assert.Equal(6, progress.GetPointsAvailable());
             Assert.Equal(4, paid);
         }

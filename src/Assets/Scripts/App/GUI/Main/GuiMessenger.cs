@@ -123,12 +123,10 @@ namespace Defense.GUI
             SetLoadingText(string.Empty, string.Empty);
         }
 
-        // a content popup: its text, then the callback once the player has read it
+        // a content popup: the game's content window shows its text, and calls back when the player taps its button
         private static void ShowContent(ContentAsset content, Action onClose)
         {
-            Debug.Log(LocalizationManager.GetTextByTag(content.text_tag));
-            if (onClose != null)
-                onClose();
+            Creat<AutomaticTutorialLauout>("AutomaticTutorialLauout", null).SetArgs(content, onClose, null);
         }
     }
 }
