@@ -86,7 +86,7 @@ namespace Defense.Host
             }
         }
 
-        /// <summary>A tap on a live object of the type (Type@name picks the object of that name): its Button field
+        /// <summary>A tap on a live object of the type (Type@name picks the object of that name, Type#N the Nth of them from 0): its Button field
         /// is clicked, or its method (wired to a button in the scene) is called.</summary>
         private static void Click(string target, string argument)
         {
@@ -94,6 +94,12 @@ namespace Defense.Host
             string typeName = target.Substring(0, dot);
             string memberName = target.Substring(dot + 1);
             string objectName = null;
+            int index = 0;
+            if (typeName.Contains('#'))
+            {
+                index = int.Parse(typeName.Substring(typeName.IndexOf('#') + 1), CultureInfo.InvariantCulture);
+                typeName = typeName.Substring(0, typeName.IndexOf('#'));
+            }
             if (typeName.Contains('@'))
             {
                 objectName = typeName.Substring(typeName.IndexOf('@') + 1);
@@ -101,7 +107,7 @@ namespace Defense.Host
             }
             Type type = typeof(Loader).Assembly.GetTypes().FirstOrDefault(t => t.Name == typeName || t.FullName == typeName)
                 ?? throw new ArgumentException("no type " + typeName);
-            object live = Object.FindObjectsOfType(type).FirstOrDefault(o => objectName == null || o.name == objectName)
+            object live = Object.FindObjectsOfType(type).Where(o => objectName == null || o.name == objectName).Skip(index).FirstOrDefault()
                 ?? throw new ArgumentException("no live " + typeName);
             const BindingFlags all = BindingFlags.Instance | BindingFlags.Static | BindingFlags.Public | BindingFlags.NonPublic | BindingFlags.FlattenHierarchy;
             object member = (object)type.GetField(memberName, all)?.GetValue(live) ?? type.GetProperty(memberName, all)?.GetValue(live);

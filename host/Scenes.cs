@@ -88,6 +88,28 @@ namespace Defense.Host
                 LevelNode("level_world1_1"), LevelNode("level_world1_2"), GateLevelNode("level_gate1_1", "gate_1"), GateLevelNode("level_gate1_2", "gate_1"),
                 LevelNode("level_world2_1"), LevelNode("level_world2_2"),
             },
+            ["Skill"] = new[]
+            {
+                new SceneObject("SkillTreeShop", go =>
+                {
+                    var shop = go.GetComponent<SkillTreeShopGUIController>();
+                    shop.ContainerPrefab = Resources.Load<SkillTreeGUIContainerController>("Prefabs/GUI/SkillTreeGUIContainerController");
+                    shop.AssetContainerPrefab = Resources.Load<LockAssetContainer>("Prefabs/GUI/LockAssetContainer");
+                }, typeof(SkillTreeShopGUIController)),
+            },
+            ["Amulets"] = new[]
+            {
+                new SceneObject("AmuletShop", go =>
+                {
+                    var shop = go.GetComponent<AmuletShopGUIController>();
+                    shop.AmuletItemPrefab = Resources.Load<AmuletContainerGUIController>("Prefabs/GUI/AmuletContainerGUIController");
+                    shop.LockItemPrefab = Resources.Load<LockAssetContainer>("Prefabs/GUI/LockAssetContainer");
+                    shop.DiamondPurchaseButton = new GameObject("DiamondPurchaseButton").AddComponent<DiamondButton>();
+                    shop.DiamondPurchaseButton.transform.SetParent(go.transform, false);
+                    EngineLoop.FillBlankReferences(shop.DiamondPurchaseButton);
+                }, typeof(AmuletShopGUIController)),
+                new SceneObject("NonAmulet", typeof(NonAmuletContainer)),
+            },
         };
 
         /// <summary>The node of a level behind a gate: a tap on it while locked shows the gate.</summary>

@@ -1,0 +1,84 @@
+using System;
+using System.Linq;
+using Defense.Core.Assets;
+using Defense.GUI;
+using Defense.LevelUp;
+using Telravo;
+using UnityEngine;
+using UnityEngine.SceneManagement;
+using Xunit;
+using Object = UnityEngine.Object;
+
+namespace Defense.Tests
+{
+    public class SkillAmuletTests : GameTest
+    {
+        private static LevelUpManager Progress { get { return Singleton<LevelUpManager>.Instance2; } }
+
+        private static AssetDataBaseManager Data { get { return Singleton<AssetDataBaseManager>.Instance2; } }
+
+        private static void Frames(int count)
+        {
+            for (int i = 0; i < count; i++)
+                EngineLoop.Frame();
+        }
+
+        [Fact]
+        public void ASkillTreeChosenForTheHerosFirstSlotIsKept()
+        {
+            // The Hero scene's first skill button, as HeroGUIController wires it.
+            var hero = new GameObject("Hero");
+            hero.SetActive(false);
+            hero.AddComponent<HeroGUIController>().SelectSkillTreeShop(SkillSlot.Active1);
+            Frames(3);
+            Assert.Equal("Skill", SceneManager.GetActiveScene().name);
+            Assert.Equal("skill_tree_knight_base", Data.BaseSkillTree.id);
+
+            Object.FindObjectsOfType<SkillTreeGUIContainerController>().Single(c => c.Selected.id == "skill_tree_knight_fire").SelectButton();
+            Frames(3);
+
+            Assert.Equal("Hero", SceneManager.GetActiveScene().name);
+            Assert.Equal("skill_tree_knight_fire", Data.BaseSkillTree.id);
+            Restart();
+            Assert.Equal("skill_tree_knight_fire", Data.BaseSkillTree.id);
+            Assert.Equal("skill_tree_knight_middle", Data.MiddleSkillTree.id);
+        }
+
+        [Fact]
+        public void AnAmuletEquippedInASlotRechargesOnlyWhenItsTimeIsOver()
+        {
+            // The reward that opens the first amulet slot.
+            var slot = ScriptableObject.CreateInstance<RewardAsset>();
+            slot.type = RewardKind.MJMGJHOLMJH;
+            Progress.ApplyReward(slot, false);
+            AmuletSlotController.LoadAmuletGUI(0);
+            Frames(3);
+            var shop = Object.FindObjectOfType<AmuletShopGUIController>();
+            Assert.Equal("Amulet of power", shop.AmuletNameText.text);
+
+            Object.FindObjectsOfType<AmuletContainerGUIController>().Single(c => c.name == "amulet_life").SelectButton();
+            Assert.Equal("Amulet of life", shop.AmuletNameText.text);
+            Assert.True(shop.UpgradeButton.interactable);
+            shop.UpgradeButton.onClick.Invoke();
+            Frames(3);
+            Assert.Equal("Hero", SceneManager.GetActiveScene().name);
+            AmuletLevelUp life = Progress.GetBoostsFromCatalog().Single();
+            Assert.Equal("amulet_life", life.GetLinkedAsset().id);
+
+            // A level's start spends a charge of each equipped amulet; the charge comes back on its timer.
+            Progress.RefreshActiveBoosts();
+            Assert.Equal(2, life.CountIncomplete());
+            AmuletLevelUpTimer charge = life.GetFastestSlot();
+            Assert.True(charge.AOBKFFBCAHA() > TimeSpan.FromSeconds(890));
+            charge.LEIBJMIMPHN(TimeSpan.FromSeconds(0.3));
+            Frames(1);
+            Assert.Equal(2, life.CountIncomplete());
+
+            System.Threading.Thread.Sleep(400);
+            Frames(40);
+            Assert.Equal(3, life.CountIncomplete());
+            Restart();
+            Assert.Equal("amulet_life", Data.GetAmulet(0).id);
+        }
+    }
+}
