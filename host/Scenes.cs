@@ -88,6 +88,14 @@ namespace Defense.Host
                 LevelNode("level_world1_1"), LevelNode("level_world1_2"), GateLevelNode("level_gate1_1", "gate_1"), GateLevelNode("level_gate1_2", "gate_1"),
                 LevelNode("level_world2_1"), LevelNode("level_world2_2"),
             },
+            ["Hero"] = new[]
+            {
+                new SceneObject("HeroGUI", go => go.GetComponent<HeroGUIController>().AmuletSlotPrefab = Resources.Load<AmuletSlotController>("Prefabs/GUI/AmuletSlotController"), typeof(HeroGUIController)),
+            },
+            ["Info"] = new[]
+            {
+                new SceneObject("HeroInfoGUI", typeof(HeroInfoGUIController)),
+            },
         };
 
         /// <summary>The node of a level behind a gate: a tap on it while locked shows the gate.</summary>

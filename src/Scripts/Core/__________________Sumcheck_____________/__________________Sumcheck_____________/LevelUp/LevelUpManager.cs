@@ -272,7 +272,7 @@ namespace Defense.LevelUp
                     else
                         Catalog.ShowMapBannerNow();
                     break;
-                case RewardKind.GHNAELJAKEG:
+                case RewardKind.secondHero:
                     Catalog.UnlockSecondHeroSilently();
                     break;
                 case RewardKind.BLCEEFCHLLD:
