@@ -96,6 +96,10 @@ namespace Defense.Host
             {
                 new SceneObject("HeroInfoGUI", typeof(HeroInfoGUIController)),
             },
+            ["Item"] = new[]
+            {
+                new SceneObject("ItemShopGUI", go => go.GetComponent<ItemShopGUIController>().ItemContainerPrefab = Resources.Load<ItemContainerGUIController>("Prefabs/GUI/ItemContainerGUIController"), typeof(ItemShopGUIController)),
+            },
         };
 
         /// <summary>The node of a level behind a gate: a tap on it while locked shows the gate.</summary>

@@ -1,8 +1,8 @@
 // Stand-in for Unity's prefab assets (engine not available here): a prefab is a plain description
 // file under Resources, {"name", "active", "layer", "components": [{"type", "fields": {…}}], "children": […]};
 // each component's fields are read as JsonUtility reads them; a field written "#Name" refers to the
-// child object of that name (its component of the field's type); other engine objects that the prefab
-// held (a Text, a child object…) are blank placeholders.
+// child object of that name (its component of the field's type), "#" to the object itself; other engine
+// objects that the prefab held (a Text, a child object…) are blank placeholders.
 using System;
 using System.Collections.Generic;
 using System.Linq;
@@ -48,7 +48,7 @@ namespace UnityEngine
                     BuildObject(c, go.transform);
             foreach (var (owner, field, child) in childRefs)
             {
-                Transform target = go.transform.Find(child);
+                Transform target = child.Length == 0 ? go.transform : go.transform.Find(child);
                 field.SetValue(owner, field.FieldType == typeof(GameObject) ? (object)target.gameObject : target.GetComponent(field.FieldType));
             }
             foreach (MonoBehaviour behaviour in go.GetComponents<MonoBehaviour>())

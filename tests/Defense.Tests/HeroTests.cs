@@ -74,5 +74,27 @@ namespace Defense.Tests
             EngineLoop.Frame();
             Assert.Equal("Hero", SceneManager.GetActiveScene().name);
         }
+    
+        [Fact]
+        public void AnItemPickedInTheItemShopStandsInTheSlotTheHeroSceneChose()
+        {
+            FinishTutorial();
+            ItemAsset potion = Data.GetGamesAsset().items.Single(i => i.id == "item_health_potion");
+            ItemAsset second = Data.SecondItem;
+            Assert.NotSame(potion, Data.FirstItem2);
+
+            OpenHero().ItemsButton.onClick.Invoke();
+            EngineLoop.Frame();
+            EngineLoop.Frame();
+            Object.FindObjectsOfType<ItemContainerGUIController>().Single(c => c.name == potion.id).SelectButton();
+            Object.FindObjectOfType<ItemShopGUIController>().ActionButton.onClick.Invoke();
+            EngineLoop.Frame();
+
+            Assert.Equal("Hero", SceneManager.GetActiveScene().name);
+            Assert.Same(potion, Data.FirstItem2);
+            Assert.Same(second, Data.SecondItem);
+            Restart();
+            Assert.Same(potion, Data.FirstItem2);
+        }
     }
 }
