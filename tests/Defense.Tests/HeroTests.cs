@@ -37,7 +37,11 @@ namespace Defense.Tests
         public void TheSecondHeroOnceUnlockedCanBeChosenAndStaysChosen()
         {
             FinishTutorial();
-            Assert.False(OpenHero().HeroOneButton.gameObject.activeSelf);
+            HeroGUIController first = OpenHero();
+            Assert.False(first.HeroOneButton.gameObject.activeSelf);
+            Assert.True(first.SkillOneButton.interactable);
+            Assert.False(first.SkillTwoButton.interactable);
+            Assert.False(first.SkillThreeButton.interactable);
             Object.FindObjectOfType<HeroGUIController>().BackButton.onClick.Invoke();
             EngineLoop.Frame();
             EngineLoop.Frame();
