@@ -237,7 +237,8 @@ namespace UnityEngine
             }
         }
 
-        /// <summary>After a clone, points fields that named an object of the original hierarchy at its copy, and copies lists and arrays.</summary>
+        /// <summary>After a clone, points fields that named an object of the original hierarchy at its copy, and copies lists and arrays;
+        /// an event gets its own, without the listeners the original's code added (as Unity copies only an event's editor calls).</summary>
         internal static void RemapFields(Component copy, Dictionary<object, object> map)
         {
             for (Type t = copy.GetType(); t != null && t != typeof(Component); t = t.BaseType)
@@ -248,6 +249,8 @@ namespace UnityEngine
                         continue;
                     if (value is Object && map.TryGetValue(value, out object mapped))
                         f.SetValue(copy, mapped);
+                    else if (value is Events.UnityEventBase)
+                        f.SetValue(copy, Activator.CreateInstance(value.GetType()));
                     else if (value is Array array && !(value is string))
                     {
                         var clone = (Array)array.Clone();

@@ -45,6 +45,11 @@ namespace UnityEngine
             string key = file + "|" + systemTypeInstance.FullName;
             if (loaded.TryGetValue(key, out Object cached) && cached != null)
                 return cached;
+            // an asset already loaded under its own type is the same asset to a field of a base type
+            cached = loaded.Where(e => e.Key.StartsWith(file + "|", StringComparison.Ordinal)).Select(e => e.Value)
+                .FirstOrDefault(o => o != null && systemTypeInstance.IsInstanceOfType(o));
+            if (cached != null)
+                return cached;
             Object result = LoadFile(file, systemTypeInstance, key);
             if (result != null)
             {
