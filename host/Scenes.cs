@@ -88,6 +88,26 @@ namespace Defense.Host
                 LevelNode("level_world1_1"), LevelNode("level_world1_2"), GateLevelNode("level_gate1_1", "gate_1"), GateLevelNode("level_gate1_2", "gate_1"),
                 LevelNode("level_world2_1"), LevelNode("level_world2_2"),
             },
+            ["Weapon"] = new[]
+            {
+                new SceneObject("WeaponTrees", go =>
+                {
+                    var trees = go.GetComponent<WeaponTreesGUIController>();
+                    trees.ContainerPrefab = Resources.Load<WeaponTreesContainerController>("Prefabs/GUI/WeaponTreesContainerController");
+                    trees.AssetContainerPrefab = Resources.Load<LockAssetContainer>("Prefabs/GUI/LockAssetContainer");
+                }, typeof(WeaponTreesGUIController)),
+            },
+            ["Weapon2"] = new[]
+            {
+                new SceneObject("WeaponUpdate", go =>
+                {
+                    var update = go.GetComponent<WeaponUpdateGUIController>();
+                    update.ContainerPrefab = Resources.Load<WeaponUpdateContainerGUIController>("Prefabs/GUI/WeaponUpdateContainerGUIController");
+                    update.MaskSlots = new List<MaskInfo>();
+                    for (int i = 0; i < 4; i++)
+                        update.MaskSlots.Add(new GameObject("Mask" + i).AddComponent<MaskInfo>());
+                }, typeof(WeaponUpdateGUIController)),
+            },
         };
 
         /// <summary>The node of a level behind a gate: a tap on it while locked shows the gate.</summary>

@@ -338,7 +338,7 @@ namespace Defense
             weapon = weaponLevel.GetLinkedAsset() as WeaponAsset;
             int grade = weaponLevel.CurrentGrade;
             grade++;
-            if (grade >= weapon.gradesWeapons.Count)
+            if (grade > weapon.gradesWeapons.Count)
             {
                 return weapon;
             }

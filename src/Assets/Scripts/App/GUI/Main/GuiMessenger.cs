@@ -77,8 +77,8 @@ namespace Defense.GUI
         // the progress is written out before the scene changes
         public static void SaveChange() { PlayerPrefs.Save(); }
 
-        // the upgrade window of a card and the tutorial's hint on a mask: no window of their own, the asset goes to the log
-        public static void HNJKCIEFDMJ(Defense.Core.Assets.AssetBase asset) { Debug.Log("upgrade " + asset); }
+        // the card upgrade window of a weapon or amulet (CompleteUpdateAssetComtroller); the tutorial's hint on a mask: no window of its own, the mask goes to the log
+        public static void HNJKCIEFDMJ(Defense.Core.Assets.AssetBase asset) { Creat<CompleteUpdateAssetComtroller>("CompleteUpdateAssetComtroller", null).SetAsset(asset); }
         public static void DCKNHDODBOC(MaskAsset mask) { Debug.Log("mask " + mask.name); }
 
         // back in the level from the shop: its HUD comes with the scene, nothing to show again
@@ -89,9 +89,10 @@ namespace Defense.GUI
         {
         }
 
-        // the popup of a new card: it comes with the window framework
+        // a card's upgrade is available: the game's AssetUpdateController, which leads to the upgrade screen
         public static void FAJMPGNEFEP(Telravo.LevelUp.LevelUpObject card)
         {
+            Creat<AssetUpdateController>("AssetUpdateController", null).SetAsset(card as Defense.LevelUp.CardUpgrade);
         }
 
         // the level's HUD goes with its scene; nothing stays to hide

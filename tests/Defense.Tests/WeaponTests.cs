@@ -1,0 +1,76 @@
+using System.Linq;
+using Defense.Core.Assets;
+using Defense.GUI;
+using Defense.LevelUp;
+using Telravo;
+using UnityEngine;
+using UnityEngine.SceneManagement;
+using Xunit;
+
+namespace Defense.Tests
+{
+    public class WeaponTests : GameTest
+    {
+        private static void Open(string scene)
+        {
+            Singleton<Loader>.Instance2.LoadSceneNotAsync(scene, true);
+            Frames();
+        }
+
+        private static void Frames()
+        {
+            for (int i = 0; i < 3; i++)
+                EngineLoop.Frame();
+        }
+
+        [Fact]
+        public void AChosenWeaponTreeIsSelectedAndStays()
+        {
+            Assert.Equal("weapon_tree_swords", Singleton<AssetDataBaseManager>.Instance2.GetWeaponTree().id);
+            Open(GameConfig.WeaponSceneName);
+            WeaponTreesContainerController staves = Object.FindObjectsOfType<WeaponTreesContainerController>().Single(c => c.Selected.id == "weapon_tree_staves");
+
+            staves.SelectButton();
+            EngineLoop.Frame();
+
+            Assert.Equal(SceneNames.LobbyScene, SceneManager.GetActiveScene().name);
+            Assert.Equal("weapon_tree_staves", Singleton<AssetDataBaseManager>.Instance2.GetWeaponTree().id);
+            Restart();
+            Assert.Equal("weapon_tree_staves", Singleton<AssetDataBaseManager>.Instance2.GetWeaponTree().id);
+        }
+
+        [Fact]
+        public void AWeaponUpgradeRaisesItsLevelAndSpendsItsCardsOnlyWhenThereAreEnough()
+        {
+            var progress = Singleton<LevelUpManager>.Instance2;
+            WeaponLevelUp sword = progress.Weapons.Single(w => w.GetLinkedAsset().id == "weapon_sword");
+            sword.AddCardsAndRefresh(1);
+            progress.GainSouls(60);
+            Open(GameConfig.WeaponSceneName);
+            Object.FindObjectsOfType<WeaponTreesContainerController>().Single(c => c.Selected.id == "weapon_tree_swords").ActionButton.onClick.Invoke();
+            Frames();
+            Object.FindObjectOfType<WeaponUpdateGUIController>().ActionButton.onClick.Invoke();
+            EngineLoop.Frame();
+
+            var popup = Object.FindObjectOfType<CompleteUpdateAssetComtroller>();
+            Assert.Equal("1/2", popup.TitleText.text);
+            Assert.False(popup.SecondaryButton.interactable);
+            popup.SecondaryButton.onClick.Invoke();
+            Assert.Equal((0, 1, 60), (sword.CurrentGrade, sword.CardCount, progress.GetRelicPoints()));
+
+            sword.AddCardsAndRefresh(1);
+            Open(GameConfig.Weapon2SceneName);
+            Object.FindObjectOfType<WeaponUpdateGUIController>().ActionButton.onClick.Invoke();
+            EngineLoop.Frame();
+            popup = Object.FindObjectOfType<CompleteUpdateAssetComtroller>();
+            Assert.Equal("Great sword", popup.RightCard.NameText.text);
+            popup.SecondaryButton.onClick.Invoke();
+            Frames();
+
+            Assert.Equal((1, 0, 10), (sword.CurrentGrade, sword.CardCount, progress.GetRelicPoints()));
+            Assert.Equal("Great sword", Object.FindObjectOfType<WeaponUpdateGUIController>().NameText.text);
+            Restart();
+            Assert.Equal(1, Singleton<LevelUpManager>.Instance2.FindWeapon(sword.GetLinkedAsset() as WeaponAsset).CurrentGrade);
+        }
+    }
+}
