@@ -38,14 +38,20 @@ namespace Telravo
 
         public void LoadSceneAsync(string sceneName, bool showLoading)
         {
-            lastScene = CurrentScene;
+            RememberScene(sceneName);
             SceneManager.LoadSceneAsync(sceneName);
         }
 
         public void LoadSceneNotAsync(string sceneName, bool showLoading)
         {
-            lastScene = CurrentScene;
+            RememberScene(sceneName);
             SceneManager.LoadScene(sceneName);
+        }
+        // a scene that loads itself again (a screen refreshed) keeps the scene it was opened from
+        private void RememberScene(string sceneName)
+        {
+            if (sceneName != CurrentScene)
+                lastScene = CurrentScene;
         }
 
         public void LoadLastSceneNotAcync()

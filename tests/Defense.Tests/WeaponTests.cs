@@ -59,7 +59,7 @@ namespace Defense.Tests
             Assert.Equal((0, 1, 60), (sword.CurrentGrade, sword.CardCount, progress.GetRelicPoints()));
 
             sword.AddCardsAndRefresh(1);
-            Open(GameConfig.Weapon2SceneName);
+            Frames();
             Object.FindObjectOfType<WeaponUpdateGUIController>().ActionButton.onClick.Invoke();
             EngineLoop.Frame();
             popup = Object.FindObjectOfType<CompleteUpdateAssetComtroller>();
@@ -69,6 +69,9 @@ namespace Defense.Tests
 
             Assert.Equal((1, 0, 10), (sword.CurrentGrade, sword.CardCount, progress.GetRelicPoints()));
             Assert.Equal("Great sword", Object.FindObjectOfType<WeaponUpdateGUIController>().NameText.text);
+            Object.FindObjectOfType<WeaponUpdateGUIController>().CloseButton();
+            Frames();
+            Assert.Equal(GameConfig.WeaponSceneName, SceneManager.GetActiveScene().name);
             Restart();
             Assert.Equal(1, Singleton<LevelUpManager>.Instance2.FindWeapon(sword.GetLinkedAsset() as WeaponAsset).CurrentGrade);
         }
