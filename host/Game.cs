@@ -86,7 +86,8 @@ namespace Defense.Host
             }
         }
 
-        /// <summary>A tap on a live object of the type (Type@name picks the object of that name): its Button field
+        /// <summary>A tap on a live object of the type (Type@name picks the object of that name, or the one holding a child
+        /// of that name, as a container made from a prefab names its parts after its asset): its Button field
         /// is clicked, or its method (wired to a button in the scene) is called.</summary>
         private static void Click(string target, string argument)
         {
@@ -101,7 +102,8 @@ namespace Defense.Host
             }
             Type type = typeof(Loader).Assembly.GetTypes().FirstOrDefault(t => t.Name == typeName || t.FullName == typeName)
                 ?? throw new ArgumentException("no type " + typeName);
-            object live = Object.FindObjectsOfType(type).FirstOrDefault(o => objectName == null || o.name == objectName)
+            object live = Object.FindObjectsOfType(type).FirstOrDefault(o => objectName == null || o.name == objectName
+                    || o is Component c && c.transform.Find(objectName) != null)
                 ?? throw new ArgumentException("no live " + typeName);
             const BindingFlags all = BindingFlags.Instance | BindingFlags.Static | BindingFlags.Public | BindingFlags.NonPublic | BindingFlags.FlattenHierarchy;
             object member = (object)type.GetField(memberName, all)?.GetValue(live) ?? type.GetProperty(memberName, all)?.GetValue(live);

@@ -59,6 +59,12 @@ namespace Defense.Tests
             Assert.Equal((0, 1, 60), (sword.CurrentGrade, sword.CardCount, progress.GetRelicPoints()));
 
             sword.AddCardsAndRefresh(1);
+            Open(GameConfig.MainMenuSceneName);
+            for (int i = 0; i < 90; i++)
+                EngineLoop.Frame();
+            var available = Object.FindObjectOfType<AssetUpdateController>();
+            Assert.Equal("Sword", available.descriptionText.text);
+            available.actionButton.onClick.Invoke();
             Frames();
             Object.FindObjectOfType<WeaponUpdateGUIController>().ActionButton.onClick.Invoke();
             EngineLoop.Frame();
@@ -71,7 +77,7 @@ namespace Defense.Tests
             Assert.Equal("Great sword", Object.FindObjectOfType<WeaponUpdateGUIController>().NameText.text);
             Object.FindObjectOfType<WeaponUpdateGUIController>().CloseButton();
             Frames();
-            Assert.Equal(GameConfig.WeaponSceneName, SceneManager.GetActiveScene().name);
+            Assert.Equal(GameConfig.MainMenuSceneName, SceneManager.GetActiveScene().name);
             Restart();
             Assert.Equal(1, Singleton<LevelUpManager>.Instance2.FindWeapon(sword.GetLinkedAsset() as WeaponAsset).CurrentGrade);
         }
