@@ -47,10 +47,8 @@ namespace Defense.Tests
         [Fact]
         public void AnAmuletEquippedInASlotRechargesOnlyWhenItsTimeIsOver()
         {
-            // The reward that opens the first amulet slot.
-            var slot = ScriptableObject.CreateInstance<RewardAsset>();
-            slot.type = RewardKind.MJMGJHOLMJH;
-            Progress.ApplyReward(slot, false);
+            // The tutorial's reward that opens the first amulet slot.
+            Progress.ApplyReward(Resources.Load<RewardAsset>("Content/Rewards/AmuletSlot1"), false);
             AmuletSlotController.LoadAmuletGUI(0);
             Frames(3);
             var shop = Object.FindObjectOfType<AmuletShopGUIController>();
