@@ -88,6 +88,15 @@ namespace Defense.Host
                 LevelNode("level_world1_1"), LevelNode("level_world1_2"), GateLevelNode("level_gate1_1", "gate_1"), GateLevelNode("level_gate1_2", "gate_1"),
                 LevelNode("level_world2_1"), LevelNode("level_world2_2"),
             },
+            ["Talent"] = new[]
+            {
+                new SceneObject("TalentGUI", go =>
+                {
+                    var talents = go.GetComponent<TalentGUIController>();
+                    talents.ContainerPrefab = Resources.Load<TalentContainerGUIController>("Prefabs/GUI/TalentContainerGUIController");
+                    talents.CategoryPrefab = Resources.Load<TalentCategoryContainer>("Prefabs/GUI/TalentCategoryContainer");
+                }, typeof(TalentGUIController)),
+            },
         };
 
         /// <summary>The node of a level behind a gate: a tap on it while locked shows the gate.</summary>

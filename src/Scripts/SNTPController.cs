@@ -81,8 +81,10 @@ namespace Telravo
                         HLNEJDMPPKB.Invoke();
                         yield break;
                     }
+                    yield return new WaitForSecondsRealtime(RetryInterval);
                 }
-                yield return new WaitForSecondsRealtime(RetryInterval);
+                else
+                    yield return null;
             }
         }
 

@@ -23,8 +23,9 @@ namespace Defense.LevelUp {
 			TalentLevelUpTimer previous = null;
 			for (int i = 0; i < count; i++)
 			{
-				// TalentData holds no level-up time in the first commit: the timers run for zero time.
-				TalentLevelUpTimer timer = new TalentLevelUpTimer(storageManager, asset, i, previous == null ? null : new TimerCondition(previous), TimeSpan.Zero);
+				// the time to reach level i is the game's talent timer of the level before it (talent_1_timer for the first)
+				TimeSpan duration = Telravo.Singleton<AssetDataBaseManager>.Instance2.GetTalentTimer(i - 1).ToTimeSpan();
+				TalentLevelUpTimer timer = new TalentLevelUpTimer(storageManager, asset, i, previous == null ? null : new TimerCondition(previous), duration);
 				levels.Add(timer);
 				previous = timer;
 			}
@@ -86,11 +87,12 @@ namespace Defense.LevelUp {
 			return GetCurrentLevelData();
 		}
 
-		/// <summary>Starts the timer of the next level, unless it runs already or every level is reached.</summary>
+		/// <summary>Pays the next level's price in points and starts its timer, unless it runs already, every level is
+		/// reached or the points are not enough.</summary>
 		public void StartLevelUp()
 		{
 			TalentLevelUpTimer timer = GetLevelTimer();
-			if (timer != null && !timer.MNDLLPEOFCB())
+			if (timer != null && !timer.MNDLLPEOFCB() && Telravo.Singleton<LevelUpManager>.Instance2.TrySpendPoints((GetLinkedAsset() as TalentAsset).data[timer.Level].price))
 			{
 				timer.Restart();
 			}

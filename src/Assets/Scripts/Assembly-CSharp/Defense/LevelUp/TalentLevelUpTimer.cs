@@ -16,6 +16,12 @@ namespace Defense.LevelUp
             this.Level = level;
         }
 
+        // the talent's level is reached: LevelUpManager hands it on as OnSkillChanged (the upgrade notification)
+        protected override void OnCompleteStarted()
+        {
+            MarkCompleteAndNotify();
+        }
+
         public int Level
         {
             get
