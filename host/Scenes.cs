@@ -142,6 +142,15 @@ namespace Defense.Host
                         update.MaskSlots.Add(new GameObject("Mask" + i).AddComponent<MaskInfo>());
                 }, typeof(WeaponUpdateGUIController)),
             },
+            ["Talent"] = new[]
+            {
+                new SceneObject("TalentGUI", go =>
+                {
+                    var talents = go.GetComponent<TalentGUIController>();
+                    talents.ContainerPrefab = Resources.Load<TalentContainerGUIController>("Prefabs/GUI/TalentContainerGUIController");
+                    talents.CategoryPrefab = Resources.Load<TalentCategoryContainer>("Prefabs/GUI/TalentCategoryContainer");
+                }, typeof(TalentGUIController)),
+            },
         };
 
         /// <summary>The node of a level behind a gate: a tap on it while locked shows the gate.</summary>
