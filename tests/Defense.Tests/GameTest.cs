@@ -2,6 +2,7 @@
 using System;
 using System.Diagnostics;
 using System.IO;
+using Defense;
 using Defense.Host;
 using UnityEngine;
 using Object = UnityEngine.Object;
@@ -45,6 +46,25 @@ namespace Defense.Tests
                 host.WaitForExit();
                 return (host.ExitCode, output.Replace("\r", ""));
             }
+        }
+
+        protected static Defense.LevelUp.LevelUpManager Progress { get { return Telravo.Singleton<Defense.LevelUp.LevelUpManager>.Instance2; } }
+
+        protected static AssetDataBaseManager Data { get { return Telravo.Singleton<AssetDataBaseManager>.Instance2; } }
+
+        protected static void Frames(int count)
+        {
+            for (int i = 0; i < count; i++)
+                EngineLoop.Frame();
+        }
+
+        /// <summary>Opens the Hero scene from the MainMenu, as its hub button does.</summary>
+        protected static Defense.GUI.HeroGUIController OpenHero()
+        {
+            Object.FindObjectOfType<Defense.GUI.MainMenuGUI>().LevelSelectButton.onClick.Invoke();
+            Frames(2);
+            Assert.Equal("Hero", UnityEngine.SceneManagement.SceneManager.GetActiveScene().name);
+            return Object.FindObjectOfType<Defense.GUI.HeroGUIController>();
         }
 
         /// <summary>The text of the open content popup (the game's content window); taps its button, then lets a frame run.</summary>

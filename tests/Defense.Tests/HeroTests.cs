@@ -12,25 +12,11 @@ namespace Defense.Tests
 {
     public class HeroTests : GameTest
     {
-        private static LevelUpManager Progress { get { return Singleton<LevelUpManager>.Instance2; } }
-
-        private static AssetDataBaseManager Data { get { return Singleton<AssetDataBaseManager>.Instance2; } }
-
         /// <summary>The tutorial is over (its trigger fired), as after the first battle.</summary>
         private void FinishTutorial()
         {
             PlayerStateChecks.FireTrigger(Data.GetGamesAsset().level0Trigger);
             Restart();
-        }
-
-        /// <summary>Opens the Hero scene from the MainMenu, as its hub button does.</summary>
-        private static HeroGUIController OpenHero()
-        {
-            Object.FindObjectOfType<MainMenuGUI>().LevelSelectButton.onClick.Invoke();
-            EngineLoop.Frame();
-            EngineLoop.Frame();
-            Assert.Equal("Hero", SceneManager.GetActiveScene().name);
-            return Object.FindObjectOfType<HeroGUIController>();
         }
 
         [Fact]

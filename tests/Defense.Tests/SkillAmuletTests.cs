@@ -13,23 +13,10 @@ namespace Defense.Tests
 {
     public class SkillAmuletTests : GameTest
     {
-        private static LevelUpManager Progress { get { return Singleton<LevelUpManager>.Instance2; } }
-
-        private static AssetDataBaseManager Data { get { return Singleton<AssetDataBaseManager>.Instance2; } }
-
-        private static void Frames(int count)
-        {
-            for (int i = 0; i < count; i++)
-                EngineLoop.Frame();
-        }
-
         [Fact]
         public void ASkillTreeChosenForTheHerosFirstSlotIsKept()
         {
-            // The Hero scene's first skill button, as HeroGUIController wires it.
-            var hero = new GameObject("Hero");
-            hero.SetActive(false);
-            hero.AddComponent<HeroGUIController>().SelectSkillTreeShop(SkillSlot.Active1);
+            OpenHero().SkillOneButton.onClick.Invoke();
             Frames(3);
             Assert.Equal("Skill", SceneManager.GetActiveScene().name);
             Assert.Equal("skill_tree_knight_base", Data.BaseSkillTree.id);
@@ -49,7 +36,8 @@ namespace Defense.Tests
         {
             // The tutorial's reward that opens the first amulet slot.
             Progress.ApplyReward(Resources.Load<RewardAsset>("Content/Rewards/AmuletSlot1"), false);
-            AmuletSlotController.LoadAmuletGUI(0);
+            OpenHero();
+            Object.FindObjectsOfType<AmuletSlotController>().Single(slot => slot.name == "Amulet0").OnPointerClick(null);
             Frames(3);
             var shop = Object.FindObjectOfType<AmuletShopGUIController>();
             Assert.Equal("Amulet of power", shop.AmuletNameText.text);

@@ -14,13 +14,7 @@ namespace Defense.Tests
         private static void Open(string scene)
         {
             Singleton<Loader>.Instance2.LoadSceneNotAsync(scene, true);
-            Frames();
-        }
-
-        private static void Frames()
-        {
-            for (int i = 0; i < 3; i++)
-                EngineLoop.Frame();
+            Frames(3);
         }
 
         [Fact]
@@ -48,7 +42,7 @@ namespace Defense.Tests
             progress.GainSouls(60);
             Open(GameConfig.WeaponSceneName);
             Object.FindObjectsOfType<WeaponTreesContainerController>().Single(c => c.Selected.id == "weapon_tree_swords").ActionButton.onClick.Invoke();
-            Frames();
+            Frames(3);
             Object.FindObjectOfType<WeaponUpdateGUIController>().ActionButton.onClick.Invoke();
             EngineLoop.Frame();
 
@@ -65,18 +59,18 @@ namespace Defense.Tests
             var available = Object.FindObjectOfType<AssetUpdateController>();
             Assert.Equal("Sword", available.descriptionText.text);
             available.actionButton.onClick.Invoke();
-            Frames();
+            Frames(3);
             Object.FindObjectOfType<WeaponUpdateGUIController>().ActionButton.onClick.Invoke();
             EngineLoop.Frame();
             popup = Object.FindObjectOfType<CompleteUpdateAssetComtroller>();
             Assert.Equal("Great sword", popup.RightCard.NameText.text);
             popup.SecondaryButton.onClick.Invoke();
-            Frames();
+            Frames(3);
 
             Assert.Equal((1, 0, 10), (sword.CurrentGrade, sword.CardCount, progress.GetRelicPoints()));
             Assert.Equal("Great sword", Object.FindObjectOfType<WeaponUpdateGUIController>().NameText.text);
             Object.FindObjectOfType<WeaponUpdateGUIController>().CloseButton();
-            Frames();
+            Frames(3);
             Assert.Equal(GameConfig.MainMenuSceneName, SceneManager.GetActiveScene().name);
             Restart();
             Assert.Equal(1, Singleton<LevelUpManager>.Instance2.FindWeapon(sword.GetLinkedAsset() as WeaponAsset).CurrentGrade);
