@@ -160,6 +160,7 @@ namespace Defense.GUI {
             }
             RewardGUIController rewardGUIController = GuiMessenger.ShowRewardGUI();
             rewardGUIController.SetAsset(rewardAsset, null);
+            rewardGUIController.SetCloseHandler(Singleton<LevelUpEventManager>.Instance2.ForseEvent);
             RewardPanel.SetActive(Singleton<LevelUpManager>.Instance2.CanAffordAnyTalent());
             LevelUpPanel.SetActive(Singleton<LevelUpManager>.Instance2.HasUnopenedChest());
         }
@@ -177,10 +178,12 @@ namespace Defense.GUI {
                 Singleton<LevelUpManager>.Instance2.AddTokens(1);
                 Singleton<LevelUpManager>.Instance2.AddGold(diamonds);
                 achiveCompleteGUI.SetAsset(achievement.GetLinkedAsset() as AchivAsset, diamonds, 1, index);
+                achiveCompleteGUI.SetCloseHandler(Singleton<LevelUpEventManager>.Instance2.ForseEvent);
                 AchievePanel.SetActive(Singleton<LevelUpManager>.Instance2.HasNewAchievement());
             } else {
                 MissionRewardGUIController missionRewardGUIController = GuiMessenger.ShowMissionRewardGUI();
                 missionRewardGUIController.SetAsset(missionAsset);
+                missionRewardGUIController.SetCloseHandler(Singleton<LevelUpEventManager>.Instance2.ForseEvent);
             }
         }
 
