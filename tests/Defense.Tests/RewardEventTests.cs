@@ -1,4 +1,6 @@
+using System;
 using System.Linq;
+using System.Threading;
 using Defense.Core.Assets;
 using Defense.GUI;
 using Defense.LevelUp;
@@ -15,12 +17,12 @@ namespace Defense.Tests
         [Fact]
         public void QueuedRewardPopupsShowOneAfterAnotherAndGrantOnce()
         {
-            Frames(40);
             MissionLevelUp[] missions = Progress.Achievements.SelectMany(a => a.GetAllMissions()).Where(m => !((MissionAsset)m.GetLinkedAsset()).socialMission).Take(2).ToArray();
             int diamonds = Progress.GetPointsAvailable();
             foreach (MissionLevelUp mission in missions)
                 Singleton<LevelUpEventManager>.Instance2.AddEventToStack(mission, LevelUpEventKind.GradeReady);
-            Frames(20);
+            RunUntil(() => Object.FindObjectOfType<AchiveCompleteGUI>() != null);
+            Frames(2);
             int first = Progress.GetPointsAvailable() - diamonds;
             Assert.Single(Object.FindObjectsOfType<AchiveCompleteGUI>());
             Assert.True(first > 0);
@@ -33,6 +35,36 @@ namespace Defense.Tests
             Frames(20);
             Assert.Empty(Object.FindObjectsOfType<AchiveCompleteGUI>());
             Assert.Equal(diamonds + first + second, Progress.GetPointsAvailable());
+        }
+
+        /// <summary>The offer's reward opens the offer and starts its timer; while the timer runs (also after a restart) no other offer opens; its button loads the Diamonds scene.</summary>
+        [Fact]
+        public void TheOfferOpensWhenItsTimerAllowsAndItsButtonLoadsTheDiamondsScene()
+        {
+            RewardAsset offer = UnityEngine.Resources.Load<RewardAsset>("Content/Rewards/Offer");
+            Progress.ApplyReward(offer, true);
+            Progress.ApplyReward(offer, true);
+            Frames(2);
+            OfferGUIController window = Object.FindObjectOfType<OfferGUIController>();
+            Assert.Single(Object.FindObjectsOfType<OfferGUIController>());
+            Assert.StartsWith("09:5", window.CountdownTimer.GetComponent<UnityEngine.UI.Text>().text);
+            window.ActionButton.onClick.Invoke();
+            Frames(3);
+            Assert.Equal("Diamonds", UnityEngine.SceneManagement.SceneManager.GetActiveScene().name);
+            Restart();
+            Progress.ApplyReward(offer, true);
+            Frames(2);
+            Assert.Null(Object.FindObjectOfType<OfferGUIController>());
+        }
+
+        /// <summary>Lets the game run in real time (the MainMenu starts the queue after a real second) until the condition holds, for at most 3 seconds.</summary>
+        private static void RunUntil(Func<bool> condition)
+        {
+            for (int i = 0; i < 150 && !condition(); i++)
+            {
+                Thread.Sleep(20);
+                Frames(1);
+            }
         }
     }
 }

@@ -84,9 +84,10 @@ namespace Defense.GUI
         // back in the level from the shop: its HUD comes with the scene, nothing to show again
         public static void Restore() { }
 
-        // the offer popup: OfferGUIController comes with the window framework
+        // the offer popup: the game's OfferGUIController, which leads to the Diamonds scene
         public static void HGOPHHDDDCJ()
         {
+            Creat<OfferGUIController>("OfferGUIController", null);
         }
 
         // a card's upgrade is available: the game's AssetUpdateController, which leads to the upgrade screen
