@@ -57,6 +57,23 @@ namespace Defense.Tests
             Assert.Null(Object.FindObjectOfType<OfferGUIController>());
         }
 
+        /// <summary>The raid event's reward puts the event on the map (from the next start); its node opens the event's window, whose button starts the event's level from the Hero scene.</summary>
+        [Fact]
+        public void TheRaidEventsWindowStartsItsLevel()
+        {
+            Progress.ApplyReward(UnityEngine.Resources.Load<RewardAsset>("Content/Rewards/RaidEvent"), true);
+            Restart();
+            Object.FindObjectOfType<EventNode>().ClaimButton.onClick.Invoke();
+            Frames(2);
+            EventGUIController window = Object.FindObjectOfType<EventGUIController>();
+            Assert.Equal(5, window.IconContainer.childCount);
+            Assert.StartsWith("59:5", window.Timer.GetComponent<UnityEngine.UI.Text>().text);
+            window.OkButton.onClick.Invoke();
+            Frames(3);
+            Assert.True(Data.IsLoaded);
+            Assert.Equal("Hero", UnityEngine.SceneManagement.SceneManager.GetActiveScene().name);
+        }
+
         /// <summary>Lets the game run in real time (the MainMenu starts the queue after a real second) until the condition holds, for at most 3 seconds.</summary>
         private static void RunUntil(Func<bool> condition)
         {

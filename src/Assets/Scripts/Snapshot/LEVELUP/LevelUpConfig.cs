@@ -973,6 +973,8 @@ namespace Defense.LevelUp
 		}
 
 		public int NGNHCJAGKKI() { return CountAmuletSlotsActive(); }
+		public float OOHJAMLELDA { get { return GetSpeedUpCoefficient(); } }
+		public void ELHOIGFEODJ() { BoostSpeedUpSmall(); }
 		public int IHJKCLJPEJF() { return CountAmuletSlots(); }
 		public int OMADNNFBBOG() { return CountAmuletSlotsTwo(); }
 

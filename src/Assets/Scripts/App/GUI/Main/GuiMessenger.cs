@@ -41,9 +41,10 @@ namespace Defense.GUI
             Debug.Log("leader level " + level);
         }
 
-        // the event window (EventGUIController) comes with the events: nothing opens yet
+        // the raid event's window: the game's EventGUIController, which starts the event's level
         public static void BABDBIMEPOG()
         {
+            Creat<EventGUIController>("EventGUIController", null);
         }
 
         // the currency counters: each monitor puts its counter under itself
