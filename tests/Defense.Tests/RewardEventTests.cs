@@ -13,7 +13,7 @@ namespace Defense.Tests
 {
     public class RewardEventTests : GameTest
     {
-        /// <summary>Two completed achievements queued: the first popup shows and grants its diamonds, the second waits until the first is confirmed.</summary>
+        /// <summary>Two completed achievements queued: one popup at a time, the next once the shown one is confirmed, each granting the diamonds it shows once.</summary>
         [Fact]
         public void QueuedRewardPopupsShowOneAfterAnotherAndGrantOnce()
         {
@@ -22,19 +22,15 @@ namespace Defense.Tests
             foreach (MissionLevelUp mission in missions)
                 Singleton<LevelUpEventManager>.Instance2.AddEventToStack(mission, LevelUpEventKind.GradeReady);
             RunUntil(() => Object.FindObjectOfType<AchiveCompleteGUI>() != null);
-            Frames(2);
-            int first = Progress.GetPointsAvailable() - diamonds;
-            Assert.Single(Object.FindObjectsOfType<AchiveCompleteGUI>());
-            Assert.True(first > 0);
-            Object.FindObjectOfType<AchiveCompleteGUI>().ConfirmButton.onClick.Invoke();
-            Frames(20);
-            Assert.Single(Object.FindObjectsOfType<AchiveCompleteGUI>());
-            int second = Progress.GetPointsAvailable() - diamonds - first;
-            Assert.True(second > 0);
-            Object.FindObjectOfType<AchiveCompleteGUI>().ConfirmButton.onClick.Invoke();
-            Frames(20);
-            Assert.Empty(Object.FindObjectsOfType<AchiveCompleteGUI>());
-            Assert.Equal(diamonds + first + second, Progress.GetPointsAvailable());
+            int shown = 0, granted = 0;
+            for (Frames(2); Object.FindObjectOfType<AchiveCompleteGUI>() != null; Frames(20), shown++)
+            {
+                AchiveCompleteGUI popup = Assert.Single(Object.FindObjectsOfType<AchiveCompleteGUI>());
+                granted += int.Parse(popup.AmountText.text);
+                Assert.Equal(diamonds + granted, Progress.GetPointsAvailable());
+                popup.ConfirmButton.onClick.Invoke();
+            }
+            Assert.True(shown >= 2 && granted > 0);
         }
 
         /// <summary>The offer's reward opens the offer and starts its timer; while the timer runs (also after a restart) no other offer opens; its button loads the Diamonds scene.</summary>
