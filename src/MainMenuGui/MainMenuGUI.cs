@@ -133,6 +133,7 @@ namespace Defense.GUI {
         public void ShowTalentUpdateNotification(TalentAsset FAJLMCBFANJ) {
             TalenUpdateNotification talenUpdateNotification = GuiMessenger.ShowTalentUpdateNotification();
             talenUpdateNotification.SetAsset(FAJLMCBFANJ);
+            talenUpdateNotification.SetCloseHandler(Singleton<LevelUpEventManager>.Instance2.ForseEvent);
         }
 
         private void OnLevelChanged(LevelAsset level) {
@@ -203,6 +204,7 @@ namespace Defense.GUI {
         private void HandleGateCompleted(GateTimerObject gate) {
             GateComplectionGUI gateComplectionGUI = GuiMessenger.ShowGateComplectionGUI();
             gateComplectionGUI.SetAsset(gate.GetLinkedAsset() as GateAsset);
+            gateComplectionGUI.SetCloseHandler(Singleton<LevelUpEventManager>.Instance2.ForseEvent);
             Singleton<TokenManager>.Instance2.PushToken(TokenKind.GateCompleted, new GateToken(gate.GetLinkedAsset() as GateAsset), false);
         }
 
