@@ -151,6 +151,31 @@ namespace Defense.Host
                     talents.CategoryPrefab = Resources.Load<TalentCategoryContainer>("Prefabs/GUI/TalentCategoryContainer");
                 }, typeof(TalentGUIController)),
             },
+            ["Chest"] = new[]
+            {
+                new SceneObject("ChestShop", go => go.GetComponent<ChestShopGUI>().ContainerPrefab = Resources.Load<ChestContainer>("Prefabs/GUI/ChestContainer"), typeof(ChestShopGUI)),
+                new SceneObject("FreeChest", go =>
+                {
+                    var chest = go.GetComponent<ChestContainer>();
+                    chest.UnlockTimer = new GameObject("UnlockTimer").AddComponent<TimerController>();
+                    chest.UnlockTimer.transform.SetParent(go.transform, false);
+                    chest.OpenButton.onClick.AddListener(() => chest.dimondButton_Invoke(0));
+                }, typeof(ChestContainer)),
+            },
+            ["CardShop"] = new[]
+            {
+                new SceneObject("CardShop", go =>
+                {
+                    var shop = go.GetComponent<CardShopGUI>();
+                    shop.cardEntryPrefab = Resources.Load<CardShopContainerGUI>("Prefabs/GUI/CardShopContainerGUI");
+                    shop.emptySlotPrefab = Resources.Load<GameObject>("Prefabs/GUI/EmptyCardSlot");
+                    shop.timer = new GameObject("CardShopTimer").AddComponent<TimerController>();
+                    shop.refreshButton = new GameObject("RefreshButton").AddComponent<DiamondButton>();
+                    shop.timer.transform.SetParent(go.transform, false);
+                    shop.refreshButton.transform.SetParent(go.transform, false);
+                    EngineLoop.FillBlankReferences(shop.refreshButton);
+                }, typeof(CardShopGUI)),
+            },
         };
 
         /// <summary>The node of a level behind a gate: a tap on it while locked shows the gate.</summary>

@@ -24,7 +24,7 @@ namespace Defense.Tests
             Environment.SetEnvironmentVariable(SNTPController.ServerSetting, null);
         }
 
-        private static UdpClient ServerClock()
+        internal static UdpClient ServerClock()
         {
             var clock = new UdpClient(new IPEndPoint(IPAddress.Loopback, 0));
             Task.Run(async () =>

@@ -575,6 +575,19 @@ namespace Defense.LevelUp
 			return this.wasDisplay;
 		}
 
+		internal bool IDBJJLBJPML(bool useSnapshot) { return IsCompletedOrSnapshot(useSnapshot); }
+		internal List<CardUpgrade> JEEAHEJLBPO() { return LoadFourNewCards(); }
+		internal bool DCBDCMHFLAL() { return HasNonEmptyEntry(); }
+		internal void BBKDMCLLDIG() { RefreshCurrentKeys(); }
+		internal void SaveUpgrade(CardUpgrade card) { ClearCardByKey(card); }
+
+		public override void OnReset2()
+		{
+			this.cardIds = null;
+			this.wasDisplay = false;
+			base.OnReset2();
+		}
+
 		#region Card Operations
 		
 		internal void ClearCardByLabel(CardUpgrade card)

@@ -5,6 +5,6 @@ namespace Defense.Analytic
     // a chest opened
     public class OLJBAIJMELF : AnalyticEvent
     {
-        public OLJBAIJMELF(ChestAsset chest) : base("chest opened " + chest.id) { }
+        public OLJBAIJMELF(ChestAsset chest) : base("chest opened " + (chest != null ? chest.id : "free")) { }
     }
 }

@@ -11,6 +11,7 @@ namespace Defense.Core.Assets
     {
         [FieldLabel("Стоимость в алмазах")][Tooltip("Diamond Price")] public int diamondPrice;
         [FormerlySerializedAs("ads")][Tooltip("Ads")] public bool ShowsAds;
+        public bool ads { get { return ShowsAds; } }
         [Tooltip("CardCount")] public int cardCount;
 
         public virtual string ActionValidation18()
