@@ -36,6 +36,7 @@ namespace Defense.Tests
             Restart();
             foreach (RewardAsset reward in Resources.Load<LevelAsset>("Content/Levels/World1_1").rewards)
                 Progress.ApplyReward(reward, true);
+            Singleton<Loader>.Instance2.LoadSceneNotAsync(GameConfig.MainMenuSceneName, true);
             Frames(2);
         }
 
@@ -86,6 +87,37 @@ namespace Defense.Tests
 
             Restart();
             Assert.Equal(riches, Riches());
+        }
+
+        [Fact]
+        public void ACardBoughtInTheCardShopAddsToItsCardsAndTheShopRefreshesWithItsTimer()
+        {
+            WinFirstLevel();
+            Progress.AddTalentPoints(100);
+            Game.Input("click MainMenuGUI.BonusButton");
+            Game.Frames(3);
+            Assert.Equal("CardShop", SceneManager.GetActiveScene().name);
+            var offers = Object.FindObjectsOfType<CardShopContainerGUI>();
+            Assert.Equal(4, offers.Length);
+
+            CardUpgrade card = Progress.Rank.JEEAHEJLBPO()[1];
+            int cards = card.CardCount;
+            offers[1].BuyWithDiamondsButton.OnPointerClick(null);
+            Assert.Equal("Spend diamonds?", TapContentPopup());
+            Game.Frames(3);
+
+            Assert.Equal(90, Progress.GetPointsAvailable());
+            Assert.Equal(cards + 3, card.CardCount);
+            Assert.Equal(3, Object.FindObjectsOfType<CardShopContainerGUI>().Length);
+
+            Progress.Rank.LEIBJMIMPHN(TimeSpan.FromSeconds(0.2));
+            RunUntil(() => SceneManager.GetActiveScene().name == "MainMenu");
+            Game.Frames(2);
+            Game.Input("click MainMenuGUI.BonusButton");
+            Game.Frames(3);
+            Assert.Equal(4, Object.FindObjectsOfType<CardShopContainerGUI>().Length);
+            Restart();
+            Assert.Equal(cards + 3, card.CardCount);
         }
 
         public new void Dispose()
