@@ -1,5 +1,5 @@
 // Stand-in for Google Play Games plugin 0.9.x's GooglePlayGames.PlayGamesPlatform (Google Play not available here):
-// the player is never signed in, so the saved-game client answers every request with an authentication error.
+// the platform of the one local player (UnityEngine.Social's), whose saved games are kept in a local folder.
 using GooglePlayGames.BasicApi;
 using GooglePlayGames.BasicApi.SavedGame;
 
@@ -8,7 +8,7 @@ namespace GooglePlayGames
     public class PlayGamesPlatform
     {
         private static PlayGamesPlatform instance;
-        private readonly ISavedGameClient savedGame = new SignedOutSavedGameClient();
+        private readonly ISavedGameClient savedGame = new LocalSavedGameClient();
 
         public static bool DebugLogEnabled { get; set; }
 

@@ -107,15 +107,28 @@ namespace Defense.GUI
         public static void ClearMessages() { HideHUD(); }
         public static void Clear() { HideHUD(); }
 
-        // the cloud-save prompts (SocialManager): the wait and its text go on the loading text, a message to the log;
-        // no choice dialog yet: the player keeps this device's progress (reached only when signed in, which the stand-in never is)
-        public static void BeginWait() { }
+        // the cloud-save prompts (SocialManager): the game's CloudSaveNotification shows the wait and its text (no buttons),
+        // and a choice shows its buttons and waits for the player's tap
+        private static CloudSaveNotification cloudSavePrompt;
+        public static void BeginWait()
+        {
+            if (cloudSavePrompt == null)
+                cloudSavePrompt = Creat<CloudSaveNotification>("CloudSaveNotification", null);
+            cloudSavePrompt.ConfirmButton.gameObject.SetActive(false);
+            cloudSavePrompt.CancelButton.gameObject.SetActive(false);
+        }
         public static void BeginItemWait() { BeginWait(); }
         public static void BeginTableWait() { BeginWait(); }
-        public static void ShowStatus(string message, string detail) { SetLoadingText(message, detail); }
+        public static void ShowStatus(string message, string detail) { BeginWait(); cloudSavePrompt.GetComponentInChildren<UnityEngine.UI.Text>().text = LocalizationManager.GetTextByTag(message); }
         public static void ShowTitle(string message, string detail) { ShowStatus(message, detail); }
-        public static void ShowMessage(string message, string detail) { Debug.Log(LocalizationManager.GetTextByTag(message)); }
-        public static void ShowChoice(Action onConfirm, Action onCancel) { if (onCancel != null) onCancel(); }
+        public static void ShowMessage(string message, string detail) { ShowStatus(message, detail); }
+        public static void ShowChoice(Action onConfirm, Action onCancel)
+        {
+            BeginWait();
+            cloudSavePrompt.SetDialogActions(onConfirm, onCancel);
+            cloudSavePrompt.ConfirmButton.gameObject.SetActive(true);
+            cloudSavePrompt.CancelButton.gameObject.SetActive(true);
+        }
         public static void ShowConfirm(Action onConfirm, Action onCancel) { ShowChoice(onConfirm, onCancel); }
 
         // the level scene starts building: the loading text says so

@@ -91,10 +91,12 @@ namespace Defense
 
         public void GoToMenu() { ResolveTutorial(); }
 
-        // the saved game changed (cloud load): the game starts over from the Loader scene
+        // the saved game changed (cloud save or load, merged into the live progress): the storage writes its values out,
+        // and the screen opens again over them
         public void LoadGame()
         {
-            Singleton<Loader>.Instance2.LoadSceneNotAsync(GameConfig.LoaderSceneName, true);
+            Singleton<Defense.LevelUp.LevelUpManager>.Instance2.StorageManager.FlushDirtyValues();
+            Singleton<Loader>.Instance2.LoadSceneNotAsync(Singleton<Loader>.Instance2.CurrentScene, true);
         }
 
         // the first (tutorial) level ended
