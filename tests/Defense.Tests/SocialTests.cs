@@ -1,6 +1,9 @@
 using System;
+using System.IO;
+using System.Linq;
 using Defense._Social;
 using Defense.GUI;
+using Defense.LevelUp;
 using GooglePlayGames.BasicApi.SavedGame;
 using Telravo;
 using UnityEngine;
@@ -53,6 +56,27 @@ namespace Defense.Tests
             Assert.Equal(5, Progress.GetPointsAvailable());
             new CloudSaveManager(Progress.StorageManager).OpenSave(m => kept = m, Assert.Fail);
             Assert.True(new SavedGameTimeComparer().Compare(kept, before) > 0);
+        }
+
+        [Fact]
+        public void AScoreGoesToItsLeaderboardAndAnUnlockedAchievementIsKept()
+        {
+            // the progress raises these when a leaderboard's mission gives its reward and a platform achievement is earned
+            SingleMissionLevelUp leaderboard = Progress.BonusProgressesProperty.Single();
+            LevelUpManager.GiftReceived.Invoke(leaderboard);
+            LevelUpManager.OnPerkGained.Invoke(Progress.Trophies.Single());
+            Restart();
+
+            TextWriter output = Console.Out;
+            var screen = new StringWriter();
+            Console.SetOut(screen);
+            var hub = Object.FindObjectOfType<MainMenuGUI>();
+            hub.FacebookButton.onClick.Invoke();
+            hub.ShareButton.onClick.Invoke();
+            Console.SetOut(output);
+
+            Assert.Equal(new[] { "[leaderboards] Player", "[leaderboards] CgkI_leaderboard " + leaderboard.Criterion.GetAmount(), "[achievements] Player", "[achievements] CgkI_veteran unlocked" },
+                screen.ToString().Split('\n', StringSplitOptions.RemoveEmptyEntries));
         }
 
         private sealed class OtherDeviceSave : ISavedGameMetadata
