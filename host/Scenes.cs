@@ -3,6 +3,7 @@
 // that the scene gave them.
 using System;
 using System.Collections.Generic;
+using Defense._Everyplay;
 using Defense.Audio;
 using Defense.Core.Assets;
 using Defense.LevelGame;
@@ -65,6 +66,8 @@ namespace Defense.Host
                 new SceneObject("LevelUpEventManager", typeof(LevelUpEventManager)),
                 new SceneObject("SNTP", typeof(SNTPAlmeza)),
                 new SceneObject("ServerTime", typeof(TelravoServerTime)),
+                new SceneObject("Everyplay", typeof(EveryplayController)),
+                new SceneObject("GamePerf", typeof(GamePerf)),
             },
             ["MainMenu"] = new[]
             {
@@ -141,6 +144,10 @@ namespace Defense.Host
                     for (int i = 0; i < 4; i++)
                         update.MaskSlots.Add(new GameObject("Mask" + i).AddComponent<MaskInfo>());
                 }, typeof(WeaponUpdateGUIController)),
+            },
+            ["Everyplay"] = new[]
+            {
+                new SceneObject("EveryplaySetting", go => go.GetComponent<EveryplaySettingGUI>().ReplayItemPrefab = Resources.Load<EveryplayReplayContainerGUI>("Prefabs/GUI/EveryplayReplayContainerGUI"), typeof(EveryplaySettingGUI)),
             },
             ["Talent"] = new[]
             {

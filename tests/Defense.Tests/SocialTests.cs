@@ -1,7 +1,11 @@
 using System;
 using System.IO;
 using System.Linq;
+using Defense._Everyplay;
 using Defense._Social;
+using Defense.LevelGame;
+using Area730.Notifications;
+using Telravo.Notification;
 using Defense.GUI;
 using Defense.LevelUp;
 using GooglePlayGames.BasicApi.SavedGame;
@@ -67,16 +71,93 @@ namespace Defense.Tests
             LevelUpManager.OnPerkGained.Invoke(Progress.Trophies.Single());
             Restart();
 
+            var hub = Object.FindObjectOfType<MainMenuGUI>();
+            string shown = Printed(() =>
+            {
+                hub.FacebookButton.onClick.Invoke();
+                hub.ShareButton.onClick.Invoke();
+            });
+
+            Assert.Equal(new[] { "[leaderboards] Player", "[leaderboards] CgkI_leaderboard " + leaderboard.Criterion.GetAmount(), "[achievements] Player", "[achievements] CgkI_veteran unlocked" },
+                shown.Split('\n', StringSplitOptions.RemoveEmptyEntries));
+        }
+
+        /// <summary>Runs the action with the console captured: what the stand-ins print.</summary>
+        private static string Printed(System.Action action)
+        {
             TextWriter output = Console.Out;
             var screen = new StringWriter();
             Console.SetOut(screen);
-            var hub = Object.FindObjectOfType<MainMenuGUI>();
-            hub.FacebookButton.onClick.Invoke();
-            hub.ShareButton.onClick.Invoke();
-            Console.SetOut(output);
+            try
+            {
+                action();
+            }
+            finally
+            {
+                Console.SetOut(output);
+            }
+            return screen.ToString();
+        }
 
-            Assert.Equal(new[] { "[leaderboards] Player", "[leaderboards] CgkI_leaderboard " + leaderboard.Criterion.GetAmount(), "[achievements] Player", "[achievements] CgkI_veteran unlocked" },
-                screen.ToString().Split('\n', StringSplitOptions.RemoveEmptyEntries));
+        [Fact]
+        public void AWonLevelIsRecordedWithItsMetadataAndListedInTheEveryplayScene()
+        {
+            Object.FindObjectOfType<MainMenuGUI>().ProfileButton.onClick.Invoke();
+            Frames(2);
+            Object.FindObjectOfType<EveryplaySettingGUI>().EnableReplayButton.onClick.Invoke();
+
+            // the level's recorder, as the level's events drive it: a wave cleared starts the recording, the win sets its metadata and stops it
+            new GameObject("Level").AddComponent<LevelController>();
+            EngineLoop.FillBlankReferences(new GameObject("Recorder").AddComponent<EveryplayRecordController>());
+            Frames(1);
+            LevelController.OnWaveCleared.Invoke();
+            Frames(60);
+            LevelController.LevelReady.Invoke();
+            Frames(150);
+            Assert.False(Everyplay.IsRecording());
+
+            Singleton<Loader>.Instance2.LoadSceneNotAsync("Everyplay", true);
+            Frames(2);
+            var replay = Object.FindObjectsOfType<EveryplayReplayContainerGUI>().Single();
+            Assert.Equal("Player", replay.UsernameLabel.text);
+            Assert.Equal(Progress.GetTotalSpentPoints().ToString(), replay.PlayerLabel.text);
+            string shown = Printed(() => replay.ActionButton.onClick.Invoke());
+            Assert.StartsWith("[everyplay] playing replay 1 (6 s) level=Forest road player=" + Progress.GetTotalSpentPoints() + " stars=", shown);
+            Assert.EndsWith(" version=3 win=true\n", shown);
+        }
+
+        [Fact]
+        public void ANotificationScheduledIsListedAndCancelledByName()
+        {
+            Assert.Equal("[notification] scheduled 2 in 60 s: Defense - Your amulet is charged again.\n",
+                Printed(() => NotificationScheduler.ScheduleAmuletNotification("amulet", 60000)));
+            Assert.Equal(new[] { 2 }, NotificationScheduler.ScheduledIds);
+            Assert.Equal(2, AndroidNotifications.Scheduled.Single().ID);
+
+            Assert.Equal("[notification] cancelled 2\n", Printed(() => NotificationScheduler.CancelNotificationByName("amulet")));
+            Assert.Empty(NotificationScheduler.ScheduledIds);
+            Assert.Empty(AndroidNotifications.Scheduled);
+        }
+
+        [Fact]
+        public void AnAnalyticsEventSentAtALevelsEndCarriesItsValues()
+        {
+            PlayerStateChecks.FireTrigger(Data.GetGamesAsset().level0Trigger);
+            var level = new GameObject("Level").AddComponent<LevelController>();
+            // what the Level scene gives the level's end (its GUI with the window a lost level opens, the hero): that scene is not built here
+            var fail = new GameObject("FaleGUI");
+            fail.SetActive(false);
+            EngineLoop.FillBlankReferences(fail.AddComponent<FaleGUIController>());
+            new GameObject("LevelGUI").AddComponent<LevelGUIController>().FaleGUI = fail.GetComponent<FaleGUIController>();
+            typeof(LevelController).GetField("activeHero", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic)
+                .SetValue(level, new GameObject("Hero").AddComponent<HeroMechanic>());
+            Frames(1);
+            string shown = Printed(() =>
+            {
+                level.CompleteLevel();
+                Frames(130);
+            });
+            Assert.Contains("analytics: level ended " + level.LevelAsset.id + " stars " + level.Energy.GetValue() + "\n", shown);
         }
 
         private sealed class OtherDeviceSave : ISavedGameMetadata

@@ -90,6 +90,12 @@ public class DialogWindowsController : MonoBehaviour {
 	public virtual void UnregisterBackButtonDelete() {}
 	public virtual void UnregisterBackButtonOnClose() {}
 	public virtual void UnregisterBackButtonOnHide() {}
+	public virtual void StartNoticeCoroutine() {}
+
+	// the window takes the back key (what Start does), for a window opened again
+	public void StartBackRoutine() {
+		StartCoroutine(RegisterBackButton());
+	}
 
 	private void OnBackPressed() {
 		DeterminateButton();

@@ -1,6 +1,7 @@
 namespace Telravo.Notification
 {
     using System.Collections.Generic;
+    using Area730.Notifications;
 
     class NotificationScheduler
     {

@@ -77,6 +77,16 @@ namespace Defense.LevelUp
 		public int UnlockedStarSlots { get { return wavecount; } }
 		public int ICOFCJBNJDE { get { return wavecount; } }
 
+		// the wave mode's difficulty: the raid's energy (gui@raid_diff)
+		public int Difficulty { get { return energy; } }
+
+		// the name of the wave mode's level, as a replay's metadata gives it (in the default language when asked)
+		public string GetLevelNameForLockSystem(bool useDefaultLanguage)
+		{
+			LevelAsset level = Telravo.Singleton<LevelUpManager>.Instance2.GetLevelByAssetId(currentlevelid).GetLinkedAsset() as LevelAsset;
+			return Telravo.LocalizationManager.GetTextByTag(level.name_tag, useDefaultLanguage);
+		}
+
 		public void SetHightLevel(int waves)
 		{
 			eventwavesprogress = waves;
