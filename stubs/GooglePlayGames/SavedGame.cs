@@ -3,7 +3,7 @@
 // Application.persistentDataPath/savedgames): one data file and one metadata file a saved game, with its description,
 // played time and times. A commit made over a metadata that is no longer the latest (another device saved in between)
 // is kept beside it as a conflict, which the next open resolves by its strategy. Each request of a player who is not
-// signed in fails with AuthenticationError.
+// signed in fails with AuthenticationError. Each save, read, conflict and delete is printed ("[cloud] ...").
 using System;
 using System.Collections.Generic;
 using System.IO;
@@ -156,6 +156,7 @@ namespace GooglePlayGames.BasicApi.SavedGame
                     original = conflict;
                 }
                 Remove(filename + ConflictSuffix);
+                Console.WriteLine("[cloud] " + filename + ": conflict resolved, kept the save played " + Played(original));
             }
             callback(SavedGameRequestStatus.Success, original);
         }
@@ -172,7 +173,9 @@ namespace GooglePlayGames.BasicApi.SavedGame
                 completedCallback(SavedGameRequestStatus.BadInputError, null);
                 return;
             }
-            completedCallback(SavedGameRequestStatus.Success, File.ReadAllBytes(DataPath(metadata.Filename)));
+            byte[] data = File.ReadAllBytes(DataPath(metadata.Filename));
+            Console.WriteLine("[cloud] read " + metadata.Filename + " (" + data.Length + " bytes)");
+            completedCallback(SavedGameRequestStatus.Success, data);
         }
 
         /// <summary>The list the player would pick from: each saved game on a line; the player closes it.</summary>
@@ -185,7 +188,7 @@ namespace GooglePlayGames.BasicApi.SavedGame
             }
             Console.WriteLine("[saved games] " + uiTitle);
             foreach (LocalSavedGameMetadata saved in All().Take((int)Math.Min(maxDisplayedSavedGames, int.MaxValue)))
-                Console.WriteLine("[saved games] " + saved.Filename + " - " + saved.Description + " - played " + saved.TotalTimePlayed.ToString(@"hh\:mm\:ss"));
+                Console.WriteLine("[saved games] " + saved.Filename + " - " + saved.Description + " - played " + Played(saved));
             callback(SelectUIStatus.UserClosedUI, null);
         }
 
@@ -213,11 +216,13 @@ namespace GooglePlayGames.BasicApi.SavedGame
             if (latest != null && (opened == null || opened.Version != latest.Version))
             {
                 Write(metadata.Filename + ConflictSuffix, updated, updatedBinaryData);
+                Console.WriteLine("[cloud] " + metadata.Filename + ": saved over an older copy, kept beside the latest as a conflict");
                 callback(SavedGameRequestStatus.Success, updated);
                 return;
             }
             updated.Version = latest != null ? latest.Version + 1 : 0;
             Write(metadata.Filename, updated, updatedBinaryData);
+            Console.WriteLine("[cloud] saved " + metadata.Filename + " (" + updatedBinaryData.Length + " bytes), played " + Played(updated));
             callback(SavedGameRequestStatus.Success, updated);
         }
 
@@ -234,7 +239,15 @@ namespace GooglePlayGames.BasicApi.SavedGame
         public void Delete(ISavedGameMetadata metadata)
         {
             if (SignedIn && metadata != null)
+            {
                 Remove(metadata.Filename);
+                Console.WriteLine("[cloud] deleted " + metadata.Filename);
+            }
+        }
+
+        private static string Played(ISavedGameMetadata metadata)
+        {
+            return metadata.TotalTimePlayed.ToString(@"hh\:mm\:ss");
         }
 
         private static IEnumerable<LocalSavedGameMetadata> All()
