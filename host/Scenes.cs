@@ -151,6 +151,19 @@ namespace Defense.Host
                     talents.CategoryPrefab = Resources.Load<TalentCategoryContainer>("Prefabs/GUI/TalentCategoryContainer");
                 }, typeof(TalentGUIController)),
             },
+            ["Achive"] = new[]
+            {
+                new SceneObject("AchivsGUI", go =>
+                {
+                    var achivs = go.GetComponent<AchivsGUIController>();
+                    achivs.ContainerPrefab = Resources.Load<AchivsContainerController>("Prefabs/GUI/AchivsContainerController");
+                    achivs.categoryContainerPrefab = Resources.Load<AchiveCategoryContainer>("Prefabs/GUI/AchiveCategoryContainer");
+                }, typeof(AchivsGUIController)),
+            },
+            ["Mission"] = new[]
+            {
+                new SceneObject("MissionGUI", go => go.GetComponent<MissionGUIController>().ContainerPrefab = Resources.Load<MissionContainerController>("Prefabs/GUI/MissionContainerController"), typeof(MissionGUIController)),
+            },
         };
 
         /// <summary>The node of a level behind a gate: a tap on it while locked shows the gate.</summary>
