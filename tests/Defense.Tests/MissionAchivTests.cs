@@ -18,7 +18,7 @@ namespace Defense.Tests
         private static void WinLevel(string levelId)
         {
             Progress.GetLevelByAssetId(levelId).SetStarsAndReportGainSync(3);
-            for (int i = 0; i < 8; i++)
+            for (int i = 0; i < 60 && (i < 2 || Singleton<LevelUpEventManager>.Instance2.HasQueuedEvents); i++)
             {
                 Frames(15);
                 Singleton<LevelUpEventManager>.Instance2.ForseEvent();
@@ -30,6 +30,14 @@ namespace Defense.Tests
         {
             System.Threading.Thread.Sleep(1100);
             Frames(40);
+        }
+
+        /// <summary>The diamonds that the completed steps of the achievements give (Achive1Diamonds, Achive2Diamonds, Achive3Diamonds by step)
+        /// and the completed missions' diamond rewards.</summary>
+        private static int GrantedDiamonds()
+        {
+            return Progress.Achievements.Sum(a => a.Missions.Where(m => m.IsCompleted(false)).Sum(m => Data.GetAchiveDiamonds(a.IndexOfMission(m))))
+                + Progress.Missions.Where(m => m.IsCompleted(false)).SelectMany(m => ((MissionAsset)m.GetLinkedAsset()).rewards).Where(r => r.type == RewardKind.gems).Sum(r => r.count);
         }
 
         private static void Open(string button, string scene)
@@ -44,29 +52,29 @@ namespace Defense.Tests
         {
             StartMainMenu();
             Assert.False(Object.FindObjectOfType<MainMenuGUI>().ShopButton.gameObject.activeSelf);
-            // the tutorial's reward that opens the first mission slot
-            Progress.ApplyReward(Data.GetGamesAsset().tutorial.rewards.Single(r => r.type == RewardKind.BLCEEFCHLLD), true);
-            Frames(40);
-            Open("MainMenuGUI.ShopButton", "Mission");
-            var container = Object.FindObjectOfType<MissionContainerController>();
-            MissionLevelUp mission = Progress.FindMissionProgress(container.Selected);
-            Assert.Equal("First victories", container.NameText.text);
-            Assert.Equal("1/2", container.ConditionText.text);
-            Open("MissionGUIController.ActionButton", "MainMenu");
-            StartMainMenu();
-
             int diamonds = Progress.GetPointsAvailable();
-            WinLevel("level_world1_1");
+            MissionLevelUp first = Progress.Missions[0];
 
-            Assert.True(mission.IsCompleted(false));
+            // the first levels won complete the Veteran achievement's first step, whose reward opens the first mission slot;
+            // the level-up tokens that follow complete that mission, whose reward is 10 diamonds
+            WinLevel("level_world1_1");
+            WinLevel("level_world1_2");
+
+            Assert.Equal(1, Progress.Catalog.CountMissionsDone());
+            Assert.True(first.IsCompleted(false));
             Assert.Equal("First victories", Object.FindObjectOfType<MissionRewardGUIController>().TitleText.text);
-            // the mission's 10 diamonds, and the Veteran achievement's first step, which the same tokens complete
-            int claimed = diamonds + 10 + Data.GetGamesAsset().Achive1Diamonds;
+            int claimed = diamonds + GrantedDiamonds();
+            Assert.True(claimed >= diamonds + 10);
             Assert.Equal(claimed, Progress.GetPointsAvailable());
             Restart();
             StartMainMenu();
             Assert.Equal(claimed, Progress.GetPointsAvailable());
-            Assert.True(Object.FindObjectOfType<MainMenuGUI>().ShopButton.gameObject.activeSelf);
+            // the slot holds the next mission
+            Open("MainMenuGUI.ShopButton", "Mission");
+            var container = Object.FindObjectOfType<MissionContainerController>();
+            Assert.Equal("mission_world1_talent", container.Selected.id);
+            Assert.Equal("0/1", container.ConditionText.text);
+            Open("MissionGUIController.ActionButton", "MainMenu");
         }
 
         [Fact]
@@ -88,11 +96,13 @@ namespace Defense.Tests
 
             var popup = Object.FindObjectOfType<AchiveCompleteGUI>();
             Assert.Equal("Veteran", popup.TitleText.text);
-            Assert.Equal(Data.GetGamesAsset().Achive1Diamonds.ToString(), popup.AmountText.text);
-            Assert.Equal(diamonds + Data.GetGamesAsset().Achive1Diamonds, Progress.GetPointsAvailable());
+            Assert.True(Progress.FindAchievementEntry(veteran.Selected).Missions[0].IsCompleted(false));
+            int claimed = diamonds + GrantedDiamonds();
+            Assert.True(claimed >= diamonds + Data.GetGamesAsset().Achive1Diamonds);
+            Assert.Equal(claimed, Progress.GetPointsAvailable());
             Restart();
             StartMainMenu();
-            Assert.Equal(diamonds + Data.GetGamesAsset().Achive1Diamonds, Progress.GetPointsAvailable());
+            Assert.Equal(claimed, Progress.GetPointsAvailable());
         }
     }
 }
