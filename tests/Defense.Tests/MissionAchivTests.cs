@@ -1,0 +1,108 @@
+using System.Linq;
+using Defense.Core.Assets;
+using Defense.GUI;
+using Defense.Host;
+using Defense.LevelUp;
+using Telravo;
+using Telravo.LevelUp;
+using UnityEngine.SceneManagement;
+using Xunit;
+using Object = UnityEngine.Object;
+
+namespace Defense.Tests
+{
+    public class MissionAchivTests : GameTest
+    {
+        /// <summary>A level won, as the level scene records it; the queued events it brings are handed on one by one
+        /// (the map's level events and the popups hand nothing on yet: issue9-rewards mends the popups).</summary>
+        private static void WinLevel(string levelId)
+        {
+            Progress.GetLevelByAssetId(levelId).SetStarsAndReportGainSync(3);
+            for (int i = 0; i < 60 && (i < 2 || Singleton<LevelUpEventManager>.Instance2.HasQueuedEvents); i++)
+            {
+                Frames(15);
+                Singleton<LevelUpEventManager>.Instance2.ForseEvent();
+            }
+        }
+
+        /// <summary>The MainMenu starts the level-up events' queue one real second after it opens: lets that second pass.</summary>
+        private static void StartMainMenu()
+        {
+            System.Threading.Thread.Sleep(1100);
+            Frames(40);
+        }
+
+        /// <summary>The diamonds that the completed steps of the achievements give (Achive1Diamonds, Achive2Diamonds, Achive3Diamonds by step)
+        /// and the completed missions' diamond rewards.</summary>
+        private static int GrantedDiamonds()
+        {
+            return Progress.Achievements.Sum(a => a.Missions.Where(m => m.IsCompleted(false)).Sum(m => Data.GetAchiveDiamonds(a.IndexOfMission(m))))
+                + Progress.Missions.Where(m => m.IsCompleted(false)).SelectMany(m => ((MissionAsset)m.GetLinkedAsset()).rewards).Where(r => r.type == RewardKind.gems).Sum(r => r.count);
+        }
+
+        private static void Open(string button, string scene)
+        {
+            Game.Input("click " + button);
+            Frames(3);
+            Assert.Equal(scene, SceneManager.GetActiveScene().name);
+        }
+
+        [Fact]
+        public void AMissionCompletesFromItsTokensAndItsRewardIsClaimedOnce()
+        {
+            StartMainMenu();
+            Assert.False(Object.FindObjectOfType<MainMenuGUI>().ShopButton.gameObject.activeSelf);
+            int diamonds = Progress.GetPointsAvailable();
+            MissionLevelUp first = Progress.Missions[0];
+
+            // the first levels won complete the Veteran achievement's first step, whose reward opens the first mission slot;
+            // the level-up tokens that follow complete that mission, whose reward is 10 diamonds
+            WinLevel("level_world1_1");
+            WinLevel("level_world1_2");
+
+            Assert.Equal(1, Progress.Catalog.CountMissionsDone());
+            Assert.True(first.IsCompleted(false));
+            Assert.Equal("First victories", Object.FindObjectOfType<MissionRewardGUIController>().TitleText.text);
+            int claimed = diamonds + GrantedDiamonds();
+            Assert.True(claimed >= diamonds + 10);
+            Assert.Equal(claimed, Progress.GetPointsAvailable());
+            Restart();
+            StartMainMenu();
+            Assert.Equal(claimed, Progress.GetPointsAvailable());
+            // the slot holds the next mission
+            Open("MainMenuGUI.ShopButton", "Mission");
+            var container = Object.FindObjectOfType<MissionContainerController>();
+            Assert.Equal("mission_world1_talent", container.Selected.id);
+            Assert.Equal("0/1", container.ConditionText.text);
+            Open("MissionGUIController.ActionButton", "MainMenu");
+        }
+
+        [Fact]
+        public void AnAchievementCompletesFromItsTokensAndGrantsItsDiamonds()
+        {
+            StartMainMenu();
+            Open("MainMenuGUI.ContinueButton", "Achive");
+            Frames(3);
+            var veteran = Object.FindObjectsOfType<AchivsContainerController>().Single(c => c.Selected.id == "achiv_veteran");
+            Assert.Equal("Veteran", veteran.TitleText.text);
+            Assert.EndsWith("/4", veteran.StatusText.text);
+            Assert.Empty(Object.FindObjectsOfType<AchiveCompleteGUI>());
+            Open("AchivsGUIController.closeButton", "MainMenu");
+            StartMainMenu();
+
+            int diamonds = Progress.GetPointsAvailable();
+            WinLevel("level_world1_1");
+            WinLevel("level_world1_2");
+
+            var popup = Object.FindObjectOfType<AchiveCompleteGUI>();
+            Assert.Equal("Veteran", popup.TitleText.text);
+            Assert.True(Progress.FindAchievementEntry(veteran.Selected).Missions[0].IsCompleted(false));
+            int claimed = diamonds + GrantedDiamonds();
+            Assert.True(claimed >= diamonds + Data.GetGamesAsset().Achive1Diamonds);
+            Assert.Equal(claimed, Progress.GetPointsAvailable());
+            Restart();
+            StartMainMenu();
+            Assert.Equal(claimed, Progress.GetPointsAvailable());
+        }
+    }
+}
