@@ -29,6 +29,7 @@ public partial class LevelUpManager : Telravo.Singleton<LevelUpManager>
         Singleton<TokenManager>.Instance2.RaiseToken (TokenKind.GemEarned, new Defense.Core.Assets.LevelUpToken (levelUpObject), false);
         if (levelUpObject is AssetTimerLevelUp) {
             RaiseTypedEvent (OnGemGained, levelUpObject);
+            Singleton<Telravo.LevelUp.LevelUpEventManager>.Instance2.ForseEvent ();
         } else {
             Singleton<Telravo.LevelUp.LevelUpEventManager>.Instance2.ForseEvent ();
         }
@@ -39,6 +40,7 @@ public partial class LevelUpManager : Telravo.Singleton<LevelUpManager>
         Singleton<TokenManager>.Instance2.RaiseToken (TokenKind.LevelUpCompleted, new Defense.Core.Assets.LevelUpToken (levelUpObject), false);
         if (levelUpObject is StarLevelUp) {
             RaiseTypedEvent (OnItemUpgraded, levelUpObject);
+            Singleton<Telravo.LevelUp.LevelUpEventManager>.Instance2.ForseEvent ();
         } else if (levelUpObject is RewardLevelUpObject) {
             RewardLevelUpObject reward = levelUpObject as RewardLevelUpObject;
             RewardAsset asset = reward.GetLinkedAsset () as RewardAsset;
@@ -47,10 +49,13 @@ public partial class LevelUpManager : Telravo.Singleton<LevelUpManager>
             reward.MarkCompleteAndNotify ();
         } else if (levelUpObject is GateTimerObject) {
             RaiseTypedEvent (OnBuffGained, levelUpObject);
+            Singleton<Telravo.LevelUp.LevelUpEventManager>.Instance2.ForseEvent ();
         } else if (levelUpObject is MissionLevelUp) {
             RaiseTypedEvent (OnCardEarned, levelUpObject);
+            Singleton<Telravo.LevelUp.LevelUpEventManager>.Instance2.ForseEvent ();
         } else if (levelUpObject is DefenseUpgrade) {
             RaiseTypedEvent (OnChestOpened, levelUpObject);
+            Singleton<Telravo.LevelUp.LevelUpEventManager>.Instance2.ForseEvent ();
         } else {
             Singleton<Telravo.LevelUp.LevelUpEventManager>.Instance2.ForseEvent ();
         }

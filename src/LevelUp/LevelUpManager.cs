@@ -128,6 +128,7 @@ namespace Defense.LevelUp
 			if (levelUpObject is StarLevelUp)
 			{
 				this.RaiseTypedEvent<StarLevelUp>(LevelUnlocked, levelUpObject);
+				LevelUpEventManager.Instance2.ForseEvent();
 			}
 			else if (levelUpObject is TalentLevelUpTimer)
 			{
@@ -157,22 +158,27 @@ namespace Defense.LevelUp
 			else if (levelUpObject is WaveProgressTimerObject)
 			{
 				ApplyWorldProgress();
+				LevelUpEventManager.Instance2.ForseEvent();
 			}
 			else if (levelUpObject is AssetTimerLevelUp)
 			{
 				this.RaiseTypedEvent<AssetTimerLevelUp>(ChapterUnlocked, levelUpObject);
+				LevelUpEventManager.Instance2.ForseEvent();
 			}
 			else if (levelUpObject is ChestTimerObject)
 			{
 				this.RaiseTypedEvent<ChestTimerObject>(BundleOffered, levelUpObject);
+				LevelUpEventManager.Instance2.ForseEvent();
 			}
 			else if (levelUpObject is MultiMissionLevelUp)
 			{
 				this.RaiseTypedEvent<MultiMissionLevelUp>(OnPerkGained, levelUpObject);
+				LevelUpEventManager.Instance2.ForseEvent();
 			}
 			else if (levelUpObject is CardShopTimer)
 			{
 				ApplyRank();
+				LevelUpEventManager.Instance2.ForseEvent();
 			}
 			else
 				LevelUpEventManager.Instance2.ForseEvent();
@@ -189,18 +195,22 @@ namespace Defense.LevelUp
 			if (levelUpObject is StarLevelUp)
 			{
 				this.RaiseTypedEvent<StarLevelUp>(LevelRewarded, levelUpObject);
+				LevelUpEventManager.Instance2.ForseEvent();
 			}
 			else if (levelUpObject is GateTimerObject)
 			{
 				this.RaiseTypedEvent<GateTimerObject>(OnBuffLost, levelUpObject);
+				LevelUpEventManager.Instance2.ForseEvent();
 			}
 			else if (levelUpObject is SingleMissionLevelUp)
 			{
 				this.RaiseTypedEvent<SingleMissionLevelUp>(GiftReceived, levelUpObject);
+				LevelUpEventManager.Instance2.ForseEvent();
 			}
 			else if (levelUpObject is WaveProgressTimerObject)
 			{
 				this.RaiseTypedEvent<WaveProgressTimerObject>(BoosterActivated, levelUpObject);
+				LevelUpEventManager.Instance2.ForseEvent();
 			}
 			else
 				LevelUpEventManager.Instance2.ForseEvent();

@@ -147,6 +147,7 @@ namespace Defense.GUI {
             TalentAsset talentAsset = timer.GetLinkedAsset() as TalentAsset;
             Singleton<TokenManager>.Instance2.PushToken(TokenKind.TalentUpgraded, new TalentToken(talentAsset, talentAsset.category[0], timer.Level), false);
             if (timer.WasSpeedUp) {
+                Singleton<LevelUpEventManager>.Instance2.ForseEvent();
                 return;
             }
             if (talentAsset != null) {
@@ -157,6 +158,7 @@ namespace Defense.GUI {
         private void HandleRewardClaimed(RewardLevelUpObject reward) {
             RewardAsset rewardAsset = reward.GetLinkedAsset() as RewardAsset;
             if (rewardAsset.hideNotification) {
+                Singleton<LevelUpEventManager>.Instance2.ForseEvent();
                 return;
             }
             RewardGUIController rewardGUIController = GuiMessenger.ShowRewardGUI();
@@ -169,6 +171,7 @@ namespace Defense.GUI {
         private void HandleMissionCompleted(MissionLevelUp mission) {
             MissionAsset missionAsset = mission.GetLinkedAsset() as MissionAsset;
             if (missionAsset.socialMission) {
+                Singleton<LevelUpEventManager>.Instance2.ForseEvent();
                 return;
             }
             if (missionAsset.achiveMssion) {

@@ -13,16 +13,26 @@ namespace Defense.Tests
 {
     public class MissionAchivTests : GameTest
     {
-        /// <summary>A level won, as the level scene records it; the queued events it brings are handed on one by one
-        /// (the map's level events and the popups hand nothing on yet: issue9-rewards mends the popups).</summary>
+        /// <summary>A level won, as the level scene records it; the queue then hands its events on by itself.</summary>
         private static void WinLevel(string levelId)
         {
             Progress.GetLevelByAssetId(levelId).SetStarsAndReportGainSync(3);
-            for (int i = 0; i < 60 && (i < 2 || Singleton<LevelUpEventManager>.Instance2.HasQueuedEvents); i++)
+            Frames(60);
+        }
+
+        /// <summary>Lets the queued events show their popups one by one, closing each other popup, until one of the type shows.</summary>
+        private static T ShowsPopup<T>() where T : DefenseDialogWindowsController
+        {
+            for (int i = 0; i < 40; i++)
             {
                 Frames(15);
-                Singleton<LevelUpEventManager>.Instance2.ForseEvent();
+                T wanted = Object.FindObjectOfType<T>();
+                if (wanted != null)
+                    return wanted;
+                foreach (var popup in Object.FindObjectsOfType<DefenseDialogWindowsController>().Where(p => p is RewardGUIController || p is AchiveCompleteGUI || p is MissionRewardGUIController))
+                    popup.CloseButton();
             }
+            return null;
         }
 
         /// <summary>The MainMenu starts the level-up events' queue one real second after it opens: lets that second pass.</summary>
@@ -60,9 +70,12 @@ namespace Defense.Tests
             WinLevel("level_world1_1");
             WinLevel("level_world1_2");
 
+            var popup = ShowsPopup<MissionRewardGUIController>();
+            Assert.Equal("First victories", popup.TitleText.text);
+            popup.ConfirmButton.onClick.Invoke();
+            Frames(30);
             Assert.Equal(1, Progress.Catalog.CountMissionsDone());
             Assert.True(first.IsCompleted(false));
-            Assert.Equal("First victories", Object.FindObjectOfType<MissionRewardGUIController>().TitleText.text);
             int claimed = diamonds + GrantedDiamonds();
             Assert.True(claimed >= diamonds + 10);
             Assert.Equal(claimed, Progress.GetPointsAvailable());
@@ -94,8 +107,7 @@ namespace Defense.Tests
             WinLevel("level_world1_1");
             WinLevel("level_world1_2");
 
-            var popup = Object.FindObjectOfType<AchiveCompleteGUI>();
-            Assert.Equal("Veteran", popup.TitleText.text);
+            Assert.Equal("Veteran", ShowsPopup<AchiveCompleteGUI>().TitleText.text);
             Assert.True(Progress.FindAchievementEntry(veteran.Selected).Missions[0].IsCompleted(false));
             int claimed = diamonds + GrantedDiamonds();
             Assert.True(claimed >= diamonds + Data.GetGamesAsset().Achive1Diamonds);

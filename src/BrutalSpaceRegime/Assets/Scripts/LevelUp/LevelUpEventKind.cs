@@ -10,8 +10,8 @@ namespace Telravo.LevelUp {
         CardsReady,     // QuaternaryHandlers: a timed object (re)started or gave its reward
         UnlockReady,    // QuinaryHandlers: a content card is shown
         CompleteReady,  // SenaryHandlers: a card can be upgraded, the level-up card is shown
-        Load,           // no handler: kept in the queue only
         Deferred,       // no handler: kept in the queue only
+        Load = RewardReady,             // a social mission's progress: TertiaryHandlers report it
         ChoiceReady = LevelReached,     // gate opened / object completed
         CardsUpdated = CompleteReady,
         UpgradeAvailable = CompleteReady,

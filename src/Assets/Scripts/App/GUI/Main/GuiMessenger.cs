@@ -94,7 +94,9 @@ namespace Defense.GUI
         // a card's upgrade is available: the game's AssetUpdateController, which leads to the upgrade screen
         public static void FAJMPGNEFEP(Telravo.LevelUp.LevelUpObject card)
         {
-            Creat<AssetUpdateController>("AssetUpdateController", null).SetAsset(card as Defense.LevelUp.CardUpgrade);
+            AssetUpdateController window = Creat<AssetUpdateController>("AssetUpdateController", null);
+            window.SetAsset(card as Defense.LevelUp.CardUpgrade);
+            window.SetCloseHandler(Singleton<Telravo.LevelUp.LevelUpEventManager>.Instance2.ForseEvent);
         }
 
         // the level's HUD goes with its scene; nothing stays to hide

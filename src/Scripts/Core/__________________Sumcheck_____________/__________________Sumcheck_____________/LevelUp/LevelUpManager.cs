@@ -90,7 +90,7 @@ namespace Defense.LevelUp
             var featureContent = lObj.GetLinkedAsset() as ContentAsset;
             if (featureContent != null)
             {
-                Defense.GUI.GuiMessenger.Sell(featureContent, null);
+                Defense.GUI.GuiMessenger.Sell(featureContent, Singleton<LevelUpEventManager>.Instance2.ForseEvent);
             }
         }
 
