@@ -8,6 +8,7 @@ using Defense.Core.Assets;
 using Defense.LevelGame;
 using Defense.LevelUp;
 using Defense.GUI;
+using Defense.IAP;
 using Telravo;
 using Telravo.LevelUp;
 using Telravo.RuntimeConsole;
@@ -65,6 +66,7 @@ namespace Defense.Host
                 new SceneObject("LevelUpEventManager", typeof(LevelUpEventManager)),
                 new SceneObject("SNTP", typeof(SNTPAlmeza)),
                 new SceneObject("ServerTime", typeof(TelravoServerTime)),
+                new SceneObject("Store", typeof(StoreController)),
             },
             ["MainMenu"] = new[]
             {
@@ -141,6 +143,14 @@ namespace Defense.Host
                     for (int i = 0; i < 4; i++)
                         update.MaskSlots.Add(new GameObject("Mask" + i).AddComponent<MaskInfo>());
                 }, typeof(WeaponUpdateGUIController)),
+            },
+            ["Diamonds"] = new[]
+            {
+                new SceneObject("DiamondGUI", go =>
+                {
+                    var store = go.GetComponent<DiamondGUIController>();
+                    store.ContainerPrefab = store.ContainerPrefab2 = Resources.Load<DiamondContainer>("Prefabs/GUI/DiamondContainer");
+                }, typeof(DiamondGUIController)),
             },
             ["Talent"] = new[]
             {

@@ -1,5 +1,8 @@
 // Stand-in for Unity IAP 1.x's UnityEngine.Purchasing (no store available here): the store initializes with the products
 // it is given (metadata from their definitions, no real price) and every purchase fails with PurchasingUnavailable.
+// For tests only: StandInPayments.PayNextPurchase(), called by a test's own code (nothing in the game, the host, a setting
+// or a start argument calls it), has the next purchase started paid: the store then hands it to the listener's
+// ProcessPurchase with a receipt that the stand-in validator (Security.cs) accepts.
 using System.Collections.Generic;
 using UnityEngine.Purchasing.Extension;
 
@@ -81,8 +84,8 @@ namespace UnityEngine.Purchasing
         public ProductDefinition definition { get; private set; }
         public ProductMetadata metadata { get; private set; }
         public bool availableToPurchase { get; private set; }
-        /// <summary>Null: nothing is ever bought here, so no product has a receipt.</summary>
-        public string receipt { get { return null; } }
+        /// <summary>Null: nothing is bought here, so no product has a receipt (but the one a test paid for).</summary>
+        public string receipt { get; internal set; }
     }
 
     public class ProductCollection
@@ -145,6 +148,15 @@ namespace UnityEngine.Purchasing
         }
     }
 
+    /// <summary>For tests only: see the top of this file.</summary>
+    public static class StandInPayments
+    {
+        internal static int paidPurchases;
+
+        /// <summary>The next purchase started is paid (once).</summary>
+        public static void PayNextPurchase() { paidPurchases++; }
+    }
+
     // the store behind the interfaces: it knows the products it was given and sells none of them
     internal class StandInStore : IStoreController, IExtensionProvider, IAppleExtensions, IGooglePlayConfiguration
     {
@@ -161,9 +173,20 @@ namespace UnityEngine.Purchasing
 
         public ProductCollection products { get; private set; }
 
-        /// <summary>No purchase ever succeeds: the listener hears PurchasingUnavailable.</summary>
+        internal static readonly HashSet<string> IssuedReceipts = new HashSet<string>();
+
+        /// <summary>No purchase succeeds: the listener hears PurchasingUnavailable (unless a test paid for it: see the top of this file).</summary>
         public void InitiatePurchase(Product product)
         {
+            if (StandInPayments.paidPurchases > 0)
+            {
+                StandInPayments.paidPurchases--;
+                product.receipt = "stand-in:" + product.definition.id + ":" + System.Guid.NewGuid().ToString("N");
+                IssuedReceipts.Add(product.receipt);
+                listener.ProcessPurchase(new PurchaseEventArgs(product));
+                return;
+            }
+            Debug.Log("Unity IAP: purchase of " + product.definition.id + " failed: " + PurchaseFailureReason.PurchasingUnavailable);
             listener.OnPurchaseFailed(product, PurchaseFailureReason.PurchasingUnavailable);
         }
 

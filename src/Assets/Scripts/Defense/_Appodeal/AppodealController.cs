@@ -1,19 +1,43 @@
+using AppodealAds.Unity.Api;
+using AppodealAds.Unity.Common;
 using Telravo;
 
 namespace Defense._Appodeal
 {
-    // The game's wrapper of the ads service. No ads SDK is part of the project, so no ad is ever available.
-    public class AppodealController : Singleton<AppodealController>
+    // The game's wrapper of the ads service (the Appodeal SDK): it starts the SDK, shows its ads when asked, and raises
+    // the game's events from the SDK's callbacks.
+    public class AppodealController : Singleton<AppodealController>, IInterstitialAdListener, IBannerAdListener, IRewardedVideoAdListener
     {
         public static NoArgEvent RewardedVideoFinished = new NoArgEvent();
         public static NoArgEvent VideoCompleted = RewardedVideoFinished;
         public static NoArgEvent PBOKHGAOJKH = RewardedVideoFinished;
         public static NoArgEvent RewardVideoClosed = new NoArgEvent();
 
-        // shows an interstitial if one is loaded
+        private void Awake()
+        {
+            DontDestroyOnLoad(gameObject);
+            Appodeal.setInterstitialCallbacks(this);
+            Appodeal.setBannerCallbacks(this);
+            Appodeal.setRewardedVideoCallbacks(this);
+            Appodeal.initialize(string.Empty, Appodeal.INTERSTITIAL | Appodeal.BANNER | Appodeal.REWARDED_VIDEO);
+        }
+
+        // shows an interstitial if one is loaded (forced: shows it even while it is still loading)
         public bool TryShowInterstitial(bool force)
         {
-            return false;
+            return (force || Appodeal.isLoaded(Appodeal.INTERSTITIAL)) && Appodeal.show(Appodeal.INTERSTITIAL);
+        }
+
+        // shows the rewarded video if one is loaded: RewardedVideoFinished when it was watched, then RewardVideoClosed
+        public void ShowRewardedVideo()
+        {
+            if (IsRewardedVideoLoaded())
+                Appodeal.show(Appodeal.REWARDED_VIDEO);
+        }
+
+        public void ShowBanner()
+        {
+            Appodeal.show(Appodeal.BANNER_BOTTOM);
         }
 
         public bool IsRewardedVideoLoaded() { return LMAEBFILIKC(); }
@@ -22,7 +46,28 @@ namespace Defense._Appodeal
 
         public bool LMAEBFILIKC()
         {
-            return false;
+            return Appodeal.isLoaded(Appodeal.REWARDED_VIDEO);
         }
+
+        #region the SDK's callbacks
+        public void onRewardedVideoFinished(double amount, string name) { RewardedVideoFinished.Invoke(); }
+        public void onRewardedVideoClosed(bool finished) { RewardVideoClosed.Invoke(); }
+        public void onRewardedVideoLoaded(bool precache) { }
+        public void onRewardedVideoFailedToLoad() { }
+        public void onRewardedVideoShown() { }
+        public void onRewardedVideoExpired() { }
+        public void onRewardedVideoClicked() { }
+        public void onInterstitialLoaded(bool isPrecache) { }
+        public void onInterstitialFailedToLoad() { }
+        public void onInterstitialShown() { }
+        public void onInterstitialClosed() { }
+        public void onInterstitialClicked() { }
+        public void onInterstitialExpired() { }
+        public void onBannerLoaded(int height, bool isPrecache) { }
+        public void onBannerFailedToLoad() { }
+        public void onBannerShown() { }
+        public void onBannerClicked() { }
+        public void onBannerExpired() { }
+        #endregion
     }
 }

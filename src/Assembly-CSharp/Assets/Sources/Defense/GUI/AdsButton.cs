@@ -29,6 +29,7 @@ namespace Defense.GUI
 			
 			_pressed = true;
 			Singleton<PlayerController>.Instance2.PlayDownSound();
+			GuiMessenger.RequestRewardAd();
 		}
 
 		public void SetCompleteCallback(Action callback)

@@ -69,10 +69,10 @@ namespace Defense.GUI
         public static void PlaySoundConfirm() { PlayClickSound(); }
         public static void PlaySoundCancel() { PlayClickSound(); }
 
-        // the ads (AppodealController): no ad is ever available, nothing shows
-        public static void RequestRewardAd() { }
-        public static void RequestInterstitialAd() { RequestRewardAd(); }
-        public static void RequestBannerReload() { RequestRewardAd(); }
+        // the ads (AppodealController): the rewarded video; an interstitial while they are on (not bought off); the map's banner while unlocked
+        public static void RequestRewardAd() { Singleton<Defense._Appodeal.AppodealController>.Instance2.ShowRewardedVideo(); }
+        public static void RequestInterstitialAd() { if (Singleton<Defense.LevelUp.LevelUpManager>.Instance2.Catalog.IsInterstitialOn()) Singleton<Defense._Appodeal.AppodealController>.Instance2.TryShowInterstitial(false); }
+        public static void RequestBannerReload() { if (Singleton<Defense.LevelUp.LevelUpManager>.Instance2.Catalog.IsMapBannerUnlocked()) Singleton<Defense._Appodeal.AppodealController>.Instance2.ShowBanner(); }
 
         // the progress is written out before the scene changes
         public static void SaveChange() { PlayerPrefs.Save(); }
