@@ -101,6 +101,13 @@ namespace Defense.Host
             ["Item"] = new[]
             {
                 new SceneObject("ItemShopGUI", go => go.GetComponent<ItemShopGUIController>().ItemContainerPrefab = Resources.Load<ItemContainerGUIController>("Prefabs/GUI/ItemContainerGUIController"), typeof(ItemShopGUIController)),
+                new SceneObject("ItemAds", go =>
+                {
+                    Object.FindObjectOfType<ItemShopGUIController>().LevelUpIndicator = go;
+                    var ads = go.GetComponent<ItemAdsGUIController>();
+                    ads.WatchAdButton = new GameObject("WatchAdButton").AddComponent<AdsButton>();
+                    ads.WatchAdButton.transform.SetParent(go.transform, false);
+                }, typeof(ItemADSContainerGUIController), typeof(ItemAdsGUIController)),
             },
             ["Skill"] = new[]
             {
