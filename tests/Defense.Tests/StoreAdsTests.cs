@@ -44,10 +44,16 @@ namespace Defense.Tests
             Frames(2);
         }
 
+        /// <summary>The level's reward (from the content) that unlocks this kind of ad.</summary>
+        private static void Unlock(string reward)
+        {
+            Progress.ApplyReward(Resources.Load<Defense.Core.Assets.RewardAsset>("Content/Rewards/" + reward), true);
+        }
+
         /// <summary>Item ads unlocked and their timer over, then the Item scene opened from the Hero scene.</summary>
         private static void OpenItemsWithItemAds()
         {
-            Progress.Catalog.EnableItemAds();
+            Unlock("ItemAds");
             Progress.RerollTimerProperty.LEIBJMIMPHN(TimeSpan.FromSeconds(0.1));
             Thread.Sleep(200);
             OpenHero().ItemsButton.onClick.Invoke();
@@ -75,7 +81,7 @@ namespace Defense.Tests
         [Fact]
         public void APaidPurchaseGrantsItsDiamondsOnceAndNoAdsTurnsTheInterstitialsOff()
         {
-            Progress.Catalog.ShowInterstitialNow();
+            Unlock("Interstitials");
             int before = Progress.GetPointsAvailable();
 
             StandInPayments.PayNextPurchase();
@@ -116,7 +122,7 @@ namespace Defense.Tests
             var ads = Object.FindObjectOfType<ItemADSContainerGUIController>();
 
             Assert.False(InterstitialShown(ads.ShowInterstitialAd));
-            Progress.Catalog.ShowInterstitialNow();
+            Unlock("Interstitials");
             Assert.True(InterstitialShown(ads.ShowInterstitialAd));
             Progress.Catalog.DisableInterlisteners();
             Assert.False(InterstitialShown(ads.ShowInterstitialAd));
@@ -125,8 +131,7 @@ namespace Defense.Tests
         [Fact]
         public void TheMapsKeyAppearsOnceItsTimerIsOverAndGivesItsDiamondsAfterItsVideo()
         {
-            Progress.Catalog.UnlockRewardDiamondFinal();
-            Progress.ReloadAsset();
+            Unlock("MapKeys");
             Progress.Gems.AssignAssetIdFifth("key_video");
             Progress.Gems.LEIBJMIMPHN(TimeSpan.FromSeconds(0.1));
             Thread.Sleep(200);
