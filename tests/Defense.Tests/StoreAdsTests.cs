@@ -124,6 +124,7 @@ namespace Defense.Tests
             Assert.False(InterstitialShown(ads.ShowInterstitialAd));
             Unlock("Interstitials");
             Assert.True(InterstitialShown(ads.ShowInterstitialAd));
+            Assert.Null(Object.FindObjectOfType<RewardGUIController>());
             Progress.Catalog.DisableInterlisteners();
             Assert.False(InterstitialShown(ads.ShowInterstitialAd));
         }

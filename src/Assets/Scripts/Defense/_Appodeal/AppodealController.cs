@@ -9,9 +9,10 @@ namespace Defense._Appodeal
     public class AppodealController : Singleton<AppodealController>, IInterstitialAdListener, IBannerAdListener, IRewardedVideoAdListener
     {
         public static NoArgEvent RewardedVideoFinished = new NoArgEvent();
-        public static NoArgEvent VideoCompleted = RewardedVideoFinished;
         public static NoArgEvent PBOKHGAOJKH = RewardedVideoFinished;
         public static NoArgEvent RewardVideoClosed = new NoArgEvent();
+        // an interstitial is over (the level's start waits for it after TryShowInterstitial); it grants nothing
+        public static NoArgEvent VideoCompleted = new NoArgEvent();
 
         private void Awake()
         {
@@ -50,7 +51,7 @@ namespace Defense._Appodeal
         }
 
         #region the SDK's callbacks
-        public void onRewardedVideoFinished(double amount, string name) { RewardedVideoFinished.Invoke(); }
+        public void onRewardedVideoFinished(double amount, string name) { }
         public void onRewardedVideoClosed(bool finished) { RewardVideoClosed.Invoke(); }
         public void onRewardedVideoLoaded(bool precache) { }
         public void onRewardedVideoFailedToLoad() { }
@@ -60,7 +61,7 @@ namespace Defense._Appodeal
         public void onInterstitialLoaded(bool isPrecache) { }
         public void onInterstitialFailedToLoad() { }
         public void onInterstitialShown() { }
-        public void onInterstitialClosed() { }
+        public void onInterstitialClosed() { VideoCompleted.Invoke(); }
         public void onInterstitialClicked() { }
         public void onInterstitialExpired() { }
         public void onBannerLoaded(int height, bool isPrecache) { }
