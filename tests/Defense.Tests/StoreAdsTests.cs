@@ -44,6 +44,16 @@ namespace Defense.Tests
             Frames(2);
         }
 
+        /// <summary>Lets the game run in real time (its timers watch the real clock) until the condition holds, for at most 3 seconds.</summary>
+        private static void RunUntil(Func<bool> condition)
+        {
+            for (int i = 0; i < 150 && !condition(); i++)
+            {
+                Thread.Sleep(20);
+                Frames(1);
+            }
+        }
+
         /// <summary>The level's reward (from the content) that unlocks this kind of ad.</summary>
         private static void Unlock(string reward)
         {
@@ -55,7 +65,7 @@ namespace Defense.Tests
         {
             Unlock("ItemAds");
             Progress.RerollTimerProperty.LEIBJMIMPHN(TimeSpan.FromSeconds(0.1));
-            Thread.Sleep(200);
+            RunUntil(Progress.CanShowRewardedAd);
             OpenHero().ItemsButton.onClick.Invoke();
             Frames(3);
             Assert.Equal("Item", SceneManager.GetActiveScene().name);
@@ -135,7 +145,7 @@ namespace Defense.Tests
             Unlock("MapKeys");
             Progress.Gems.AssignAssetIdFifth("key_video");
             Progress.Gems.LEIBJMIMPHN(TimeSpan.FromSeconds(0.1));
-            Thread.Sleep(200);
+            RunUntil(() => Progress.Gems.IsCompletedOrSnapshot(false));
             OpenHero().BackButton.onClick.Invoke();
             Frames(3);
             int before = Progress.GetPointsAvailable();

@@ -51,7 +51,7 @@ namespace Defense._Appodeal
         }
 
         #region the SDK's callbacks
-        public void onRewardedVideoFinished(double amount, string name) { }
+        public void onRewardedVideoFinished(double amount, string name) { RewardedVideoFinished.Invoke(); }
         public void onRewardedVideoClosed(bool finished) { RewardVideoClosed.Invoke(); }
         public void onRewardedVideoLoaded(bool precache) { }
         public void onRewardedVideoFailedToLoad() { }
