@@ -9,6 +9,7 @@ using Defense.Core.Assets;
 using Defense.LevelGame;
 using Defense.LevelUp;
 using Defense.GUI;
+using Defense.IAP;
 using Telravo;
 using Telravo.LevelUp;
 using Telravo.RuntimeConsole;
@@ -68,6 +69,7 @@ namespace Defense.Host
                 new SceneObject("ServerTime", typeof(TelravoServerTime)),
                 new SceneObject("Everyplay", typeof(EveryplayController)),
                 new SceneObject("GamePerf", typeof(GamePerf)),
+                new SceneObject("Store", typeof(StoreController)),
             },
             ["MainMenu"] = new[]
             {
@@ -102,6 +104,13 @@ namespace Defense.Host
             ["Item"] = new[]
             {
                 new SceneObject("ItemShopGUI", go => go.GetComponent<ItemShopGUIController>().ItemContainerPrefab = Resources.Load<ItemContainerGUIController>("Prefabs/GUI/ItemContainerGUIController"), typeof(ItemShopGUIController)),
+                new SceneObject("ItemAds", go =>
+                {
+                    Object.FindObjectOfType<ItemShopGUIController>().LevelUpIndicator = go;
+                    var ads = go.GetComponent<ItemAdsGUIController>();
+                    ads.WatchAdButton = new GameObject("WatchAdButton").AddComponent<AdsButton>();
+                    ads.WatchAdButton.transform.SetParent(go.transform, false);
+                }, typeof(ItemADSContainerGUIController), typeof(ItemAdsGUIController)),
             },
             ["Skill"] = new[]
             {
@@ -148,6 +157,14 @@ namespace Defense.Host
             ["Everyplay"] = new[]
             {
                 new SceneObject("EveryplaySetting", go => go.GetComponent<EveryplaySettingGUI>().ReplayItemPrefab = Resources.Load<EveryplayReplayContainerGUI>("Prefabs/GUI/EveryplayReplayContainerGUI"), typeof(EveryplaySettingGUI)),
+            },
+            ["Diamonds"] = new[]
+            {
+                new SceneObject("DiamondGUI", go =>
+                {
+                    var store = go.GetComponent<DiamondGUIController>();
+                    store.ContainerPrefab = store.ContainerPrefab2 = Resources.Load<DiamondContainer>("Prefabs/GUI/DiamondContainer");
+                }, typeof(DiamondGUIController)),
             },
             ["Talent"] = new[]
             {
