@@ -88,6 +88,66 @@ namespace Defense.Host
                 LevelNode("level_world1_1"), LevelNode("level_world1_2"), GateLevelNode("level_gate1_1", "gate_1"), GateLevelNode("level_gate1_2", "gate_1"),
                 LevelNode("level_world2_1"), LevelNode("level_world2_2"),
             },
+            ["Level"] = new[]
+            {
+                new SceneObject("LevelCamera", go => go.GetComponent<LevelCameraController>().SubscribeToTouch = true, typeof(Camera), typeof(LevelCameraController), typeof(CameraEffectContoller)),
+                new SceneObject("BehaviourManager", go => go.GetComponent<BehaviourManager>().FrameBudget = 1f, typeof(BehaviourManager)),
+                new SceneObject("Generator", typeof(GeneratorController)),
+                new SceneObject("Touch", typeof(LevelTouchController)),
+                new SceneObject("Infografic", go =>
+                {
+                    var infografic = go.GetComponent<InfograficGUIController>();
+                    infografic.UnitProgressBarPrefab = infografic.HeroProgressBarPrefab = Resources.Load<GUIProgressCharacterController>("Prefabs/GUI/GUIProgressCharacterController");
+                    infografic.ItemDropPrefab = Resources.Load<ItemDropGUIController>("Prefabs/GUI/ItemDropGUIController");
+                    infografic.DamageInfoPrefab = Resources.Load<DamageInfo>("Prefabs/GUI/DamageInfo");
+                    infografic.ObjectInfoPrefab = Resources.Load<ObjectInfo>("Prefabs/GUI/ObjectInfo");
+                }, typeof(InfograficGUIController)),
+                new SceneObject("LevelGUI", go =>
+                {
+                    var gui = go.GetComponent<LevelGUIController>();
+                    gui.PauseGUI = gui.SecondPauseGUI = Resources.Load<PauseGUIController>("Prefabs/GUI/PauseGUIController");
+                    gui.WinGUI = Resources.Load<WinGUIController>("Prefabs/GUI/WinGUIController");
+                    gui.FaleGUI = Resources.Load<FaleGUIController>("Prefabs/GUI/FaleGUIController");
+                    gui.ResolveLevelGUI = Resources.Load<ResolveLevelGUIController>("Prefabs/GUI/ResolveLevelGUIController");
+                    gui.ResolveTutorialGUI = Resources.Load<ResolveTutorialGUIController>("Prefabs/GUI/ResolveTutorialGUIController");
+                    gui.WorldLoadingGUI = Resources.Load<WorldLoadingGUIController>("Prefabs/GUI/WorldLoadingGUIController");
+                }, typeof(LevelGUIController)),
+                new SceneObject("Level", go =>
+                {
+                    // the battlefield along x: the hero holds the left, the waves come from the right, the enemy towers stand behind them
+                    Transform Point(string name, float x, float y, float z)
+                    {
+                        var point = new GameObject(name).transform;
+                        point.SetParent(go.transform, false);
+                        point.position = new Vector3(x, y, z);
+                        return point;
+                    }
+                    var level = go.GetComponent<LevelController>();
+                    level.CameraController = Object.FindObjectOfType<LevelCameraController>();
+                    level.SpawnInterval = 1f;
+                    level.LanePoints = new Transform[5];
+                    for (int i = 0; i < level.LanePoints.Length; i++)
+                        level.LanePoints[i] = Point("Lane" + i, 0f, -1.5f - 0.25f * i, i);
+                    level.UnitAnchor = Point("UnitAnchor", 0f, 0f, 3f);
+                    level.HeroAnchor = Point("HeroAnchor", 10f, 0f, 0f);
+                    level.ShellAnchor = Point("ShellAnchor", -3f, 0f, 0f);
+                    level.FxAnchor = Point("FxAnchor", 18f, 0f, 0f);
+                    level.RuneAnchor = Point("RuneAnchor", 12f, 0f, 0f);
+                    level.SpawnAnchors = new List<Transform> { Point("Tower0", 16f, -1.5f, 1f), Point("Tower1", 18f, -2.5f, 3f) };
+                }, typeof(LevelController)),
+                new SceneObject("LevelGameGUI", go =>
+                {
+                    var hud = Object.Instantiate(Resources.Load<LevelGameGUIController>("Prefabs/GUI/LevelGameGUIController"), go.transform);
+                    hud.name = "LevelGameGUI";
+                    hud.StarImages = new List<Image>();
+                    hud.StarAnimators = new List<Animator>();
+                    for (int i = 0; i < 3; i++)
+                    {
+                        hud.StarImages.Add(new GameObject("Star" + i).AddComponent<Image>());
+                        hud.StarAnimators.Add(hud.StarImages[i].gameObject.AddComponent<Animator>());
+                    }
+                }),
+            },
             ["Hero"] = new[]
             {
                 new SceneObject("HeroGUI", go => go.GetComponent<HeroGUIController>().AmuletSlotPrefab = Resources.Load<AmuletSlotController>("Prefabs/GUI/AmuletSlotController"), typeof(HeroGUIController)),

@@ -17,6 +17,8 @@ namespace Spine.Unity
     public class SkeletonRenderer : MonoBehaviour
     {
         public SkeletonDataAsset skeletonDataAsset;
+        /// <summary>The names of the animations the skeleton's art holds (the art is missing, so a prefab names them), each of the blank length.</summary>
+        public string[] animationNames;
         private Skeleton _skeleton;
 
         public Skeleton skeleton
@@ -24,7 +26,11 @@ namespace Spine.Unity
             get
             {
                 if (skeletonDataAsset == null)
+                {
                     skeletonDataAsset = ScriptableObject.CreateInstance<SkeletonDataAsset>();
+                    foreach (string name in animationNames ?? new string[0])
+                        skeletonDataAsset.GetSkeletonData(true).FindAnimation(name);
+                }
                 return _skeleton ?? (_skeleton = new Skeleton(skeletonDataAsset.GetSkeletonData(true)));
             }
         }
