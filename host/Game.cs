@@ -22,6 +22,7 @@ namespace Defense.Host
         public static void Boot()
         {
             SceneManager.BuildScenes = Scenes.BuildOrder;
+            Scenes.SetLayerCollisions();
             if (!hooked)
             {
                 hooked = true;
@@ -54,6 +55,12 @@ namespace Defense.Host
                     case "wait":
                         Frames((int)Math.Ceiling(float.Parse(words[1], CultureInfo.InvariantCulture) / EngineLoop.FrameStep));
                         return;
+                    case "touch":
+                        Touch(Point(words, 1), Point(words, 1), words.Length > 3 ? words[3] : null);
+                        return;
+                    case "drag":
+                        Touch(Point(words, 1), Point(words, 3), words.Length > 5 ? words[5] : "0.5");
+                        return;
                     case "click":
                         Click(words[1], words.Length > 2 ? string.Join(" ", words.Skip(2)) : null);
                         break;
@@ -67,6 +74,28 @@ namespace Defense.Host
                 Console.WriteLine("error: " + (e is TargetInvocationException t ? t.InnerException : e).Message);
             }
             Frames(1);
+        }
+
+        private static Vector2 Point(string[] words, int index)
+        {
+            return new Vector2(float.Parse(words[index], CultureInfo.InvariantCulture), float.Parse(words[index + 1], CultureInfo.InvariantCulture));
+        }
+
+        /// <summary>A finger put down on the screen at one point, moved to the other over the seconds (held there when they are the
+        /// same; a frame when no seconds are given), then lifted.</summary>
+        private static void Touch(Vector2 from, Vector2 to, string seconds)
+        {
+            int frames = seconds == null ? 1 : Math.Max(1, (int)Math.Ceiling(float.Parse(seconds, CultureInfo.InvariantCulture) / EngineLoop.FrameStep));
+            UnityEngine.Input.SetTouch(from, TouchPhase.Began);
+            Frames(1);
+            for (int i = 1; i <= frames; i++)
+            {
+                UnityEngine.Input.SetTouch(Vector2.Lerp(from, to, (float)i / frames), from == to ? TouchPhase.Stationary : TouchPhase.Moved);
+                Frames(1);
+            }
+            UnityEngine.Input.SetTouch(to, TouchPhase.Ended);
+            Frames(1);
+            UnityEngine.Input.ClearTouch();
         }
 
         private static void Build(string sceneName)

@@ -90,7 +90,15 @@ namespace Defense.Host
             },
             ["Level"] = new[]
             {
-                new SceneObject("LevelCamera", go => go.GetComponent<LevelCameraController>().SubscribeToTouch = true, typeof(Camera), typeof(LevelCameraController), typeof(CameraEffectContoller)),
+                new SceneObject("LevelCamera", go =>
+                {
+                    var levelCamera = go.GetComponent<LevelCameraController>();
+                    levelCamera.TargetOffsetX = 4f;
+                    levelCamera.FollowSpeed = 2f;
+                    levelCamera.LeftBound.position = new Vector3(-5f, 0f, 0f);
+                    levelCamera.RightBound.position = new Vector3(25f, 0f, 0f);
+                }, typeof(Camera), typeof(LevelCameraController), typeof(CameraEffectContoller)),
+                new SceneObject("EventSystem", typeof(UnityEngine.EventSystems.EventSystem)),
                 new SceneObject("BehaviourManager", go => go.GetComponent<BehaviourManager>().FrameBudget = 1f, typeof(BehaviourManager)),
                 new SceneObject("Generator", typeof(GeneratorController)),
                 new SceneObject("Touch", typeof(LevelTouchController)),
@@ -133,7 +141,7 @@ namespace Defense.Host
                     level.ShellAnchor = Point("ShellAnchor", -3f, 0f, 0f);
                     level.FxAnchor = Point("FxAnchor", 18f, 0f, 0f);
                     level.RuneAnchor = Point("RuneAnchor", 12f, 0f, 0f);
-                    level.SpawnAnchors = new List<Transform> { Point("Tower0", 16f, -1.5f, 1f), Point("Tower1", 18f, -2.5f, 3f) };
+                    level.SpawnAnchors = new List<Transform> { Point("Tower0", 16f, -2.25f, 3f), Point("Tower1", 18f, -2.25f, 3f) };
                 }, typeof(LevelController)),
                 new SceneObject("LevelGameGUI", go =>
                 {
@@ -212,6 +220,20 @@ namespace Defense.Host
                 }, typeof(TalentGUIController)),
             },
         };
+
+        /// <summary>The project's layer collision matrix: a shell's layer (the level gives it by its collision type) touches only the side it is shot at.</summary>
+        public static void SetLayerCollisions()
+        {
+            var hits = new Dictionary<string, string[]>
+            {
+                ["Unit Collision"] = new[] { "Unit", "Tower" },
+                ["Hero Collision"] = new[] { "Hero" },
+                ["Any Collilsion"] = new[] { "Unit", "Tower", "Hero" },
+            };
+            foreach (KeyValuePair<string, string[]> shell in hits)
+                for (int layer = 0; layer < 32; layer++)
+                    Physics2D.IgnoreLayerCollision(LayerMask.NameToLayer(shell.Key), layer, !Array.Exists(shell.Value, name => LayerMask.NameToLayer(name) == layer));
+        }
 
         /// <summary>The node of a level behind a gate: a tap on it while locked shows the gate.</summary>
         private static SceneObject GateLevelNode(string levelId, string gateId)

@@ -16,6 +16,14 @@ namespace UnityEngine.EventSystems
         public GameObject currentSelectedGameObject { get; private set; }
         public bool alreadySelecting { get { return false; } }
 
+        private void OnEnable() { current = this; }
+
+        private void OnDisable()
+        {
+            if (current == this)
+                current = null;
+        }
+
         public void SetSelectedGameObject(GameObject selected) { currentSelectedGameObject = selected; }
         public void SetSelectedGameObject(GameObject selected, BaseEventData pointer) { currentSelectedGameObject = selected; }
         public bool IsPointerOverGameObject() { return false; }

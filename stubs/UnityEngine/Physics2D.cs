@@ -103,6 +103,27 @@ namespace UnityEngine
     public static class Physics2D
     {
         private static readonly HashSet<(Collider2D, Collider2D)> touching = new HashSet<(Collider2D, Collider2D)>();
+        private static readonly HashSet<(int, int)> ignoredLayers = new HashSet<(int, int)>();
+
+        /// <summary>The layer collision matrix (a project setting): colliders on two ignored layers never touch.</summary>
+        public static void IgnoreLayerCollision(int layer1, int layer2, bool ignore = true)
+        {
+            if (ignore)
+            {
+                ignoredLayers.Add((layer1, layer2));
+                ignoredLayers.Add((layer2, layer1));
+            }
+            else
+            {
+                ignoredLayers.Remove((layer1, layer2));
+                ignoredLayers.Remove((layer2, layer1));
+            }
+        }
+
+        public static bool GetIgnoreLayerCollision(int layer1, int layer2)
+        {
+            return ignoredLayers.Contains((layer1, layer2));
+        }
 
         private static List<Collider2D> Colliders()
         {
@@ -122,7 +143,7 @@ namespace UnityEngine
                 for (int j = i + 1; j < colliders.Count; j++)
                 {
                     Collider2D a = colliders[i], b = colliders[j];
-                    if ((a.isTrigger || b.isTrigger) && a.gameObject != b.gameObject && a.Overlaps(b))
+                    if ((a.isTrigger || b.isTrigger) && a.gameObject != b.gameObject && !GetIgnoreLayerCollision(a.gameObject.layer, b.gameObject.layer) && a.Overlaps(b))
                         now.Add((a, b));
                 }
             foreach ((Collider2D a, Collider2D b) in touching.Where(p => !now.Contains(p)).ToList())

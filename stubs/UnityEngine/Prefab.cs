@@ -1,7 +1,8 @@
 // Stand-in for Unity's prefab assets (engine not available here): a prefab is a plain description
 // file under Resources, {"name", "active", "layer", "components": [{"type", "fields": {…}}], "children": […]};
 // each component's fields are read as JsonUtility reads them; a field written "#Name" refers to the
-// child object of that name (its component of the field's type), "#" to the object itself; other engine
+// child object of that name (its component of the field's type), "#" to the object itself, and a list
+// written ["#A", "#B"] to those children in that order; other engine
 // objects that the prefab held (a Text, a child object…) are blank placeholders.
 using System;
 using System.Collections.Generic;
@@ -32,6 +33,7 @@ namespace UnityEngine
             if (e.TryGetProperty("active", out JsonElement active) && active.ValueKind == JsonValueKind.False)
                 go.SetActive(false);
             var childRefs = new List<(Component owner, FieldInfo field, string child)>();
+            var listRefs = new List<(Component owner, FieldInfo field, string[] children)>();
             if (e.TryGetProperty("components", out JsonElement components))
                 foreach (JsonElement c in components.EnumerateArray())
                 {
@@ -42,6 +44,8 @@ namespace UnityEngine
                     foreach (JsonProperty f in fields.EnumerateObject())
                         if (f.Value.ValueKind == JsonValueKind.String && f.Value.GetString().StartsWith("#"))
                             childRefs.Add((component, component.GetType().GetField(f.Name, BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic), f.Value.GetString().Substring(1)));
+                        else if (f.Value.ValueKind == JsonValueKind.Array && f.Value.GetArrayLength() > 0 && f.Value.EnumerateArray().All(v => v.ValueKind == JsonValueKind.String && v.GetString().StartsWith("#")))
+                            listRefs.Add((component, component.GetType().GetField(f.Name, BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic), f.Value.EnumerateArray().Select(v => v.GetString().Substring(1)).ToArray()));
                 }
             if (e.TryGetProperty("children", out JsonElement children))
                 foreach (JsonElement c in children.EnumerateArray())
@@ -50,6 +54,17 @@ namespace UnityEngine
             {
                 Transform target = child.Length == 0 ? go.transform : go.transform.Find(child);
                 field.SetValue(owner, field.FieldType == typeof(GameObject) ? (object)target.gameObject : target.GetComponent(field.FieldType));
+            }
+            foreach (var (owner, field, names) in listRefs)
+            {
+                Type element = field.FieldType.IsArray ? field.FieldType.GetElementType() : field.FieldType.GetGenericArguments()[0];
+                Array items = Array.CreateInstance(element, names.Length);
+                for (int i = 0; i < names.Length; i++)
+                {
+                    Transform target = names[i].Length == 0 ? go.transform : go.transform.Find(names[i]);
+                    items.SetValue(element == typeof(GameObject) ? (object)target.gameObject : target.GetComponent(element), i);
+                }
+                field.SetValue(owner, field.FieldType.IsArray ? items : Activator.CreateInstance(field.FieldType, items));
             }
             foreach (MonoBehaviour behaviour in go.GetComponents<MonoBehaviour>())
                 EngineLoop.FillBlankReferences(behaviour);

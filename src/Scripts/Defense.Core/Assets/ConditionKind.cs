@@ -4,7 +4,8 @@ namespace Defense.Core.Assets
 	{
 		Stun = 1,
 		Freeze,
-		Muted,
-		MJJKLPMAHOE
+		// the stun's end, as the hero's and the units' mechanics check it when a mask goes
+		Muted = Stun,
+		MJJKLPMAHOE = Stun
 	}
 }

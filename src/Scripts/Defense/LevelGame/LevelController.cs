@@ -24,8 +24,8 @@ namespace Defense.LevelGame
 			if (WaveIndex < LevelAsset.waves.Count)
 			{
 				StartWave(LevelAsset.waves[WaveIndex].wave[0]);
-				yield return new DelayInstruction(LevelAsset.waves[WaveIndex].wave[0].time);
 				OnWaveStarted.Invoke();
+				yield return new DelayInstruction(LevelAsset.waves[WaveIndex].wave[0].time);
 				if (!IsLevelRunning)
 				{
 					StartCoroutine("EWaitForNextWave");

@@ -1,0 +1,177 @@
+using System;
+using System.Linq;
+using Defense.Core.Assets;
+using Defense.GUI;
+using Defense.LevelGame;
+using Defense.LevelUp;
+using Telravo;
+using UnityEngine;
+using UnityEngine.SceneManagement;
+using Xunit;
+using Object = UnityEngine.Object;
+
+namespace Defense.Tests
+{
+    public class LevelTests : GameTest
+    {
+        private static LevelController Level { get { return Singleton<LevelController>.Instance2; } }
+
+        private static HeroController Hero { get { return Object.FindObjectOfType<HeroController>(); } }
+
+        /// <summary>After the tutorial (its trigger fired), the level is chosen (as its node on the map does) and the hub's play button starts it.</summary>
+        private void Play(string levelId)
+        {
+            PlayerStateChecks.FireTrigger(Data.GetGamesAsset().level0Trigger);
+            Restart();
+            Data.SetCurrentLevel2((LevelAsset)Progress.GetLevelByAssetId(levelId).GetLinkedAsset());
+            MainMenuGUI.PlayButton();
+            Until(() => Hero != null && Hero.Mechanic != null && Hero.Mechanic.Health > 0, 10);
+            Frames(2);
+        }
+
+        /// <summary>Runs the game until the condition holds, for at most the seconds of game time given.</summary>
+        private static void Until(Func<bool> done, float seconds)
+        {
+            for (int i = 0; i < seconds / EngineLoop.FrameStep && !done(); i++)
+                EngineLoop.Frame();
+            Assert.True(done(), "not within " + seconds + " s, at " + Time.time + " s, time scale " + Time.timeScale);
+        }
+
+        private static UnitController UnitNear(float x)
+        {
+            return Object.FindObjectsOfType<UnitController>().FirstOrDefault(u => !u.IsDead && u.transform.position.x < x);
+        }
+
+        [Fact]
+        public void ALevelPlayedWithNoInputEndsWonItsStarsAndSoulsKeptAndTheNextLevelOpen()
+        {
+            Play("level_world1_1");
+            int souls = Progress.GetRelicPoints();
+            Assert.False(Progress.GetLevelByAssetId("level_world1_2").IsGateOpenDefault(false));
+
+            Until(() => Object.FindObjectOfType<WinGUIController>() != null, 120);
+
+            int stars = Level.Energy.GetValue();
+            Assert.True(stars > 0);
+            Assert.Equal(stars, Progress.GetLevelByAssetId("level_world1_1").GetStars(false));
+            Assert.Equal(souls + Level.GetBaseReward() * Level.KillMultiplier, Progress.GetRelicPoints());
+            Object.FindObjectOfType<WinGUIController>().OnMapBtn();
+            Frames(3);
+            Assert.Equal("MainMenu", SceneManager.GetActiveScene().name);
+            Restart();
+            Assert.Equal(stars, Progress.GetLevelByAssetId("level_world1_1").GetStars(false));
+            Assert.True(Progress.GetLevelByAssetId("level_world1_2").IsGateOpenDefault(false));
+        }
+
+        [Fact]
+        public void ALevelWhoseWavesAreTooStrongEndsLostAndTheLoseScreensRetryPlaysItAgain()
+        {
+            Play("level_world2_2");
+
+            Until(() => Object.FindObjectOfType<FaleGUIController>() != null, 150);
+
+            Assert.True(Hero.IsDead);
+            Assert.Equal(0, Progress.GetLevelByAssetId("level_world2_2").GetStars(false));
+            Object.FindObjectOfType<FaleGUIController>().RestartButton();
+            Until(() => Hero != null && !Hero.IsDead && Level.WaveIndex == 0, 10);
+            Assert.Equal("level_world2_2", Level.LevelAsset.id);
+        }
+
+        [Fact]
+        public void TheNextWaveCalledEarlyStartsAtOnceAndAddsItsBonus()
+        {
+            Play("level_world1_1");
+            var hud = Object.FindObjectOfType<LevelGameGUIController>();
+            Until(() => hud.NextWaveObject.activeSelf, 10);
+            int currency = Level.Health.GetValue();
+
+            hud.NextWaveBtn();
+            Frames(2);
+
+            Assert.Equal(1, Level.WaveIndex);
+            Assert.True(Level.Health.GetValue() > currency);
+        }
+
+        [Fact]
+        public void KillsWithinTheComboTimeRaiseTheComboMultiplierAndItBreaksAfterIt()
+        {
+            Play("level_world1_1");
+            var hud = Object.FindObjectOfType<LevelGameGUIController>();
+
+            Until(() => Level.ComboCount > 0, 90);
+
+            Assert.Equal("x" + (Level.ComboCount + 1), hud.WaveCountText.text);
+            Assert.True(hud.WaveCountText.gameObject.activeInHierarchy);
+            Until(() => Level.ComboCount == 0, 30);
+            Assert.False(hud.WaveCountText.gameObject.activeInHierarchy);
+        }
+
+        [Fact]
+        public void PauseStopsTimeResumeRestoresItAndTheMapButtonLeavesTheLevel()
+        {
+            Play("level_world1_1");
+            Object.FindObjectOfType<LevelGameGUIController>().ExitButton();
+            Frames(1);
+            var pause = Object.FindObjectOfType<PauseGUIController>();
+            Assert.Equal(0f, Time.timeScale);
+
+            pause.PlayButton();
+            Frames(2);
+            Assert.Equal(1f, Time.timeScale);
+            Assert.Null(Object.FindObjectOfType<PauseGUIController>());
+
+            Object.FindObjectOfType<LevelGameGUIController>().ExitButton();
+            Frames(1);
+            Object.FindObjectOfType<PauseGUIController>().FaleButton();
+            Frames(3);
+            Assert.Equal("MainMenu", SceneManager.GetActiveScene().name);
+        }
+
+        [Fact]
+        public void AStunnedHeroDoesNotAttackUntilItsStunEnds()
+        {
+            Play("level_world1_1");
+            Until(() => UnitNear(3f) != null, 20);
+            UnitController goblin = UnitNear(3f);
+            MaskAsset stun = Resources.Load<MaskAsset>("Content/Masks/Stun");
+
+            Hero.Mechanic.AddMask(stun);
+            Frames((int)((stun.time - 0.2f) / EngineLoop.FrameStep));
+
+            Assert.Equal(typeof(LevelValidationRules), goblin.GetCurrentConditionType());
+            Assert.Equal(typeof(StunKnockBackState), Hero.GetCurrentConditionType());
+            Assert.Equal(goblin.Mechanic.MaxHealth, goblin.Mechanic.Health);
+            Until(() => goblin.Mechanic.Health < goblin.Mechanic.MaxHealth, 2);
+            Assert.NotEqual(typeof(StunKnockBackState), Hero.GetCurrentConditionType());
+        }
+
+        [Fact]
+        public void DamageFollowsTheFormulaForArmourAndDamageKind()
+        {
+            Play("level_world1_1");
+            TowerController tower = Object.FindObjectOfType<TowerController>();
+            TowerAsset asset = Level.LevelAsset.towers[0];
+
+            float before = tower.Mechanic.Health;
+            tower.Mechanic.SetDamage(new DamageInfo2 { Power = 100f });
+            float physical = before - tower.Mechanic.Health;
+            before = tower.Mechanic.Health;
+            tower.Mechanic.SetDamage(new DamageInfo2 { Multiplier = 100f });
+            float magical = before - tower.Mechanic.Health;
+
+            Assert.Equal((1f - asset.pdef_base / 100f) / (1f - asset.mdef_base / 100f), physical / magical, 3);
+        }
+
+        [Fact]
+        public void ADragToTheRightMovesTheHeroThere()
+        {
+            Play("level_world1_1");
+            float start = Hero.transform.position.x;
+            Vector3 screen = Camera.main.WorldToScreenPoint(Hero.transform.position);
+
+            Defense.Host.Game.Input(string.Format("drag {0} {1} {2} {1} 1", screen.x, screen.y, screen.x + 300));
+
+            Assert.True(Hero.transform.position.x > start + 1f);
+        }
+    }
+}
