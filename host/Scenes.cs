@@ -143,18 +143,7 @@ namespace Defense.Host
                     level.RuneAnchor = Point("RuneAnchor", 12f, 0f, 0f);
                     level.SpawnAnchors = new List<Transform> { Point("Tower0", 16f, -2.25f, 3f), Point("Tower1", 18f, -2.25f, 3f) };
                 }, typeof(LevelController)),
-                new SceneObject("LevelGameGUI", go =>
-                {
-                    var hud = Object.Instantiate(Resources.Load<LevelGameGUIController>("Prefabs/GUI/LevelGameGUIController"), go.transform);
-                    hud.name = "LevelGameGUI";
-                    hud.StarImages = new List<Image>();
-                    hud.StarAnimators = new List<Animator>();
-                    for (int i = 0; i < 3; i++)
-                    {
-                        hud.StarImages.Add(new GameObject("Star" + i).AddComponent<Image>());
-                        hud.StarAnimators.Add(hud.StarImages[i].gameObject.AddComponent<Animator>());
-                    }
-                }),
+                new SceneObject("LevelGameGUI", go => Object.Instantiate(Resources.Load<LevelGameGUIController>("Prefabs/GUI/LevelGameGUIController"), go.transform)),
             },
             ["Hero"] = new[]
             {
