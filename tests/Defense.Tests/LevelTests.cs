@@ -128,21 +128,23 @@ namespace Defense.Tests
         }
 
         [Fact]
-        public void AStunnedHeroDoesNotAttackUntilItsStunEnds()
+        public void AStunnedUnitDoesNotAttackUntilItsStunEnds()
         {
             Play("level_world1_1");
-            Until(() => UnitNear(3f) != null, 20);
+            Until(() => UnitNear(3f) != null && UnitNear(3f).GetCurrentConditionType() == typeof(LevelValidationRules), 20);
             UnitController goblin = UnitNear(3f);
+            int attacks = 0;
+            goblin.Mechanic.ActionEvent.AddListener((kind, value, source) => attacks += kind == ActionEvent.Attack ? 1 : 0);
             MaskAsset stun = Resources.Load<MaskAsset>("Content/Masks/Stun");
 
+            // the hero is stunned as well, so that the goblin lives through its stun
+            goblin.Mechanic.AddMask(stun);
             Hero.Mechanic.AddMask(stun);
-            Frames((int)((stun.time - 0.2f) / EngineLoop.FrameStep));
+            Frames((int)((stun.time - 0.1f) / EngineLoop.FrameStep));
 
-            Assert.Equal(typeof(LevelValidationRules), goblin.GetCurrentConditionType());
-            Assert.Equal(typeof(StunKnockBackState), Hero.GetCurrentConditionType());
-            Assert.Equal(goblin.Mechanic.MaxHealth, goblin.Mechanic.Health);
-            Until(() => goblin.Mechanic.Health < goblin.Mechanic.MaxHealth, 2);
-            Assert.NotEqual(typeof(StunKnockBackState), Hero.GetCurrentConditionType());
+            Assert.Equal(typeof(StunKnockBackState), goblin.GetCurrentConditionType());
+            Assert.Equal(0, attacks);
+            Until(() => attacks > 0, 2);
         }
 
         [Fact]
