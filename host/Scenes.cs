@@ -93,6 +93,63 @@ namespace Defense.Host
                 LevelNode("level_world1_1"), LevelNode("level_world1_2"), GateLevelNode("level_gate1_1", "gate_1"), GateLevelNode("level_gate1_2", "gate_1"),
                 LevelNode("level_world2_1"), LevelNode("level_world2_2"),
             },
+            ["Level"] = new[]
+            {
+                new SceneObject("LevelCamera", go =>
+                {
+                    var levelCamera = go.GetComponent<LevelCameraController>();
+                    levelCamera.TargetOffsetX = 4f;
+                    levelCamera.FollowSpeed = 2f;
+                    levelCamera.LeftBound.position = new Vector3(-5f, 0f, 0f);
+                    levelCamera.RightBound.position = new Vector3(25f, 0f, 0f);
+                }, typeof(Camera), typeof(LevelCameraController), typeof(CameraEffectContoller)),
+                new SceneObject("EventSystem", typeof(UnityEngine.EventSystems.EventSystem)),
+                new SceneObject("BehaviourManager", go => go.GetComponent<BehaviourManager>().FrameBudget = 1f, typeof(BehaviourManager)),
+                new SceneObject("Generator", typeof(GeneratorController)),
+                new SceneObject("Touch", typeof(LevelTouchController)),
+                new SceneObject("Infografic", go =>
+                {
+                    var infografic = go.GetComponent<InfograficGUIController>();
+                    infografic.UnitProgressBarPrefab = infografic.HeroProgressBarPrefab = Resources.Load<GUIProgressCharacterController>("Prefabs/GUI/GUIProgressCharacterController");
+                    infografic.ItemDropPrefab = Resources.Load<ItemDropGUIController>("Prefabs/GUI/ItemDropGUIController");
+                    infografic.DamageInfoPrefab = Resources.Load<DamageInfo>("Prefabs/GUI/DamageInfo");
+                    infografic.ObjectInfoPrefab = Resources.Load<ObjectInfo>("Prefabs/GUI/ObjectInfo");
+                }, typeof(InfograficGUIController)),
+                new SceneObject("LevelGUI", go =>
+                {
+                    var gui = go.GetComponent<LevelGUIController>();
+                    gui.PauseGUI = gui.SecondPauseGUI = Resources.Load<PauseGUIController>("Prefabs/GUI/PauseGUIController");
+                    gui.WinGUI = Resources.Load<WinGUIController>("Prefabs/GUI/WinGUIController");
+                    gui.FaleGUI = Resources.Load<FaleGUIController>("Prefabs/GUI/FaleGUIController");
+                    gui.ResolveLevelGUI = Resources.Load<ResolveLevelGUIController>("Prefabs/GUI/ResolveLevelGUIController");
+                    gui.ResolveTutorialGUI = Resources.Load<ResolveTutorialGUIController>("Prefabs/GUI/ResolveTutorialGUIController");
+                    gui.WorldLoadingGUI = Resources.Load<WorldLoadingGUIController>("Prefabs/GUI/WorldLoadingGUIController");
+                }, typeof(LevelGUIController)),
+                new SceneObject("Level", go =>
+                {
+                    // the battlefield along x: the hero holds the left, the waves come from the right, the enemy towers stand behind them
+                    Transform Point(string name, float x, float y, float z)
+                    {
+                        var point = new GameObject(name).transform;
+                        point.SetParent(go.transform, false);
+                        point.position = new Vector3(x, y, z);
+                        return point;
+                    }
+                    var level = go.GetComponent<LevelController>();
+                    level.CameraController = Object.FindObjectOfType<LevelCameraController>();
+                    level.SpawnInterval = 1f;
+                    level.LanePoints = new Transform[5];
+                    for (int i = 0; i < level.LanePoints.Length; i++)
+                        level.LanePoints[i] = Point("Lane" + i, 0f, -1.5f - 0.25f * i, i);
+                    level.UnitAnchor = Point("UnitAnchor", 0f, 0f, 3f);
+                    level.HeroAnchor = Point("HeroAnchor", 10f, 0f, 0f);
+                    level.ShellAnchor = Point("ShellAnchor", -3f, 0f, 0f);
+                    level.FxAnchor = Point("FxAnchor", 18f, 0f, 0f);
+                    level.RuneAnchor = Point("RuneAnchor", 12f, 0f, 0f);
+                    level.SpawnAnchors = new List<Transform> { Point("Tower0", 16f, -2.25f, 3f), Point("Tower1", 18f, -2.25f, 3f) };
+                }, typeof(LevelController)),
+                new SceneObject("LevelGameGUI", go => Object.Instantiate(Resources.Load<LevelGameGUIController>("Prefabs/GUI/LevelGameGUIController"), go.transform)),
+            },
             ["Hero"] = new[]
             {
                 new SceneObject("HeroGUI", go => go.GetComponent<HeroGUIController>().AmuletSlotPrefab = Resources.Load<AmuletSlotController>("Prefabs/GUI/AmuletSlotController"), typeof(HeroGUIController)),
@@ -214,6 +271,20 @@ namespace Defense.Host
                 new SceneObject("MissionGUI", go => go.GetComponent<MissionGUIController>().ContainerPrefab = Resources.Load<MissionContainerController>("Prefabs/GUI/MissionContainerController"), typeof(MissionGUIController)),
             },
         };
+
+        /// <summary>The project's layer collision matrix: a shell's layer (the level gives it by its collision type) touches only the side it is shot at.</summary>
+        public static void SetLayerCollisions()
+        {
+            var hits = new Dictionary<string, string[]>
+            {
+                ["Unit Collision"] = new[] { "Unit", "Tower" },
+                ["Hero Collision"] = new[] { "Hero" },
+                ["Any Collilsion"] = new[] { "Unit", "Tower", "Hero" },
+            };
+            foreach (KeyValuePair<string, string[]> shell in hits)
+                for (int layer = 0; layer < 32; layer++)
+                    Physics2D.IgnoreLayerCollision(LayerMask.NameToLayer(shell.Key), layer, !Array.Exists(shell.Value, name => LayerMask.NameToLayer(name) == layer));
+        }
 
         /// <summary>The node of a level behind a gate: a tap on it while locked shows the gate.</summary>
         private static SceneObject GateLevelNode(string levelId, string gateId)
