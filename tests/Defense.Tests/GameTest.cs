@@ -25,11 +25,13 @@ namespace Defense.Tests
         protected void Restart()
         {
             EngineLoop.Reset();
-            // a new start of the program: the level-up events' handlers of the progress manager that is gone go with it
+            // a new start of the program: the level-up events' handlers of the progress manager that is gone, and the store's
+            // listeners of the screens that are gone, go with it
             foreach (var handlers in new[] { Telravo.LevelUp.LevelUpEventManager.PrimaryHandlers, Telravo.LevelUp.LevelUpEventManager.SecondaryHandlers,
                 Telravo.LevelUp.LevelUpEventManager.TertiaryHandlers, Telravo.LevelUp.LevelUpEventManager.QuaternaryHandlers,
                 Telravo.LevelUp.LevelUpEventManager.QuinaryHandlers, Telravo.LevelUp.LevelUpEventManager.SenaryHandlers })
                 handlers.RemoveAllListeners();
+            Defense.IAP.PurchaseManager.PurchaseFinishedEvent.RemoveAllListeners();
             Application.persistentDataPath = DataPath;
             Game.Boot();
         }

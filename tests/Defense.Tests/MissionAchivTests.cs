@@ -29,10 +29,27 @@ namespace Defense.Tests
                 T wanted = Object.FindObjectOfType<T>();
                 if (wanted != null)
                     return wanted;
-                foreach (var popup in Object.FindObjectsOfType<DefenseDialogWindowsController>().Where(p => p is RewardGUIController || p is AchiveCompleteGUI || p is MissionRewardGUIController))
-                    popup.CloseButton();
+                ClosePopups();
             }
             return null;
+        }
+
+        /// <summary>Lets the queued events show their popups, closing each, until the queue is empty.</summary>
+        private static void CloseAllPopups()
+        {
+            for (int i = 0; i < 40; i++)
+            {
+                Frames(15);
+                if (ClosePopups() == 0 && !Singleton<LevelUpEventManager>.Instance2.HasQueuedEvents)
+                    return;
+            }
+        }
+
+        private static int ClosePopups()
+        {
+            var popups = Object.FindObjectsOfType<DefenseDialogWindowsController>().Where(p => p is RewardGUIController || p is AchiveCompleteGUI || p is MissionRewardGUIController).ToList();
+            popups.ForEach(popup => popup.CloseButton());
+            return popups.Count;
         }
 
         /// <summary>The MainMenu starts the level-up events' queue one real second after it opens: lets that second pass.</summary>
@@ -73,7 +90,7 @@ namespace Defense.Tests
             var popup = ShowsPopup<MissionRewardGUIController>();
             Assert.Equal("First victories", popup.TitleText.text);
             popup.ConfirmButton.onClick.Invoke();
-            Frames(30);
+            CloseAllPopups();
             Assert.Equal(1, Progress.Catalog.CountMissionsDone());
             Assert.True(first.IsCompleted(false));
             int claimed = diamonds + GrantedDiamonds();
@@ -108,6 +125,7 @@ namespace Defense.Tests
             WinLevel("level_world1_2");
 
             Assert.Equal("Veteran", ShowsPopup<AchiveCompleteGUI>().TitleText.text);
+            CloseAllPopups();
             Assert.True(Progress.FindAchievementEntry(veteran.Selected).Missions[0].IsCompleted(false));
             int claimed = diamonds + GrantedDiamonds();
             Assert.True(claimed >= diamonds + Data.GetGamesAsset().Achive1Diamonds);

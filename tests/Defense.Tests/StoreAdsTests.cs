@@ -41,7 +41,7 @@ namespace Defense.Tests
             Frames(3);
             Assert.Equal("Diamonds", SceneManager.GetActiveScene().name);
             Object.FindObjectsOfType<DiamondContainer>().Single(c => c.Selected.id == productId).BuyButton.onClick.Invoke();
-            Frames(2);
+            Frames(3);
         }
 
         /// <summary>Lets the game run in real time (its timers watch the real clock) until the condition holds, for at most 3 seconds.</summary>

@@ -19,7 +19,7 @@ namespace Defense.GUI
     {
       base.Start();
       StarLevelUp level = LevelUpManager.Instance2.GetLevelByAssetId("level_01_05");
-      if (level == null || !level.IsCompletedOrSnapshot(false))
+      if (!level.IsCompletedOrSnapshot(false))
       {
         UnlockIndicator.SetActive(false);
       }
