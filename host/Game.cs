@@ -88,7 +88,7 @@ namespace Defense.Host
 
         /// <summary>A tap on a live object of the type (Type@name picks the object of that name, or the one holding a child
         /// of that name, as a container made from a prefab names its parts after its asset; Type#N the Nth of them from 0): its Button field
-        /// is clicked, or its method (wired to a button in the scene) is called.</summary>
+        /// is clicked (a Toggle field flips), or its method (wired to a button in the scene) is called.</summary>
         private static void Click(string target, string argument)
         {
             int dot = target.LastIndexOf('.');
@@ -113,11 +113,13 @@ namespace Defense.Host
                 ?? throw new ArgumentException("no live " + typeName);
             const BindingFlags all = BindingFlags.Instance | BindingFlags.Static | BindingFlags.Public | BindingFlags.NonPublic | BindingFlags.FlattenHierarchy;
             object member = (object)type.GetField(memberName, all)?.GetValue(live) ?? type.GetProperty(memberName, all)?.GetValue(live);
-            if (member is Button button)
+            if (member is Selectable selectable && selectable is IPointerClickHandler)
             {
-                if (!button.isActiveAndEnabled || !button.interactable)
+                if (!selectable.isActiveAndEnabled || !selectable.interactable)
                     throw new ArgumentException(target + " is not shown");
-                button.OnPointerClick(null);
+                // as Unity's event system does, the tap reaches each click handler of the object (a button, a toggle, its click sound)
+                foreach (IPointerClickHandler handler in selectable.GetComponents<IPointerClickHandler>())
+                    handler.OnPointerClick(null);
                 return;
             }
             MethodInfo method = type.GetMethods(all).FirstOrDefault(m => m.Name == memberName && (m.GetParameters().Length == (argument == null ? 0 : 1)

@@ -58,6 +58,9 @@ namespace UnityEngine
 
         public static void OpenURL(string url) { Console.WriteLine("[open url] " + url); }
 
+        /// <summary>Nothing is drawn: the screenshot is a blank PNG file under persistentDataPath.</summary>
+        public static void CaptureScreenshot(string fileName) { File.WriteAllBytes(Path.Combine(persistentDataPath, fileName), new Texture2D().EncodeToPNG()); }
+
         internal static void RaiseQuitting() { quitting?.Invoke(); }
 
         internal static void RaiseLog(string message, string stack, LogType type) { logMessageReceived?.Invoke(message, stack, type); }

@@ -1,5 +1,6 @@
 // Stand-in for Unity's cameras, renderers, animators and audio sources (engine not available here):
 // nothing is drawn or heard; each keeps the state the game sets and reads.
+using System;
 using System.Collections.Generic;
 
 namespace UnityEngine
@@ -56,9 +57,13 @@ namespace UnityEngine
         public void Render() { }
     }
 
+    public enum RenderTextureFormat { ARGB32 = 0, Depth = 1, ARGBHalf = 2, RGB565 = 4, ARGB4444 = 5, Default = 7 }
+
     public class RenderTexture : Texture
     {
         public RenderTexture(int width, int height, int depth) { this.width = width; this.height = height; }
+        public RenderTexture(int width, int height, int depth, RenderTextureFormat format) : this(width, height, depth) { this.format = format; }
+        public RenderTextureFormat format { get; set; }
         public static RenderTexture active { get; set; }
         public void Release() { }
     }
@@ -125,27 +130,57 @@ namespace UnityEngine
         public static bool pause { get; set; }
     }
 
-    /// <summary>Play state only: nothing is heard.</summary>
+    /// <summary>Blits copy nothing: a render texture is a blank placeholder.</summary>
+    public static class Graphics
+    {
+        public static void Blit(Texture source, RenderTexture dest) { }
+        public static void Blit(Texture source, RenderTexture dest, Material mat) { }
+    }
+
+    /// <summary>Play state only: nothing is heard; each start and stop of a clip is printed as "[audio] play/stop clip"
+    /// (a muted source's play as "[audio] play clip (muted)", and a playing source's muting as "[audio] mute/unmute clip").</summary>
     public class AudioSource : Behaviour
     {
         private bool playing;
+        private bool muted;
 
         public AudioClip clip { get; set; }
         public float volume { get; set; } = 1f;
         public float pitch { get; set; } = 1f;
         public bool loop { get; set; }
-        public bool mute { get; set; }
+        public float spatialBlend { get; set; }
+        public bool mute
+        {
+            get { return muted; }
+            set
+            {
+                if (muted != value && playing)
+                    Console.WriteLine("[audio] " + (value ? "mute " : "unmute ") + clip.name);
+                muted = value;
+            }
+        }
         public bool playOnAwake { get; set; } = true;
         public float time { get; set; }
         public Audio.AudioMixerGroup outputAudioMixerGroup { get; set; }
         public bool isPlaying { get { return playing && isActiveAndEnabled; } }
 
-        public void Play() { playing = clip != null; time = 0f; }
+        public void Play()
+        {
+            playing = clip != null;
+            time = 0f;
+            if (playing)
+                Console.WriteLine("[audio] play " + clip.name + (muted ? " (muted)" : ""));
+        }
         public void Play(ulong delay) { Play(); }
         public void PlayDelayed(float delay) { Play(); }
-        public void PlayOneShot(AudioClip c) { }
-        public void PlayOneShot(AudioClip c, float volumeScale) { }
-        public void Stop() { playing = false; }
+        public void PlayOneShot(AudioClip c) { if (c != null && !muted) Console.WriteLine("[audio] play " + c.name); }
+        public void PlayOneShot(AudioClip c, float volumeScale) { PlayOneShot(c); }
+        public void Stop()
+        {
+            if (playing)
+                Console.WriteLine("[audio] stop " + clip.name);
+            playing = false;
+        }
         public void Pause() { playing = false; }
         public void UnPause() { playing = clip != null; }
 

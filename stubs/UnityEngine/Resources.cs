@@ -212,6 +212,7 @@ namespace UnityEngine
 
     public class Shader : Object
     {
+        public bool isSupported { get { return true; } }
         public static Shader Find(string name) { return new Shader { name = name }; }
     }
 
