@@ -90,6 +90,7 @@ namespace Defense.Host
                 new SceneObject("Souls", typeof(SoulMonitor)),
                 new SceneObject("Stars", typeof(StarsMonitor)),
                 new SceneObject("Leader", typeof(LeaderMonitor)),
+                new SceneObject("Logo", go => go.GetComponent<Image>().sprite = Resources.Load<Sprite>("GUI/English_logo"), typeof(Image), typeof(LocalizationSprite)),
                 LevelNode("level_world1_1"), LevelNode("level_world1_2"), GateLevelNode("level_gate1_1", "gate_1"), GateLevelNode("level_gate1_2", "gate_1"),
                 LevelNode("level_world2_1"), LevelNode("level_world2_2"),
             },

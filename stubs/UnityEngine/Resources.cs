@@ -126,6 +126,8 @@ namespace UnityEngine
         {
             var art = (Object)Activator.CreateInstance(type == typeof(Texture) ? typeof(Texture2D) : type, true);
             art.name = Path.GetFileNameWithoutExtension(path);
+            if (art is Sprite sprite)
+                sprite.texture = new Texture2D { name = art.name };
             return art;
         }
     }

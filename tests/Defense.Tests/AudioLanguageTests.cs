@@ -1,5 +1,6 @@
 using Defense.Audio;
 using Defense.GUI;
+using Telravo;
 using UnityEngine;
 using Xunit;
 
@@ -7,6 +8,13 @@ namespace Defense.Tests
 {
     public class AudioLanguageTests : GameTest
     {
+        private static string PauseTitle()
+        {
+            Object.FindObjectOfType<MainMenuGUI>().MenuButton();
+            Frames(1);
+            return GameObject.Find("PauseTitle").GetComponent<UnityEngine.UI.Text>().text;
+        }
+
         private static AudioSource MenuMusic { get { return Object.FindObjectOfType<MenuAudio>().GetComponent<AudioSource>(); } }
 
         [Fact]
@@ -26,6 +34,22 @@ namespace Defense.Tests
             Object.FindObjectOfType<MainMenuGUI>().MenuButton();
             Frames(1);
             Assert.False(Object.FindObjectOfType<PauseGUIController>().MusicToggle.isOn);
+        }
+
+        [Fact]
+        public void TheLanguageSetChangesTheShownTextsAndIsKeptAfterARestart()
+        {
+            var logo = GameObject.Find("Logo").GetComponent<UnityEngine.UI.Image>();
+            Assert.Equal("Pause", PauseTitle());
+            Assert.Equal("English_logo", logo.sprite.name);
+
+            LocalizationManager.CurrentLanguage = SystemLanguage.Russian;
+
+            Assert.Equal("Пауза", GameObject.Find("PauseTitle").GetComponent<UnityEngine.UI.Text>().text);
+            Assert.Equal("Russian_logo", logo.sprite.name);
+            Restart();
+            Assert.Equal("Пауза", PauseTitle());
+            Assert.Equal("Russian_logo", GameObject.Find("Logo").GetComponent<UnityEngine.UI.Image>().sprite.name);
         }
     }
 }

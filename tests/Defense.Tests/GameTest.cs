@@ -30,6 +30,8 @@ namespace Defense.Tests
                 Telravo.LevelUp.LevelUpEventManager.TertiaryHandlers, Telravo.LevelUp.LevelUpEventManager.QuaternaryHandlers,
                 Telravo.LevelUp.LevelUpEventManager.QuinaryHandlers, Telravo.LevelUp.LevelUpEventManager.SenaryHandlers })
                 handlers.RemoveAllListeners();
+            // and the texts it read, in its language
+            typeof(Telravo.LocalizationManager).GetField("localizationTable", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Static).SetValue(null, null);
             Application.persistentDataPath = DataPath;
             Game.Boot();
         }
