@@ -9,6 +9,7 @@ using Defense.Core.Assets;
 using Defense.LevelGame;
 using Defense.LevelUp;
 using Defense.GUI;
+using Defense.GUI.Developer;
 using Defense.IAP;
 using Telravo;
 using Telravo.LevelUp;
@@ -90,6 +91,12 @@ namespace Defense.Host
                 new SceneObject("Souls", typeof(SoulMonitor)),
                 new SceneObject("Stars", typeof(StarsMonitor)),
                 new SceneObject("Leader", typeof(LeaderMonitor)),
+                new SceneObject("DeveloperGUI", go =>
+                {
+                    var developer = go.GetComponent<DeveloperGUIController>();
+                    developer.PathButtonPrefab = Resources.Load<PathButton>("Prefabs/GUI/PathButton");
+                    developer.ButtonContainer = go.transform;
+                }, typeof(DeveloperGUIController)),
                 new SceneObject("Logo", go => go.GetComponent<Image>().sprite = Resources.Load<Sprite>("GUI/English_logo"), typeof(Image), typeof(LocalizationSprite)),
                 LevelNode("level_world1_1"), LevelNode("level_world1_2"), GateLevelNode("level_gate1_1", "gate_1"), GateLevelNode("level_gate1_2", "gate_1"),
                 LevelNode("level_world2_1"), LevelNode("level_world2_2"),

@@ -1,5 +1,6 @@
 using Defense.Audio;
 using Defense.GUI;
+using Defense.GUI.Developer;
 using Telravo;
 using UnityEngine;
 using Xunit;
@@ -50,6 +51,24 @@ namespace Defense.Tests
             Restart();
             Assert.Equal("Пауза", PauseTitle());
             Assert.Equal("Russian_logo", GameObject.Find("Logo").GetComponent<UnityEngine.UI.Image>().sprite.name);
+        }
+
+        [Fact]
+        public void ASnapshotAppliedFromTheDeveloperMenuSetsTheProgressItHolds()
+        {
+            var button = Object.FindObjectOfType<PathButton>();
+            Assert.Equal("FirstWorldDone", button.Label.text);
+            Assert.False(Progress.GetLevelByAssetId("level_world1_2").IsCompleted(false));
+
+            button.OnPointerClick(null);
+            Frames(3);
+
+            Assert.Equal(500, Progress.GetPointsAvailable());
+            Assert.Equal(3, Progress.GetLevelByAssetId("level_world1_2").GetStars(false));
+            Assert.True(Progress.GetLevelByAssetId("level_world2_1").IsGateOpenDefault(false));
+            Restart();
+            Assert.Equal(500, Progress.GetPointsAvailable());
+            Assert.Equal(3, Progress.GetLevelByAssetId("level_world1_2").GetStars(false));
         }
     }
 }

@@ -3,6 +3,8 @@ using System.Collections.Generic;
 using Defense;
 using Defense.Core;
 using Defense.Core.Assets;
+using Defense.LevelUp;
+using Telravo;
 using UnityEngine;
 using UnityEngine.Events;
 using UnityEngine.EventSystems;
@@ -17,6 +19,7 @@ namespace Defense.GUI.Developer
         
         public Text Label;
 
+        private SnapShotAsset snapShot;
         
         public void OnPointerClick(PointerEventData eventData)
         {
@@ -25,6 +28,7 @@ namespace Defense.GUI.Developer
         
 		public void SetAsset(SnapShotAsset assetSnapShot)
         {
+            snapShot = assetSnapShot;
             Label.text = assetSnapShot.assetName;
         }
 
@@ -32,6 +36,9 @@ namespace Defense.GUI.Developer
         {
             Label.text = "Pathing... Don't touch!";
             yield return null;
+            // the snapshot's saved values go into the progress, and the screen opens again over them
+            Singleton<LevelUpManager>.Instance2.StorageManager.MergeFromJson(snapShot.data);
+            Singleton<PlayerController>.Instance2.LoadGame();
         }
     }
 }
