@@ -9,12 +9,15 @@ namespace Defense.Tests
 {
     public class AudioLanguageTests : GameTest
     {
-        private static string PauseTitle()
+        /// <summary>Opens the pause window from the hub's menu button.</summary>
+        private static PauseGUIController OpenPause()
         {
             Object.FindObjectOfType<MainMenuGUI>().MenuButton();
             Frames(1);
-            return GameObject.Find("PauseTitle").GetComponent<UnityEngine.UI.Text>().text;
+            return Object.FindObjectOfType<PauseGUIController>();
         }
+
+        private static string PauseTitle { get { return GameObject.Find("PauseTitle").GetComponent<UnityEngine.UI.Text>().text; } }
 
         private static AudioSource MenuMusic { get { return Object.FindObjectOfType<MenuAudio>().GetComponent<AudioSource>(); } }
 
@@ -24,32 +27,30 @@ namespace Defense.Tests
             Assert.True(MenuMusic.isPlaying);
             Assert.False(MenuMusic.mute);
 
-            Object.FindObjectOfType<MainMenuGUI>().MenuButton();
-            Frames(1);
-            Object.FindObjectOfType<PauseGUIController>().MusicToggle.OnPointerClick(null);
+            OpenPause().MusicToggle.OnPointerClick(null);
 
             Assert.True(MenuMusic.mute);
             Restart();
             Assert.True(MenuMusic.isPlaying);
             Assert.True(MenuMusic.mute);
-            Object.FindObjectOfType<MainMenuGUI>().MenuButton();
-            Frames(1);
-            Assert.False(Object.FindObjectOfType<PauseGUIController>().MusicToggle.isOn);
+            Assert.False(OpenPause().MusicToggle.isOn);
         }
 
         [Fact]
         public void TheLanguageSetChangesTheShownTextsAndIsKeptAfterARestart()
         {
             var logo = GameObject.Find("Logo").GetComponent<UnityEngine.UI.Image>();
-            Assert.Equal("Pause", PauseTitle());
+            OpenPause();
+            Assert.Equal("Pause", PauseTitle);
             Assert.Equal("English_logo", logo.sprite.name);
 
             LocalizationManager.CurrentLanguage = SystemLanguage.Russian;
 
-            Assert.Equal("Пауза", GameObject.Find("PauseTitle").GetComponent<UnityEngine.UI.Text>().text);
+            Assert.Equal("Пауза", PauseTitle);
             Assert.Equal("Russian_logo", logo.sprite.name);
             Restart();
-            Assert.Equal("Пауза", PauseTitle());
+            OpenPause();
+            Assert.Equal("Пауза", PauseTitle);
             Assert.Equal("Russian_logo", GameObject.Find("Logo").GetComponent<UnityEngine.UI.Image>().sprite.name);
         }
 
