@@ -32,6 +32,8 @@ namespace Defense.Tests
                 Telravo.LevelUp.LevelUpEventManager.QuinaryHandlers, Telravo.LevelUp.LevelUpEventManager.SenaryHandlers })
                 handlers.RemoveAllListeners();
             Defense.IAP.PurchaseManager.PurchaseFinishedEvent.RemoveAllListeners();
+            // and the texts it read, in its language
+            typeof(Telravo.LocalizationManager).GetField("localizationTable", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Static).SetValue(null, null);
             Application.persistentDataPath = DataPath;
             Game.Boot();
         }
