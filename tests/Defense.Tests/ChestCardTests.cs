@@ -29,12 +29,12 @@ namespace Defense.Tests
             }
         }
 
-        /// <summary>The tutorial is over and the first world's first level's rewards are taken (the chests and the card shop open), as after its first win.</summary>
+        /// <summary>The tutorial is over and the Veteran achievement's first step's rewards are taken (the chests and the card shop open), as after the first wins.</summary>
         private void WinFirstLevel()
         {
             PlayerStateChecks.FireTrigger(Data.GetGamesAsset().level0Trigger);
             Restart();
-            foreach (RewardAsset reward in Resources.Load<LevelAsset>("Content/Levels/World1_1").rewards)
+            foreach (RewardAsset reward in Resources.Load<MissionAsset>("Content/Missions/Achiv_Levels").rewards)
                 Progress.ApplyReward(reward, true);
             Singleton<Loader>.Instance2.LoadSceneNotAsync(GameConfig.MainMenuSceneName, true);
             Frames(2);
