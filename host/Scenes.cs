@@ -115,6 +115,7 @@ namespace Defense.Host
                 new SceneObject("BehaviourManager", go => go.GetComponent<BehaviourManager>().FrameBudget = 1f, typeof(BehaviourManager)),
                 new SceneObject("Generator", typeof(GeneratorController)),
                 new SceneObject("Touch", typeof(LevelTouchController)),
+                new SceneObject("GrabRecord", go => go.GetComponent<GrabRecordController>().grabAsset = Resources.Load<SceneGrabAsset>("Content/Grabs/HeroWalk"), typeof(GrabRecordController)),
                 new SceneObject("Infografic", go =>
                 {
                     var infografic = go.GetComponent<InfograficGUIController>();

@@ -1,0 +1,40 @@
+using Defense.Core.Assets;
+using Defense.GUI;
+using Defense.LevelGame;
+using Telravo;
+using UnityEngine;
+using Xunit;
+using Object = UnityEngine.Object;
+
+namespace Defense.Tests
+{
+    public class ReplayTests : GameTest
+    {
+        private static HeroController Hero { get { return Object.FindObjectOfType<HeroController>(); } }
+
+        [Fact]
+        public void ARecordedInputReplaysInTheLevel()
+        {
+            PlayerStateChecks.FireTrigger(Data.GetGamesAsset().level0Trigger);
+            Restart();
+            Data.SetCurrentLevel2((LevelAsset)Progress.GetLevelByAssetId("level_world1_1").GetLinkedAsset());
+            MainMenuGUI.PlayButton();
+            for (int i = 0; i < 300 && (Hero == null || Hero.Mechanic == null || Hero.Mechanic.Health <= 0); i++)
+                EngineLoop.Frame();
+            Frames(2);
+            float start = Hero.transform.position.x;
+
+            // the recording: the finger goes down and drags to the right edge, is held there for 1.5 s, then lifts
+            Defense.Host.Game.Input("click GrabRecordController.PlayAction");
+            Frames(30);
+            float walking = Hero.transform.position.x;
+            Frames(30);
+            float stopped = Hero.transform.position.x;
+            Frames(30);
+
+            Assert.True(walking > start + 0.5f, "walking " + start + " → " + walking);
+            Assert.True(stopped > walking + 0.5f, "still walking " + walking + " → " + stopped);
+            Assert.Equal(stopped, Hero.transform.position.x, 1);
+        }
+    }
+}
