@@ -281,6 +281,13 @@ namespace Defense.Host
             },
         };
 
+        /// <summary>The test build: its Loader scene holds the automatic play-through (RuntimerTestBehaviour), and the scene's camera, which it reads on Awake.</summary>
+        public static void AddPlayThrough(Type playThrough)
+        {
+            var loader = new List<SceneObject>(Table["Loader"]) { new SceneObject("LoaderCamera", typeof(Camera)), new SceneObject("RuntimerTest", playThrough) };
+            Table["Loader"] = loader.ToArray();
+        }
+
         /// <summary>The project's layer collision matrix: a shell's layer (the level gives it by its collision type) touches only the side it is shot at.</summary>
         public static void SetLayerCollisions()
         {
