@@ -115,6 +115,7 @@ namespace Defense.Host
                 new SceneObject("BehaviourManager", go => go.GetComponent<BehaviourManager>().FrameBudget = 1f, typeof(BehaviourManager)),
                 new SceneObject("Generator", typeof(GeneratorController)),
                 new SceneObject("Touch", typeof(LevelTouchController)),
+                new SceneObject("GrabRecord", go => go.GetComponent<GrabRecordController>().grabAsset = Resources.Load<SceneGrabAsset>("Content/Grabs/HeroWalk"), typeof(GrabRecordController)),
                 new SceneObject("Infografic", go =>
                 {
                     var infografic = go.GetComponent<InfograficGUIController>();
@@ -279,6 +280,13 @@ namespace Defense.Host
                 new SceneObject("MissionGUI", go => go.GetComponent<MissionGUIController>().ContainerPrefab = Resources.Load<MissionContainerController>("Prefabs/GUI/MissionContainerController"), typeof(MissionGUIController)),
             },
         };
+
+        /// <summary>The test build: its Loader scene holds the automatic play-through (RuntimerTestBehaviour), and the scene's camera, which it reads on Awake.</summary>
+        public static void AddPlayThrough(Type playThrough)
+        {
+            var loader = new List<SceneObject>(Table["Loader"]) { new SceneObject("LoaderCamera", typeof(Camera)), new SceneObject("RuntimerTest", playThrough) };
+            Table["Loader"] = loader.ToArray();
+        }
 
         /// <summary>The project's layer collision matrix: a shell's layer (the level gives it by its collision type) touches only the side it is shot at.</summary>
         public static void SetLayerCollisions()
