@@ -31,9 +31,13 @@ namespace Telravo
             Singleton<LevelUpManager>.Instance2.RunLoadCoroutine(games, OnLoaded);
         }
 
+        // a first start (the tutorial still to be played) goes to the tutorial level, as the hero window's Play does
         private void OnLoaded()
         {
-            LoadSceneNotAsync(GameConfig.MainMenuSceneName, true);
+            if (PlayerStateChecks.IsTriggered(Singleton<AssetDataBaseManager>.Instance2.GetLevel0Trigger()))
+                Singleton<PlayerController>.Instance2.SetPlayerActive(true);
+            else
+                LoadSceneNotAsync(GameConfig.MainMenuSceneName, true);
         }
 
         public void LoadSceneAsync(string sceneName, bool showLoading)

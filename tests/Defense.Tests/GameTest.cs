@@ -19,7 +19,22 @@ namespace Defense.Tests
         protected GameTest()
         {
             Restart();
+            if (TutorialDone)
+                SkipTutorial();
         }
+
+        /// <summary>A first start plays the tutorial level: the tests of the other screens start as a player who has played it.</summary>
+        protected void SkipTutorial()
+        {
+            if (PlayerStateChecks.IsTriggered(Data.GetLevel0Trigger()))
+            {
+                PlayerStateChecks.FireTrigger(Data.GetLevel0Trigger());
+                Restart();
+            }
+        }
+
+        /// <summary>Whether the test starts with the tutorial level played (its one-time trigger fired).</summary>
+        protected virtual bool TutorialDone { get { return true; } }
 
         /// <summary>Starts the game again over the same saved data, as a player who quits and comes back.</summary>
         protected void Restart()

@@ -10,6 +10,8 @@ namespace Defense.Tests
 {
     public class ProgressTests : GameTest
     {
+        protected override bool TutorialDone { get { return false; } }
+
         private static LevelUpManager Progress { get { return Singleton<LevelUpManager>.Instance2; } }
 
         private static GamesAsset Games { get { return Singleton<AssetDataBaseManager>.Instance2.GetGamesAsset(); } }

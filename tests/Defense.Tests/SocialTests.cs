@@ -37,6 +37,7 @@ namespace Defense.Tests
             EngineLoop.Reset();
             PlayerPrefs.DeleteAll();
             Restart();
+            SkipTutorial();
             Assert.Equal(0, Progress.GetPointsAvailable());
 
             PauseMenu(p => p.TertiaryButton);

@@ -13,7 +13,7 @@ namespace Defense.Tests
     public class StartTests : GameTest
     {
         [Fact]
-        public void TheGameStartsAtTheLoaderSceneAndLoadsTheProgressBeforeTheMainMenu()
+        public void TheGameStartsAtTheLoaderSceneAndLoadsTheProgressBeforeTheTutorialLevel()
         {
             EngineLoop.Reset();
             PlayerPrefs.DeleteAll();
@@ -31,9 +31,9 @@ namespace Defense.Tests
             }
 
             string[] lines = screen.ToString().Replace("\r", "").Split('\n');
-            Assert.Equal(new[] { "== scene Loader ==", "[MessageText] Loading the game...", "[MessageText] Preparing the first launch...", "== scene MainMenu ==" },
+            Assert.Equal(new[] { "== scene Loader ==", "[MessageText] Loading the game...", "[MessageText] Preparing the first launch...", "== scene Level ==" },
                 lines.Where(l => l.StartsWith("==") || l.StartsWith("[MessageText]")));
-            Assert.Equal("MainMenu", SceneManager.GetActiveScene().name);
+            Assert.Equal("Level", SceneManager.GetActiveScene().name);
         }
 
         [Fact]

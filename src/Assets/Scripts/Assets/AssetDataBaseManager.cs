@@ -396,6 +396,10 @@ namespace Defense
         LevelAsset CurrentLevel;
         internal LevelAsset GetCurrentLevel()
         {
+            if (PlayerStateChecks.IsTriggerActive(Singleton<AssetDataBaseManager>.Instance2.GetLevel0Trigger()))
+            {
+                return ActiveGames.tutorial;
+            }
             if (CurrentLevel == null)
             {
                 var levelKey = Singleton<LevelUpManager>.Instance2.Catalog.GetCurrentLevelId();

@@ -408,14 +408,23 @@ namespace Defense.LevelGame
 
         protected void ShowContent(int contentIndex = 0, System.Action callback = null)
         {
-            if (Application.isPlaying)
+            if (Application.isPlaying && ShowOnce(Asset.contents[contentIndex]))
                 GuiMessenger.Equip(Asset.contents[contentIndex], callback);
         }
 
         protected void ShowContentPanel(int contentIndex = 0, System.Action callback = null)
         {
-            if (Application.isPlaying)
+            if (Application.isPlaying && ShowOnce(Asset.contents[contentIndex]))
                 GuiMessenger.Sell(Asset.contents[contentIndex], callback);
+        }
+
+        // a content is a one-time trigger: an action shows it while it is active, and fires it as it shows
+        private static bool ShowOnce(ContentAsset content)
+        {
+            if (!PlayerStateChecks.CheckTrigger(content))
+                return false;
+            PlayerStateChecks.FireTrigger(content);
+            return true;
         }
 
         protected void ChangeCondition<TCondition>() where TCondition : ConditionBase

@@ -86,6 +86,7 @@ namespace Defense
         // the tutorial level is over: on to the world map
         public void ResolveTutorial()
         {
+            PlayerStateChecks.FireTrigger(Singleton<AssetDataBaseManager>.Instance2.GetLevel0Trigger());
             Singleton<Loader>.Instance2.LoadSceneNotAsync(GameConfig.MainMenuSceneName, true);
         }
 
@@ -99,9 +100,10 @@ namespace Defense
             Singleton<Loader>.Instance2.LoadSceneNotAsync(Singleton<Loader>.Instance2.CurrentScene, true);
         }
 
-        // the first (tutorial) level ended
+        // the first (tutorial) level ended: its one-time trigger is fired, the next start goes to the map
         public void SendPlayerWinLevelInArenaEvent()
         {
+            PlayerStateChecks.FireTrigger(Singleton<AssetDataBaseManager>.Instance2.GetLevel0Trigger());
             Singleton<AnaliticManager>.Instance2.SendEvent("tutorial level ended");
         }
 
