@@ -15,6 +15,7 @@ namespace Defense.Macros
     public class BaseMacros : MonoBehaviour, ICoreTimeEvent
     {
         protected EmptyAsset Asset;
+        protected EmptyAsset AmuletCatalog { get { return Asset; } }
         private TriggerAsset _triggerAsset;
 
         protected virtual void OnPrepare()
