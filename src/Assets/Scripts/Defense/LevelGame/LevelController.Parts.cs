@@ -185,6 +185,18 @@ namespace Defense.LevelGame
 
         // the hero is gone: the level ends
         internal void RemoveHeroFromSqueneList() { CompleteLevel(); }
+        internal void LoseGame() { CompleteLevel(); }
+        internal void AddOpenPoint(Transform target) { QueueLevelUp(target); }
+        internal SkillAsset IEPCFGOBING(SkillSlot slot) { return GetSkillLevelBySlot(slot); }
+        internal void AHLJAICBKLD(SkillSlot slot) { BuySkill(slot); }
+
+        // the diamond runes: that many diamonds drop by the hero
+        internal void SelectSlot(int count)
+        {
+            for (int i = 0; i < count; i++)
+                DropDiamondReward(HeroTransform, true);
+        }
+        internal void SetBadge(int count) { SelectSlot(count); }
 
         // the damage a character took, shown over it
         internal void GeneratePopupMessage(int damage, Transform target)
