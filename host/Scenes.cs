@@ -157,6 +157,7 @@ namespace Defense.Host
                     level.SpawnAnchors = new List<Transform> { Point("Tower0", 16f, -2.25f, 3f), Point("Tower1", 18f, -2.25f, 3f) };
                 }, typeof(LevelController)),
                 new SceneObject("LevelGameGUI", go => Object.Instantiate(Resources.Load<LevelGameGUIController>("Prefabs/GUI/LevelGameGUIController"), go.transform)),
+                new SceneObject("Chits", typeof(Chits)),
             },
             ["Hero"] = new[]
             {

@@ -1,0 +1,93 @@
+using System;
+using System.Linq;
+using Defense.Core.Assets;
+using Defense.GUI;
+using Defense.LevelGame;
+using Telravo;
+using Telravo.RuntimeConsole;
+using UnityEngine;
+using Xunit;
+using Object = UnityEngine.Object;
+
+namespace Defense.Tests
+{
+    public class InLevelTests : GameTest
+    {
+        private static LevelController Level { get { return Singleton<LevelController>.Instance2; } }
+
+        private static HeroController Hero { get { return Object.FindObjectOfType<HeroController>(); } }
+
+        private static LevelGameGUIController Hud { get { return Object.FindObjectOfType<LevelGameGUIController>(); } }
+
+        /// <summary>After the tutorial (its trigger fired), the level is chosen and the hub's play button starts it.</summary>
+        private void Play(string levelId)
+        {
+            PlayerStateChecks.FireTrigger(Data.GetGamesAsset().level0Trigger);
+            Restart();
+            Data.SetCurrentLevel2((LevelAsset)Progress.GetLevelByAssetId(levelId).GetLinkedAsset());
+            MainMenuGUI.PlayButton();
+            Until(() => Hero != null && Hero.Mechanic != null && Hero.Mechanic.Health > 0, 10);
+            Frames(2);
+        }
+
+        private static void Until(Func<bool> done, float seconds)
+        {
+            for (int i = 0; i < seconds / EngineLoop.FrameStep && !done(); i++)
+                EngineLoop.Frame();
+            Assert.True(done(), "not within " + seconds + " s");
+        }
+
+        private static void Type(string line)
+        {
+            Singleton<ConsoleController>.Instance2.Execute(line);
+            Frames(1);
+        }
+
+        [Fact]
+        public void TheConsolesLevelCommandsChangeWhatTheyName()
+        {
+            Play("level_world1_1");
+            int money = Level.Health.GetValue();
+            int points = Level.PendingLevel.GetValue();
+
+            Type("money");
+            Type("skillpoint");
+            ((HeroMechanic)Hero.Mechanic).ApplyManaCost(((HeroMechanic)Hero.Mechanic).CurrentMana);
+            Type("mana");
+
+            Assert.Equal(money + 1000, Level.Health.GetValue());
+            Until(() => Hud.ScoreText.text == (money + 1000).ToString(), 3);
+            Assert.Equal(points + 1, Level.PendingLevel.GetValue());
+            Assert.True(((HeroMechanic)Hero.Mechanic).CurrentMana > 0f);
+
+            Type("fale");
+            Until(() => Object.FindObjectOfType<FaleGUIController>() != null, 5);
+        }
+
+        [Fact]
+        public void ASkillIsCastWithManaAndOffCooldownAndRefusedOtherwise()
+        {
+            Play("level_world1_1");
+            GUISkillButton button = Hud.PrimarySkillButton;
+            HeroMechanic hero = (HeroMechanic)Hero.Mechanic;
+
+            hero.ApplyManaCost(hero.CurrentMana);
+            Frames(1);
+            Assert.False(button.UseButton.interactable);
+            button.UseSkillButton();
+            Assert.False(button.CooldownFill.enabled);
+
+            hero.IncreaseMana(hero.MaxMana);
+            Frames(1);
+            Assert.True(button.UseButton.interactable);
+            button.UseSkillButton();
+            Frames(1);
+            Assert.True(button.CooldownFill.enabled);
+            Assert.False(button.UseButton.interactable);
+            Assert.Equal(Level.GetSkillForSlot(SkillSlot.Base), hero.Skill);
+
+            hero.IncreaseMana(hero.MaxMana);
+            Until(() => button.UseButton.interactable, CombatFormulas.GetSkillCooldown(SkillSlot.Base, Level.GetSkillForSlot(SkillSlot.Base)) + 1f);
+        }
+    }
+}
