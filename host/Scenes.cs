@@ -132,6 +132,7 @@ namespace Defense.Host
                     gui.ResolveLevelGUI = Resources.Load<ResolveLevelGUIController>("Prefabs/GUI/ResolveLevelGUIController");
                     gui.ResolveTutorialGUI = Resources.Load<ResolveTutorialGUIController>("Prefabs/GUI/ResolveTutorialGUIController");
                     gui.WorldLoadingGUI = Resources.Load<WorldLoadingGUIController>("Prefabs/GUI/WorldLoadingGUIController");
+                    gui.SkillUpdateScreen = Resources.Load<SkillUpdateGUIController>("Prefabs/GUI/SkillUpdateGUIController");
                 }, typeof(LevelGUIController)),
                 new SceneObject("Level", go =>
                 {

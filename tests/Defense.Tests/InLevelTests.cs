@@ -89,5 +89,28 @@ namespace Defense.Tests
             hero.IncreaseMana(hero.MaxMana);
             Until(() => button.UseButton.interactable, CombatFormulas.GetSkillCooldown(SkillSlot.Base, Level.GetSkillForSlot(SkillSlot.Base)) + 1f);
         }
+
+        [Fact]
+        public void ASkillUpgradeBoughtInTheLevelSpendsItsSkillPoints()
+        {
+            Play("level_world1_1");
+            SkillAsset next = Level.GetNextSkill(SkillSlot.Base);
+            for (int i = 0; i < next.price; i++)
+                Type("skillpoint");
+            int points = Level.PendingLevel.GetValue();
+            Hud.SkillShopButton();
+            Frames(2);
+            var window = Object.FindObjectOfType<SkillUpdateGUIController>();
+            SkillUpdateContainerController upgrade = window.GetComponentsInChildren<SkillUpdateContainerController>().First(c => c.SkillKey == SkillSlot.Base);
+            Assert.True(upgrade.PurchaseButton.interactable);
+            Assert.Equal(points.ToString(), window.InfoText.text);
+
+            upgrade.UseButton();
+            Frames(2);
+
+            Assert.Equal(points - next.price, Level.PendingLevel.GetValue());
+            Assert.Equal(next, Level.GetSkillForSlot(SkillSlot.Base));
+            Assert.Null(Object.FindObjectOfType<SkillUpdateGUIController>());
+        }
     }
 }

@@ -973,7 +973,7 @@ namespace Defense.LevelUp
 		}
 
 		public int NGNHCJAGKKI() { return CountAmuletSlotsActive(); }
-		public bool HNCJGNONDJB(SkillSlot skillSlot) { return CanUseSkillTree(skillSlot); }
+		public bool HNCJGNONDJB(SkillSlot skillSlot) { return CanUseSkillTreeAlt(skillSlot); }
 		public float OOHJAMLELDA { get { return GetSpeedUpCoefficient(); } }
 		public void ELHOIGFEODJ() { BoostSpeedUpSmall(); }
 		public int IHJKCLJPEJF() { return CountAmuletSlots(); }
