@@ -112,5 +112,25 @@ namespace Defense.Tests
             Assert.Equal(next, Level.GetSkillForSlot(SkillSlot.Base));
             Assert.Null(Object.FindObjectOfType<SkillUpdateGUIController>());
         }
+
+        [Fact]
+        public void APotionUsedFromItsButtonRestoresHealthAndItsCountDrops()
+        {
+            ItemAsset potion = Data.GetGamesAsset().items.Single(i => i.id == "item_health_potion");
+            Progress.Catalog.SetItemKey(potion.id, 0);
+            Progress.FindItemProgress(potion).AddFirst(2);
+            Play("level_world1_1");
+            int count = Progress.FindItemProgress(potion).GetCountOrOne2();
+            Assert.Equal(count.ToString(), Hud.PrimaryItemButton.CountText.text);
+            Hero.Mechanic.SetDamage(new DamageInfo2 { Power = 50f });
+            float health = Hero.Mechanic.Health;
+
+            Hud.PrimaryItemButton.UseItemButton();
+            Frames(1);
+
+            Assert.Equal(count - 1, Progress.FindItemProgress(potion).GetCountOrOne2());
+            Assert.Null(Level.SelectedItem2);
+            Until(() => Hero.Mechanic.Health > health, 3);
+        }
     }
 }
