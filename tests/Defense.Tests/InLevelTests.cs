@@ -132,5 +132,32 @@ namespace Defense.Tests
             Assert.Null(Level.SelectedItem2);
             Until(() => Hero.Mechanic.Health > health, 3);
         }
+
+        [Fact]
+        public void AMaskHurtsItsTargetForItsTimeShowsItsIconAndEnds()
+        {
+            Play("level_world1_1");
+            MaskAsset poison = Resources.Load<MaskAsset>("Content/Masks/Poison");
+            float health = Hero.Mechanic.Health;
+
+            Hero.Mechanic.AddMask(poison);
+            Frames((int)(poison.time / 2 / EngineLoop.FrameStep));
+
+            Assert.True(Hero.Mechanic.Health < health);
+            Assert.Contains(poison, Hero.Mechanic.Masks.ActiveMasks());
+            Assert.Contains(Object.FindObjectsOfType<MaskController>(), m => m.name == poison.id);
+            Until(() => !Hero.Mechanic.Masks.ActiveMasks().Contains(poison), poison.time);
+            health = Hero.Mechanic.Health;
+            Frames(60);
+            Assert.True(Hero.Mechanic.Health >= health);
+
+            GuiMessenger.DCKNHDODBOC(poison);
+            Frames(1);
+            HintGUI hint = Object.FindObjectOfType<HintGUI>();
+            Assert.False(string.IsNullOrEmpty(hint.hintText.text));
+            hint.closeButton.onClick.Invoke();
+            Frames(1);
+            Assert.Null(Object.FindObjectOfType<HintGUI>());
+        }
     }
 }

@@ -78,9 +78,9 @@ namespace Defense.GUI
         // the progress is written out before the scene changes
         public static void SaveChange() { PlayerPrefs.Save(); }
 
-        // the card upgrade window of a weapon or amulet (CompleteUpdateAssetComtroller); the tutorial's hint on a mask: no window of its own, the mask goes to the log
+        // the card upgrade window of a weapon or amulet (CompleteUpdateAssetComtroller); the tutorial's hint on a mask: the game's hint window (HintGUI)
         public static void HNJKCIEFDMJ(Defense.Core.Assets.AssetBase asset) { Creat<CompleteUpdateAssetComtroller>("CompleteUpdateAssetComtroller", null).SetAsset(asset); }
-        public static void DCKNHDODBOC(MaskAsset mask) { Debug.Log("mask " + mask.name); }
+        public static void DCKNHDODBOC(MaskAsset mask) { Creat<HintGUI>("HintGUI", null); }
 
         // back in the level from the shop: its HUD comes with the scene, nothing to show again
         public static void Restore() { }
