@@ -159,6 +159,7 @@ namespace Defense.Host
                 }, typeof(LevelController)),
                 new SceneObject("LevelGameGUI", go => Object.Instantiate(Resources.Load<LevelGameGUIController>("Prefabs/GUI/LevelGameGUIController"), go.transform)),
                 new SceneObject("Chits", typeof(Chits)),
+                new SceneObject("Runa", typeof(RunaGUIController)),
             },
             ["Hero"] = new[]
             {

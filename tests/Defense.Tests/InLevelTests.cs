@@ -159,5 +159,27 @@ namespace Defense.Tests
             Frames(1);
             Assert.Null(Object.FindObjectOfType<HintGUI>());
         }
+
+        [Fact]
+        public void TwoRunesDroppedMakeTheirRunewordAndItsItemIsUsed()
+        {
+            Play("level_world1_1");
+            var runes = Object.FindObjectOfType<RunaGUIController>();
+            RunaComboAsset word = Data.FindRunaCombo(AssetColor.Fire, AssetColor.Ice);
+
+            Type("drop fi");
+            Frames(60);
+            Assert.False(runes.ComboPanel.activeSelf);
+            Type("drop ic");
+            Frames(60);
+            Assert.True(runes.ComboPanel.activeSelf);
+
+            runes.ComboButton.onClick.Invoke();
+            Frames(30);
+
+            Assert.False(runes.ComboPanel.activeSelf);
+            Assert.Null(runes.FirstRuneIcon.sprite);
+            Assert.Contains(word.equipmentItems[0], Level.LevelItems);
+        }
     }
 }

@@ -45,6 +45,7 @@ public class Chits : MonoBehaviour, IRuntimeConsoleHandler
 
     private void OnRuna(string[] args)
     {
+        Singleton<LevelController>.Instance2.SpawnRuna(null, GetRunaColorByArg(args.Length > 0 ? args[0] : "d"), true);
     }
 
     private AssetColor GetRunaColorByArg(string arg)
