@@ -133,6 +133,7 @@ namespace Defense.Host
                     gui.ResolveTutorialGUI = Resources.Load<ResolveTutorialGUIController>("Prefabs/GUI/ResolveTutorialGUIController");
                     gui.WorldLoadingGUI = Resources.Load<WorldLoadingGUIController>("Prefabs/GUI/WorldLoadingGUIController");
                     gui.SkillUpdateScreen = Resources.Load<SkillUpdateGUIController>("Prefabs/GUI/SkillUpdateGUIController");
+                    gui.WeaponShopGUI = Resources.Load<WeaponShopGUIController>("Prefabs/GUI/WeaponShopGUIController");
                 }, typeof(LevelGUIController)),
                 new SceneObject("Level", go =>
                 {

@@ -181,5 +181,32 @@ namespace Defense.Tests
             Assert.Null(runes.FirstRuneIcon.sprite);
             Assert.Contains(word.equipmentItems[0], Level.LevelItems);
         }
+
+        [Fact]
+        public void AWeaponBoughtInTheShopIsEquippedItsAmmunitionCountsDownAndItsDurabilityBreaksIt()
+        {
+            Play("level_world1_1");
+            int shots = -1;
+            float durability = -1f;
+            DCharacterController<HeroesAsset, HeroMechanic>.LevelChanged.AddListener(value => shots = value);
+            DCharacterController<HeroesAsset, HeroMechanic>.AmmoRatioChanged.AddListener(value => durability = value);
+            Type("money");
+            int money = Level.Health.GetValue();
+            Hud.WeaponShopButton(false);
+            Frames(2);
+
+            WeaponContainerGUIController bow = Object.FindObjectsOfType<WeaponContainerGUIController>().First(c => c.Weapon.id == "weapon_bow");
+            bow.SelectButton();
+            Object.FindObjectOfType<WeaponShopGUIController>().TakeButton();
+            Frames(2);
+
+            Assert.Equal(bow.Weapon, Level.EquippedWeapon);
+            Assert.Equal(money - bow.Weapon.price, Level.Health.GetValue());
+            Assert.Equal(bow.Weapon.amunition, shots);
+            Assert.Equal(1f, durability);
+            Until(() => shots < bow.Weapon.amunition && durability < 1f, 5);
+            Until(() => Level.EquippedWeapon == Data.GetBrokenWeapon(), 30);
+            Assert.Equal(0f, durability);
+        }
     }
 }
