@@ -60,6 +60,10 @@ namespace Defense.Tests
             Assert.Equal(points + 1, Level.PendingLevel.GetValue());
             Assert.True(((HeroMechanic)Hero.Mechanic).CurrentMana > 0f);
 
+            Until(() => Singleton<ConsoleController>.Instance2.GetCommands().Any(c => c.Name == "dropchance"), 30);
+            Type("dropchance drop");
+            Assert.StartsWith("drop chance: ", Singleton<ConsoleController>.Instance2.Log.Last().Message);
+
             Type("fale");
             Until(() => Object.FindObjectOfType<FaleGUIController>() != null, 5);
         }

@@ -13,6 +13,9 @@ namespace Telravo.RuntimeConsole
 
         public readonly List<ConsoleLogEntry> Log = new List<ConsoleLogEntry>();
 
+        // the handlers that are no MonoBehaviour (LevelDebugCommands): they add themselves while they live
+        public static readonly List<IRuntimeConsoleHandler> Handlers = new List<IRuntimeConsoleHandler>();
+
         private void Awake()
         {
             DontDestroyOnLoad(gameObject);
@@ -28,6 +31,7 @@ namespace Telravo.RuntimeConsole
         {
             var handlers = new List<IRuntimeConsoleHandler> { gameCommands };
             handlers.AddRange(FindObjectsOfType<MonoBehaviour>().OfType<IRuntimeConsoleHandler>());
+            handlers.AddRange(Handlers);
             return handlers.SelectMany(handler => handler.GetCommands()).ToList();
         }
 

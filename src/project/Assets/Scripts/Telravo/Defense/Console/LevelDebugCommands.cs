@@ -17,6 +17,7 @@ namespace Defense.LevelGame
 			this.commandKey = commandKey;
 			this.delayRoutine = this.DelayThenStart();
 			Telravo.Singleton<PlayerController>.Instance2.StartCoroutine(this.delayRoutine);
+			Telravo.RuntimeConsole.ConsoleController.Handlers.Add(this);
 		}
 
 		public List<Telravo.RuntimeConsole.ConsoleCommand> GetCommands()
@@ -267,6 +268,7 @@ namespace Defense.LevelGame
 		{
 			if (args.Length == 1 && args[0] == this.commandKey)
 			{
+				UnityEngine.Debug.Log(this.commandKey + " chance: " + this.accumulated);
 			}
 		}
 
@@ -677,6 +679,7 @@ namespace Defense.LevelGame
 				Telravo.Singleton<PlayerController>.Instance2.StopCoroutine(this.accumulateRoutine);
 			}
 			this.delayRoutine = (this.accumulateRoutine = null);
+			Telravo.RuntimeConsole.ConsoleController.Handlers.Remove(this);
 		}
 
 		[DebuggerHidden]
