@@ -134,6 +134,7 @@ namespace Defense.Host
                     gui.WorldLoadingGUI = Resources.Load<WorldLoadingGUIController>("Prefabs/GUI/WorldLoadingGUIController");
                     gui.SkillUpdateScreen = Resources.Load<SkillUpdateGUIController>("Prefabs/GUI/SkillUpdateGUIController");
                     gui.WeaponShopGUI = Resources.Load<WeaponShopGUIController>("Prefabs/GUI/WeaponShopGUIController");
+                    gui.AmuletInfo = Resources.Load<AmuletInfoGUI>("Prefabs/GUI/AmuletInfoGUI");
                 }, typeof(LevelGUIController)),
                 new SceneObject("Level", go =>
                 {
