@@ -201,7 +201,9 @@ namespace Defense.Tests
 
             WeaponContainerGUIController bow = Object.FindObjectsOfType<WeaponContainerGUIController>().First(c => c.Weapon.id == "weapon_bow");
             bow.SelectButton();
-            Object.FindObjectOfType<WeaponShopGUIController>().TakeButton();
+            var shop = Object.FindObjectOfType<WeaponShopGUIController>();
+            Assert.True(shop.BuyButton.interactable && shop.BuyButton.gameObject.activeSelf);
+            shop.TakeButton();
             Frames(2);
 
             Assert.Equal(bow.Weapon, Level.EquippedWeapon);
