@@ -11,9 +11,8 @@ namespace Defense.Host
     {
         public static int Main(string[] args)
         {
-            // by name while RuntimerTestBehaviour is left out of the build (it needs Chits): typeof(RuntimerTestBehaviour) once it builds
             if (args.Contains("play-through"))
-                Scenes.AddPlayThrough(typeof(Telravo.Loader).Assembly.GetType("Defense.RuntimeTests.RuntimerTestBehaviour", true));
+                Scenes.AddPlayThrough(typeof(Defense.RuntimeTests.RuntimerTestBehaviour));
             Game.Boot();
             string line;
             while (!EngineLoop.QuitRequested && (line = Console.ReadLine()) != null)

@@ -133,6 +133,9 @@ namespace Defense.Host
                     gui.ResolveLevelGUI = Resources.Load<ResolveLevelGUIController>("Prefabs/GUI/ResolveLevelGUIController");
                     gui.ResolveTutorialGUI = Resources.Load<ResolveTutorialGUIController>("Prefabs/GUI/ResolveTutorialGUIController");
                     gui.WorldLoadingGUI = Resources.Load<WorldLoadingGUIController>("Prefabs/GUI/WorldLoadingGUIController");
+                    gui.SkillUpdateScreen = Resources.Load<SkillUpdateGUIController>("Prefabs/GUI/SkillUpdateGUIController");
+                    gui.WeaponShopGUI = Resources.Load<WeaponShopGUIController>("Prefabs/GUI/WeaponShopGUIController");
+                    gui.AmuletInfo = Resources.Load<AmuletInfoGUI>("Prefabs/GUI/AmuletInfoGUI");
                 }, typeof(LevelGUIController)),
                 new SceneObject("Level", go =>
                 {
@@ -158,6 +161,8 @@ namespace Defense.Host
                     level.SpawnAnchors = new List<Transform> { Point("Tower0", 16f, -2.25f, 3f), Point("Tower1", 18f, -2.25f, 3f) };
                 }, typeof(LevelController)),
                 new SceneObject("LevelGameGUI", go => Object.Instantiate(Resources.Load<LevelGameGUIController>("Prefabs/GUI/LevelGameGUIController"), go.transform)),
+                new SceneObject("Chits", typeof(Chits)),
+                new SceneObject("Runa", typeof(RunaGUIController)),
             },
             ["Hero"] = new[]
             {
