@@ -19,16 +19,6 @@ namespace Defense.Tests
         // a server clock on this machine, made before the game starts: the free chest asks for the synchronized time
         private readonly UdpClient clock = TalentTests.ServerClock();
 
-        /// <summary>Lets the game run in real time until the condition holds, for at most 3 seconds.</summary>
-        private static void RunUntil(Func<bool> condition)
-        {
-            for (int i = 0; i < 150 && !condition(); i++)
-            {
-                Thread.Sleep(20);
-                Game.Frames(1);
-            }
-        }
-
         /// <summary>The tutorial is over and the Veteran achievement's first step's rewards are taken (the chests and the card shop open), as after the first wins.</summary>
         private void WinFirstLevel()
         {

@@ -2,6 +2,7 @@
 using System;
 using System.Diagnostics;
 using System.IO;
+using System.Threading;
 using Defense;
 using Defense.Host;
 using UnityEngine;
@@ -80,6 +81,33 @@ namespace Defense.Tests
         {
             for (int i = 0; i < count; i++)
                 EngineLoop.Frame();
+        }
+
+        /// <summary>Lets the game run in real time (its timers watch the real clock) until the condition holds, for at most 3 seconds.</summary>
+        protected static void RunUntil(Func<bool> condition)
+        {
+            for (int i = 0; i < 150 && !condition(); i++)
+            {
+                Thread.Sleep(20);
+                Frames(1);
+            }
+        }
+
+        /// <summary>What the game prints while the action runs.</summary>
+        protected static string Printed(Action action)
+        {
+            TextWriter console = Console.Out;
+            var screen = new StringWriter();
+            Console.SetOut(screen);
+            try
+            {
+                action();
+            }
+            finally
+            {
+                Console.SetOut(console);
+            }
+            return screen.ToString().Replace("\r", "");
         }
 
         /// <summary>Opens the Hero scene from the MainMenu, as its hub button does.</summary>

@@ -70,14 +70,5 @@ namespace Defense.Tests
             Assert.Equal("Hero", UnityEngine.SceneManagement.SceneManager.GetActiveScene().name);
         }
 
-        /// <summary>Lets the game run in real time (the MainMenu starts the queue after a real second) until the condition holds, for at most 3 seconds.</summary>
-        private static void RunUntil(Func<bool> condition)
-        {
-            for (int i = 0; i < 150 && !condition(); i++)
-            {
-                Thread.Sleep(20);
-                Frames(1);
-            }
-        }
     }
 }

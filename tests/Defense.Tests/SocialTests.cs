@@ -83,23 +83,6 @@ namespace Defense.Tests
                 shown.Split('\n', StringSplitOptions.RemoveEmptyEntries));
         }
 
-        /// <summary>Runs the action with the console captured: what the stand-ins print.</summary>
-        private static string Printed(System.Action action)
-        {
-            TextWriter output = Console.Out;
-            var screen = new StringWriter();
-            Console.SetOut(screen);
-            try
-            {
-                action();
-            }
-            finally
-            {
-                Console.SetOut(output);
-            }
-            return screen.ToString();
-        }
-
         [Fact]
         public void AWonLevelIsRecordedWithItsMetadataAndListedInTheEveryplayScene()
         {

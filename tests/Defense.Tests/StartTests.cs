@@ -18,19 +18,7 @@ namespace Defense.Tests
             EngineLoop.Reset();
             PlayerPrefs.DeleteAll();
             PlayerPrefs.Save();
-            var screen = new StringWriter();
-            TextWriter console = Console.Out;
-            Console.SetOut(screen);
-            try
-            {
-                Restart();
-            }
-            finally
-            {
-                Console.SetOut(console);
-            }
-
-            string[] lines = screen.ToString().Replace("\r", "").Split('\n');
+            string[] lines = Printed(Restart).Split('\n');
             Assert.Equal(new[] { "== scene Loader ==", "[MessageText] Loading the game...", "[MessageText] Preparing the first launch...", "== scene Level ==" },
                 lines.Where(l => l.StartsWith("==") || l.StartsWith("[MessageText]")));
             Assert.Equal("Level", SceneManager.GetActiveScene().name);

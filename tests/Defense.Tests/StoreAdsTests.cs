@@ -17,23 +17,6 @@ namespace Defense.Tests
 {
     public class StoreAdsTests : GameTest
     {
-        /// <summary>What the game prints while the action runs.</summary>
-        private static string Screen(Action action)
-        {
-            TextWriter console = Console.Out;
-            var screen = new StringWriter();
-            Console.SetOut(screen);
-            try
-            {
-                action();
-            }
-            finally
-            {
-                Console.SetOut(console);
-            }
-            return screen.ToString();
-        }
-
         /// <summary>Opens the Diamonds scene from the map's diamond counter and taps the product's buy button.</summary>
         private static void Buy(string productId)
         {
@@ -42,16 +25,6 @@ namespace Defense.Tests
             Assert.Equal("Diamonds", SceneManager.GetActiveScene().name);
             Object.FindObjectsOfType<DiamondContainer>().Single(c => c.Selected.id == productId).BuyButton.onClick.Invoke();
             Frames(3);
-        }
-
-        /// <summary>Lets the game run in real time (its timers watch the real clock) until the condition holds, for at most 3 seconds.</summary>
-        private static void RunUntil(Func<bool> condition)
-        {
-            for (int i = 0; i < 150 && !condition(); i++)
-            {
-                Thread.Sleep(20);
-                Frames(1);
-            }
         }
 
         /// <summary>The level's reward (from the content) that unlocks this kind of ad.</summary>
@@ -73,7 +46,7 @@ namespace Defense.Tests
 
         private static bool InterstitialShown(Action action)
         {
-            return Screen(action).Contains("[Appodeal] interstitial shown");
+            return Printed(action).Contains("[Appodeal] interstitial shown");
         }
 
         [Fact]
@@ -81,7 +54,7 @@ namespace Defense.Tests
         {
             int before = Progress.GetPointsAvailable();
 
-            string screen = Screen(() => Buy("product_diamonds_100"));
+            string screen = Printed(() => Buy("product_diamonds_100"));
 
             Assert.Contains("purchase of com.telravo.defense.diamonds100 failed: PurchasingUnavailable", screen);
             Assert.Equal("MainMenu", SceneManager.GetActiveScene().name);

@@ -57,16 +57,6 @@ namespace Defense.Tests
             return progress;
         }
 
-        /// <summary>Lets the game run in real time (its clocks are real ones) until the condition holds, for at most 3 seconds.</summary>
-        private static void RunUntil(Func<bool> condition)
-        {
-            for (int i = 0; i < 150 && !condition(); i++)
-            {
-                Thread.Sleep(20);
-                Game.Frames(1);
-            }
-        }
-
         [Fact]
         public void ATalentsUpgradeIsPaidEndsOnItsTimerWithItsNotificationAndTheNextIsFinishedWithDiamonds()
         {
