@@ -16,15 +16,6 @@ namespace Defense.Tests
     {
         protected override bool TutorialDone { get { return false; } }
 
-        private static LevelController Level { get { return Singleton<LevelController>.Instance2; } }
-
-        private static void Until(Func<bool> done, float seconds)
-        {
-            for (int i = 0; i < seconds / EngineLoop.FrameStep && !done(); i++)
-                EngineLoop.Frame();
-            Assert.True(done(), "not within " + seconds + " s");
-        }
-
         private static bool HeroReady()
         {
             var hero = Object.FindObjectOfType<HeroController>();

@@ -83,6 +83,27 @@ namespace Defense.Tests
                 EngineLoop.Frame();
         }
 
+        protected static Defense.LevelGame.LevelController Level { get { return Telravo.Singleton<Defense.LevelGame.LevelController>.Instance2; } }
+
+        protected static Defense.LevelGame.HeroController Hero { get { return Object.FindObjectOfType<Defense.LevelGame.HeroController>(); } }
+
+        /// <summary>The level is chosen (as its node on the map does) and the hub's play button starts it; runs until its hero stands.</summary>
+        protected static void Play(string levelId)
+        {
+            Data.SetCurrentLevel2((Defense.Core.Assets.LevelAsset)Progress.GetLevelByAssetId(levelId).GetLinkedAsset());
+            Defense.GUI.MainMenuGUI.PlayButton();
+            Until(() => Hero != null && Hero.Mechanic != null && Hero.Mechanic.Health > 0, 10);
+            Frames(2);
+        }
+
+        /// <summary>Runs the game until the condition holds, for at most the seconds of game time given.</summary>
+        protected static void Until(Func<bool> done, float seconds)
+        {
+            for (int i = 0; i < seconds / EngineLoop.FrameStep && !done(); i++)
+                EngineLoop.Frame();
+            Assert.True(done(), "not within " + seconds + " s, at " + Time.time + " s, time scale " + Time.timeScale);
+        }
+
         /// <summary>Lets the game run in real time (its timers watch the real clock) until the condition holds, for at most 3 seconds.</summary>
         protected static void RunUntil(Func<bool> condition)
         {

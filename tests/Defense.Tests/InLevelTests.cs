@@ -13,29 +13,7 @@ namespace Defense.Tests
 {
     public class InLevelTests : GameTest
     {
-        private static LevelController Level { get { return Singleton<LevelController>.Instance2; } }
-
-        private static HeroController Hero { get { return Object.FindObjectOfType<HeroController>(); } }
-
         private static LevelGameGUIController Hud { get { return Object.FindObjectOfType<LevelGameGUIController>(); } }
-
-        /// <summary>After the tutorial (its trigger fired), the level is chosen and the hub's play button starts it.</summary>
-        private void Play(string levelId)
-        {
-            PlayerStateChecks.FireTrigger(Data.GetGamesAsset().level0Trigger);
-            Restart();
-            Data.SetCurrentLevel2((LevelAsset)Progress.GetLevelByAssetId(levelId).GetLinkedAsset());
-            MainMenuGUI.PlayButton();
-            Until(() => Hero != null && Hero.Mechanic != null && Hero.Mechanic.Health > 0, 10);
-            Frames(2);
-        }
-
-        private static void Until(Func<bool> done, float seconds)
-        {
-            for (int i = 0; i < seconds / EngineLoop.FrameStep && !done(); i++)
-                EngineLoop.Frame();
-            Assert.True(done(), "not within " + seconds + " s");
-        }
 
         private static void Type(string line)
         {

@@ -14,29 +14,6 @@ namespace Defense.Tests
 {
     public class LevelTests : GameTest
     {
-        private static LevelController Level { get { return Singleton<LevelController>.Instance2; } }
-
-        private static HeroController Hero { get { return Object.FindObjectOfType<HeroController>(); } }
-
-        /// <summary>After the tutorial (its trigger fired), the level is chosen (as its node on the map does) and the hub's play button starts it.</summary>
-        private void Play(string levelId)
-        {
-            PlayerStateChecks.FireTrigger(Data.GetGamesAsset().level0Trigger);
-            Restart();
-            Data.SetCurrentLevel2((LevelAsset)Progress.GetLevelByAssetId(levelId).GetLinkedAsset());
-            MainMenuGUI.PlayButton();
-            Until(() => Hero != null && Hero.Mechanic != null && Hero.Mechanic.Health > 0, 10);
-            Frames(2);
-        }
-
-        /// <summary>Runs the game until the condition holds, for at most the seconds of game time given.</summary>
-        private static void Until(Func<bool> done, float seconds)
-        {
-            for (int i = 0; i < seconds / EngineLoop.FrameStep && !done(); i++)
-                EngineLoop.Frame();
-            Assert.True(done(), "not within " + seconds + " s, at " + Time.time + " s, time scale " + Time.timeScale);
-        }
-
         private static UnitController UnitNear(float x)
         {
             return Object.FindObjectsOfType<UnitController>().FirstOrDefault(u => !u.IsDead && u.transform.position.x < x);

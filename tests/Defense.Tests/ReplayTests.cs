@@ -10,18 +10,10 @@ namespace Defense.Tests
 {
     public class ReplayTests : GameTest
     {
-        private static HeroController Hero { get { return Object.FindObjectOfType<HeroController>(); } }
-
         [Fact]
         public void ARecordedInputReplaysInTheLevel()
         {
-            PlayerStateChecks.FireTrigger(Data.GetGamesAsset().level0Trigger);
-            Restart();
-            Data.SetCurrentLevel2((LevelAsset)Progress.GetLevelByAssetId("level_world1_1").GetLinkedAsset());
-            MainMenuGUI.PlayButton();
-            for (int i = 0; i < 300 && (Hero == null || Hero.Mechanic == null || Hero.Mechanic.Health <= 0); i++)
-                EngineLoop.Frame();
-            Frames(2);
+            Play("level_world1_1");
             float start = Hero.transform.position.x;
 
             // the recording: the finger goes down and drags to the right edge, is held there for 1.5 s, then lifts
