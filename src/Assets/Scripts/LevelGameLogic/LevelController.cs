@@ -99,6 +99,7 @@ namespace Defense.LevelGame {
 		}
 		void Start () {
 		levelStartTime = Time.time;
+		effectAudio = gameObject.AddComponent<Defense.Audio.AudioController> ();
 		AppodealController.VideoCompleted.AddListener(NotifyCompleted);
 		LoadLevelData ();
 		Telravo.Singleton<LevelUpManager>.Instance2.RefreshActiveBoosts ();

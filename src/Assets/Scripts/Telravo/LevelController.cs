@@ -463,8 +463,6 @@ namespace Defense.LevelGame
             battleAudio.PlayChannelSound(Singleton<AssetDataBaseManager>.Instance2.GetGamesAsset2().battleAudio, true,
                 true, true);
 
-            effectAudio = gameObject.AddComponent<AudioController>();
-
             PlayVoiceLine();
         }
 

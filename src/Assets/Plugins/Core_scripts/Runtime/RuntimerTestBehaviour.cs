@@ -64,6 +64,7 @@ namespace Defense.RuntimeTests
                 loading.CloseButton();
 
             isTelraVo = true;
+            FindObjectOfType<LevelTouchController>().enabled = false;
 
             if (!PlayerStateChecks.JKIHOKOPLJA(Singleton<AssetDataBaseManager>.Instance2.GetLevel0Trigger()))
                 FindObjectOfType<Chits>().OnGod(null);

@@ -19,6 +19,8 @@ namespace Defense.LevelGame
 
         public float LowestRecordedMana = float.MaxValue;
 
+        internal bool God;
+
         internal override AudioAsset GetDirectAudio(string audioName) {
             switch (audioName)
             {
@@ -194,6 +196,9 @@ namespace Defense.LevelGame
         }
 
         public override DamageInfo2 SetDamage(DamageInfo2 damage) {
+            if (this.God) {
+                return null;
+            }
             DamageInfo2 result = base.SetDamage(damage);
             if (result == null) {
                 return null;

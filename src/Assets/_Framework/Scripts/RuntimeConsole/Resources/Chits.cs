@@ -75,6 +75,7 @@ public class Chits : MonoBehaviour, IRuntimeConsoleHandler
 
     internal void OnGod(string[] args)
     {
+        FindObjectOfType<HeroMechanic>().God = true;
     }
 
     private void OnLevelHeroAdd(string[] args)
