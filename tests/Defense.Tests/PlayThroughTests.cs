@@ -42,13 +42,6 @@ namespace Defense.Tests
             }
         }
 
-        private static void Until(Func<bool> done, float seconds)
-        {
-            for (int i = 0; i < seconds / EngineLoop.FrameStep && !done(); i++)
-                EngineLoop.Frame();
-            Assert.True(done(), "not within " + seconds + " s, at " + Time.time + " s");
-        }
-
         /// <summary>The play-through's listeners on the game's static events, which it never removes.</summary>
         private static void RemoveListeners(RuntimerTestBehaviour playThrough)
         {
