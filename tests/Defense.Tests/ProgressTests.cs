@@ -12,8 +12,6 @@ namespace Defense.Tests
     {
         protected override bool TutorialDone { get { return false; } }
 
-        private static LevelUpManager Progress { get { return Singleton<LevelUpManager>.Instance2; } }
-
         private static GamesAsset Games { get { return Singleton<AssetDataBaseManager>.Instance2.GetGamesAsset(); } }
 
         [Fact]
