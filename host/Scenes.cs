@@ -136,6 +136,7 @@ namespace Defense.Host
                     gui.SkillUpdateScreen = Resources.Load<SkillUpdateGUIController>("Prefabs/GUI/SkillUpdateGUIController");
                     gui.WeaponShopGUI = Resources.Load<WeaponShopGUIController>("Prefabs/GUI/WeaponShopGUIController");
                     gui.AmuletInfo = Resources.Load<AmuletInfoGUI>("Prefabs/GUI/AmuletInfoGUI");
+                    gui.HeroInfo = Resources.Load<HeroInfoGUI>("Prefabs/GUI/HeroInfoGUI");
                 }, typeof(LevelGUIController)),
                 new SceneObject("Level", go =>
                 {

@@ -152,5 +152,20 @@ namespace Defense.Tests
 
             Assert.True(Hero.transform.position.x > start + 1f);
         }
+
+        [Fact]
+        public void ATapOnTheHeroShowsHisStatsAndPausesUntilClosed()
+        {
+            Play("level_world1_1");
+
+            Defense.Host.Game.Input("click HeroController.OnMouseDown");
+            var info = Object.FindObjectOfType<HeroInfoGUI>();
+
+            Assert.Equal((int)Hero.Mechanic.Health + "/" + (int)Hero.Mechanic.MaxHealth, info.InfoTextOne.text);
+            Assert.Equal(0f, Time.timeScale);
+            info.ActionButton.onClick.Invoke();
+            Frames(1);
+            Assert.Equal(1f, Time.timeScale);
+        }
     }
 }
