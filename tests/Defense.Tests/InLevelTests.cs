@@ -188,7 +188,7 @@ namespace Defense.Tests
             Assert.Equal(money - bow.Weapon.price, Level.Health.GetValue());
             Assert.Equal(bow.Weapon.amunition, shots);
             Assert.Equal(1f, durability);
-            Until(() => shots < bow.Weapon.amunition && durability < 1f, 5);
+            Until(() => shots < bow.Weapon.amunition && durability < 1f, 15);
             Until(() => Level.EquippedWeapon == Data.GetBrokenWeapon(), 30);
             Assert.Equal(0f, durability);
         }

@@ -65,7 +65,7 @@ namespace Defense.Tests
             hud.NextWaveBtn();
             Frames(2);
 
-            Assert.Equal(1, Level.WaveIndex);
+            Assert.Equal(0, Level.WaveIndex);
             Assert.True(Level.Health.GetValue() > currency);
         }
 

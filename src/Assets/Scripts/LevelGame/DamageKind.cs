@@ -15,13 +15,14 @@ namespace Defense.LevelGame
 		Periodic,
 		Special,
 		Heal,
-		MpRegen,
-		NoMana,
-		LevelUp,
-		Notice,
-		Text,
 		Label,
 		FDGBHIJDJKN,
-		DFNPHNPKIOI
+		DFNPHNPKIOI,
+		// the text notices (a DamageInfo2 of a message, the mana, level-up and notice infografics) are the one kind whose words DamageInfo prints
+		Text = Special,
+		MpRegen = Special,
+		NoMana = Special,
+		LevelUp = Special,
+		Notice = Special
 	}
 }

@@ -275,7 +275,8 @@ namespace Defense.LevelGame
             AddWaveBonus(CombatFormulas.GetScaledValue(remainingTime), null);
             AddSpawnedUnits(CombatFormulas.GetScaledMinValue(remainingTime), null, ActiveHero.InfograficOffset);
 
-            StartCoroutine(GameOverRoutine());
+            nextWaveTime = 0f;
+            StartCoroutine("EWaitForNextWave");
         }
 
         /// <summary>

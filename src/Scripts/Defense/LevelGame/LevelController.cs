@@ -20,15 +20,19 @@ namespace Defense.LevelGame
 
 		IEnumerator EWaitForNextWave()
 		{
+			if (HasNextWave() && nextWaveTime > Time.realtimeSinceStartup)
+			{
+				OnWaveStarted.Invoke();
+				yield return new DelayInstruction(nextWaveTime - Time.realtimeSinceStartup);
+			}
 			WaveIndex++;
 			if (WaveIndex < LevelAsset.waves.Count)
 			{
 				StartWave(LevelAsset.waves[WaveIndex].wave[0]);
-				OnWaveStarted.Invoke();
 				yield return new DelayInstruction(LevelAsset.waves[WaveIndex].wave[0].time);
 				if (!IsLevelRunning)
 				{
-					StartCoroutine("EWaitForNextWave");
+					StartCoroutine(TimerRoutine());
 				}
 			}
 		}

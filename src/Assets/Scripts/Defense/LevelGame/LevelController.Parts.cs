@@ -33,12 +33,12 @@ namespace Defense.LevelGame
             protected abstract IEnumerator Run();
         }
 
-        // starts the next wave
+        // waits the next wave's delay, then starts it
         private class TimerRoutineState : RoutineState
         {
             protected override IEnumerator Run()
             {
-                Owner.nextWaveTime = Time.realtimeSinceStartup + (Owner.HasNextWave() ? Owner.LevelAsset.waves[Owner.WaveIndex + 1].wave[0].time : 0f);
+                Owner.nextWaveTime = Time.realtimeSinceStartup + (Owner.HasNextWave() ? Owner.LevelAsset.waves[Owner.WaveIndex + 1].delay : 0f);
                 Owner.StartCoroutine("EWaitForNextWave");
                 yield break;
             }
@@ -198,10 +198,9 @@ namespace Defense.LevelGame
         }
         internal void SetBadge(int count) { SelectSlot(count); }
 
-        // the damage a character took, shown over it
+        // the damage a character took: its hit's DamageInfo (CharacterMechanic.SetDamage) shows it over it already, once
         internal void GeneratePopupMessage(int damage, Transform target)
         {
-            Singleton<Defense.GUI.InfograficGUIController>.Instance2.InstantiateDamageInfo(target, new Vector2(0f, 2f), damage.ToString());
         }
 
         // the skill the slot holds now
