@@ -41,10 +41,16 @@ namespace Defense.Tests
             // the level's action script was added on its start; its first step waits for its button
             Assert.NotNull(Object.FindObjectOfType<Defense.Actions.Level0_Hello>());
             Frames(10);
-            Assert.Equal("Welcome, defender! The enemies come from the right: the towers and the hero hold them.", TapContentPopup());
+            Assert.Equal(0f, Time.timeScale);
+            Assert.Equal("Welcome, defender! The enemies come from the right, their towers behind them: the hero holds them.", TapContentPopup());
 
-            Frames(90);
-            List<string> steps = TapPopups();
+            // each next step comes once the one before is tapped, and waits for its own tap
+            var steps = new List<string>();
+            for (int step = 0; step < 2; step++)
+            {
+                Until(() => Object.FindObjectOfType<AutomaticTutorialLauout>() != null, 10);
+                steps.Add(TapContentPopup());
+            }
             Assert.Contains("Hold the gate! Drag the hero to meet the enemies.", steps);
             Assert.Contains("Your potion and bomb wait in the item slots: tap one to use it.", steps);
             Assert.Null(Object.FindObjectOfType<AutomaticTutorialLauout>());
@@ -54,7 +60,7 @@ namespace Defense.Tests
         public void TheTutorialsEndFiresItsTriggerWhichStaysFiredSoItsStepsDoNotComeAgain()
         {
             TriggerAsset tutorial = Data.GetLevel0Trigger();
-            Until(() => SceneManager.GetActiveScene().name == "MainMenu", 120);
+            Until(() => TapPopups() != null && SceneManager.GetActiveScene().name == "MainMenu", 120);
             Assert.False(PlayerStateChecks.IsTriggered(tutorial));
 
             Restart();

@@ -30,6 +30,8 @@ namespace Defense.Tests
             if (PlayerStateChecks.IsTriggered(Data.GetLevel0Trigger()))
             {
                 PlayerStateChecks.FireTrigger(Data.GetLevel0Trigger());
+                // and has seen the hint its sword shows once (a content window waits for a tap)
+                PlayerStateChecks.FireTrigger(Resources.Load<Defense.Core.Assets.ContentAsset>("Content/Contents/SwordHint"));
                 Restart();
             }
         }

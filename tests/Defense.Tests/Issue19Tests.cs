@@ -3,7 +3,9 @@ using System.Reflection;
 using Defense.Core.Assets;
 using Defense.GUI;
 using Defense.LevelGame;
+using Telravo;
 using UnityEngine;
+using UnityEngine.SceneManagement;
 using UnityEngine.UI;
 using Xunit;
 using Object = UnityEngine.Object;
@@ -99,6 +101,53 @@ namespace Defense.Tests
 
             Assert.Equal(typeof(LevelConditionRules2), unit.GetCurrentConditionType());
             Assert.True(unit.transform.position.x > x);
+        }
+
+        [Fact]
+        public void TheConsolesKillunitsTwiceKillsEachUnitOnceAndTheLevelEndsOnce()
+        {
+            Play("level_world1_1");
+            var hud = Object.FindObjectOfType<LevelGameGUIController>();
+
+            string printed = Printed(() =>
+            {
+                for (int wave = 0; wave < Level.LevelAsset.waves.Count; wave++)
+                {
+                    Until(() => hud.NextWaveObject.activeSelf, 45);
+                    hud.NextWaveBtn();
+                    // the wave's units come out within its first seconds
+                    Frames(150);
+                    Defense.Host.Game.Input("killunits");
+                    Defense.Host.Game.Input("killunits");
+                }
+                Until(() => Object.FindObjectOfType<WinGUIController>() != null, 10);
+                Frames(60);
+            });
+
+            Assert.Single(printed.Split('\n').Where(line => line.StartsWith("analytics: level completed")));
+        }
+    }
+
+    public class Issue19TutorialTests : GameTest
+    {
+        protected override bool TutorialDone { get { return false; } }
+
+        [Fact]
+        public void LeavingTheTutorialThroughThePauseOpensTheMapWithNoErrorAndTheTutorialIsStillToPlay()
+        {
+            Until(() => Level.LevelAsset != null && Object.FindObjectOfType<LevelGameGUIController>() != null, 5);
+
+            string printed = Printed(() =>
+            {
+                Object.FindObjectOfType<LevelGameGUIController>().ExitButton();
+                Frames(1);
+                Object.FindObjectOfType<PauseGUIController>().FaleButton();
+                Frames(5);
+            });
+
+            Assert.Equal("MainMenu", SceneManager.GetActiveScene().name);
+            Assert.DoesNotContain("Exception", printed);
+            Assert.True(PlayerStateChecks.IsTriggered(Data.GetLevel0Trigger()));
         }
     }
 }

@@ -209,6 +209,11 @@ namespace Defense.GUI
 		{
 			LevelNodeController levelNodeController;
 			levelNodeController = _levelNodes.Find (controller => controller.assetId == assetId);
+			// the tutorial's level has no node: the map stands at the first level's, the one that follows it
+			if (levelNodeController == null && assetId == AssetDataBaseManager.Instance2.GetGamesAsset2().tutorial.id)
+			{
+				levelNodeController = GetLevelNodeController (AssetDataBaseManager.Instance2.GetWorlds2()[0].levels[0].id);
+			}
 			if (levelNodeController == null)
 			{
 				throw new Exception("Не найден нод уровня " + assetId);
