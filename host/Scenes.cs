@@ -155,13 +155,13 @@ namespace Defense.Host
                     for (int i = 0; i < level.LanePoints.Length; i++)
                         level.LanePoints[i] = Point("Lane" + i, 0f, -1.5f - 0.25f * i, i);
                     level.UnitAnchor = Point("UnitAnchor", 0f, 0f, 3f);
-                    // left to right: the hero's left limit (the gate he holds), his start (UnitAnchor), his right limit (FxAnchor) where the
-                    // line the units fight from begins (RuneAnchor), their spawn point (HeroAnchor), the enemy towers, whose reach covers that limit
-                    level.HeroAnchor = Point("HeroAnchor", 15f, 0f, 0f);
+                    // left to right: the hero's left limit (the gate he holds), his start (UnitAnchor), the enemy towers, the last at his right
+                    // limit (FxAnchor), where the line the units fight from begins (RuneAnchor), and the units' spawn point (HeroAnchor) beyond it
+                    level.HeroAnchor = Point("HeroAnchor", 22f, 0f, 0f);
                     level.ShellAnchor = Point("ShellAnchor", -3f, 0f, 0f);
-                    level.FxAnchor = Point("FxAnchor", 12f, 0f, 0f);
-                    level.RuneAnchor = Point("RuneAnchor", 12f, 0f, 0f);
-                    level.SpawnAnchors = new List<Transform> { Point("Tower0", 17f, -2.25f, 3f), Point("Tower1", 19f, -2.25f, 3f) };
+                    level.FxAnchor = Point("FxAnchor", 18f, 0f, 0f);
+                    level.RuneAnchor = Point("RuneAnchor", 18f, 0f, 0f);
+                    level.SpawnAnchors = new List<Transform> { Point("Tower0", 16f, -2.25f, 3f), Point("Tower1", 18f, -2.25f, 3f) };
                 }, typeof(LevelController)),
                 new SceneObject("LevelGameGUI", go => Object.Instantiate(Resources.Load<LevelGameGUIController>("Prefabs/GUI/LevelGameGUIController"), go.transform)),
                 new SceneObject("Chits", typeof(Chits)),
