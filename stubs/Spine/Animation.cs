@@ -32,6 +32,12 @@ namespace Spine
                 return "hit";
             }
         }
+
+        /// <summary>The Unity clip event at the middle of this animation (sent to the object's scripts as OnAnimationEvent, see SkeletonAnimation), or null: a skill's "Symmetric Active".</summary>
+        internal string ClipEvent
+        {
+            get { return Name.ToLowerInvariant().StartsWith("skill") ? "Symmetric Active" : null; }
+        }
     }
 
     public class EventData

@@ -44,6 +44,9 @@ namespace Spine
         public event EventDelegate Event;
         public event CompleteDelegate Complete;
 
+        /// <summary>Called with an animation's Unity clip event (Animation.ClipEvent) at its middle.</summary>
+        internal System.Action<string> ClipEventRaised;
+
         private readonly List<TrackEntry> tracks = new List<TrackEntry>();
 
         public AnimationState(SkeletonData data) { Data = data; }
@@ -112,6 +115,8 @@ namespace Spine
                     string name = current.Animation.MiddleEvent;
                     if (name != null)
                         RaiseEvent(current, new Event(new EventData(name)));
+                    if (current.Animation.ClipEvent != null && ClipEventRaised != null)
+                        ClipEventRaised(current.Animation.ClipEvent);
                 }
                 if (previous < length && current.Time >= length || current.Loop && current.Time >= length)
                 {

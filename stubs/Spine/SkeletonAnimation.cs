@@ -1,5 +1,5 @@
 // Stand-in for Spine's Spine.Unity SkeletonDataAsset, SkeletonRenderer, SkeletonAnimation (spine-unity runtime, not available here):
-// a blank skeleton whose AnimationState is advanced each engine frame by Time.deltaTime.
+// a blank skeleton whose AnimationState is advanced each engine frame by Time.deltaTime; an animation's Unity clip event reaches the object's scripts as OnAnimationEvent(string).
 using UnityEngine;
 
 namespace Spine.Unity
@@ -45,7 +45,7 @@ namespace Spine.Unity
 
         public AnimationState state
         {
-            get { return _state ?? (_state = new AnimationState(skeleton.Data)); }
+            get { return _state ?? (_state = new AnimationState(skeleton.Data) { ClipEventRaised = name => gameObject.SendMessage("OnAnimationEvent", name, SendMessageOptions.DontRequireReceiver) }); }
         }
 
         public AnimationState AnimationState { get { return state; } }

@@ -216,7 +216,11 @@ namespace Defense.LevelGame
                 Singleton<LevelController>.Instance2.ClearEquippedItem(null, slotIndex);
             }
             item.equipmentMasks.ForEach(AddEquipmentMask);
-            Singleton<LevelController>.Instance2.TriggerActions(item, base.transform, this, null, 0f);
+            Singleton<LevelController>.Instance2.TriggerActions(item, base.transform, this, RaiseItemEvent, 0f);
+        }
+
+        private void RaiseItemEvent(GameObject actionObject) {
+            actionObject.GetComponent<ActionController>().InvokeCustomEvent(global::ActionEvent.Item);
         }
 
         private void AddEquipmentMask(MaskAsset mask) {

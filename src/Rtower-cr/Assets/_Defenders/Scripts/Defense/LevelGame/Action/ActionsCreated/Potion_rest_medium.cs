@@ -3,7 +3,7 @@ using UnityEngine;
 
 namespace Defense.Actions
 {
-    public class Potion_rest_medium : Action
+    public class Potion_rest_medium : Action, IActionScript
     {
         public void Begine(string PEBMLIBEDAE) {
             float speed = 0;
