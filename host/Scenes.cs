@@ -108,6 +108,8 @@ namespace Defense.Host
                     var levelCamera = go.GetComponent<LevelCameraController>();
                     levelCamera.TargetOffsetX = 4f;
                     levelCamera.FollowSpeed = 2f;
+                    levelCamera.LeftBound.SetParent(null); // the bounds stand in the level, not on the camera that they bound
+                    levelCamera.RightBound.SetParent(null);
                     levelCamera.LeftBound.position = new Vector3(-5f, 0f, 0f);
                     levelCamera.RightBound.position = new Vector3(25f, 0f, 0f);
                 }, typeof(Camera), typeof(LevelCameraController), typeof(CameraEffectContoller)),

@@ -1,4 +1,5 @@
 using System.Linq;
+using Defense.Core.Assets;
 using Defense.GUI;
 using Defense.Host;
 using Defense.LevelGame;
@@ -35,6 +36,43 @@ namespace Defense.Tests
             string shown = Printed(() => { Game.Input("touch " + at.x + " " + at.y); Frames(90); });
 
             Assert.Contains("[audio] play meteor", shown);
+            Assert.Contains("[DamageText] 59", shown); // the meteor's 60, less the goblin's armour
+        }
+
+        private static void PlayWithItem(string itemId)
+        {
+            ItemAsset item = Data.GetGamesAsset().items.Single(i => i.id == itemId);
+            Progress.Catalog.SetItemKey(item.id, 0);
+            Progress.FindItemProgress(item).AddFirst(1);
+            Play("level_world1_1");
+        }
+
+        [Fact]
+        public void ALargePotionUsedRunsItsActionWhichHealsTheHeroToFull()
+        {
+            SkipTutorial();
+            PlayWithItem("item_health_potion");
+            Hero.Mechanic.SetDamage(new DamageInfo2 { Power = 50f });
+            Assert.True(Hero.Mechanic.Health < Hero.Mechanic.MaxHealth);
+
+            Hud.PrimaryItemButton.UseItemButton();
+            Frames(2);
+
+            Assert.Equal(Hero.Mechanic.MaxHealth, Hero.Mechanic.Health);
+        }
+
+        [Fact]
+        public void ABombUsedThrowsItsShellWhichStunsTheUnitsNotTheHero()
+        {
+            SkipTutorial();
+            PlayWithItem("item_bomb");
+            Until(() => Object.FindObjectsOfType<UnitController>().Any(u => u.transform.position.x - Hero.transform.position.x < 4f), 30);
+            MaskAsset stun = Resources.Load<MaskAsset>("Content/Masks/Stun");
+
+            Hud.PrimaryItemButton.UseItemButton();
+            Until(() => Object.FindObjectsOfType<UnitController>().Any(u => u.Mechanic.Masks.ActiveMasks().Contains(stun)), 3);
+
+            Assert.DoesNotContain(stun, Hero.Mechanic.Masks.ActiveMasks());
         }
     }
 }
