@@ -3,6 +3,7 @@ using Defense.Core.Assets;
 using Defense.GUI;
 using Defense.Host;
 using Defense.LevelGame;
+using Defense.LevelUp;
 using Telravo;
 using UnityEngine;
 using Xunit;
@@ -23,6 +24,14 @@ namespace Defense.Tests
                 if (Object.FindObjectOfType<AutomaticTutorialLauout>() != null) TapContentPopup(); else Frames(1);
         }
 
+        private static void PlayWithItem(string itemId)
+        {
+            ItemAsset item = Data.GetGamesAsset().items.Single(i => i.id == itemId);
+            Progress.Catalog.SetItemKey(item.id, 0);
+            Progress.FindItemProgress(item).AddFirst(1);
+            Play("level_world1_1");
+        }
+
         [Fact]
         public void AMeteorCastRunsItsActionWhoseShellDamagesTheUnits()
         {
@@ -37,14 +46,6 @@ namespace Defense.Tests
 
             Assert.Contains("[audio] play meteor", shown);
             Assert.Contains("[DamageText] 59", shown); // the meteor's 60, less the goblin's armour
-        }
-
-        private static void PlayWithItem(string itemId)
-        {
-            ItemAsset item = Data.GetGamesAsset().items.Single(i => i.id == itemId);
-            Progress.Catalog.SetItemKey(item.id, 0);
-            Progress.FindItemProgress(item).AddFirst(1);
-            Play("level_world1_1");
         }
 
         [Fact]
@@ -73,6 +74,72 @@ namespace Defense.Tests
             Until(() => Object.FindObjectsOfType<UnitController>().Any(u => u.Mechanic.Masks.ActiveMasks().Contains(stun)), 3);
 
             Assert.DoesNotContain(stun, Hero.Mechanic.Masks.ActiveMasks());
+        }
+
+        [Fact]
+        public void EachActionTheContentNamesIsAClassThatTheActionControllerRegisters()
+        {
+            string content = System.IO.Path.Combine(System.AppContext.BaseDirectory, "Resources", "Content");
+            var names = System.IO.Directory.GetFiles(content, "*.json", System.IO.SearchOption.AllDirectories)
+                .SelectMany(f => System.Text.RegularExpressions.Regex.Matches(System.IO.File.ReadAllText(f), "\"actionScriptType\": \"([^\"]+)\"").Select(m => m.Groups[1].Value))
+                .Distinct().ToList();
+            var controller = new GameObject("actions").AddComponent<ActionController>();
+
+            Assert.NotEmpty(names);
+            Assert.All(names, name =>
+            {
+                controller.RegisterAction(new ActionType { actionEvent = ActionEvent.Item, actionScriptType = name });
+                Assert.NotNull(controller.ActionsByEvent[ActionEvent.Item].Last());
+            });
+        }
+
+        [Fact]
+        public void EachSkillGradeUpToTheLastIsBoughtForItsOwnPrice()
+        {
+            SkipTutorial();
+            Play("level_world1_1");
+            for (SkillAsset next = Level.GetNextSkill(SkillSlot.Base); next != null; next = Level.GetNextSkill(SkillSlot.Base))
+            {
+                for (int i = 0; i < next.price; i++)
+                    Singleton<Telravo.RuntimeConsole.ConsoleController>.Instance2.Execute("skillpoint");
+                int points = Level.PendingLevel.GetValue();
+                Hud.SkillShopButton();
+                Frames(2);
+                Object.FindObjectOfType<SkillUpdateGUIController>().GetComponentsInChildren<SkillUpdateContainerController>().First(c => c.SkillKey == SkillSlot.Base).UseButton();
+                Frames(2);
+
+                Assert.Equal(next, Level.GetSkillForSlot(SkillSlot.Base));
+                Assert.Equal(points - next.price, Level.PendingLevel.GetValue());
+            }
+        }
+
+        [Fact]
+        public void AShieldUpgradedShowsItsNextGradeAndTheWeaponUpgradeScreenStillOpens()
+        {
+            SkipTutorial();
+            WeaponLevelUp iron = Progress.FindWeapon(Resources.Load<WeaponAsset>("Content/Weapons/IronShield"));
+            iron.AddCardsAndRefresh(10);
+            Progress.GainSouls(1000);
+            string shown = Printed(() =>
+            {
+                for (int open = 0; open < 2; open++)
+                {
+                    Singleton<Loader>.Instance2.LoadSceneNotAsync(GameConfig.WeaponSceneName, true);
+                    Frames(3);
+                    Object.FindObjectsOfType<WeaponTreesContainerController>().Single(c => c.Selected.id == "weapon_tree_swords").ActionButton.onClick.Invoke();
+                    Frames(3);
+                    Object.FindObjectsOfType<WeaponUpdateContainerGUIController>().First(c => Progress.FindWeapon(c.SelectedWeapon) == iron).SelectButton();
+                    Object.FindObjectOfType<WeaponUpdateGUIController>().ActionButton.onClick.Invoke();
+                    Frames(1);
+                    if (open == 0)
+                        Object.FindObjectOfType<CompleteUpdateAssetComtroller>().SecondaryButton.onClick.Invoke();
+                    Frames(3);
+                }
+            });
+
+            Assert.DoesNotContain("Exception", shown);
+            Assert.Equal(1, iron.CurrentGrade);
+            Assert.Equal("shield_iron_2", Data.GetWeaponGradeOf((WeaponAsset)iron.GetLinkedAsset()).id);
         }
     }
 }

@@ -342,8 +342,8 @@ namespace Defense.LevelGame {
 		}
 		internal void BuySkill (SkillSlot slot) {
 			SkillToken skillToken = new SkillToken (Telravo.Singleton<AssetDataBaseManager>.Instance2.GetSkillTreeByGame(slot), GetNextSkill(slot), slot, GetSkillGradeBySlot (slot));
-			IncrementSkillSlot (slot);
 			AddGold(GetNextSkill (slot).price);
+			IncrementSkillSlot (slot);
 			OnBattleStarted.Invoke ();
 			Telravo.Singleton<TokenManager>.Instance2.RegisterToken (TokenKind.SkillPurchased, skillToken);
 		}
