@@ -141,5 +141,36 @@ namespace Defense.Tests
             Assert.Equal(1, iron.CurrentGrade);
             Assert.Equal("shield_iron_2", Data.GetWeaponGradeOf((WeaponAsset)iron.GetLinkedAsset()).id);
         }
+
+        [Fact]
+        public void EachRuneTheConsoleDropsIsCollectedAndEachRunewordUsesItsItemWithoutError()
+        {
+            SkipTutorial();
+            Play("level_world1_1");
+            var runes = Object.FindObjectOfType<RunaGUIController>();
+            string shown = Printed(() =>
+            {
+                foreach (string color in new[] { "d", "fi", "ic", "li", "ma", "di", "na", "de", "me" })
+                {
+                    Singleton<Telravo.RuntimeConsole.ConsoleController>.Instance2.Execute("drop " + color);
+                    Frames(40);
+                    int used = Level.LevelItems.Count;
+                    runes.ClearFirstButton.onClick.Invoke();
+                    Frames(5);
+                    Assert.Equal(used + 1, Level.LevelItems.Count);
+                }
+                foreach (RunaComboAsset word in Data.GetGamesAsset().runasCombo)
+                {
+                    Level.OnRunaChanged.Invoke(Data.GetGamesAsset().runas.First(r => r.color == word.colorLeft));
+                    Level.OnRunaChanged.Invoke(Data.GetGamesAsset().runas.First(r => r.color == word.colorRight));
+                    Assert.True(runes.ComboPanel.activeSelf, word.id);
+                    runes.ComboButton.onClick.Invoke();
+                    Frames(60);
+                }
+            });
+
+            Assert.DoesNotContain("Exception", shown);
+            Assert.DoesNotContain("error", shown);
+        }
     }
 }
