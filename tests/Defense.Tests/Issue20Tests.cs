@@ -172,5 +172,30 @@ namespace Defense.Tests
             Assert.DoesNotContain("Exception", shown);
             Assert.DoesNotContain("error", shown);
         }
+
+        [Fact]
+        public void AUnitDropsTheItemsItsContentHoldsAndADropTappedRunsItsItemsAction()
+        {
+            SkipTutorial();
+            Play("level_world1_1");
+            HeroMechanic hero = (HeroMechanic)Hero.Mechanic;
+            System.Func<UnitController, bool> drops = u => u.name.StartsWith("Orc") && u.Mechanic.Health > 0; // its content: a health drop, a diamond at its death
+            Until(() => Object.FindObjectsOfType<UnitController>().Any(drops), 30);
+            UnitController unit = Object.FindObjectsOfType<UnitController>().First(drops);
+            hero.SetDamage(new DamageInfo2 { Power = 100f });
+            float health = hero.Health;
+            int diamonds = Progress.GetPointsAvailable();
+
+            unit.Mechanic.SetDamage(new DamageInfo2 { Power = 10000f });
+            Until(() => Object.FindObjectOfType<ItemDropGUIController>() != null, 2);
+            Frames(15); // a drop answers taps after 0.4 s
+            foreach (ItemDropGUIController drop in Object.FindObjectsOfType<ItemDropGUIController>())
+                drop.Use();
+            Frames(2);
+
+            Assert.Contains(Level.LevelItems, item => item.id == "item_drop_health");
+            Assert.True(hero.Health > health);
+            Assert.Equal(diamonds + 1, Progress.GetPointsAvailable());
+        }
     }
 }

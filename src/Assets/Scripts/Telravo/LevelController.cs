@@ -521,6 +521,17 @@ namespace Defense.LevelGame
             itemDrop.ShowKnownReward(reward);
         }
 
+        // a unit's drop: the item its content holds, whose actions run when the drop is picked up
+        internal void DropItemReward(ItemAsset item, Transform infographicParent)
+        {
+            var reward = ScriptableObject.CreateInstance<RewardAsset>();
+
+            reward.type = RewardKind.Item;
+            reward.itemsReward = new List<ItemAsset> { item };
+
+            Singleton<InfograficGUIController>.Instance2.InstanctiateItemDropGUI(infographicParent, Vector2.zero).ShowKnownReward(reward);
+        }
+
         public ObfuscatedInt GetPendingRewards()
         {
             return energyCap;

@@ -38,6 +38,8 @@ namespace Defense.LevelGame
 
             LevelController.Instance2.AddSpawnedUnits(CurrencyProperty, transform, Asset.infografic_offset);
             LevelController.Instance2.DropRandomReward(transform, false);
+            if (Asset.actoinItems != null)
+                Asset.actoinItems.ForEach(item => LevelController.Instance2.DropItemReward(item, transform));
             LevelController.Instance2.JPJLPCFNMGL(transform, 1, true);
             ShellAsset shell_asset = null;
             WeaponAsset weapon_asset = null;

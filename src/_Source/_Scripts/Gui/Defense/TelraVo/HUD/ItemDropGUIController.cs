@@ -40,6 +40,9 @@ namespace Defense.GUI
             }else if (rewardAsset.type == RewardKind.Mana)
             {
                 Singleton<LevelController>.Instance2.ActiveHero.IncreaseMana(rewardAsset.count);
+            }else if (rewardAsset.type == RewardKind.Diamond)
+            {
+                Singleton<Defense.LevelUp.LevelUpManager>.Instance2.AddGold(rewardAsset.count);
             }
             
             StopCoroutine("EDropItemLifetime");
