@@ -197,5 +197,42 @@ namespace Defense.Tests
             Assert.True(hero.Health > health);
             Assert.Equal(diamonds + 1, Progress.GetPointsAvailable());
         }
+
+        [Fact]
+        public void TheVeteranAchievementsRewardsOpenTheUltraSkillSlotAndTheSecondItemSlot()
+        {
+            SkipTutorial();
+            HeroGUIController hero = OpenHero();
+            Assert.False(hero.SkillThreeButton.interactable);
+            Assert.False(hero.ItemShopButton.interactable);
+            hero.BackButton.onClick.Invoke();
+            Frames(2);
+
+            foreach (RewardAsset reward in Progress.Achievements.SelectMany(a => a.GetAllMissions()).SelectMany(m => ((MissionAsset)m.GetLinkedAsset()).rewards)
+                .Where(r => r.type == RewardKind.IPCEGAKEHOM || r.type == RewardKind.secondSlot))
+                Progress.ApplyReward(reward, true);
+
+            hero = OpenHero();
+            Assert.True(hero.SkillThreeButton.interactable);
+            Assert.True(hero.ItemShopButton.interactable);
+        }
+
+        [Fact]
+        public void TheTrollsSkillNearTheHeroShowsItsHintThenTheHintOfItsMask()
+        {
+            SkipTutorial();
+            Play("level_01_05");
+            string trog = LocalizationManager.GetTextByTag(Resources.Load<ContentAsset>("Content/Contents/TrogHint").text_tag, false), shown = null;
+            for (int i = 0; i < 3 && shown != trog; i++)
+            {
+                Until(() => Object.FindObjectOfType<AutomaticTutorialLauout>() != null, 90);
+                shown = TapContentPopup();
+            }
+
+            Assert.Equal(trog, shown);
+            Until(() => Object.FindObjectOfType<HintGUI>() != null, 1);
+            Frames(1);
+            Assert.False(string.IsNullOrEmpty(Object.FindObjectOfType<HintGUI>().hintText.text));
+        }
     }
 }
