@@ -30,8 +30,9 @@ namespace Defense.Tests
             if (PlayerStateChecks.IsTriggered(Data.GetLevel0Trigger()))
             {
                 PlayerStateChecks.FireTrigger(Data.GetLevel0Trigger());
-                // and has seen the hint its sword shows once (a content window waits for a tap)
-                PlayerStateChecks.FireTrigger(Resources.Load<Defense.Core.Assets.ContentAsset>("Content/Contents/SwordHint"));
+                // and has seen the hints that its sword and the orc's diamond show once (a content window waits for a tap)
+                foreach (string hint in new[] { "SwordHint", "DiamondDrop" })
+                    PlayerStateChecks.FireTrigger(Resources.Load<Defense.Core.Assets.ContentAsset>("Content/Contents/" + hint));
                 Restart();
             }
         }

@@ -19,8 +19,7 @@ namespace Defense.Tests
 
         private static void WaitTutorialHero()
         {
-            Until(() => Hero != null && Hero.Mechanic != null && Hero.Mechanic.Health > 0 && Object.FindObjectOfType<UnitController>() != null, 10);
-            for (int i = 0; i < 300 && (Object.FindObjectOfType<AutomaticTutorialLauout>() != null || i < 100); i++)
+            for (int i = 0; i < 900 && (Object.FindObjectOfType<AutomaticTutorialLauout>() != null || i < 100 || Object.FindObjectOfType<UnitController>() == null); i++)
                 if (Object.FindObjectOfType<AutomaticTutorialLauout>() != null) TapContentPopup(); else Frames(1);
         }
 
@@ -36,6 +35,7 @@ namespace Defense.Tests
         public void AMeteorCastRunsItsActionWhoseShellDamagesTheUnits()
         {
             WaitTutorialHero();
+            Until(() => Object.FindObjectsOfType<UnitController>().Any(u => u.transform.position.x - Hero.transform.position.x < 3f), 30);
             HeroMechanic hero = (HeroMechanic)Hero.Mechanic;
             hero.IncreaseMana(hero.MaxMana);
             Frames(1);

@@ -43,6 +43,7 @@ namespace Defense.Tests
         [Fact]
         public void ALevelWhoseWavesAreTooStrongEndsLostAndTheLoseScreensRetryPlaysItAgain()
         {
+            PlayerStateChecks.FireTrigger(Resources.Load<Defense.Core.Assets.ContentAsset>("Content/Contents/TrogHint")); // the troll's hint seen: no window waits for a tap
             Play("level_world2_2");
 
             Until(() => Object.FindObjectOfType<FaleGUIController>() != null, 150);
