@@ -116,6 +116,7 @@ namespace Defense.Host
                 new SceneObject("Generator", typeof(GeneratorController)),
                 new SceneObject("Touch", typeof(LevelTouchController)),
                 new SceneObject("GrabRecord", go => go.GetComponent<GrabRecordController>().grabAsset = Resources.Load<SceneGrabAsset>("Content/Grabs/HeroWalk"), typeof(GrabRecordController)),
+                new SceneObject("EveryplayRecord", typeof(EveryplayRecordController)),
                 new SceneObject("Infografic", go =>
                 {
                     var infografic = go.GetComponent<InfograficGUIController>();

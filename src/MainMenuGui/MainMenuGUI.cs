@@ -72,6 +72,7 @@ namespace Defense.GUI {
             if (num < 6 && Singleton<LevelUpManager>.Instance2.Catalog.IsInterstitialOn() && hasStartedBefore) {
                 Singleton<Defense._Appodeal.AppodealController>.Instance2.TryShowInterstitial(false);
             }
+            GuiMessenger.RequestBannerReload();
 
             StartCoroutine(EventStartRoutine());
             Singleton<BackButtonController>.Instance2.DeterminateButton(OnBackButton,

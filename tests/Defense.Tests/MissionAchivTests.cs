@@ -13,10 +13,11 @@ namespace Defense.Tests
 {
     public class MissionAchivTests : GameTest
     {
-        /// <summary>A level won, as the level scene records it; the queue then hands its events on by itself.</summary>
+        /// <summary>A level won, as the level scene records it (its stars, its LevelFinished token); the queue then hands its events on by itself.</summary>
         private static void WinLevel(string levelId)
         {
             Progress.GetLevelByAssetId(levelId).SetStarsAndReportGainSync(3);
+            Singleton<TokenManager>.Instance2.PushToken(TokenKind.LevelFinished, new IntToken(1));
             Frames(60);
         }
 
@@ -47,7 +48,7 @@ namespace Defense.Tests
 
         private static int ClosePopups()
         {
-            var popups = Object.FindObjectsOfType<DefenseDialogWindowsController>().Where(p => p is RewardGUIController || p is AchiveCompleteGUI || p is MissionRewardGUIController).ToList();
+            var popups = Object.FindObjectsOfType<DefenseDialogWindowsController>().Where(p => p is RewardGUIController || p is AchiveCompleteGUI || p is MissionRewardGUIController || p is GateComplectionGUI).ToList();
             popups.ForEach(popup => popup.CloseButton());
             return popups.Count;
         }
@@ -82,10 +83,15 @@ namespace Defense.Tests
             int diamonds = Progress.GetPointsAvailable();
             MissionLevelUp first = Progress.Missions[0];
 
-            // the first levels won complete the Veteran achievement's first step, whose reward opens the first mission slot;
-            // the level-up tokens that follow complete that mission, whose reward is 10 diamonds
+            // the first four levels won complete the Veteran achievement's first step, whose reward opens the first mission slot;
+            // the two levels won after complete that mission, whose reward is 10 diamonds
             WinLevel("level_world1_1");
             WinLevel("level_world1_2");
+            WinLevel("level_01_05");
+            WinLevel("level_gate1_1");
+            CloseAllPopups();
+            WinLevel("level_gate1_2");
+            WinLevel("level_world2_1");
 
             var popup = ShowsPopup<MissionRewardGUIController>();
             Assert.Equal("First victories", popup.TitleText.text);
@@ -123,6 +129,8 @@ namespace Defense.Tests
             int diamonds = Progress.GetPointsAvailable();
             WinLevel("level_world1_1");
             WinLevel("level_world1_2");
+            WinLevel("level_01_05");
+            WinLevel("level_gate1_1");
 
             Assert.Equal("Veteran", ShowsPopup<AchiveCompleteGUI>().TitleText.text);
             CloseAllPopups();

@@ -47,13 +47,13 @@ namespace Defense.Tests
         [Fact]
         public void ATokenReachesTheAchievementThatWaitsForItAndNoMissionWhoseWorldIsClosed()
         {
-            MissionLevelUp closedMission = Progress.Missions.First(m => ((MissionAsset)m.GetLinkedAsset()).condition.conditionEvent == TokenKind.LevelUpCompleted);
+            MissionLevelUp closedMission = Progress.Missions.First(m => ((MissionAsset)m.GetLinkedAsset()).condition.conditionEvent == TokenKind.LevelFinished);
             MissionLevelUp achievement = Progress.Achievements.Select(a => a.GetAllMissions()[0])
-                .First(m => ((MissionAsset)m.GetLinkedAsset()).condition.conditionEvent == TokenKind.LevelUpCompleted);
+                .First(m => ((MissionAsset)m.GetLinkedAsset()).condition.conditionEvent == TokenKind.LevelFinished);
             Assert.False(closedMission.IsGateOpenByHandle(false));
             int before = achievement.GetAmount();
 
-            Singleton<TokenManager>.Instance2.PushToken(TokenKind.LevelUpCompleted, new IntToken(1));
+            Singleton<TokenManager>.Instance2.PushToken(TokenKind.LevelFinished, new IntToken(1));
             Singleton<TokenManager>.Instance2.ProcessTokens();
 
             Assert.Equal(before + 1, achievement.GetAmount());

@@ -538,6 +538,8 @@ namespace Defense.LevelGame
             LevelAsset = IsLevelRunning
                 ? Singleton<GeneratorController>.Instance2.GenerateLevel()
                 : Singleton<AssetDataBaseManager>.Instance2.GetCurrentLevel();
+            if (!IsLevelRunning)
+                Singleton<LevelUpManager>.Instance2.Progression.RegisterUnitIds(LevelAsset.units);
 
             HeroesAsset = Singleton<AssetDataBaseManager>.Instance2.GetSelectedHero();
             resultPanel = new LevelScene(LevelAsset, HeroesAsset);

@@ -25,7 +25,7 @@ namespace Defense.GUI
 			{
 				return;
 			}
-			this.levelUpText.text = talentEntry.KNKEJNJIONI().Level.ToString();
+			this.levelUpText.text = (talentEntry.KNKEJNJIONI().Level + 1).ToString();
 		}
 
 		public override void Start()

@@ -59,7 +59,9 @@ namespace Defense.Core.Assets {
 		// KeyToken
 		KeyUsed,
 		// ChestToken
-		OKMGMGEIGLL
+		OKMGMGEIGLL,
+		// IntToken: the diamonds earned (LevelUpManager.AddGold)
+		DiamondsEarned
 	}
 
 }

@@ -223,6 +223,7 @@ namespace Defense.LevelUp
 			this.wavecount = waveCount;
 			this.currentlevelid = levelId;
 			this.unitCollectionHas = new List<string> ((IEnumerable<string>)Telravo.Singleton<LevelUpManager>.Instance2.Progression.KEACDGONFPC);
+			this.eventwavesprogress = 0;
 			SaveToNew ();
 			LEIBJMIMPHN ();
 		}

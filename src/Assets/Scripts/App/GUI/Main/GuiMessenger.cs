@@ -33,12 +33,13 @@ namespace Defense.GUI
         public static AchiveCompleteGUI ShowAchiveCompleteGUI() { return Creat<AchiveCompleteGUI>("AchiveCompleteGUI", null); }
         public static MissionRewardGUIController ShowMissionRewardGUI() { return Creat<MissionRewardGUIController>("MissionRewardGUIController", null); }
         public static GateComplectionGUI ShowGateComplectionGUI() { return Creat<GateComplectionGUI>("GateComplectionGUI", null); }
+        public static MissionAvalible ShowMissionAvalible() { return Creat<MissionAvalible>("MissionAvalible", null); }
         public static ExitNotificationController ShowExitDialog() { return Creat<ExitNotificationController>("ExitNotificationController", null); }
 
-        // the player's new leader level: the project has no popup of its own for it, the level goes to the log
+        // the player's new leader level: the game's card reward window draws that many cards
         public static void ShowDefenseUpgradeGUI(int level)
         {
-            Debug.Log("leader level " + level);
+            Creat<CardRewardGUI>("CardRewardGUI", null).SetAsset(level);
         }
 
         // the raid event's window: the game's EventGUIController, which starts the event's level

@@ -371,6 +371,7 @@ namespace Defense.LevelUp
                 if (engMission != null)
                 {
                     engMission.SetDatabaseAndRefresh(true);
+                    Defense.GUI.GuiMessenger.ShowMissionAvalible().SetAsset(engMission.GetLinkedAsset() as MissionAsset);
                 }
             }
         }
@@ -429,6 +430,7 @@ namespace Defense.LevelUp
 
             AddTalentPoints(prevCount + count);
             Singleton<PlayerController>.Instance2.FOGOLEFBKAC(Singleton<AssetDataBaseManager>.Instance2.GetGamesAsset2().dTake, false);
+            Singleton<TokenManager>.Instance2.LOOADFECNPE(TokenKind.DiamondsEarned, new IntToken(count), false);
         }
 
         internal bool CanUseRerollTimer()
