@@ -39,6 +39,11 @@ namespace Defense.LevelUp
 			69, 10, 209, 229, 132, 249, 116, 183, 237, 207,
 			211, 111, 40, 134, 225, 113, 8, 38
 		}, true);
+		// the key's timer done: the map shows its key node (LevelUpManager.ChapterUnlocked)
+		protected override void OnCompleteStarted()
+		{
+			MarkCompleteAndNotify();
+		}
 		public void AssignAssetIdFirst(string assetId)
 		{
 			assetid = assetId;

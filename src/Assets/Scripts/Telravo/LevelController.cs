@@ -329,7 +329,7 @@ namespace Defense.LevelGame
             OnSkillGranted.RemoveListener(GrantSkillToken);
             ItemUsed.RemoveListener(OnItemUsed);
 
-            AppodealController.RewardedVideoFinished.RemoveListener(NotifyCompleted);
+            AppodealController.VideoCompleted.RemoveListener(NotifyCompleted);
 
             var weaponLevelUps = Singleton<LevelUpManager>.Instance2.FilterWeapons(Singleton<AssetDataBaseManager>.Instance2.GetWeaponTree(), false);
             weaponLevelUps.AddRange(Singleton<LevelUpManager>.Instance2.FilterWeapons(Singleton<AssetDataBaseManager>.Instance2.GetWeaponTree(),
