@@ -61,6 +61,9 @@ namespace Defense.Tests
             MissionAvalible briefing = Assert.Single(Object.FindObjectsOfType<MissionAvalible>());
             Assert.Equal("First victories", briefing.TitleText.text);
             Assert.Equal("0/2", briefing.ConditionText.text);
+            briefing.ConfirmButton.onClick.Invoke();
+            Frames(2);
+            Assert.Null(Object.FindObjectOfType<MissionAvalible>());
         }
 
         [Fact]
