@@ -115,7 +115,7 @@ namespace Defense.Tests
         public void TheVeteransFirstStepNeedsTheFourLevelsWonItsMissionSays()
         {
             MissionLevelUp firstStep = Progress.Achievements.Single(a => a.GetLinkedAsset().id == "achiv_veteran").GetAllMissions()[0];
-            foreach (string level in new[] { "level_world1_1", "level_world1_2", "level_01_05", "level_world1_1" })
+            foreach (string level in new[] { "level_world1_1", "level_gate1_1", "level_gate1_2", "level_world1_1" })
             {
                 // the console's levelresolve3 ends the level won with three stars; the win screen's button goes back to the map
                 Play(level);
