@@ -628,7 +628,7 @@ namespace Defense.LevelGame
                 KillMultiplier = Mathf.Clamp(Energy.GetValue(), 1, int.MaxValue);
                 var leaderboardId = "LEADERBOARD_ID_PLACEHOLDER";
                 Singleton<SocialManager>.Instance2.ReportScore(
-                    Singleton<LevelUpManager>.Instance2.Profile.HighScore, leaderboardId);
+                    Mathf.Max(Singleton<LevelUpManager>.Instance2.Profile.HighScore, Energy.GetValue()), leaderboardId);
             }
             else
             {
