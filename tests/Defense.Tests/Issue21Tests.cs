@@ -131,6 +131,19 @@ namespace Defense.Tests
             Assert.False(firstStep.IsCompleted(false));
         }
 
+        [Fact]
+        public void TheMapsKeyNodeShowsWhenItsTimerEndsAndGivesItsDiamonds()
+        {
+            Progress.Gems.AssignAssetIdFifth("key_free");
+            Progress.Gems.LEIBJMIMPHN(TimeSpan.FromSeconds(0.2));
+            RunUntil(() => Object.FindObjectOfType<KeyNode>() != null);
+            int before = Progress.GetPointsAvailable();
+
+            Object.FindObjectOfType<KeyNode>().OnPointerClick(null);
+
+            Assert.Equal(before + 5, Progress.GetPointsAvailable());
+        }
+
         public new void Dispose()
         {
             clock.Dispose();
