@@ -330,7 +330,7 @@ namespace Defense.LevelGame
             OnSkillGranted.RemoveListener(GrantSkillToken);
             ItemUsed.RemoveListener(OnItemUsed);
 
-            AppodealController.RewardedVideoFinished.RemoveListener(NotifyCompleted);
+            AppodealController.VideoCompleted.RemoveListener(NotifyCompleted);
 
             var weaponLevelUps = Singleton<LevelUpManager>.Instance2.FilterWeapons(Singleton<AssetDataBaseManager>.Instance2.GetWeaponTree(), false);
             weaponLevelUps.AddRange(Singleton<LevelUpManager>.Instance2.FilterWeapons(Singleton<AssetDataBaseManager>.Instance2.GetWeaponTree(),
@@ -550,6 +550,8 @@ namespace Defense.LevelGame
             LevelAsset = IsLevelRunning
                 ? Singleton<GeneratorController>.Instance2.GenerateLevel()
                 : Singleton<AssetDataBaseManager>.Instance2.GetCurrentLevel();
+            if (!IsLevelRunning)
+                Singleton<LevelUpManager>.Instance2.Progression.RegisterUnitIds(LevelAsset.units);
 
             HeroesAsset = Singleton<AssetDataBaseManager>.Instance2.GetSelectedHero();
             resultPanel = new LevelScene(LevelAsset, HeroesAsset);
@@ -638,7 +640,7 @@ namespace Defense.LevelGame
                 KillMultiplier = Mathf.Clamp(Energy.GetValue(), 1, int.MaxValue);
                 var leaderboardId = "LEADERBOARD_ID_PLACEHOLDER";
                 Singleton<SocialManager>.Instance2.ReportScore(
-                    Singleton<LevelUpManager>.Instance2.Profile.HighScore, leaderboardId);
+                    Mathf.Max(Singleton<LevelUpManager>.Instance2.Profile.HighScore, Energy.GetValue()), leaderboardId);
             }
             else
             {
