@@ -107,6 +107,12 @@ namespace Defense.Tests
             Assert.True(done(), "not within " + seconds + " s, at " + Time.time + " s, time scale " + Time.timeScale);
         }
 
+        /// <summary>As Until, with a tap on each content window that opens meanwhile (the window pauses the game until it is tapped).</summary>
+        protected static void UntilTapping(Func<bool> done, float seconds)
+        {
+            Until(() => { if (Object.FindObjectOfType<Defense.GUI.AutomaticTutorialLauout>() != null) TapContentPopup(); return done(); }, seconds);
+        }
+
         /// <summary>Lets the game run in real time (its timers watch the real clock) until the condition holds, for at most 3 seconds.</summary>
         protected static void RunUntil(Func<bool> condition)
         {

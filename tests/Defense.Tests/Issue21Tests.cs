@@ -88,7 +88,7 @@ namespace Defense.Tests
             Assert.Equal(Progress.Profile.WaveCount, Level.LevelAsset.waves.Count);
             // the hero holds (the console's god mode) while the raid's waves come and are beaten one by one
             Game.Input("god");
-            Until(() => Object.FindObjectOfType<ResolveLevelGUIController>() != null, 400);
+            UntilTapping(() => Object.FindObjectOfType<ResolveLevelGUIController>() != null, 400);
             Assert.Equal(Progress.Profile.WaveCount, Progress.Profile.WavesProgress);
 
             Object.FindObjectOfType<ResolveLevelGUIController>().OnMapBtn();
