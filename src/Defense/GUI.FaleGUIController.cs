@@ -248,7 +248,7 @@ namespace Defense.GUI
 			Singleton<PlayerController>.Instance2.BAIMFDEPMFF(false);
 		}
 
-		public virtual void DestroyOwnerOnShow()
+		public override void DestroyOwnerOnShow()
 		{
             base.ReloadPanel();
 			Singleton<PlayerController>.Instance2.CEMPMBBBDPC(Singleton<AssetDataBaseManager>.Instance2.GetGamesAsset2().endLoose, false);

@@ -239,7 +239,7 @@ namespace Defense.GUI
             base.StartCoroutine(this.BuildItemsRoutineB());
         }
 
-        public virtual void StartNoticeCoroutine()
+        public override void StartNoticeCoroutine()
         {
             base.ReloadPanel();
             Singleton<PlayerController>.Instance2.ChangeAudio(Singleton<AssetDataBaseManager>.Instance2.GetGamesAsset().gameShopAudio, false);

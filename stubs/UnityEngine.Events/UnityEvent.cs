@@ -1,4 +1,5 @@
-// Stand-in for Unity's UnityEngine.Events (engine not available here): listeners added in code.
+// Stand-in for Unity's UnityEngine.Events (engine not available here): listeners added in code; as in Unity, a listener
+// whose target object has been destroyed is skipped.
 using System;
 using System.Collections.Generic;
 
@@ -22,7 +23,7 @@ namespace UnityEngine.Events
 
         private protected void Add(Delegate call) { listeners.Add(call); }
         private protected void Remove(Delegate call) { listeners.Remove(call); }
-        private protected Delegate[] Calls() { return listeners.ToArray(); }
+        private protected Delegate[] Calls() { return listeners.FindAll(call => !(call.Target is Object target && target == null)).ToArray(); }
     }
 
     public enum UnityEventCallState { Off, EditorAndRuntime, RuntimeOnly }

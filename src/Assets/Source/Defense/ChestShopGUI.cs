@@ -17,7 +17,7 @@ namespace Defense.GUI
             Singleton<Loader>.Instance2.LoadSceneNotAsync(SceneNames.LevelSceneName, false);
         }
 
-        public virtual void HideBackButtonAndNotify()
+        public override void HideBackButtonAndNotify()
         {
             GuiMessenger.GHHNLGBKIEG();
             Singleton<Loader>.Instance2.NLFHHJFMOEL(SceneNames.LevelSceneName, true);
@@ -29,7 +29,7 @@ namespace Defense.GUI
             Singleton<Loader>.Instance2.LoadSceneNotAsync(SceneNames.LevelSceneName, true);
         }
 
-        public virtual void DestroyOwnerOnShow()
+        public override void DestroyOwnerOnShow()
         {
             base.Start();
             ChestContainer.BHAKFFDFMIJ.AddListener(OnChestSelectedShowContent);
@@ -214,7 +214,7 @@ namespace Defense.GUI
             Singleton<PlayerController>.Instance2.CEMPMBBBDPC(Singleton<AssetDataBaseManager>.Instance2.GetGamesAsset2().windowsOpen, false);
         }
 
-        public virtual void DestroyOwnerOnOpen()
+        public override void DestroyOwnerOnOpen()
         {
             base.Start();
             ChestContainer.BHAKFFDFMIJ.AddListener(OnChestSelectedDestroyOwner);

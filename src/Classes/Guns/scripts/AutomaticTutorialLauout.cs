@@ -176,7 +176,7 @@ namespace Defense.GUI
                 AssetCallback(contentAsset);
             }
         }
-        public virtual void ShowBackButtonOnOpen()
+        public override void ShowBackButtonOnOpen()
         {
             if (contentAsset.enableCallbackOnBackButton && BackAction != null)
             {

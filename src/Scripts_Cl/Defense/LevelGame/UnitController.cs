@@ -68,12 +68,12 @@ namespace Defense.LevelGame
 			ChangeCondition<TutorialStepRules>(true, true);
 		}
 
-		protected virtual void SetupSkeletonHandlers()
+		protected override void SetupSkeletonHandlers()
 		{
 			base.Update();
 		}
 
-		protected virtual void StepFrameTime()
+		protected override void StepFrameTime()
 		{
 			base.OnSkillStarted();
 			string mechanicId = (string.IsNullOrEmpty(Mechanic.GetCurrencyPrice()) ? "++++ Monster Hit Back ++++" : Mechanic.GetRegenD());
@@ -93,7 +93,7 @@ namespace Defense.LevelGame
 			Task(delay, OnActionFinished);
 		}
 
-		internal virtual void SetSpeedRapid()
+		internal override void SetSpeedRapid()
 		{
 			base.OnSkillStarted();
 			string mechanicId = (string.IsNullOrEmpty(Mechanic.GetCurrencyPrice()) ? "Object Info" : Mechanic.GetCurrencyPrice());

@@ -177,7 +177,7 @@ namespace Defense
 				_progressLenth = this.UploadProgressBar.GetComponent<RectTransform>().rect.width;
 			}
 
-			public virtual void DestroyViewOnClose()
+			public override void DestroyViewOnClose()
 			{
 				base.StartBackRoutine();
 				_progressLenth = this.UploadProgressBar.GetComponent<RectTransform>().rect.width;
@@ -213,7 +213,7 @@ namespace Defense
 				_progressLenth = this.UploadProgressBar.GetComponent<RectTransform>().rect.width;
 			}
 
-			public virtual void UnregisterBackButtonOnHide()
+			public override void UnregisterBackButtonOnHide()
 			{
 				base.StartNoticeCoroutine();
 				_progressLenth = this.UploadProgressBar.GetComponent<RectTransform>().rect.width;

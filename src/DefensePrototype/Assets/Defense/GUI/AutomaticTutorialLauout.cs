@@ -174,7 +174,7 @@ namespace Defense.GUI
                 this.AssetCallback.Invoke(this.contentAsset);
         }
 
-        public virtual void StartBackButtonRoutine()
+        public override void StartBackButtonRoutine()
         {
             if (this.contentAsset.enableCallbackOnBackButton && this.BackAction != null)
                 this.BackAction.Invoke();

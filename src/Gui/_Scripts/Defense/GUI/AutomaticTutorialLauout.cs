@@ -341,7 +341,7 @@ namespace Defense.GUI
 			base.DestroyOwnerOnHide();
 		}
 
-		public virtual void DestroySelfCheck()
+		public override void DestroySelfCheck()
 		{
 			if (this.contentAsset.enableCallbackOnBackButton && this.BackAction != null)
 			{

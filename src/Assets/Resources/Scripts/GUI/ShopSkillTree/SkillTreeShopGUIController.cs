@@ -46,7 +46,7 @@ namespace Defense.GUI
             return this.unlockedTrees;
         }
 
-        public virtual void DestroyViewOnClose()
+        public override void DestroyViewOnClose()
         {
             base.Start();
             Singleton<PlayerController>.Instance2.SetWindowsOpenAlt(Singleton<AssetDataBaseManager>.Instance2.GetGamesAsset2().windowsOpen, true);
@@ -126,7 +126,7 @@ namespace Defense.GUI
             return this.unlockedTrees;
         }
 
-        public virtual void ShowBackButtonDirect()
+        public override void ShowBackButtonDirect()
         {
             base.Containers.ForEach(new System.Action<SkillTreeGUIContainerController>(this.SetContainerSlotAlt));
         }
@@ -171,7 +171,7 @@ namespace Defense.GUI
             return this.unlockedTreesFromList;
         }
 
-        public virtual void StartSecondaryRoutine()
+        public override void StartSecondaryRoutine()
         {
             Singleton<Loader>.Instance2.FadeInOrOut(SceneNames.LobbyScene, false);
         }
@@ -388,7 +388,7 @@ namespace Defense.GUI
             this.InitializePanel();
         }
 
-        public virtual void DestroyOwnerObject()
+        public override void DestroyOwnerObject()
         {
             Singleton<Loader>.Instance2.LoadSceneDirect(SceneNames.LobbyScene, true);
         }
@@ -453,7 +453,7 @@ namespace Defense.GUI
             base.Containers.ForEach(new System.Action<SkillTreeGUIContainerController>(this.SetContainerSlotAlt4));
         }
 
-        public virtual void DestroySelfCheck()
+        public override void DestroySelfCheck()
         {
             base.Start();
             Singleton<PlayerController>.Instance2.SetWindowsOpenAlt(Singleton<AssetDataBaseManager>.Instance2.GetGamesAsset().windowsOpen, true);

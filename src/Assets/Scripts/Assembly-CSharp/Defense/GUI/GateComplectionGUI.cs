@@ -135,7 +135,7 @@ namespace Defense.GUI
 			ApplyOpenPause();
 		}
 
-		public virtual void StartSecondaryRoutine()
+		public override void StartSecondaryRoutine()
 		{
 			base.StartNoticeOnShow();
 			ActionButton.onClick.AddListener(HandleLayoutPanel);
@@ -299,7 +299,7 @@ namespace Defense.GUI
 			Singleton<PlayerController>.Instance2.FOGOLEFBKAC(Singleton<AssetDataBaseManager>.Instance2.GetGamesAsset().gateOpen, false);
 		}
 
-		public virtual void DestroyOwnerOnOpen()
+		public override void DestroyOwnerOnOpen()
 		{
 			base.RegisterBackButtonOnShow();
 			ActionButton.onClick.AddListener(HandlePauseOnHideCheck);

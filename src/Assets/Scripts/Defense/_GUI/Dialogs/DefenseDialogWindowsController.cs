@@ -42,7 +42,7 @@ namespace Defense.GUI
     {
       callback = handler;
     }
-    public virtual void StartBackButtonWait()
+    public override void StartBackButtonWait()
     {
       base.UnregisterBackButtonOnHide();
       if (callback != null)
@@ -54,7 +54,7 @@ namespace Defense.GUI
     {
       base.DestroyOwnerOnClose();
     }
-    public virtual void StartBackButtonRoutine()
+    public override void StartBackButtonRoutine()
     {
       base.UnregisterBackButtonOnClose();
       if (callback != null)
@@ -86,7 +86,7 @@ namespace Defense.GUI
     {
       base.StartBackButtonRoutine();
     }
-    public virtual void HideBackButtonAndRelease()
+    public override void HideBackButtonAndRelease()
     {
       base.HideBackButtonAndRelease();
       if (callback != null)
@@ -110,7 +110,7 @@ namespace Defense.GUI
     {
       base.DestroyViewNow();
     }
-    public virtual void DestroyOwnerOnHide()
+    public override void DestroyOwnerOnHide()
     {
       base.StartSecondaryRoutine();
     }
@@ -130,7 +130,7 @@ namespace Defense.GUI
     {
       callback = handler;
     }
-    public virtual void DestroyViewNow()
+    public override void DestroyViewNow()
     {
       base.UnregisterBackButtonDelete();
       if (callback != null)
@@ -166,7 +166,7 @@ namespace Defense.GUI
     {
       base.DestroyViewOnShow();
     }
-    public virtual void RegisterBackButtonOnShow()
+    public override void RegisterBackButtonOnShow()
     {
       base.StartHnjRoutine();
     }
@@ -178,7 +178,7 @@ namespace Defense.GUI
     {
       base.DestroyOwnerNow();
     }
-    public virtual void ShowBackButtonAndHide()
+    public override void ShowBackButtonAndHide()
     {
       base.DestroyViewOnClose();
     }
@@ -202,7 +202,7 @@ namespace Defense.GUI
         callback.Invoke();
       }
     }
-    public virtual void DestroyOwnerOnClose()
+    public override void DestroyOwnerOnClose()
     {
       base.DestroyViewNow();
     }
@@ -222,7 +222,7 @@ namespace Defense.GUI
     {
       base.RunMainRoutine();
     }
-    public virtual void UnregisterBackButtonDelete()
+    public override void UnregisterBackButtonDelete()
     {
       base.StartBackButtonWait();
     }
@@ -234,7 +234,7 @@ namespace Defense.GUI
     {
       base.CloseButton();
     }
-    public virtual void UnregisterBackButtonOnHide()
+    public override void UnregisterBackButtonOnHide()
     {
       base.DestroyOwnerOnOpen();
     }
@@ -246,7 +246,7 @@ namespace Defense.GUI
         callback.Invoke();
       }
     }
-    public virtual void BlockBackButtonAndDestroy()
+    public override void BlockBackButtonAndDestroy()
     {
       base.DestroyViewOnShow();
     }
@@ -266,11 +266,11 @@ namespace Defense.GUI
     {
       base.DestroyOwnerOnOpen();
     }
-    public virtual void ShowBackButtonOnHide()
+    public override void ShowBackButtonOnHide()
     {
       base.DestroyOwnerObject();
     }
-    public virtual void BlockBackButtonOnShow()
+    public override void BlockBackButtonOnShow()
     {
       base.DestroyOwnerOnShow();
     }
@@ -318,7 +318,7 @@ namespace Defense.GUI
     {
       base.DestroyViewOnShow();
     }
-    public virtual void StartNoticeOnShow()
+    public override void StartNoticeOnShow()
     {
       base.StartNoticeOnShow();
     }
@@ -326,7 +326,7 @@ namespace Defense.GUI
     {
       base.DestroyViewOnClose();
     }
-    public virtual void RunMainRoutine()
+    public override void RunMainRoutine()
     {
       base.ShowBackButtonAndHide();
       if (callback != null)
@@ -334,7 +334,7 @@ namespace Defense.GUI
         callback.Invoke();
       }
     }
-    public virtual void DestroyOwnerNow()
+    public override void DestroyOwnerNow()
     {
       base.BlockBackButtonOnClose();
       if (callback != null)
@@ -358,7 +358,7 @@ namespace Defense.GUI
     {
       base.StartBackButtonWait();
     }
-    public virtual void DestroyViewOnShow()
+    public override void DestroyViewOnShow()
     {
       base.ShowBackButtonDirect();
       if (callback != null)
@@ -462,7 +462,7 @@ namespace Defense.GUI
     {
       callback = handler;
     }
-    public virtual void UnregisterBackButtonOnClose()
+    public override void UnregisterBackButtonOnClose()
     {
       base.UnregisterBackButtonDelete();
       if (callback != null)
@@ -470,7 +470,7 @@ namespace Defense.GUI
         callback.Invoke();
       }
     }
-    public virtual void ShowBackButtonOnOpen()
+    public override void ShowBackButtonOnOpen()
     {
       base.BlockBackButtonOnShow();
       if (callback != null)
@@ -478,7 +478,7 @@ namespace Defense.GUI
         callback.Invoke();
       }
     }
-    public virtual void ShowBackButtonOnClose()
+    public override void ShowBackButtonOnClose()
     {
       base.StartShowCoroutine();
     }

@@ -306,7 +306,7 @@ namespace Defense.GUI
 			}
 		}
 
-		public virtual void DestroyOwnerNow()
+		public override void DestroyOwnerNow()
 		{
 			if (contentAsset.enableCallbackOnBackButton && BackAction != null)
 			{

@@ -21,7 +21,7 @@ namespace Defense.GUI
 			PurchaseManager.PurchaseFinishedEvent.AddListener(new UnityEngine.Events.UnityAction(this.OnPurchaseFinished));
 		}
 
-		public virtual void CloseButton()
+		public override void CloseButton()
 		{
 			Debug.Log("Close");
 			if (Singleton<Loader>.Instance2.CurrentScene == SceneNames.LevelSceneName)

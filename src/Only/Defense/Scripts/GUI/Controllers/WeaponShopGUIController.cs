@@ -132,7 +132,7 @@ namespace Defense.GUI {
                 Singleton<AssetDataBaseManager>.Instance2.GetGamesAsset2().gameShopAudio, true);
         }
 
-        public virtual void  StartHnjRoutine ()
+        public override void  StartHnjRoutine ()
         {
             base.InitializePanel();
             Singleton<PlayerController>.Instance2.PlayEffect(

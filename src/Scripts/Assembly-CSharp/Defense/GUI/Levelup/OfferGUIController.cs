@@ -18,7 +18,7 @@ namespace Defense.GUI
             this.ActionButton.onClick.AddListener(this.StartSceneLoad);
             this.CountdownTimer.ConnectSourceVisible(Singleton<Defense.LevelUp.LevelUpManager>.Instance2.Tier.AOBKFFBCAHA);
         }
-        public virtual void ShowBackButtonDirect()
+        public override void ShowBackButtonDirect()
         {
             base.RegisterBackButtonOnShow();
             this.DismissButton.onClick.AddListener(this.DestroyOwnerOnShow);

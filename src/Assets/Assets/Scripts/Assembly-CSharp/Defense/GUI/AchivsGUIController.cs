@@ -55,7 +55,7 @@ namespace Defense.GUI
             }
         }
 
-        public virtual void CloseButton()
+        public override void CloseButton()
         {
             GuiMessenger.SaveChange();
             Singleton<Loader>.Instance2.LoadSceneNotAsync(SceneNames.LevelSceneName,true);

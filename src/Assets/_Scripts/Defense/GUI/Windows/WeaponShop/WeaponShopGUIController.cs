@@ -345,7 +345,7 @@ namespace Defense.GUI
             RefreshWeaponDetails();
         }
 
-        public virtual void StartSecondaryRoutine()
+        public override void StartSecondaryRoutine()
         {
             base.StartNoticeOnShow();
             Telravo.Singleton<PlayerController>.Instance2.PlayAudio(Telravo.Singleton<AssetDataBaseManager>.Instance2.GetGamesAsset2().gameShopAudio, false);
