@@ -1,5 +1,5 @@
 // Stand-in for Unity's player loop (engine not available here): the host calls Frame() once a frame;
-// it runs Start, Update, coroutines, LateUpdate, end-of-frame work, destroys and scene loads.
+// it runs Start (once the object is active and enabled), Update, coroutines, LateUpdate, end-of-frame work, destroys and scene loads.
 using System;
 using System.Collections;
 using System.Collections.Generic;
@@ -32,11 +32,14 @@ namespace UnityEngine
         {
             Time.Advance(FrameStep);
             foreach (MonoBehaviour mb in Running())
-                if (!mb.started)
+                if (!mb.started && !mb.destroyed && mb.isActiveAndEnabled)
                 {
                     mb.started = true;
                     if (Call(mb, "Start") is IEnumerator routine && mb.isActiveAndEnabled)
                         Start(mb, routine, null);
+                    // each object, as it starts, learns that the game runs in front
+                    Call(mb, "OnApplicationFocus", true);
+                    Call(mb, "OnApplicationPause", false);
                 }
             Physics2D.Simulate();
             foreach (MonoBehaviour mb in Running())
@@ -56,11 +59,12 @@ namespace UnityEngine
         /// <summary>Destroys what is due, loads a scene that was asked for and saves changed prefs.</summary>
         public static void EndOfFrame()
         {
-            for (int i = 0; i < destroys.Count; i++)
+            // the newest first: a scene's objects go before the managers they ask on their way out (the console's restart)
+            for (int i = destroys.Count - 1; i >= 0; i = Math.Min(i - 1, destroys.Count - 1))
                 if (destroys[i].time <= Time.time)
                 {
                     Object target = destroys[i].target;
-                    destroys.RemoveAt(i--);
+                    destroys.RemoveAt(i);
                     target.DestroyNow();
                 }
             SceneManager.ProcessPending();
@@ -318,6 +322,9 @@ namespace UnityEngine
             if (QuitRequested)
                 return;
             QuitRequested = true;
+            // the game leaves the front, then quits
+            Broadcast("OnApplicationFocus", false);
+            Broadcast("OnApplicationPause", true);
             Broadcast("OnApplicationQuit", null);
             Application.RaiseQuitting();
             PlayerPrefs.Save();

@@ -30,7 +30,8 @@ namespace Telravo.RuntimeConsole
         public List<ConsoleCommand> GetCommands()
         {
             var handlers = new List<IRuntimeConsoleHandler> { gameCommands };
-            handlers.AddRange(FindObjectsOfType<MonoBehaviour>().OfType<IRuntimeConsoleHandler>());
+            // a handler that has switched its own object off (HUDFPS's fpsdisable) still answers
+            handlers.AddRange(FindObjectsOfType<MonoBehaviour>(true).OfType<IRuntimeConsoleHandler>());
             handlers.AddRange(Handlers);
             return handlers.SelectMany(handler => handler.GetCommands()).ToList();
         }
@@ -40,13 +41,15 @@ namespace Telravo.RuntimeConsole
             string[] words = line.Split((char[])null, StringSplitOptions.RemoveEmptyEntries);
             if (words.Length == 0)
                 return;
-            ConsoleCommand command = GetCommands().FirstOrDefault(c => string.Equals(c.Name, words[0], StringComparison.OrdinalIgnoreCase));
-            if (command == null)
+            // each handler that has a command of that name answers it (the drop and the soul rollers both answer dropchance)
+            List<ConsoleCommand> commands = GetCommands().FindAll(c => string.Equals(c.Name, words[0], StringComparison.OrdinalIgnoreCase));
+            if (commands.Count == 0)
             {
                 Debug.LogError("Unknown command: " + words[0]);
                 return;
             }
-            command.Handler(words.Skip(1).ToArray());
+            foreach (ConsoleCommand command in commands)
+                command.Handler(words.Skip(1).ToArray());
         }
 
         private void OnLogMessage(string message, string stackTrace, LogType type)

@@ -2,6 +2,7 @@ using UnityEngine.SceneManagement;
 using UnityEngine;
 using System.Collections.Generic;
 using System;
+using System.Linq;
 
 namespace Telravo.RuntimeConsole
 {
@@ -44,7 +45,7 @@ namespace Telravo.RuntimeConsole
 
 		private static void Help(string[] args)
 		{
-			foreach (ConsoleCommand command in Singleton<ConsoleController>.Instance2.GetCommands())
+			foreach (ConsoleCommand command in Singleton<ConsoleController>.Instance2.GetCommands().GroupBy(c => c.Name).Select(g => g.First()))
 				Debug.Log(command);
 		}
 

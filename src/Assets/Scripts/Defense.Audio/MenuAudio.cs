@@ -29,6 +29,12 @@ namespace Defense.Audio
 			}
 		}
 
+		private void OnDestroy()
+		{
+			SceneManager.activeSceneChanged -= OnActiveSceneChanged;
+			MuteSettings.BackgroundMuteChanged.RemoveListener(OnBackgroundMuteChanged);
+		}
+
 		private void OnBackgroundMuteChanged()
 		{
 			audioSource.mute = MuteSettings.BackgroundMuted;
