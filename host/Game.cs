@@ -117,7 +117,7 @@ namespace Defense.Host
 
         /// <summary>A tap on a live object of the type (Type@name picks the object of that name, or the one holding a child
         /// of that name, as a container made from a prefab names its parts after its asset; Type#N the Nth of them from 0): its Button field
-        /// is clicked (a Toggle field flips), or its method (wired to a button in the scene) is called.</summary>
+        /// (or the button of its object field) is clicked (a Toggle field flips), or its method (wired to a button in the scene) is called.</summary>
         private static void Click(string target, string argument)
         {
             int dot = target.LastIndexOf('.');
@@ -142,6 +142,8 @@ namespace Defense.Host
                 ?? throw new ArgumentException("no live " + typeName);
             const BindingFlags all = BindingFlags.Instance | BindingFlags.Static | BindingFlags.Public | BindingFlags.NonPublic | BindingFlags.FlattenHierarchy;
             object member = (object)type.GetField(memberName, all)?.GetValue(live) ?? type.GetProperty(memberName, all)?.GetValue(live);
+            if (member is GameObject holder && holder.GetComponent<Button>() != null)
+                member = holder.GetComponent<Button>(); // an object field that holds a button (one the game shows and hides)
             if (member is Selectable selectable && selectable is IPointerClickHandler)
             {
                 if (!selectable.isActiveAndEnabled || !selectable.interactable)

@@ -74,7 +74,14 @@ namespace Defense.Host
             },
             ["MainMenu"] = new[]
             {
-                new SceneObject("MapCamera", typeof(Camera), typeof(LevelCameraController)),
+                new SceneObject("MapCamera", go =>
+                {
+                    var mapCamera = go.GetComponent<LevelCameraController>();
+                    mapCamera.LeftBound.SetParent(null);
+                    mapCamera.RightBound.SetParent(null);
+                    mapCamera.LeftBound.position = new Vector3(-10f, 0f, 0f);
+                    mapCamera.RightBound.position = new Vector3(10f, 0f, 0f);
+                }, typeof(Camera), typeof(LevelCameraController)),
                 new SceneObject("Map", go =>
                 {
                     var map = go.GetComponent<MapController>();
@@ -108,6 +115,11 @@ namespace Defense.Host
                     var levelCamera = go.GetComponent<LevelCameraController>();
                     levelCamera.TargetOffsetX = 4f;
                     levelCamera.FollowSpeed = 2f;
+                    levelCamera.SubscribeToTouch = true;
+                    levelCamera.DragSensitivity = Screen.width; // a drag pans the camera as far as the finger moves
+                    // the bounds stand still in the scene (not with the camera): the camera follows the hero, or a drag, within them
+                    levelCamera.LeftBound.SetParent(null);
+                    levelCamera.RightBound.SetParent(null);
                     levelCamera.LeftBound.position = new Vector3(-5f, 0f, 0f);
                     levelCamera.RightBound.position = new Vector3(25f, 0f, 0f);
                 }, typeof(Camera), typeof(LevelCameraController), typeof(CameraEffectContoller)),

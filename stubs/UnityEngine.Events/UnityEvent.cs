@@ -1,5 +1,6 @@
 // Stand-in for Unity's UnityEngine.Events (engine not available here): listeners added in code; as in Unity, a listener
-// whose target object has been destroyed is skipped.
+// whose target object has been destroyed is skipped. The calls a scene or prefab file wires (persistent calls: an object
+// and the name of its method) run first, as in Unity.
 using System;
 using System.Collections.Generic;
 
@@ -16,9 +17,28 @@ namespace UnityEngine.Events
     {
         private protected readonly List<Delegate> listeners = new List<Delegate>();
 
+        private readonly List<(Object target, string method)> persistentCalls = new List<(Object, string)>();
+
         public void RemoveAllListeners() { listeners.Clear(); }
-        public int GetPersistentEventCount() { return 0; }
-        public string GetPersistentMethodName(int index) { return string.Empty; }
+        public int GetPersistentEventCount() { return persistentCalls.Count; }
+        public string GetPersistentMethodName(int index) { return persistentCalls[index].method; }
+
+        /// <summary>A call wired in a scene or prefab file: the method of that name of the target.</summary>
+        public void AddPersistentListener(Object target, string method) { persistentCalls.Add((target, method)); }
+
+        /// <summary>A clone's event: the wired calls of the original, each on the clone's copy of its target.</summary>
+        internal void CopyPersistentCalls(UnityEventBase original, Func<Object, Object> map)
+        {
+            foreach ((Object target, string method) in original.persistentCalls)
+                persistentCalls.Add((map(target), method));
+        }
+
+        private protected void InvokePersistent()
+        {
+            foreach ((Object target, string method) in persistentCalls.ToArray())
+                if (target != null)
+                    EngineLoop.Call(target, method);
+        }
         public void SetPersistentListenerState(int index, UnityEventCallState state) { }
 
         private protected void Add(Delegate call) { listeners.Add(call); }
@@ -33,7 +53,7 @@ namespace UnityEngine.Events
     {
         public void AddListener(UnityAction call) { Add(call); }
         public void RemoveListener(UnityAction call) { Remove(call); }
-        public void Invoke() { foreach (UnityAction a in Calls()) a(); }
+        public void Invoke() { InvokePersistent(); foreach (UnityAction a in Calls()) a(); }
     }
 
     [Serializable]

@@ -50,6 +50,12 @@ namespace UnityEngine.UI
 
         public ButtonClickedEvent onClick { get; set; } = new ButtonClickedEvent();
 
+        /// <summary>Wires, as a scene or prefab file does, the button (a Button, or the object that holds one) to the method of the target.</summary>
+        public static void Wire(object button, Object target, string method)
+        {
+            ((button as Button) ?? ((GameObject)button).GetComponent<Button>()).onClick.AddPersistentListener(target, method);
+        }
+
         public virtual void OnPointerClick(PointerEventData eventData)
         {
             if (isActiveAndEnabled && interactable)

@@ -42,6 +42,7 @@ namespace UnityEngine
                     Call(mb, "OnApplicationPause", false);
                 }
             Physics2D.Simulate();
+            Physics2D.SendMouseDown();
             foreach (MonoBehaviour mb in Running())
                 if (mb.started)
                     Call(mb, "FixedUpdate");
@@ -242,7 +243,7 @@ namespace UnityEngine
         }
 
         /// <summary>After a clone, points fields that named an object of the original hierarchy at its copy, copies lists and arrays,
-        /// and gives each event its own (a clone has none of the listeners added in code, as in Unity).</summary>
+        /// and gives each event its own (a clone has none of the listeners added in code, as in Unity, but the calls its file wired).</summary>
         internal static void RemapFields(Component copy, Dictionary<object, object> map)
         {
             for (Type t = copy.GetType(); t != null && t != typeof(Component); t = t.BaseType)
@@ -253,8 +254,12 @@ namespace UnityEngine
                         continue;
                     if (value is Object && map.TryGetValue(value, out object mapped))
                         f.SetValue(copy, mapped);
-                    else if (value is Events.UnityEventBase)
-                        f.SetValue(copy, Activator.CreateInstance(value.GetType()));
+                    else if (value is Events.UnityEventBase original)
+                    {
+                        var fresh = (Events.UnityEventBase)Activator.CreateInstance(value.GetType());
+                        fresh.CopyPersistentCalls(original, target => map.TryGetValue(target, out object m) ? (Object)m : target);
+                        f.SetValue(copy, fresh);
+                    }
                     else if (value is Array array && !(value is string))
                     {
                         var clone = (Array)array.Clone();

@@ -125,6 +125,16 @@ namespace UnityEngine
             return ignoredLayers.Contains((layer1, layer2));
         }
 
+        /// <summary>As Unity does for a finger put down on a phone (a touch stands in for the mouse): the object of the collider
+        /// under it, seen by the main camera, gets OnMouseDown.</summary>
+        internal static void SendMouseDown()
+        {
+            if (Input.touchCount == 0 || Input.GetTouch(0).phase != TouchPhase.Began || Camera.main == null)
+                return;
+            Vector2 at = Camera.main.ScreenToWorldPoint(Input.GetTouch(0).position);
+            Send(Colliders().FirstOrDefault(c => c.DistanceTo(at) <= 0f), null, "OnMouseDown");
+        }
+
         private static List<Collider2D> Colliders()
         {
             return GameObject.All.Where(g => g != null && g.activeInHierarchy)

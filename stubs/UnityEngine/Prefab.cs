@@ -3,7 +3,8 @@
 // each component's fields are read as JsonUtility reads them; a field written "#Name" refers to the
 // child object of that name (its component of the field's type), "#" to the object itself, and a list
 // written ["#A", "#B"] to those children in that order; other engine
-// objects that the prefab held (a Text, a child object…) are blank placeholders.
+// objects that the prefab held (a Text, a child object…) are blank placeholders. A component's "onClick":
+// {"Field": "Method"} wires the button of its field (a Button, or an object holding one) to its method.
 using System;
 using System.Collections.Generic;
 using System.Linq;
@@ -34,10 +35,14 @@ namespace UnityEngine
                 go.SetActive(false);
             var childRefs = new List<(Component owner, FieldInfo field, string child)>();
             var listRefs = new List<(Component owner, FieldInfo field, string[] children)>();
+            var wires = new List<(Component owner, string field, string method)>();
             if (e.TryGetProperty("components", out JsonElement components))
                 foreach (JsonElement c in components.EnumerateArray())
                 {
                     Component component = go.AddComponent(TypeNamed(c.GetProperty("type").GetString()));
+                    if (c.TryGetProperty("onClick", out JsonElement onClick))
+                        foreach (JsonProperty wire in onClick.EnumerateObject())
+                            wires.Add((component, wire.Name, wire.Value.GetString()));
                     if (!c.TryGetProperty("fields", out JsonElement fields))
                         continue;
                     JsonUtility.FromJsonOverwrite(fields.GetRawText(), component);
@@ -68,6 +73,8 @@ namespace UnityEngine
             }
             foreach (MonoBehaviour behaviour in go.GetComponents<MonoBehaviour>())
                 EngineLoop.FillBlankReferences(behaviour);
+            foreach (var (owner, field, method) in wires)
+                UI.Button.Wire(owner.GetType().GetField(field, BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic).GetValue(owner), owner, method);
             return go;
         }
 

@@ -148,7 +148,8 @@ namespace Defense.Tests
             float start = Hero.transform.position.x;
             Vector3 screen = Camera.main.WorldToScreenPoint(Hero.transform.position);
 
-            Defense.Host.Game.Input(string.Format("drag {0} {1} {2} {1} 1", screen.x, screen.y, screen.x + 300));
+            // the finger goes down beside the hero (a tap on him opens his info)
+            Defense.Host.Game.Input(string.Format("drag {0} {1} {2} {1} 1", screen.x + 50, screen.y, screen.x + 300));
 
             Assert.True(Hero.transform.position.x > start + 1f);
         }
