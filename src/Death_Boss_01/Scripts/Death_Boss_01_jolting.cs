@@ -3,7 +3,7 @@ using UnityEngine;
 
 namespace Defense.Actions
 {
-    public class Death_Boss_01_jolting : Action
+    public class Death_Boss_01_jolting : Action, IScriptedAction
     {
         public void Begine(string eventName) 
         {

@@ -3,7 +3,7 @@ using UnityEngine;
 
 namespace Defense.Actions
 {
-    public class Death_Boss_02 : Action
+    public class Death_Boss_02 : Action, IActionScript
     {
         public void Begine(string eventName) 
         {
