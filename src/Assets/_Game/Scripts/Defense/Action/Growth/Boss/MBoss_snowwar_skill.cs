@@ -4,7 +4,7 @@ using UnityEngine;
 
 namespace Defense.Actions
 {
-	public class MBoss_snowwar_skill : Defense.LevelGame.Action
+	public class MBoss_snowwar_skill : Defense.LevelGame.Action, IActionScript
 	{
 		public void Begine(string eventName)
 		{
