@@ -1,4 +1,5 @@
 using System.Linq;
+using Defense.Core.Assets;
 using Defense.LevelGame;
 using UnityEngine;
 using Object = UnityEngine.Object;
@@ -9,23 +10,26 @@ namespace Defense.Tests
     public class Issue22TowerTests : GameTest
     {
         [Fact]
-        public void AUnitsActionRunsFromItsContentWhenItAttacksTheHero()
+        public void AUnitsSkillActionGrantsTheMaskOfItsContentWhenItMeetsTheHero()
         {
             Play("level_world2_1");
+            UnitAsset smith = Resources.Load<UnitAsset>("Content/Units/Smith");
 
-            // the level's last wave brings the bat: its first attack on the hero runs its action, which plays the bat's sound
-            string printed = Printed(() => Until(() => Object.FindObjectOfType<Defense.Actions.Bat_shell_create>() != null, 150));
-            printed += Printed(() => Frames(150));
-            Assert.Contains("[audio] play unit_skill", printed);
+            // the level's last wave brings the smith: when it meets the hero its skill grants it its mask
+            Until(() => Object.FindObjectsOfType<UnitController>().Any(u => u.GetComponent<Defense.Actions.Unit_smith_eqmask>() != null
+                && u.Mechanic.Masks.ActiveMasks().Contains(smith.masks[0])), 150);
         }
 
         [Fact]
         public void ATowersSkillActionRunsFromItsContentAndFiresItsShells()
         {
             Play("level_world2_2");
+            Assert.Contains(Object.FindObjectsOfType<TowerController>(), t => t.GetComponent<Defense.Actions.CaveMTowerBeam>() != null);
 
+            // the hero walks right, into the reach of the cave's magic tower: it casts its beam at him
+            Vector3 screen = Camera.main.WorldToScreenPoint(Hero.transform.position + Vector3.right * 7f);
+            Defense.Host.Game.Input(string.Format("touch {0} {1} 8", screen.x, screen.y));
             Until(() => Object.FindObjectsOfType<ShellController>().Any(s => s.Mechanic.GetAsset4().id == "shell_tower_bolt"), 10);
-            Assert.NotNull(Object.FindObjectOfType<Defense.Actions.CaveMTowerBeam>());
         }
     }
 }
