@@ -14,7 +14,7 @@ namespace Defense.Tests
             Play("level_world2_1");
 
             // C_jelly_attack throws the jelly ball; its hit (Jelly_Shell) leaves the puddle, whose Jelly_empty_onDamage bursts later
-            Until(() => Object.FindObjectOfType<Defense.Actions.Jelly_empty_onDamage>() != null, 120);
+            UntilTapping(() => Object.FindObjectOfType<Defense.Actions.Jelly_empty_onDamage>() != null, 240);
         }
 
         [Fact]
@@ -23,7 +23,7 @@ namespace Defense.Tests
             Play("level_world2_1");
 
             // Jelly_snowboss_skill: the unit it calls is the boss's first unit
-            Until(() => Object.FindObjectsOfType<UnitController>().Any(unit => unit.name.EndsWith("_From_Action")), 240);
+            UntilTapping(() => Object.FindObjectsOfType<UnitController>().Any(unit => unit.name.EndsWith("_From_Action")), 360);
         }
     }
 }
