@@ -1,0 +1,47 @@
+using System.Linq;
+using Defense.Core.Assets;
+using Defense.GUI;
+using Telravo;
+using Telravo.RuntimeConsole;
+using UnityEngine;
+using Xunit;
+using Object = UnityEngine.Object;
+
+namespace Defense.Tests
+{
+    public class Issue22WeaponTests : GameTest
+    {
+        /// <summary>Buys the weapon (or, in the shield shop, the shield) in the level's weapon shop, as its buttons do.</summary>
+        private static void Buy(string weaponId, bool shields)
+        {
+            Singleton<ConsoleController>.Instance2.Execute("money");
+            Object.FindObjectOfType<LevelGameGUIController>().WeaponShopButton(shields);
+            Frames(2);
+            Object.FindObjectsOfType<WeaponContainerGUIController>().First(c => c.Weapon.id == weaponId).SelectButton();
+            Object.FindObjectOfType<WeaponShopGUIController>().TakeButton();
+            Frames(2);
+        }
+
+        [Fact]
+        public void TheGreatAxesBlowLeavesItsEmptyWhichHealsTheHero()
+        {
+            Play("level_world1_1");
+            Buy("weapon_great_axe", false);
+
+            Assert.Equal("weapon_great_axe", Level.EquippedWeapon.id);
+            Until(() => Object.FindObjectsOfType<ActionController>().Any(a => a.Asset != null && a.Asset.id == "empty_great_axe_heal"), 20);
+        }
+
+        [Fact]
+        public void TheIronShieldShowsItsHintAndItsBlowsTakenGrantTheHeroItsMask()
+        {
+            Play("level_world1_1");
+            Buy("shield_iron", true);
+
+            // the shield's hint comes 6.6 s after it is taken, after the sword's
+            string hint = null;
+            Until(() => (hint = Object.FindObjectOfType<AutomaticTutorialLauout>() != null ? TapContentPopup() : hint) == "The iron shield takes the blows: step back behind the towers and let it hold.", 10);
+            Until(() => Hero.Mechanic.Masks.ActiveMasks().Any(m => m.id == "mask_regeneration"), 40);
+        }
+    }
+}
