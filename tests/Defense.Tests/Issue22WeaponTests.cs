@@ -40,7 +40,7 @@ namespace Defense.Tests
 
             // the shield's hint comes 6.6 s after it is taken, after the sword's
             string hint = null;
-            Until(() => (hint = Object.FindObjectOfType<AutomaticTutorialLauout>() != null ? TapContentPopup() : hint) == "The iron shield takes the blows: step back behind the towers and let it hold.", 10);
+            Until(() => (hint = Object.FindObjectOfType<AutomaticTutorialLauout>() != null ? TapContentPopup() : hint) == "The iron shield takes the blows: step back out of the towers' reach and let it hold.", 10);
             Until(() => Hero.Mechanic.Masks.ActiveMasks().Any(m => m.id == "mask_regeneration"), 40);
         }
     }
