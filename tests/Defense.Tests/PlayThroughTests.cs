@@ -13,6 +13,9 @@ namespace Defense.Tests
 {
     public class PlayThroughTests : GameTest
     {
+        // a first start: the play-through plays the tutorial too, and closes the content windows on its way (they pause the game)
+        protected override bool TutorialDone { get { return false; } }
+
         [Fact]
         public void TheTestBuildsPlayThroughPlaysTheFirstLevelToItsEndWithNoInputAndGoesOnToTheNext()
         {
@@ -25,7 +28,7 @@ namespace Defense.Tests
                 try
                 {
                     // the level takes about 20 s of game time (the play-through runs it at double speed)
-                    Until(() => Progress.GetLevelByAssetId("level_world1_1").GetStars(false) > 0, 30);
+                    Until(() => Progress.GetLevelByAssetId("level_world1_1").GetStars(false) > 0, 90);
                     // after the tutorial the play-through makes the hero a god (the console's god command): he takes no damage
                     HeroMechanic hero = Object.FindObjectOfType<HeroController>().Mechanic;
                     Assert.Equal(hero.MaxHealth, hero.lowestHealth);

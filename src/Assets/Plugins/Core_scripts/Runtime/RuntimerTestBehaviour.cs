@@ -97,6 +97,7 @@ namespace Defense.RuntimeTests
 
         void OnNotificationShown(NotificationGUIController notification)
         {
+            notification.CloseButton();
         }
 
         void OnAchiveComplete(AchiveCompleteGUI window)
