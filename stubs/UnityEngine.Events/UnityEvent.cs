@@ -22,7 +22,8 @@ namespace UnityEngine.Events
 
         private protected void Add(Delegate call) { listeners.Add(call); }
         private protected void Remove(Delegate call) { listeners.Remove(call); }
-        private protected Delegate[] Calls() { return listeners.ToArray(); }
+        // as Unity's AllowInvoke: a listener whose object is destroyed is not called
+        private protected Delegate[] Calls() { return listeners.FindAll(call => !(call.Target is Object target) || target != null).ToArray(); }
     }
 
     public enum UnityEventCallState { Off, EditorAndRuntime, RuntimeOnly }
