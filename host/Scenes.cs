@@ -70,11 +70,19 @@ namespace Defense.Host
                 new SceneObject("ServerTime", typeof(TelravoServerTime)),
                 new SceneObject("Everyplay", typeof(EveryplayController)),
                 new SceneObject("GamePerf", typeof(GamePerf)),
+                new SceneObject("Feedback", typeof(FeedbackController)),
                 new SceneObject("Store", typeof(StoreController)),
             },
             ["MainMenu"] = new[]
             {
                 new SceneObject("MapCamera", typeof(Camera), typeof(LevelCameraController)),
+                new SceneObject("MapBackground", go =>
+                {
+                    var paralax = go.GetComponent<ParalaxController>();
+                    paralax.Target = Object.FindObjectOfType<LevelCameraController>().transform;
+                    paralax.ParallaxFactor = 0.5f;
+                    go.GetComponent<SpriteSwitch>().spriteEntries = new[] { new SpriteSwitch.SpriteDictionaty { key = "world_1" }, new SpriteSwitch.SpriteDictionaty { key = "world_2" } };
+                }, typeof(SpriteRenderer), typeof(ParalaxController), typeof(SpriteSwitch)),
                 new SceneObject("Map", go =>
                 {
                     var map = go.GetComponent<MapController>();
@@ -98,6 +106,7 @@ namespace Defense.Host
                     developer.ButtonContainer = go.transform;
                 }, typeof(DeveloperGUIController)),
                 new SceneObject("Logo", go => go.GetComponent<Image>().sprite = Resources.Load<Sprite>("GUI/English_logo"), typeof(Image), typeof(LocalizationSprite)),
+                new SceneObject("RateButton", go => go.GetComponent<URIListener>().Suffix = Application.identifier, typeof(Image), typeof(URIListener)),
                 LevelNode("level_world1_1"), LevelNode("level_world1_2"), LevelNode("level_01_05"), GateLevelNode("level_gate1_1", "gate_1"), GateLevelNode("level_gate1_2", "gate_1"),
                 LevelNode("level_world2_1"), LevelNode("level_world2_2"),
             },
@@ -105,6 +114,10 @@ namespace Defense.Host
             {
                 new SceneObject("LevelCamera", go =>
                 {
+                    var displacement = go.AddComponent<Defense.Post.DisplacementEffect>();
+                    displacement.TargetCamera = new GameObject("DisplacementCamera").AddComponent<Camera>();
+                    displacement.TargetCamera.transform.SetParent(go.transform, false);
+                    displacement.DisplacementShader = Shader.Find("Defense/Displacement");
                     var levelCamera = go.GetComponent<LevelCameraController>();
                     levelCamera.TargetOffsetX = 4f;
                     levelCamera.FollowSpeed = 2f;

@@ -49,6 +49,7 @@ namespace UnityEngine
             foreach (MonoBehaviour mb in Running())
                 if (mb.started)
                     Call(mb, "LateUpdate");
+            Visibility.Update();
             StepCoroutines(true);
             EndOfFrame();
         }
