@@ -2,7 +2,7 @@
 // file under Resources, {"name", "active", "layer", "components": [{"type", "fields": {…}}], "children": […]};
 // each component's fields are read as JsonUtility reads them; a field written "#Name" refers to the
 // child object of that name (its component of the field's type), "#" to the object itself, and a list
-// written ["#A", "#B"] to those children in that order; other engine
+// written ["#A", "#B"] to those children in that order, and one written null stays empty (a missing reference); other engine
 // objects that the prefab held (a Text, a child object…) are blank placeholders.
 using System;
 using System.Collections.Generic;
@@ -34,6 +34,7 @@ namespace UnityEngine
                 go.SetActive(false);
             var childRefs = new List<(Component owner, FieldInfo field, string child)>();
             var listRefs = new List<(Component owner, FieldInfo field, string[] children)>();
+            var emptyRefs = new List<(Component owner, FieldInfo field)>();
             if (e.TryGetProperty("components", out JsonElement components))
                 foreach (JsonElement c in components.EnumerateArray())
                 {
@@ -44,6 +45,8 @@ namespace UnityEngine
                     foreach (JsonProperty f in fields.EnumerateObject())
                         if (f.Value.ValueKind == JsonValueKind.String && f.Value.GetString().StartsWith("#"))
                             childRefs.Add((component, component.GetType().GetField(f.Name, BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic), f.Value.GetString().Substring(1)));
+                        else if (f.Value.ValueKind == JsonValueKind.Null)
+                            emptyRefs.Add((component, component.GetType().GetField(f.Name, BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic)));
                         else if (f.Value.ValueKind == JsonValueKind.Array && f.Value.GetArrayLength() > 0 && f.Value.EnumerateArray().All(v => v.ValueKind == JsonValueKind.String && v.GetString().StartsWith("#")))
                             listRefs.Add((component, component.GetType().GetField(f.Name, BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic), f.Value.EnumerateArray().Select(v => v.GetString().Substring(1)).ToArray()));
                 }
@@ -68,6 +71,8 @@ namespace UnityEngine
             }
             foreach (MonoBehaviour behaviour in go.GetComponents<MonoBehaviour>())
                 EngineLoop.FillBlankReferences(behaviour);
+            foreach (var (owner, field) in emptyRefs)
+                field.SetValue(owner, null);
             return go;
         }
 
