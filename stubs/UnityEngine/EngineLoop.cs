@@ -53,6 +53,7 @@ namespace UnityEngine
             foreach (MonoBehaviour mb in Running())
                 if (mb.started)
                     Call(mb, "LateUpdate");
+            Visibility.Update();
             StepCoroutines(true);
             EndOfFrame();
         }
