@@ -30,8 +30,9 @@ namespace Defense.Tests
             if (PlayerStateChecks.IsTriggered(Data.GetLevel0Trigger()))
             {
                 PlayerStateChecks.FireTrigger(Data.GetLevel0Trigger());
-                // and has seen the hints that its sword and the orc's diamond show once (a content window waits for a tap)
-                foreach (string hint in new[] { "SwordHint", "DiamondDrop" })
+                // and has seen the hints that its sword and the orc's diamond show once (a content window waits for a tap), and the
+                // tip that world one's first level shows once two seconds in (the tests play that level as one who has played it)
+                foreach (string hint in new[] { "SwordHint", "DiamondDrop", "LevelTip01" })
                     PlayerStateChecks.FireTrigger(Resources.Load<Defense.Core.Assets.ContentAsset>("Content/Contents/" + hint));
                 Restart();
             }
@@ -99,18 +100,22 @@ namespace Defense.Tests
             Frames(2);
         }
 
-        /// <summary>Runs the game until the condition holds, for at most the seconds of game time given.</summary>
+        /// <summary>Runs the game until the condition holds, for at most the seconds of game time given; a content window that opens
+        /// meanwhile (it pauses the game until it is tapped: a level's tips and macros) is tapped, as a player does.</summary>
         protected static void Until(Func<bool> done, float seconds)
         {
             for (int i = 0; i < seconds / EngineLoop.FrameStep && !done(); i++)
-                EngineLoop.Frame();
+                if (Object.FindObjectOfType<Defense.GUI.AutomaticTutorialLauout>() != null)
+                    TapContentPopup();
+                else
+                    EngineLoop.Frame();
             Assert.True(done(), "not within " + seconds + " s, at " + Time.time + " s, time scale " + Time.timeScale);
         }
 
-        /// <summary>As Until, with a tap on each content window that opens meanwhile (the window pauses the game until it is tapped).</summary>
+        /// <summary>As Until (which taps each content window that opens meanwhile).</summary>
         protected static void UntilTapping(Func<bool> done, float seconds)
         {
-            Until(() => { if (Object.FindObjectOfType<Defense.GUI.AutomaticTutorialLauout>() != null) TapContentPopup(); return done(); }, seconds);
+            Until(done, seconds);
         }
 
         /// <summary>Lets the game run in real time (its timers watch the real clock) until the condition holds, for at most 3 seconds.</summary>

@@ -77,7 +77,7 @@ namespace Defense.Tests
             Environment.SetEnvironmentVariable(SNTPController.ServerSetting, server);
             Restart();
             Environment.SetEnvironmentVariable(SNTPController.ServerSetting, null);
-            Assert.Equal(new[] { "unit_goblin", "unit_orc", "unit_goblin_archer", "unit_troll" }, Progress.Profile.UnitCollection);
+            Assert.Equal(new[] { "unit_goblin", "unit_orc", "unit_goblin_archer", "unit_troll", "unit_tutorial_troll" }, Progress.Profile.UnitCollection);
             Game.Input("click EventNode.ClaimButton");
             Frames(2);
             Game.Input("click EventGUIController.OkButton");
@@ -115,6 +115,8 @@ namespace Defense.Tests
         public void TheVeteransFirstStepNeedsTheFourLevelsWonItsMissionSays()
         {
             MissionLevelUp firstStep = Progress.Achievements.Single(a => a.GetLinkedAsset().id == "achiv_veteran").GetAllMissions()[0];
+            // a player who has opened his first chest: the map's tip no more leads to the chests after world one's first level
+            PlayerStateChecks.FireTrigger(UnityEngine.Resources.Load<TriggerAsset>("Content/Triggers/ItemAndWeaponMacros"));
             foreach (string level in new[] { "level_world1_1", "level_gate1_1", "level_gate1_2", "level_world1_1" })
             {
                 // the console's levelresolve3 ends the level won with three stars; the win screen's button goes back to the map

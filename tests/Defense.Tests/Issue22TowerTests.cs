@@ -23,6 +23,8 @@ namespace Defense.Tests
         [Fact]
         public void ATowersSkillActionRunsFromItsContentAndFiresItsShells()
         {
+            // a player who has been through the level's shield tutorial (its macro's first start loads the level anew with the shields)
+            PlayerStateChecks.FireTrigger(Resources.Load<TriggerAsset>("Content/Triggers/ShieldMacros"));
             Play("level_world2_2");
             Assert.Contains(Object.FindObjectsOfType<TowerController>(), t => t.GetComponent<Defense.Actions.CaveMTowerBeam>() != null);
 
