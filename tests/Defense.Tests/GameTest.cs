@@ -100,22 +100,18 @@ namespace Defense.Tests
             Frames(2);
         }
 
-        /// <summary>Runs the game until the condition holds, for at most the seconds of game time given; a content window that opens
-        /// meanwhile (it pauses the game until it is tapped: a level's tips and macros) is tapped, as a player does.</summary>
+        /// <summary>Runs the game until the condition holds, for at most the seconds of game time given.</summary>
         protected static void Until(Func<bool> done, float seconds)
         {
             for (int i = 0; i < seconds / EngineLoop.FrameStep && !done(); i++)
-                if (Object.FindObjectOfType<Defense.GUI.AutomaticTutorialLauout>() != null)
-                    TapContentPopup();
-                else
-                    EngineLoop.Frame();
+                EngineLoop.Frame();
             Assert.True(done(), "not within " + seconds + " s, at " + Time.time + " s, time scale " + Time.timeScale);
         }
 
-        /// <summary>As Until (which taps each content window that opens meanwhile).</summary>
+        /// <summary>As Until, with a tap on each content window that opens meanwhile (the window pauses the game until it is tapped).</summary>
         protected static void UntilTapping(Func<bool> done, float seconds)
         {
-            Until(done, seconds);
+            Until(() => { if (Object.FindObjectOfType<Defense.GUI.AutomaticTutorialLauout>() != null) TapContentPopup(); return done(); }, seconds);
         }
 
         /// <summary>Lets the game run in real time (its timers watch the real clock) until the condition holds, for at most 3 seconds.</summary>

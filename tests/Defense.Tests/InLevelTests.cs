@@ -69,7 +69,7 @@ namespace Defense.Tests
             Assert.Equal(Level.GetSkillForSlot(SkillSlot.Base), hero.Skill);
 
             hero.IncreaseMana(hero.MaxMana);
-            Until(() => button.UseButton.interactable, CombatFormulas.GetSkillCooldown(SkillSlot.Base, Level.GetSkillForSlot(SkillSlot.Base)) + 1f);
+            UntilTapping(() => button.UseButton.interactable, CombatFormulas.GetSkillCooldown(SkillSlot.Base, Level.GetSkillForSlot(SkillSlot.Base)) + 1f);
         }
 
         [Fact]

@@ -115,14 +115,12 @@ namespace Defense.Tests
         public void TheVeteransFirstStepNeedsTheFourLevelsWonItsMissionSays()
         {
             MissionLevelUp firstStep = Progress.Achievements.Single(a => a.GetLinkedAsset().id == "achiv_veteran").GetAllMissions()[0];
-            // a player who has opened his first chest: the map's tip no more leads to the chests after world one's first level
-            PlayerStateChecks.FireTrigger(UnityEngine.Resources.Load<TriggerAsset>("Content/Triggers/ItemAndWeaponMacros"));
             foreach (string level in new[] { "level_world1_1", "level_gate1_1", "level_gate1_2", "level_world1_1" })
             {
                 // the console's levelresolve3 ends the level won with three stars; the win screen's button goes back to the map
                 Play(level);
                 Game.Input("levelresolve3");
-                Until(() => Object.FindObjectOfType<WinGUIController>() != null, 20);
+                UntilTapping(() => Object.FindObjectOfType<WinGUIController>() != null, 20);
                 Object.FindObjectOfType<WinGUIController>().OnMapBtn();
                 // the MainMenu hands the level's tokens on a second after it opens
                 Frames(40);

@@ -15,7 +15,7 @@ namespace Defense.Tests
         public void TheTutorialsTrollDropsARuneWhenItDiesAndItsStepShowsIt()
         {
             // the troll stands (a unit just spawned has its health from its setup, a frame later)
-            Until(() => Object.FindObjectsOfType<UnitController>().Any(u => u.name.Contains("Troll") && u.Mechanic.Health > 0), 40);
+            UntilTapping(() => Object.FindObjectsOfType<UnitController>().Any(u => u.name.Contains("Troll") && u.Mechanic.Health > 0), 40);
             UnitController troll = Object.FindObjectsOfType<UnitController>().First(u => u.name.Contains("Troll") && u.Mechanic.Health > 0);
             while (Object.FindObjectOfType<AutomaticTutorialLauout>() != null)
                 TapContentPopup();

@@ -44,6 +44,7 @@ namespace Defense.Tests
         public void ALevelWhoseWavesAreTooStrongEndsLostAndTheLoseScreensRetryPlaysItAgain()
         {
             PlayerStateChecks.FireTrigger(Resources.Load<Defense.Core.Assets.ContentAsset>("Content/Contents/TrogHint")); // the troll's hint seen: no window waits for a tap
+            PlayerStateChecks.FireTrigger(Resources.Load<Defense.Core.Assets.TriggerAsset>("Content/Triggers/ShieldMacros")); // and the level's shield tutorial
             Play("level_world2_2");
 
             Until(() => Object.FindObjectOfType<FaleGUIController>() != null, 150);

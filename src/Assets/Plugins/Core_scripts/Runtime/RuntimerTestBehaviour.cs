@@ -47,6 +47,10 @@ namespace Defense.RuntimeTests
         {
             if (isTelraVo && hero != null)
                 hero.OnTouchMoveLeft(buttonPosition);
+            // the hint window (the troll's hint) pauses the game until it is closed
+            HintGUI hint = FindObjectOfType<HintGUI>();
+            if (hint != null)
+                hint.closeButton.onClick.Invoke();
         }
 
         void OnActiveSceneChanged(Scene previous, Scene next)
@@ -97,6 +101,16 @@ namespace Defense.RuntimeTests
 
         void OnNotificationShown(NotificationGUIController notification)
         {
+            // a content window (a level's tip, a tutorial step) pauses the game until it is tapped: it is tapped on the next frame
+            if (notification is AutomaticTutorialLauout)
+                StartCoroutine(TapContent((AutomaticTutorialLauout)notification));
+        }
+
+        IEnumerator TapContent(AutomaticTutorialLauout window)
+        {
+            yield return null;
+            if (window != null)
+                window.MainButton.onClick.Invoke();
         }
 
         void OnAchiveComplete(AchiveCompleteGUI window)
