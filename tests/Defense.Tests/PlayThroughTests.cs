@@ -43,7 +43,7 @@ namespace Defense.Tests
         }
 
         /// <summary>The play-through's listeners on the game's static events, which it never removes.</summary>
-        private static void RemoveListeners(RuntimerTestBehaviour playThrough)
+        internal static void RemoveListeners(RuntimerTestBehaviour playThrough)
         {
             T On<T>(string method) where T : Delegate { return (T)Delegate.CreateDelegate(typeof(T), playThrough, method); }
             SceneManager.activeSceneChanged -= On<Action<Scene, Scene>>("OnActiveSceneChanged");
