@@ -30,8 +30,9 @@ namespace Defense.Tests
             if (PlayerStateChecks.IsTriggered(Data.GetLevel0Trigger()))
             {
                 PlayerStateChecks.FireTrigger(Data.GetLevel0Trigger());
-                // and has seen the hints that its sword and the orc's diamond show once (a content window waits for a tap)
-                foreach (string hint in new[] { "SwordHint", "DiamondDrop" })
+                // and has seen the hints that its sword and the orc's diamond show once (a content window waits for a tap), and the
+                // tip that world one's first level shows once two seconds in (the tests play that level as one who has played it)
+                foreach (string hint in new[] { "SwordHint", "DiamondDrop", "LevelTip01" })
                     PlayerStateChecks.FireTrigger(Resources.Load<Defense.Core.Assets.ContentAsset>("Content/Contents/" + hint));
                 Restart();
             }

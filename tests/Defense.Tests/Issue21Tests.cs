@@ -77,7 +77,7 @@ namespace Defense.Tests
             Environment.SetEnvironmentVariable(SNTPController.ServerSetting, server);
             Restart();
             Environment.SetEnvironmentVariable(SNTPController.ServerSetting, null);
-            Assert.Equal(new[] { "unit_goblin", "unit_orc", "unit_goblin_archer", "unit_troll" }, Progress.Profile.UnitCollection);
+            Assert.Equal(new[] { "unit_goblin", "unit_orc", "unit_goblin_archer", "unit_troll", "unit_tutorial_troll" }, Progress.Profile.UnitCollection);
             Game.Input("click EventNode.ClaimButton");
             Frames(2);
             Game.Input("click EventGUIController.OkButton");
@@ -120,7 +120,7 @@ namespace Defense.Tests
                 // the console's levelresolve3 ends the level won with three stars; the win screen's button goes back to the map
                 Play(level);
                 Game.Input("levelresolve3");
-                Until(() => Object.FindObjectOfType<WinGUIController>() != null, 20);
+                UntilTapping(() => Object.FindObjectOfType<WinGUIController>() != null, 20);
                 Object.FindObjectOfType<WinGUIController>().OnMapBtn();
                 // the MainMenu hands the level's tokens on a second after it opens
                 Frames(40);
