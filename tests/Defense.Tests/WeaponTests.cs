@@ -75,5 +75,16 @@ namespace Defense.Tests
             Restart();
             Assert.Equal(1, Singleton<LevelUpManager>.Instance2.FindWeapon(sword.GetLinkedAsset() as WeaponAsset).CurrentGrade);
         }
+
+        [Fact]
+        public void TheStavesTreesStaffShootsItsBoltsAtTheUnitsItFaces()
+        {
+            Data.SelectWeaponTree(Data.GetGamesAsset().weaponTree[1]);
+            Play("level_world1_1");
+            Assert.Equal("weapon_staff", Hero.Mechanic.MainWeapon.id);
+
+            // the wand's shot (the "shell" event of its attack) throws its bolt at the units
+            UntilTapping(() => Object.FindObjectsOfType<Defense.LevelGame.ShellController>().Any(s => s.Mechanic.GetAsset4().id == "shell_magic_bolt"), 40);
+        }
     }
 }
