@@ -17,12 +17,6 @@ namespace Defense.Tests
 
         private static LevelGameGUIController Hud { get { return Object.FindObjectOfType<LevelGameGUIController>(); } }
 
-        private static void WaitTutorialHero()
-        {
-            for (int i = 0; i < 900 && (Object.FindObjectOfType<AutomaticTutorialLauout>() != null || i < 100 || Object.FindObjectOfType<UnitController>() == null); i++)
-                if (Object.FindObjectOfType<AutomaticTutorialLauout>() != null) TapContentPopup(); else Frames(1);
-        }
-
         private static void PlayWithItem(string itemId)
         {
             ItemAsset item = Data.GetGamesAsset().items.Single(i => i.id == itemId);
@@ -34,8 +28,8 @@ namespace Defense.Tests
         [Fact]
         public void AMeteorCastRunsItsActionWhoseShellDamagesTheUnits()
         {
-            WaitTutorialHero();
-            Until(() => Object.FindObjectsOfType<UnitController>().Any(u => u.transform.position.x - Hero.transform.position.x < 3f), 30);
+            // the tutorial's first steps (each a window that waits for its tap), then a goblin near the hero
+            UntilTapping(() => Hero != null && Object.FindObjectsOfType<UnitController>().Any(u => u.transform.position.x - Hero.transform.position.x < 3f), 40);
             HeroMechanic hero = (HeroMechanic)Hero.Mechanic;
             hero.IncreaseMana(hero.MaxMana);
             Frames(1);
