@@ -182,11 +182,12 @@ namespace Defense.Host
                         level.LanePoints[i] = Point("Lane" + i, 0f, -1.5f - 0.25f * i, i);
                     level.UnitAnchor = Point("UnitAnchor", 0f, 0f, 3f);
                     // left to right: the hero's left limit (the gate he holds), his start (UnitAnchor), the enemy towers, the last at his right
-                    // limit (FxAnchor), where the line the units fight from begins (RuneAnchor), and the units' spawn point (HeroAnchor) beyond it
+                    // limit (FxAnchor), where the line the units fight from begins (RuneAnchor: beyond that limit by more than a unit's reach,
+                    // so a unit stops in front of a hero who stands there, not behind him), and the units' spawn point (HeroAnchor) beyond it
                     level.HeroAnchor = Point("HeroAnchor", 22f, 0f, 0f);
                     level.ShellAnchor = Point("ShellAnchor", -3f, 0f, 0f);
                     level.FxAnchor = Point("FxAnchor", 18f, 0f, 0f);
-                    level.RuneAnchor = Point("RuneAnchor", 18f, 0f, 0f);
+                    level.RuneAnchor = Point("RuneAnchor", 20f, 0f, 0f);
                     level.SpawnAnchors = new List<Transform> { Point("Tower0", 16f, -2.25f, 3f), Point("Tower1", 18f, -2.25f, 3f) };
                 }, typeof(LevelController)),
                 new SceneObject("LevelGameGUI", go => Object.Instantiate(Resources.Load<LevelGameGUIController>("Prefabs/GUI/LevelGameGUIController"), go.transform)),

@@ -1,6 +1,7 @@
 using System.Linq;
 using Defense.Core.Assets;
 using Defense.GUI;
+using Defense.Host;
 using Defense.LevelUp;
 using Telravo;
 using UnityEngine;
@@ -85,6 +86,29 @@ namespace Defense.Tests
 
             // the wand's shot (the "shell" event of its attack) throws its bolt at the units
             UntilTapping(() => Object.FindObjectsOfType<Defense.LevelGame.ShellController>().Any(s => s.Mechanic.GetAsset4().id == "shell_magic_bolt"), 40);
+        }
+
+        [Fact]
+        public void AUnitMeetsAHeroHeldAtHisRightLimitInFrontOfHimWhereHisBoltsFly()
+        {
+            Data.SelectWeaponTree(Data.GetGamesAsset().weaponTree[1]);
+            Play("level_world2_1");
+            Game.Input("god");
+
+            // as the play-through moves him: the hero walks to the screen's right edge, on to his right limit (the last enemy tower)
+            Object.FindObjectOfType<Defense.LevelGame.LevelTouchController>().enabled = false;
+            var edge = new Vector2(Camera.main.pixelWidth, 0f);
+            Defense.LevelGame.UnitController attacker = null;
+            UntilTapping(() =>
+            {
+                Hero.OnTouchMoveLeft(edge);
+                attacker = Object.FindObjectsOfType<Defense.LevelGame.UnitController>().FirstOrDefault(u =>
+                    u.GetCurrentConditionType() == typeof(Defense.LevelGame.LevelValidationRules) && Hero.transform.position.x == Level.FxAnchor.position.x);
+                return attacker != null;
+            }, 200);
+
+            // the unit that attacks him there stands in front of him, not behind him, where the staff's bolts would never reach it
+            Assert.True(attacker.transform.position.x > Hero.transform.position.x, attacker.transform.position.x + " <= " + Hero.transform.position.x);
         }
     }
 }
