@@ -35,6 +35,8 @@ namespace Defense.Tests
         [Fact]
         public void TheIronShieldShowsItsHintAndItsBlowsTakenGrantTheHeroItsMask()
         {
+            // the shield's actions roll their chances on the engine's random numbers: a fixed seed, so that the blows taken roll the same
+            UnityEngine.Random.InitState(7);
             Play("level_world1_1");
             Buy("shield_iron", true);
 
