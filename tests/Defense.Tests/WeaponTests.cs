@@ -102,8 +102,10 @@ namespace Defense.Tests
             UntilTapping(() =>
             {
                 Hero.OnTouchMoveLeft(edge);
+                if (Hero.transform.position.x != Level.FxAnchor.position.x)
+                    return false;
                 attacker = Object.FindObjectsOfType<Defense.LevelGame.UnitController>().FirstOrDefault(u =>
-                    u.GetCurrentConditionType() == typeof(Defense.LevelGame.LevelValidationRules) && Hero.transform.position.x == Level.FxAnchor.position.x);
+                    u.GetCurrentConditionType() == typeof(Defense.LevelGame.LevelValidationRules));
                 return attacker != null;
             }, 200);
 
