@@ -114,7 +114,7 @@ namespace Defense.Host
                 }, typeof(DeveloperGUIController)),
                 new SceneObject("Logo", go => go.GetComponent<Image>().sprite = Resources.Load<Sprite>("GUI/English_logo"), typeof(Image), typeof(LocalizationSprite)),
                 new SceneObject("RateButton", go => go.GetComponent<URIListener>().Suffix = Application.identifier, typeof(Image), typeof(URIListener)),
-                LevelNode("level_world1_1"), LevelNode("level_world1_2"), LevelNode("level_01_05"), GateLevelNode("level_gate1_1", "gate_1"), GateLevelNode("level_gate1_2", "gate_1"),
+                LevelNode("level_world1_1"), LevelNode("level_01_04"), LevelNode("level_01_05"), GateLevelNode("level_gate1_1", "gate_1"), GateLevelNode("level_gate1_2", "gate_1"),
                 LevelNode("level_world2_1"), LevelNode("level_world2_2"),
             },
             ["Level"] = new[]

@@ -129,7 +129,7 @@ namespace Defense.Tests
         {
             SkipTutorial();
             Progress.ApplyReward(Resources.Load<RewardAsset>("Content/Rewards/AmuletSlot1"), false);
-            Data.SetCurrentLevel2((LevelAsset)Progress.GetLevelByAssetId("level_world1_2").GetLinkedAsset());
+            Data.SetCurrentLevel2((LevelAsset)Progress.GetLevelByAssetId("level_01_04").GetLinkedAsset());
             MainMenuGUI.PlayButton();
             Until(() => GameObject.Find("Macross Defense.Macros.AmuletMacros") != null, 10);
             TriggerAsset trigger = Level.LevelAsset.triggers[0];

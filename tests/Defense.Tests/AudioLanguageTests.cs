@@ -59,17 +59,17 @@ namespace Defense.Tests
         {
             var button = Object.FindObjectOfType<PathButton>();
             Assert.Equal("FirstWorldDone", button.Label.text);
-            Assert.False(Progress.GetLevelByAssetId("level_world1_2").IsCompleted(false));
+            Assert.False(Progress.GetLevelByAssetId("level_01_04").IsCompleted(false));
 
             button.OnPointerClick(null);
             Frames(3);
 
             Assert.Equal(500, Progress.GetPointsAvailable());
-            Assert.Equal(3, Progress.GetLevelByAssetId("level_world1_2").GetStars(false));
+            Assert.Equal(3, Progress.GetLevelByAssetId("level_01_04").GetStars(false));
             Assert.True(Progress.GetLevelByAssetId("level_world2_1").IsGateOpenDefault(false));
             Restart();
             Assert.Equal(500, Progress.GetPointsAvailable());
-            Assert.Equal(3, Progress.GetLevelByAssetId("level_world1_2").GetStars(false));
+            Assert.Equal(3, Progress.GetLevelByAssetId("level_01_04").GetStars(false));
         }
     }
 }

@@ -24,7 +24,7 @@ namespace Defense.Tests
         {
             Play("level_world1_1");
             int souls = Progress.GetRelicPoints();
-            Assert.False(Progress.GetLevelByAssetId("level_world1_2").IsGateOpenDefault(false));
+            Assert.False(Progress.GetLevelByAssetId("level_01_04").IsGateOpenDefault(false));
 
             Until(() => Object.FindObjectOfType<WinGUIController>() != null, 120);
 
@@ -37,7 +37,7 @@ namespace Defense.Tests
             Assert.Equal("MainMenu", SceneManager.GetActiveScene().name);
             Restart();
             Assert.Equal(stars, Progress.GetLevelByAssetId("level_world1_1").GetStars(false));
-            Assert.True(Progress.GetLevelByAssetId("level_world1_2").IsGateOpenDefault(false));
+            Assert.True(Progress.GetLevelByAssetId("level_01_04").IsGateOpenDefault(false));
         }
 
         [Fact]

@@ -21,11 +21,11 @@ namespace Defense.Tests
             AssetDataBaseManager data = Singleton<AssetDataBaseManager>.Instance2;
             Singleton<LevelUpManager>.Instance2.GetLevelByAssetId("level_world1_1").SetStarsAndReportGainSync(2);
 
-            Node("level_world1_2").OnPointerClick(null);
-            Assert.Equal("level_world1_2", data.GetCurrentLevel().id);
+            Node("level_01_04").OnPointerClick(null);
+            Assert.Equal("level_01_04", data.GetCurrentLevel().id);
 
             Node("level_world2_2").OnPointerClick(null);
-            Assert.Equal("level_world1_2", data.GetCurrentLevel().id);
+            Assert.Equal("level_01_04", data.GetCurrentLevel().id);
         }
 
         [Fact]
@@ -53,7 +53,7 @@ namespace Defense.Tests
         {
             var progress = Singleton<LevelUpManager>.Instance2;
             progress.GetLevelByAssetId("level_world1_1").SetStarsAndReportGainSync(1);
-            progress.GetLevelByAssetId("level_world1_2").SetStarsAndReportGainSync(1);
+            progress.GetLevelByAssetId("level_01_04").SetStarsAndReportGainSync(1);
             GateTimerObject gate = progress.Buffs[0];
             StarLevelUp gateLevel = progress.GetLevelByAssetId("level_gate1_1");
             Assert.True(gate.IsGateOpenDefault(false));

@@ -86,7 +86,7 @@ namespace Defense.Tests
             // the first four levels won complete the Veteran achievement's first step, whose reward opens the first mission slot;
             // the two levels won after complete that mission, whose reward is 10 diamonds
             WinLevel("level_world1_1");
-            WinLevel("level_world1_2");
+            WinLevel("level_01_04");
             WinLevel("level_01_05");
             WinLevel("level_gate1_1");
             CloseAllPopups();
@@ -128,7 +128,7 @@ namespace Defense.Tests
 
             int diamonds = Progress.GetPointsAvailable();
             WinLevel("level_world1_1");
-            WinLevel("level_world1_2");
+            WinLevel("level_01_04");
             WinLevel("level_01_05");
             WinLevel("level_gate1_1");
 

@@ -32,7 +32,7 @@ namespace Defense.Tests
                     // after the tutorial the play-through makes the hero a god (the console's god command): he takes no damage
                     HeroMechanic hero = Object.FindObjectOfType<HeroController>().Mechanic;
                     Assert.Equal(hero.MaxHealth, hero.lowestHealth);
-                    Until(() => SceneManager.GetActiveScene().name == "Level" && Data.GetCurrentLevel().id == "level_world1_2", 10);
+                    Until(() => SceneManager.GetActiveScene().name == "Level" && Data.GetCurrentLevel().id == "level_01_04", 10);
                 }
                 finally
                 {

@@ -11,7 +11,7 @@ namespace Defense.Actions
 		public void Begine(string argument)
 		{
 			StarLevelUp levelByAssetId = Singleton<LevelUpManager>.Instance2.GetLevelByAssetId("level_01_04");
-			if (levelByAssetId == null || !levelByAssetId.IsCompletedOrSnapshot(false))
+			if (!levelByAssetId.IsCompletedOrSnapshot(false))
 			{
 				this.DelayedCallback(5f, new System.Action(this.UnlockSecondSlot));
 			}
