@@ -2,6 +2,7 @@ using System;
 using System.Linq;
 using Defense.Core.Assets;
 using Defense.GUI;
+using Defense.Host;
 using Defense.LevelUp;
 using Telravo;
 using UnityEngine;
@@ -29,6 +30,25 @@ namespace Defense.Tests
             Restart();
             Assert.Equal("skill_tree_knight_fire", Data.BaseSkillTree.id);
             Assert.Equal("skill_tree_knight_middle", Data.MiddleSkillTree.id);
+        }
+
+        [Fact]
+        public void AMiddleSlotSkillChosenAfterItsRewardIsCastInALevel()
+        {
+            // the Veteran achievement's step that opens the middle slot
+            Progress.ApplyReward(Progress.Achievements.SelectMany(a => a.GetAllMissions()).SelectMany(m => ((MissionAsset)m.GetLinkedAsset()).rewards)
+                .Single(r => r.type == RewardKind.IPCEGAKEHOM && r.slot == SkillSlot.Middle), true);
+            OpenHero().SkillTwoButton.onClick.Invoke();
+            Frames(3);
+            Object.FindObjectsOfType<SkillTreeGUIContainerController>().Single(c => c.Selected.id == "skill_tree_knight_berserker").SelectButton();
+            Frames(3);
+            Play("level_world1_1");
+            Game.Input("mana");
+            Frames(1);
+
+            string shown = Printed(() => { Object.FindObjectOfType<LevelGameGUIController>().SecondarySkillButton.UseButton.onClick.Invoke(); Frames(60); });
+
+            Assert.Contains("[audio] play rage", shown);
         }
 
         [Fact]
