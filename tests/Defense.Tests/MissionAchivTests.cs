@@ -114,6 +114,24 @@ namespace Defense.Tests
         }
 
         [Fact]
+        public void TheVeteransStepsAreReachedByWinningEachContentLevelOnceWithThreeStars()
+        {
+            foreach (string level in new[] { "level_world1_1", "level_01_04", "level_01_05", "level_gate1_1", "level_gate1_2", "level_world2_1", "level_world2_2" })
+            {
+                Play(level);
+                Game.Input("levelresolve3");
+                UntilTapping(() => Object.FindObjectOfType<WinGUIController>() != null, 20);
+                Object.FindObjectOfType<WinGUIController>().OnMapBtn();
+                Frames(40);
+            }
+            CloseAllPopups();
+
+            Assert.All(Progress.Achievements.Single(a => a.GetLinkedAsset().id == "achiv_veteran").GetAllMissions(), step => Assert.True(step.IsCompleted(false)));
+            // and each step's rewards: the middle slot, the ultra slot, the map's banner
+            Assert.True(Progress.Catalog.CanUseSkillTreeAlt(SkillSlot.Middle) && Progress.Catalog.CanUseSkillTreeAlt(SkillSlot.Ultra) && Progress.Catalog.IsMapBannerUnlocked());
+        }
+
+        [Fact]
         public void AnAchievementCompletesFromItsTokensAndGrantsItsDiamonds()
         {
             StartMainMenu();
