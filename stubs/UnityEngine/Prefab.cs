@@ -1,5 +1,5 @@
 // Stand-in for Unity's prefab assets (engine not available here): a prefab is a plain description
-// file under Resources, {"name", "active", "layer", "components": [{"type", "fields": {…}}], "children": […]};
+// file under Resources, {"name", "active", "layer", "tag", "components": [{"type", "fields": {…}}], "children": […]};
 // each component's fields are read as JsonUtility reads them; a field written "#Name" refers to the
 // child object of that name (its component of the field's type), "#" to the object itself, and a list
 // written ["#A", "#B"] to those children in that order, and one written null stays empty (a missing reference); other engine
@@ -31,6 +31,8 @@ namespace UnityEngine
             go.transform.SetParent(parent, false);
             if (e.TryGetProperty("layer", out JsonElement layer))
                 go.layer = LayerMask.NameToLayer(layer.GetString());
+            if (e.TryGetProperty("tag", out JsonElement tag))
+                go.tag = tag.GetString();
             if (e.TryGetProperty("active", out JsonElement active) && active.ValueKind == JsonValueKind.False)
                 go.SetActive(false);
             var childRefs = new List<(Component owner, FieldInfo field, string child)>();
