@@ -100,7 +100,11 @@ namespace Defense.Host
                     map.KeyNodePrefab = Resources.Load<KeyNode>("Prefabs/Map/KeyNode");
                     map.LevelCamera = Object.FindObjectOfType<LevelCameraController>();
                 }, typeof(MapController)),
-                new SceneObject("MainMenuGUI", go => go.GetComponent<MainMenuGUI>().PauseController = Resources.Load<PauseGUIController>("Prefabs/GUI/PauseGUIController"), typeof(MainMenuGUI)),
+                new SceneObject("MainMenuGUI", go =>
+                {
+                    go.GetComponent<MainMenuGUI>().PauseController = Resources.Load<PauseGUIController>("Prefabs/GUI/PauseGUIController");
+                    Highlighted(go.GetComponent<MainMenuGUI>().LevelSelectButton);
+                }, typeof(MainMenuGUI)),
                 new SceneObject("MapLoader", typeof(MapLoader)),
                 new SceneObject("Diamonds", typeof(DiamondMonitor)),
                 new SceneObject("Souls", typeof(SoulMonitor)),
@@ -196,7 +200,13 @@ namespace Defense.Host
             },
             ["Hero"] = new[]
             {
-                new SceneObject("HeroGUI", go => go.GetComponent<HeroGUIController>().AmuletSlotPrefab = Resources.Load<AmuletSlotController>("Prefabs/GUI/AmuletSlotController"), typeof(HeroGUIController)),
+                new SceneObject("HeroCamera", typeof(Camera)),
+                new SceneObject("HeroGUI", go =>
+                {
+                    var hero = go.GetComponent<HeroGUIController>();
+                    hero.AmuletSlotPrefab = Resources.Load<AmuletSlotController>("Prefabs/GUI/AmuletSlotController");
+                    Highlighted(hero.ItemsButton, hero.WeaponsButton);
+                }, typeof(HeroGUIController)),
             },
             ["Info"] = new[]
             {
@@ -335,6 +345,16 @@ namespace Defense.Host
             foreach (KeyValuePair<string, string[]> shell in hits)
                 for (int layer = 0; layer < 32; layer++)
                     Physics2D.IgnoreLayerCollision(LayerMask.NameToLayer(shell.Key), layer, !Array.Exists(shell.Value, name => LayerMask.NameToLayer(name) == layer));
+        }
+
+        /// <summary>Controls that a content step names (its overrideBtnName, the object's name): UI objects the scene tagged "OverrideBtn".</summary>
+        private static void Highlighted(params Component[] controls)
+        {
+            foreach (Component control in controls)
+            {
+                control.gameObject.AddComponent<RectTransform>();
+                control.tag = "OverrideBtn";
+            }
         }
 
         /// <summary>The node of a level behind a gate: a tap on it while locked shows the gate.</summary>

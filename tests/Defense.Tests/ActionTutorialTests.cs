@@ -139,7 +139,6 @@ namespace Defense.Tests
             OpenHero();
             Frames(2);
             Assert.Equal("Amulets lend the hero their power: tap an amulet slot.", TapContentPopup());
-            Object.FindObjectsOfType<AmuletSlotController>().Single(slot => slot.name == "Amulet0").OnPointerClick(null);
             Frames(3);
             Object.FindObjectsOfType<AmuletContainerGUIController>().Single(c => c.name == "amulet_life").SelectButton();
             Assert.Equal("The amulet is worn: its charge comes back with time.", TapContentPopup());

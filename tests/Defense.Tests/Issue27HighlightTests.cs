@@ -1,4 +1,4 @@
-using Defense.Core.Assets;
+using System.Linq;
 using Defense.GUI;
 using Telravo;
 using UnityEngine;
@@ -13,20 +13,18 @@ namespace Defense.Tests
         [Fact]
         public void AContentStepNamingAControlClicksItThroughItsHighlight()
         {
-            Progress.ApplyReward(Resources.Load<RewardAsset>("Content/Rewards/AmuletSlot1"), false);
-            Data.SetCurrentLevel2((LevelAsset)Progress.GetLevelByAssetId("level_world1_2").GetLinkedAsset());
-            MainMenuGUI.PlayButton();
-            Until(() => GameObject.Find("Macross Defense.Macros.AmuletMacros") != null, 10);
-            Singleton<Loader>.Instance2.LoadSceneNotAsync(GameConfig.MainMenuSceneName, true);
+            Play("level_world1_1");
+            Until(() => GameObject.Find("Macross Defense.Macros.ItemAndWeaponMacros") != null, 10);
+            Singleton<Loader>.Instance2.LoadSceneNotAsync(GameConfig.HeroSceneName, true);
             Frames(3);
-            OpenHero();
-            Frames(2);
 
             var window = Object.FindObjectOfType<AutomaticTutorialLauout>();
             Assert.NotNull(window.transform.Find("PrimaryArrow(Clone)"));
             window.MainButton.onClick.Invoke();
-            Frames(2);
-            Assert.Equal("Amulets", SceneManager.GetActiveScene().name);
+            Frames(3);
+            Assert.Equal("Item", SceneManager.GetActiveScene().name);
+            Object.FindObjectsOfType<ItemContainerGUIController>().First(item => item.name == "item_health_potion").SelectButton();
+            Assert.Equal("The item is chosen: the hero takes it into battle.", TapContentPopup());
         }
     }
 }
