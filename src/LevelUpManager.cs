@@ -49,7 +49,8 @@ public partial class LevelUpManager : Telravo.Singleton<LevelUpManager>
             reward.MarkCompleteAndNotify ();
         } else if (levelUpObject is GateTimerObject) {
             RaiseTypedEvent (OnBuffGained, levelUpObject);
-            Singleton<Telravo.LevelUp.LevelUpEventManager>.Instance2.AddEventToStack (levelUpObject, LevelUpEventKind.GradeReady);
+            if (levelUpObject.IsCompleted (false))
+                Singleton<Telravo.LevelUp.LevelUpEventManager>.Instance2.AddEventToStack (levelUpObject, LevelUpEventKind.GradeReady);
             Singleton<Telravo.LevelUp.LevelUpEventManager>.Instance2.ForseEvent ();
         } else if (levelUpObject is MissionLevelUp) {
             RaiseTypedEvent (OnCardEarned, levelUpObject);
