@@ -86,10 +86,15 @@ namespace Defense.Tests
             Until(() => Hero != null && Hero.Mechanic != null && Level != null && Level.LevelAsset != null, 10);
             Assert.True(Level.IsLevelRunning);
             Assert.Equal(Progress.Profile.WaveCount, Level.LevelAsset.waves.Count);
+            // the HUD shows an indicator per wave, lit as each wave is won
+            WavesRadeIndicators indicators = Object.FindObjectOfType<WavesRadeIndicators>();
+            Assert.Equal(Progress.Profile.WaveCount, indicators.GetComponentsInChildren<UnityEngine.UI.Image>().Length);
             // the hero holds (the console's god mode) while the raid's waves come and are beaten one by one
             Game.Input("god");
             UntilTapping(() => Object.FindObjectOfType<ResolveLevelGUIController>() != null, 400);
             Assert.Equal(Progress.Profile.WaveCount, Progress.Profile.WavesProgress);
+            Frames(40);
+            Assert.All(indicators.GetComponentsInChildren<UnityEngine.UI.Image>(), wave => Assert.Same(indicators.ActiveSprite, wave.sprite));
 
             Object.FindObjectOfType<ResolveLevelGUIController>().OnMapBtn();
             Frames(3);
