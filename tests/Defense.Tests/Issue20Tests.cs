@@ -189,7 +189,8 @@ namespace Defense.Tests
 
             Assert.Contains(Level.LevelItems, item => item.id == "item_drop_health");
             Assert.True(hero.Health > health);
-            Assert.Equal(diamonds + 1, Progress.GetPointsAvailable());
+            Assert.Equal(diamonds, Progress.GetPointsAvailable());
+            Assert.Equal(1, Level.PendingLevelUps); // the level gives its diamonds at its end
         }
 
         [Fact]

@@ -8,21 +8,43 @@ namespace Defense.Tests
 {
     public class Issue27Tests : GameTest
     {
-        private static void Win(string level)
+        /// <summary>The console's levelresolve3 ends the level won; runs until its win window shows.</summary>
+        private static void Resolve()
         {
-            Play(level);
             Game.Input("levelresolve3");
             UntilTapping(() => Object.FindObjectOfType<WinGUIController>() != null, 20);
-            Object.FindObjectOfType<WinGUIController>().OnMapBtn();
-            Frames(3);
+            Frames(2);
+        }
+
+        [Fact]
+        public void TheWinWindowShowsTheDiamondsPickedUpAndTheSoulsTheLevelGives()
+        {
+            Play("level_world1_1");
+            int diamonds = Progress.GetPointsAvailable();
+            // a diamond drops and is picked up, a kill leaves its souls
+            Level.DropDiamondReward(Hero.transform, true);
+            Level.AddSouls(Hero.transform, 7, false);
+            Frames(15); // a drop answers taps after 0.4 s
+            Object.FindObjectOfType<ItemDropGUIController>().Use();
+            string shown = Printed(Resolve);
+
+            Assert.Equal(diamonds + 1, Progress.GetPointsAvailable());
+            Assert.Contains("[RewardText] 1\n", shown);
+            Assert.Contains("[SoulsText] 7\n", shown);
+            Assert.Contains("[MultiplierText] х" + Level.KillMultiplier + "\n", shown);
+            Assert.Contains("[TotalSoulsText] " + 7 * Level.KillMultiplier + "\n", shown);
         }
 
         [Fact]
         public void WinningWorldOnesSecondLevelMakesTheGateAvailableAndShowsNoGateWindow()
         {
-            Win("level_world1_1");
-            UntilTapping(() => Object.FindObjectOfType<MainMenuGUI>() != null && Object.FindObjectOfType<AutomaticTutorialLauout>() == null, 3);
-            Win("level_world1_2");
+            foreach (string level in new[] { "level_world1_1", "level_world1_2" })
+            {
+                Play(level);
+                Resolve();
+                Object.FindObjectOfType<WinGUIController>().OnMapBtn();
+                UntilTapping(() => Object.FindObjectOfType<MainMenuGUI>() != null, 3);
+            }
             // the MainMenu hands the level's events on a second after it opens (the mission macro's window waits meanwhile)
             Frames(60);
 

@@ -42,7 +42,7 @@ namespace Defense.GUI
                 Singleton<LevelController>.Instance2.ActiveHero.IncreaseMana(rewardAsset.count);
             }else if (rewardAsset.type == RewardKind.Diamond)
             {
-                Singleton<Defense.LevelUp.LevelUpManager>.Instance2.AddGold(rewardAsset.count);
+                Singleton<LevelController>.Instance2.AddPendingLevelUps(rewardAsset.count);
             }
             
             StopCoroutine("EDropItemLifetime");
