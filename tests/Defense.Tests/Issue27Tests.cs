@@ -29,7 +29,7 @@ namespace Defense.Tests
             string shown = Printed(Resolve);
 
             Assert.Equal(diamonds + 1, Progress.GetPointsAvailable());
-            Assert.Contains("[RewardText] 1\n", shown);
+            Assert.Contains("[LevelRewardText] 1\n", shown);
             Assert.Contains("[SoulsText] 7\n", shown);
             Assert.Contains("[MultiplierText] х" + Level.KillMultiplier + "\n", shown);
             Assert.Contains("[TotalSoulsText] " + 7 * Level.KillMultiplier + "\n", shown);
