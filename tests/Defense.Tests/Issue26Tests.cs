@@ -1,0 +1,28 @@
+using System.Linq;
+using Defense.GUI;
+using Defense.LevelGame;
+using UnityEngine;
+using Xunit;
+using Object = UnityEngine.Object;
+
+namespace Defense.Tests
+{
+    public class Issue26Tests : GameTest
+    {
+        [Fact]
+        public void AStrikeCastNextToAUnitHurtsIt()
+        {
+            Play("level_world1_1");
+            UnitController goblin = null;
+            Until(() => (goblin = Object.FindObjectsOfType<UnitController>().FirstOrDefault(u => u.transform.position.x - Hero.transform.position.x < 3f)) != null, 40);
+            HeroMechanic hero = (HeroMechanic)Hero.Mechanic;
+            hero.IncreaseMana(hero.MaxMana);
+
+            Object.FindObjectOfType<LevelGameGUIController>().PrimarySkillButton.UseButton.onClick.Invoke();
+
+            // the strike's bolt lands before the hero's blow (40, which kills the goblin): it takes the strike's 30
+            UntilTapping(() => goblin.Mechanic.Health < goblin.Mechanic.MaxHealth, 3);
+            Assert.Equal(30f, goblin.Mechanic.MaxHealth - goblin.Mechanic.Health, 0);
+        }
+    }
+}
