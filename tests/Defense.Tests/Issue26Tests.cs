@@ -1,3 +1,4 @@
+using System.Collections.Generic;
 using System.Linq;
 using Defense.GUI;
 using Defense.LevelGame;
@@ -23,6 +24,22 @@ namespace Defense.Tests
             // the strike's bolt lands before the hero's blow (40, which kills the goblin): it takes the strike's 30
             UntilTapping(() => goblin.Mechanic.Health < goblin.Mechanic.MaxHealth, 3);
             Assert.Equal(30f, goblin.Mechanic.MaxHealth - goblin.Mechanic.Health, 0);
+        }
+
+        [Fact]
+        public void TheIceAndFireRunewordThrowsAllItsShells()
+        {
+            Play("level_world1_1");
+            foreach (string line in new[] { "drop fi", "wait 1", "drop ic", "wait 1" })
+                Defense.Host.Game.Input(line);
+
+            Object.FindObjectOfType<RunaGUIController>().ComboButton.onClick.Invoke();
+
+            // its empty throws 26 bolts over eight seconds
+            var thrown = new HashSet<ShellController>();
+            float end = Time.time + 12f;
+            UntilTapping(() => { thrown.UnionWith(Object.FindObjectsOfType<ShellController>().Where(s => s.Mechanic.GetAsset4().id == "shell_rune_bolt")); return Time.time > end; }, 13);
+            Assert.Equal(26, thrown.Count);
         }
     }
 }
