@@ -638,9 +638,6 @@ namespace Defense.LevelGame
             if (IsLevelRunning)
             {
                 KillMultiplier = Mathf.Clamp(Energy.GetValue(), 1, int.MaxValue);
-                var leaderboardId = "LEADERBOARD_ID_PLACEHOLDER";
-                Singleton<SocialManager>.Instance2.ReportScore(
-                    Mathf.Max(Singleton<LevelUpManager>.Instance2.Profile.HighScore, Energy.GetValue()), leaderboardId);
             }
             else
             {

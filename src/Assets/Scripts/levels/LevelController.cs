@@ -7,6 +7,7 @@ using System.Collections.Generic;
 using Defense.GUI;
 using Defense.LevelUp;
 using Defense.Analytic;
+using Defense._Social;
 
 namespace Defense.LevelGame
 {
@@ -48,6 +49,9 @@ namespace Defense.LevelGame
                     int expGained = Energy.GetCurHP() - expBefore;
                     Singleton<LevelUpManager>.Instance2.QueueLevelUpEvent(expGained);
                     Singleton<LevelUpManager>.Instance2.Profile.SetHightLevel(Energy.GetCurHP());
+                    var leaderboardId = "LEADERBOARD_ID_PLACEHOLDER";
+                    Singleton<SocialManager>.Instance2.ReportScore(
+                        Singleton<LevelUpManager>.Instance2.Profile.HighScore, leaderboardId);
                 }
                 else
                 {

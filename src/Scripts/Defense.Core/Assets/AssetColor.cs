@@ -2,8 +2,6 @@ namespace Defense.Core.Assets
 {
 	public enum AssetColor
 	{
-		Primary,
-		Secondary,
 		Light,
 		Fire,
 		Ice,
@@ -12,6 +10,9 @@ namespace Defense.Core.Assets
 		Magic,
 		Divine,
 		Death,
-		HLKOIJOHHEH
+		// the tutorial's rune drops name its fire rune and its ice rune
+		Primary = Fire,
+		Secondary = Ice,
+		HLKOIJOHHEH = Fire
 	}
 }

@@ -9,8 +9,8 @@ namespace Defense.Actions
 	{
 		public void Begine(string eventName)
 		{
-			AssetColor firstRuneColor = AssetColor.Fire;
-			AssetColor secondRuneColor = AssetColor.Ice;
+			AssetColor firstRuneColor = AssetColor.Primary;
+			AssetColor secondRuneColor = AssetColor.Secondary;
 			if (Application.isPlaying)
 			{
 				RunaAsset runaAsset = Singleton<AssetDataBaseManager>.Instance2.GetGamesAsset2().runas.Find((RunaAsset runa) => runa.color == firstRuneColor);

@@ -87,8 +87,8 @@ public class Chits : MonoBehaviour, IRuntimeConsoleHandler
         UnitController[] units = FindObjectsOfType<UnitController>();
         foreach (UnitController unit in units)
         {
-            if (unit.GetComponent<Spine.Unity.SkeletonAnimation>().enabled && !unit.IsDead)
-                unit.Mechanic.Died.Invoke();
+            if (unit.GetComponent<Spine.Unity.SkeletonAnimation>().enabled && unit.GetCurrentConditionType() != typeof(UiDebugActions))
+                unit.OnLevelRestarted();
         }
     }
 

@@ -10,11 +10,11 @@ namespace Defense.Actions
     {
         public void Begine(string args)
         {
-           RunaAsset runa = Telravo.Singleton<AssetDataBaseManager>.Instance2.GetGamesAsset2().runas.Find((rune) => rune.color == AssetColor.Fire);
+           RunaAsset runa = Telravo.Singleton<AssetDataBaseManager>.Instance2.GetGamesAsset2().runas.Find((rune) => rune.color == AssetColor.HLKOIJOHHEH);
 
             runa.equipmentItems.ForEach(PreloadItemEffects);
 
-            ApplyFlag(AssetColor.Fire);
+            ApplyFlag(AssetColor.HLKOIJOHHEH);
             DelayedCallback(1.4f, () => ShowContentPanelAlt(0, null));
         }
 
