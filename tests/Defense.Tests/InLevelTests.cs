@@ -56,19 +56,26 @@ namespace Defense.Tests
             hero.ApplyManaCost(hero.CurrentMana);
             Frames(1);
             Assert.False(button.UseButton.interactable);
-            button.UseSkillButton();
+            button.UseButton.OnPointerClick(null);
             Assert.False(button.CooldownFill.enabled);
 
             hero.IncreaseMana(hero.MaxMana);
             Frames(1);
             Assert.True(button.UseButton.interactable);
-            button.UseSkillButton();
+            button.UseButton.OnPointerClick(null);
             Frames(1);
             Assert.True(button.CooldownFill.enabled);
             Assert.False(button.UseButton.interactable);
             Assert.Equal(Level.GetSkillForSlot(SkillSlot.Base), hero.Skill);
 
+            // a second cast within the cooldown (once the first cast's window is tapped and the cast is over) is refused: the mana stays
+            Frames(5);
+            TapContentPopup();
+            Frames(30);
             hero.IncreaseMana(hero.MaxMana);
+            button.UseButton.OnPointerClick(null);
+            Frames(30);
+            Assert.Equal(hero.MaxMana, hero.CurrentMana);
             UntilTapping(() => button.UseButton.interactable, CombatFormulas.GetSkillCooldown(SkillSlot.Base, Level.GetSkillForSlot(SkillSlot.Base)) + 1f);
         }
 
@@ -107,7 +114,7 @@ namespace Defense.Tests
             Hero.Mechanic.SetDamage(new DamageInfo2 { Power = 50f });
             float health = Hero.Mechanic.Health;
 
-            Hud.PrimaryItemButton.UseItemButton();
+            Defense.Host.Game.Input("click GUIItemButton@PrimaryItemButton.UseItemButton");
             Frames(1);
 
             Assert.Equal(count - 1, Progress.FindItemProgress(potion).GetCountOrOne2());

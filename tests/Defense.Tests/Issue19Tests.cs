@@ -37,7 +37,7 @@ namespace Defense.Tests
             Assert.True(button.interactable);
             Assert.Equal(0, Level.WaveIndex);
             int currency = Level.Health.GetValue();
-            hud.NextWaveBtn();
+            button.OnPointerClick(null);
             Frames(1);
 
             Assert.Equal(1, Level.WaveIndex);
@@ -114,7 +114,7 @@ namespace Defense.Tests
                 for (int wave = 0; wave < Level.LevelAsset.waves.Count; wave++)
                 {
                     Until(() => hud.NextWaveObject.activeSelf, 45);
-                    hud.NextWaveBtn();
+                    hud.NextWaveObject.GetComponent<Button>().OnPointerClick(null);
                     // the wave's units come out within its first seconds
                     Frames(150);
                     Defense.Host.Game.Input("killunits");

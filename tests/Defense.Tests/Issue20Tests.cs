@@ -34,7 +34,7 @@ namespace Defense.Tests
             hero.IncreaseMana(hero.MaxMana);
             Frames(1);
 
-            Hud.UltraSkillButton.UseSkillButton();
+            Hud.UltraSkillButton.UseButton.OnPointerClick(null);
             Vector3 at = Camera.main.WorldToScreenPoint(Hero.transform.position + Vector3.right * 1.5f);
             string shown = Printed(() => { Game.Input("touch " + at.x + " " + at.y); Frames(90); });
 
@@ -50,7 +50,7 @@ namespace Defense.Tests
             Hero.Mechanic.SetDamage(new DamageInfo2 { Power = 50f });
             Assert.True(Hero.Mechanic.Health < Hero.Mechanic.MaxHealth);
 
-            Hud.PrimaryItemButton.UseItemButton();
+            Game.Input("click GUIItemButton@PrimaryItemButton.UseItemButton");
             Frames(2);
 
             Assert.Equal(Hero.Mechanic.MaxHealth, Hero.Mechanic.Health);
@@ -64,7 +64,7 @@ namespace Defense.Tests
             Until(() => Object.FindObjectsOfType<UnitController>().Any(u => u.transform.position.x - Hero.transform.position.x < 4f), 30);
             MaskAsset stun = Resources.Load<MaskAsset>("Content/Masks/Stun");
 
-            Hud.PrimaryItemButton.UseItemButton();
+            Game.Input("click GUIItemButton@PrimaryItemButton.UseItemButton");
             Until(() => Object.FindObjectsOfType<UnitController>().Any(u => u.Mechanic.Masks.ActiveMasks().Contains(stun)), 3);
 
             Assert.DoesNotContain(stun, Hero.Mechanic.Masks.ActiveMasks());

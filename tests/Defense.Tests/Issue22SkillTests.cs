@@ -21,7 +21,7 @@ namespace Defense.Tests
             HeroMechanic hero = (HeroMechanic)Hero.Mechanic;
             hero.IncreaseMana(hero.MaxMana);
 
-            string shown = Printed(() => { Object.FindObjectOfType<LevelGameGUIController>().PrimarySkillButton.UseSkillButton(); Frames(90); });
+            string shown = Printed(() => { Object.FindObjectOfType<LevelGameGUIController>().PrimarySkillButton.UseButton.OnPointerClick(null); Frames(90); });
 
             Assert.Contains("[audio] play fireball", shown);
             Assert.Contains("[audio] play explosion", shown);

@@ -15,9 +15,14 @@ namespace Defense.Tests
             Play("level_world2_1");
             UnitAsset smith = Resources.Load<UnitAsset>("Content/Units/Smith");
 
-            // the level's last wave brings the smith: when it meets the hero its skill grants it its mask
-            UntilTapping(() => Object.FindObjectsOfType<UnitController>().Any(u => u.GetComponent<Defense.Actions.Unit_smith_eqmask>() != null
-                && u.Mechanic.Masks.ActiveMasks().Contains(smith.masks[0])), 150);
+            // the level's last wave brings the smith: when it meets the hero (its walk, TutorialStepRules, ends) its skill grants it its mask
+            UnitController unit = null;
+            UntilTapping(() => (unit = Object.FindObjectsOfType<UnitController>().FirstOrDefault(u => u.GetComponent<Defense.Actions.Unit_smith_eqmask>() != null
+                && u.GetCurrentConditionType() == typeof(TutorialStepRules))) != null, 150);
+            Assert.DoesNotContain(smith.masks[0], unit.Mechanic.Masks.ActiveMasks());
+            UntilTapping(() => unit.GetCurrentConditionType() != typeof(TutorialStepRules), 40);
+
+            Assert.Contains(smith.masks[0], unit.Mechanic.Masks.ActiveMasks());
         }
 
         [Fact]

@@ -29,7 +29,21 @@ namespace Defense.Tests
             Buy("weapon_great_axe", false);
 
             Assert.Equal("weapon_great_axe", Level.EquippedWeapon.id);
-            Until(() => Object.FindObjectsOfType<ActionController>().Any(a => a.Asset != null && a.Asset.id == "empty_great_axe_heal"), 20);
+            // the hero hurt, then held by the console's god mode: no blow takes his health
+            Hero.Mechanic.SetDamage(new Defense.LevelGame.DamageInfo2 { Power = 50f });
+            Singleton<ConsoleController>.Instance2.Execute("god");
+            float health = 0f;
+            Until(() =>
+            {
+                bool blow = Object.FindObjectsOfType<ActionController>().Any(a => a.Asset != null && a.Asset.id == "empty_great_axe_heal");
+                if (!blow)
+                    health = Hero.Mechanic.Health;
+                return blow;
+            }, 20);
+            Frames(3);
+
+            // its heal: 2% of his full health (his regeneration gives 1 a second)
+            Assert.True(Hero.Mechanic.Health >= health + Hero.Mechanic.MaxHealth * 0.02f);
         }
 
         [Fact]

@@ -57,21 +57,6 @@ namespace Defense.Tests
         }
 
         [Fact]
-        public void TheNextWaveCalledEarlyStartsAtOnceAndAddsItsBonus()
-        {
-            Play("level_world1_1");
-            var hud = Object.FindObjectOfType<LevelGameGUIController>();
-            Until(() => hud.NextWaveObject.activeSelf, 10);
-            int currency = Level.Health.GetValue();
-
-            hud.NextWaveBtn();
-            Frames(2);
-
-            Assert.Equal(0, Level.WaveIndex);
-            Assert.True(Level.Health.GetValue() > currency);
-        }
-
-        [Fact]
         public void KillsWithinTheComboTimeRaiseTheComboMultiplierAndItBreaksAfterIt()
         {
             Play("level_world1_1");
