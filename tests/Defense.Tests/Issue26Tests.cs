@@ -19,7 +19,7 @@ namespace Defense.Tests
             HeroMechanic hero = (HeroMechanic)Hero.Mechanic;
             hero.IncreaseMana(hero.MaxMana);
 
-            Object.FindObjectOfType<LevelGameGUIController>().PrimarySkillButton.UseButton.onClick.Invoke();
+            Object.FindObjectOfType<LevelGameGUIController>().PrimarySkillButton.UseButton.OnPointerClick(null);
 
             // the strike's bolt lands before the hero's blow (40, which kills the goblin): it takes the strike's 30
             UntilTapping(() => goblin.Mechanic.Health < goblin.Mechanic.MaxHealth, 3);

@@ -38,7 +38,7 @@ namespace Defense.Tests
         [Fact]
         public void WinningWorldOnesSecondLevelMakesTheGateAvailableAndShowsNoGateWindow()
         {
-            foreach (string level in new[] { "level_world1_1", "level_world1_2" })
+            foreach (string level in new[] { "level_world1_1", "level_01_04" })
             {
                 Play(level);
                 Resolve();

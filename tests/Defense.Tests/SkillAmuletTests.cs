@@ -46,7 +46,7 @@ namespace Defense.Tests
             Game.Input("mana");
             Frames(1);
 
-            string shown = Printed(() => { Object.FindObjectOfType<LevelGameGUIController>().SecondarySkillButton.UseButton.onClick.Invoke(); Frames(60); });
+            string shown = Printed(() => { Object.FindObjectOfType<LevelGameGUIController>().SecondarySkillButton.UseButton.OnPointerClick(null); Frames(60); });
 
             Assert.Contains("[audio] play rage", shown);
         }
