@@ -21,10 +21,10 @@ namespace UnityEngine
         public static int frameCount { get; private set; }
         public static int captureFramerate { get; set; }
         private static float levelLoadTime;
-        private static float realOffset;
 
-        /// <summary>Real seconds since start; game frames run faster than real time here, so it never lags behind unscaled game time.</summary>
-        public static float realtimeSinceStartup { get { return System.Math.Max((float)clock.Elapsed.TotalSeconds + realOffset, unscaledTime); } }
+        /// <summary>Real seconds since start: as in Unity, the frame's unscaled time and the real time spent since the frame began
+        /// (at most its step: the host's frames are the clock, faster or slower than the wall's).</summary>
+        public static float realtimeSinceStartup { get { return unscaledTime + System.Math.Min((float)clock.Elapsed.TotalSeconds, unscaledDeltaTime); } }
 
         public static float timeScale
         {
@@ -35,6 +35,7 @@ namespace UnityEngine
         internal static void Advance(float step)
         {
             frameCount++;
+            clock.Restart();
             unscaledDeltaTime = step;
             unscaledTime += step;
             deltaTime = step * scale;
@@ -47,7 +48,7 @@ namespace UnityEngine
         {
             time = deltaTime = unscaledTime = unscaledDeltaTime = levelLoadTime = 0f;
             scale = 1f;
-            realOffset = -(float)clock.Elapsed.TotalSeconds;
+            clock.Restart();
         }
     }
 }
