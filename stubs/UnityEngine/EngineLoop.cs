@@ -163,7 +163,8 @@ namespace UnityEngine
 
         private static void StepCoroutines(bool endOfFrame)
         {
-            foreach (Coroutine c in coroutines.ToArray())
+            // as Unity's delayed calls: in the order of the time each is due (a wait's end, else the time it yielded)
+            foreach (Coroutine c in coroutines.OrderBy(x => x.ResumeTime).ToArray())
             {
                 if (c.Done || c.SteppedFrame == Time.frameCount || (c.Waiting is WaitForEndOfFrame) != endOfFrame)
                     continue;
@@ -201,6 +202,7 @@ namespace UnityEngine
         {
             c.SteppedFrame = Time.frameCount;
             c.Waiting = null;
+            c.ResumeTime = Time.time;
             bool more;
             try
             {
