@@ -100,6 +100,14 @@ namespace Defense.Tests
             Frames(2);
         }
 
+        /// <summary>Ends the level won with three stars (the console's levelresolve3); runs until its win window shows.</summary>
+        protected static Defense.GUI.WinGUIController Resolve()
+        {
+            Game.Input("levelresolve3");
+            UntilTapping(() => Object.FindObjectOfType<Defense.GUI.WinGUIController>() != null, 20);
+            return Object.FindObjectOfType<Defense.GUI.WinGUIController>();
+        }
+
         /// <summary>Runs the game until the condition holds, for at most the seconds of game time given.</summary>
         protected static void Until(Func<bool> done, float seconds)
         {

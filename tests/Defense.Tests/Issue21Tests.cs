@@ -124,9 +124,7 @@ namespace Defense.Tests
             {
                 // the console's levelresolve3 ends the level won with three stars; the win screen's button goes back to the map
                 Play(level);
-                Game.Input("levelresolve3");
-                UntilTapping(() => Object.FindObjectOfType<WinGUIController>() != null, 20);
-                Object.FindObjectOfType<WinGUIController>().OnMapBtn();
+                Resolve().OnMapBtn();
                 // the MainMenu hands the level's tokens on a second after it opens
                 Frames(40);
             }

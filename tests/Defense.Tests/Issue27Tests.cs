@@ -1,5 +1,4 @@
 using Defense.GUI;
-using Defense.Host;
 using Defense.LevelUp;
 using Xunit;
 using Object = UnityEngine.Object;
@@ -8,14 +7,6 @@ namespace Defense.Tests
 {
     public class Issue27Tests : GameTest
     {
-        /// <summary>The console's levelresolve3 ends the level won; runs until its win window shows.</summary>
-        private static void Resolve()
-        {
-            Game.Input("levelresolve3");
-            UntilTapping(() => Object.FindObjectOfType<WinGUIController>() != null, 20);
-            Frames(2);
-        }
-
         [Fact]
         public void TheWinWindowShowsTheDiamondsPickedUpAndTheSoulsTheLevelGives()
         {
@@ -26,7 +17,7 @@ namespace Defense.Tests
             Level.AddSouls(Hero.transform, 7, false);
             Frames(15); // a drop answers taps after 0.4 s
             Object.FindObjectOfType<ItemDropGUIController>().Use();
-            string shown = Printed(Resolve);
+            string shown = Printed(() => { Resolve(); Frames(2); });
 
             Assert.Equal(diamonds + 1, Progress.GetPointsAvailable());
             Assert.Contains("[LevelRewardText] 1\n", shown);
@@ -41,8 +32,7 @@ namespace Defense.Tests
             foreach (string level in new[] { "level_world1_1", "level_01_04" })
             {
                 Play(level);
-                Resolve();
-                Object.FindObjectOfType<WinGUIController>().OnMapBtn();
+                Resolve().OnMapBtn();
                 UntilTapping(() => Object.FindObjectOfType<MainMenuGUI>() != null, 3);
             }
             // the MainMenu hands the level's events on a second after it opens (the mission macro's window waits meanwhile)

@@ -119,9 +119,7 @@ namespace Defense.Tests
             foreach (string level in new[] { "level_world1_1", "level_01_04", "level_01_05", "level_gate1_1", "level_gate1_2", "level_world2_1", "level_world2_2" })
             {
                 Play(level);
-                Game.Input("levelresolve3");
-                UntilTapping(() => Object.FindObjectOfType<WinGUIController>() != null, 20);
-                Object.FindObjectOfType<WinGUIController>().OnMapBtn();
+                Resolve().OnMapBtn();
                 Frames(40);
             }
             CloseAllPopups();
