@@ -138,6 +138,8 @@ namespace Defense.Tests
             Frames(3);
             OpenHero();
             Frames(2);
+            // the step names the amulet slot: its arrow shows it, and the tap on the highlight clicks it
+            Assert.NotNull(Object.FindObjectOfType<AutomaticTutorialLauout>().transform.Find("PrimaryArrow(Clone)"));
             Assert.Equal("Amulets lend the hero their power: tap an amulet slot.", TapContentPopup());
             Frames(3);
             Object.FindObjectsOfType<AmuletContainerGUIController>().Single(c => c.name == "amulet_life").SelectButton();

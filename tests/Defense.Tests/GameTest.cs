@@ -152,7 +152,7 @@ namespace Defense.Tests
         /// <summary>Opens the Hero scene from the MainMenu, as its hub button does.</summary>
         protected static Defense.GUI.HeroGUIController OpenHero()
         {
-            Object.FindObjectOfType<Defense.GUI.MainMenuGUI>().LevelSelectButton.onClick.Invoke();
+            Object.FindObjectOfType<Defense.GUI.MainMenuGUI>().LevelSelectButton.OnPointerClick(null);
             Frames(2);
             Assert.Equal("Hero", UnityEngine.SceneManagement.SceneManager.GetActiveScene().name);
             return Object.FindObjectOfType<Defense.GUI.HeroGUIController>();
@@ -163,7 +163,7 @@ namespace Defense.Tests
         {
             var popup = Object.FindObjectOfType<Defense.GUI.AutomaticTutorialLauout>();
             string text = popup.GetComponentInChildren<Defense.GUI.PresetContentController>().LabelText.text;
-            popup.MainButton.onClick.Invoke();
+            popup.MainButton.OnPointerClick(null);
             EngineLoop.Frame();
             return text;
         }

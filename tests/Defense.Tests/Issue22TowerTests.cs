@@ -38,5 +38,28 @@ namespace Defense.Tests
             Defense.Host.Game.Input(string.Format("touch {0} {1} 8", screen.x, screen.y));
             Until(() => Object.FindObjectsOfType<ShellController>().Any(s => s.Mechanic.GetAsset4().id == "shell_tower_bolt"), 10);
         }
+
+        [Fact]
+        public void TheSnowDropTowersAttackThrowsOneOfItsThreeShellsAtTheHero()
+        {
+            Play("level_01_04");
+            float start = Time.time;
+            UntilTapping(() => Time.time > start + 3, 4); // the level's first windows
+            TowerController tower = Object.FindObjectsOfType<TowerController>().Single(t => t.GetComponent<Defense.Actions.Tower2OnShell>() != null);
+
+            // the hero walks right, into its reach: each attack plays its sound and, a moment later, throws a shell at him
+            Vector3 screen = Camera.main.WorldToScreenPoint(Hero.transform.position + Vector3.right * 7f);
+            Defense.Host.Game.Input(string.Format("touch {0} {1} 8", screen.x, screen.y));
+            ShellController shell = null;
+            string shown = Printed(() => UntilTapping(() => (shell = Object.FindObjectsOfType<ShellController>()
+                .FirstOrDefault(s => s.Mechanic.Actions.LevelEvents == (IUnitSkillSource)tower.Mechanic)) != null, 15));
+
+            Assert.Contains("[audio] play explosion\n", shown);
+            Assert.Contains(shell.Mechanic.GetAsset4(), Resources.Load<TowerAsset>("Content/Towers/SnowBTower").shells);
+            Assert.Equal(LayerMask.NameToLayer("Hero Collision"), shell.gameObject.layer);
+            float health = Hero.Mechanic.Health;
+            UntilTapping(() => shell == null, 5);
+            Assert.True(Hero.Mechanic.Health < health);
+        }
     }
 }

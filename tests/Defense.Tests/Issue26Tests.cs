@@ -33,7 +33,7 @@ namespace Defense.Tests
             foreach (string line in new[] { "drop fi", "wait 1", "drop ic", "wait 1" })
                 Defense.Host.Game.Input(line);
 
-            Object.FindObjectOfType<RunaGUIController>().ComboButton.onClick.Invoke();
+            Object.FindObjectOfType<RunaGUIController>().ComboButton.OnPointerClick(null);
 
             // its empty throws 26 bolts over eight seconds
             var thrown = new HashSet<ShellController>();

@@ -1,4 +1,5 @@
 using Defense.GUI;
+using Defense.Host;
 using Defense.LevelUp;
 using Xunit;
 using Object = UnityEngine.Object;
@@ -8,7 +9,7 @@ namespace Defense.Tests
     public class Issue27Tests : GameTest
     {
         [Fact]
-        public void TheWinWindowShowsTheDiamondsPickedUpAndTheSoulsTheLevelGives()
+        public void TheWinWindowShowsTheDiamondsPickedUpBeforeAndAfterTheLevelsEndAsGivenAndTheSouls()
         {
             Play("level_world1_1");
             int diamonds = Progress.GetPointsAvailable();
@@ -17,10 +18,19 @@ namespace Defense.Tests
             Level.AddSouls(Hero.transform, 7, false);
             Frames(15); // a drop answers taps after 0.4 s
             Object.FindObjectOfType<ItemDropGUIController>().Use();
-            string shown = Printed(() => { Resolve(); Frames(2); });
+            // the last kill's diamond is picked up after the level's end, before its window
+            string shown = Printed(() =>
+            {
+                Game.Input("levelresolve3");
+                Level.DropDiamondReward(Hero.transform, true);
+                Frames(15);
+                Game.Input("click ItemDropGUIController.Use");
+                UntilTapping(() => Object.FindObjectOfType<WinGUIController>() != null, 20);
+                Frames(2);
+            });
 
-            Assert.Equal(diamonds + 1, Progress.GetPointsAvailable());
-            Assert.Contains("[LevelRewardText] 1\n", shown);
+            Assert.Equal(diamonds + 2, Progress.GetPointsAvailable());
+            Assert.Contains("[LevelRewardText] 2\n", shown);
             Assert.Contains("[SoulsText] 7\n", shown);
             Assert.Contains("[MultiplierText] х" + Level.KillMultiplier + "\n", shown);
             Assert.Contains("[TotalSoulsText] " + 7 * Level.KillMultiplier + "\n", shown);

@@ -53,10 +53,9 @@ namespace Defense.Tests
             return popups.Count;
         }
 
-        /// <summary>The MainMenu starts the level-up events' queue one real second after it opens: lets that second pass.</summary>
+        /// <summary>The MainMenu starts the level-up events' queue a second after it opens: lets that second pass.</summary>
         private static void StartMainMenu()
         {
-            System.Threading.Thread.Sleep(1100);
             Frames(40);
         }
 

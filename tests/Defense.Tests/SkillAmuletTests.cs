@@ -38,7 +38,7 @@ namespace Defense.Tests
             // the Veteran achievement's step that opens the middle slot
             Progress.ApplyReward(Progress.Achievements.SelectMany(a => a.GetAllMissions()).SelectMany(m => ((MissionAsset)m.GetLinkedAsset()).rewards)
                 .Single(r => r.type == RewardKind.IPCEGAKEHOM && r.slot == SkillSlot.Middle), true);
-            OpenHero().SkillTwoButton.onClick.Invoke();
+            OpenHero().SkillTwoButton.OnPointerClick(null);
             Frames(3);
             Object.FindObjectsOfType<SkillTreeGUIContainerController>().Single(c => c.Selected.id == "skill_tree_knight_berserker").SelectButton();
             Frames(3);

@@ -131,6 +131,7 @@ namespace Defense.LevelGame {
 			StartCoroutine (IdleRoutine ());
 		}
 		Telravo.Singleton<LevelUpManager>.Instance2.AddGold (PendingLevelUps);
+		levelRewardGiven = true;
 		Telravo.Singleton<LevelUpManager>.Instance2.GainSouls (BaseReward * KillMultiplier);
 		CombatFormulas.ReleaseDropRoller ();
 		CombatFormulas.ReleaseSoulRoller ();
@@ -151,6 +152,9 @@ namespace Defense.LevelGame {
 		}
 		internal void AddPendingLevelUps (int amount)  {
 		PendingLevelUps  += amount;
+		if (levelRewardGiven) {
+			Telravo.Singleton<LevelUpManager>.Instance2.AddGold (amount);
+		}
 		}
 		public ObfuscatedInt CurrentLevel{
 		get { return elapsedTime; }

@@ -650,6 +650,7 @@ namespace Defense.LevelGame
 
             StartCoroutine(StartLevelRoutine());
             Singleton<LevelUpManager>.Instance2.AddGold(PendingLevelUps);
+            levelRewardGiven = true;
 
             CombatFormulas.ReleaseDropRoller();
             CombatFormulas.ReleaseSoulRoller();

@@ -182,6 +182,10 @@ namespace Defense.LevelGame
         internal void ShowSoulReward(Transform target, int souls, bool useChance) { AddSouls(target, souls, useChance); }
         internal void JPJLPCFNMGL(Transform target, int souls, bool useChance) { AddSouls(target, souls, useChance); }
         internal void RegisterHeroAttack() { AddLife(); }
+        internal void AddMana(int amount) { ActiveHero.IncreaseMana(amount); }
+
+        // the level's end gave the diamonds picked up so far: those picked up after it are given at once
+        private bool levelRewardGiven;
 
         // the hero is gone: the level ends
         internal void RemoveHeroFromSqueneList() { CompleteLevel(); }

@@ -39,7 +39,7 @@ namespace Defense.GUI
                 LevelController.ItemUsed.Invoke(rewardAsset.itemsReward[0], -1, true);
             }else if (rewardAsset.type == RewardKind.Mana)
             {
-                Singleton<LevelController>.Instance2.ActiveHero.IncreaseMana(rewardAsset.count);
+                Singleton<LevelController>.Instance2.AddMana(rewardAsset.count);
             }else if (rewardAsset.type == RewardKind.Diamond)
             {
                 Singleton<LevelController>.Instance2.AddPendingLevelUps(rewardAsset.count);
