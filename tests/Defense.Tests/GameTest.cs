@@ -100,10 +100,12 @@ namespace Defense.Tests
             Frames(2);
         }
 
-        /// <summary>Ends the level won with three stars (the console's levelresolve3); runs until its win window shows.</summary>
-        protected static Defense.GUI.WinGUIController Resolve()
+        /// <summary>Ends the level won with three stars (the console's levelresolve3), then runs what is given (at the level's end,
+        /// before its window); runs until its win window shows.</summary>
+        protected static Defense.GUI.WinGUIController Resolve(Action atTheEnd = null)
         {
             Game.Input("levelresolve3");
+            atTheEnd?.Invoke();
             UntilTapping(() => Object.FindObjectOfType<Defense.GUI.WinGUIController>() != null, 20);
             return Object.FindObjectOfType<Defense.GUI.WinGUIController>();
         }

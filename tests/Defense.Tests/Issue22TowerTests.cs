@@ -34,8 +34,7 @@ namespace Defense.Tests
             Assert.Contains(Object.FindObjectsOfType<TowerController>(), t => t.GetComponent<Defense.Actions.CaveMTowerBeam>() != null);
 
             // the hero walks right, into the reach of the cave's magic tower: it casts its beam at him
-            Vector3 screen = Camera.main.WorldToScreenPoint(Hero.transform.position + Vector3.right * 7f);
-            Defense.Host.Game.Input(string.Format("touch {0} {1} 8", screen.x, screen.y));
+            WalkRight();
             Until(() => Object.FindObjectsOfType<ShellController>().Any(s => s.Mechanic.GetAsset4().id == "shell_tower_bolt"), 10);
         }
 
@@ -48,8 +47,7 @@ namespace Defense.Tests
             TowerController tower = Object.FindObjectsOfType<TowerController>().Single(t => t.GetComponent<Defense.Actions.Tower2OnShell>() != null);
 
             // the hero walks right, into its reach: each attack plays its sound and, a moment later, throws a shell at him
-            Vector3 screen = Camera.main.WorldToScreenPoint(Hero.transform.position + Vector3.right * 7f);
-            Defense.Host.Game.Input(string.Format("touch {0} {1} 8", screen.x, screen.y));
+            WalkRight();
             ShellController shell = null;
             string shown = Printed(() => UntilTapping(() => (shell = Object.FindObjectsOfType<ShellController>()
                 .FirstOrDefault(s => s.Mechanic.Actions.LevelEvents == (IUnitSkillSource)tower.Mechanic)) != null, 15));
@@ -60,6 +58,13 @@ namespace Defense.Tests
             float health = Hero.Mechanic.Health;
             UntilTapping(() => shell == null, 5);
             Assert.True(Hero.Mechanic.Health < health);
+        }
+
+        /// <summary>A finger held 8 s 7 units right of the hero: he walks there.</summary>
+        private static void WalkRight()
+        {
+            Vector3 screen = Camera.main.WorldToScreenPoint(Hero.transform.position + Vector3.right * 7f);
+            Defense.Host.Game.Input(string.Format("touch {0} {1} 8", screen.x, screen.y));
         }
     }
 }

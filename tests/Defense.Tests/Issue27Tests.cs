@@ -21,11 +21,12 @@ namespace Defense.Tests
             // the last kill's diamond is picked up after the level's end, before its window
             string shown = Printed(() =>
             {
-                Game.Input("levelresolve3");
-                Level.DropDiamondReward(Hero.transform, true);
-                Frames(15);
-                Game.Input("click ItemDropGUIController.Use");
-                UntilTapping(() => Object.FindObjectOfType<WinGUIController>() != null, 20);
+                Resolve(() =>
+                {
+                    Level.DropDiamondReward(Hero.transform, true);
+                    Frames(15);
+                    Game.Input("click ItemDropGUIController.Use");
+                });
                 Frames(2);
             });
 
