@@ -25,6 +25,11 @@ namespace Defense.GUI
 			DCharacterController<HeroesAsset, HeroMechanic>.AmmoRatioChanged.AddListener(OnDurabilityChanged);
 		}
 
+		private void OnDestroy()
+		{
+			DCharacterController<HeroesAsset, HeroMechanic>.AmmoRatioChanged.RemoveListener(OnDurabilityChanged);
+		}
+
 		private void OnDurabilityChanged(float health)
 		{
 			if (health > 0.3f)
