@@ -70,6 +70,12 @@ namespace Defense.GUI
             Singleton<Loader>.Instance2.LoadSceneAsync(GameConfig.HeroSceneName, true);
         }
 
+        public override void OnDestroy()
+        {
+            base.OnDestroy();
+            AmuletContainerGUIController.AmuletSelected.RemoveListener(new UnityAction<Defense.Core.Assets.AmuletAsset>(this.OnAmuletSelected));
+        }
+
         private static Defense.Core.Assets.AmuletAsset ToAmuletAsset(Defense.LevelUp.AmuletLevelUp levelUp)
         {
             return levelUp.GetLinkedAsset() as Defense.Core.Assets.AmuletAsset;
@@ -112,6 +118,10 @@ namespace Defense.GUI
             if (price == null)
             {
                 this.BuyCardButton.gameObject.SetActive(false);
+            }
+            else
+            {
+                this.BuyCardButton.gameObject.SetActive(true);
             }
         }
 
