@@ -18,7 +18,7 @@ namespace Defense.Actions
         public void Strike14(string argument) => SpawnEffectOnController(0, 0, default, false, SpawnLane.Left);
         public void Begine(string argument) => SpawnEffectFromOthers(1, 0, default, false, SpawnLane.Right);
         public void Rush09(string argument) => SpawnEffectFromController(1, 0, default, true, SpawnLane.Right);
-        public void Rush24(string argument) => SpawnEffectFromOthers(1, 0, default, false, SpawnLane.Right);
+        public void Rush24(string argument) => SpawnEffectFromController(1, 0, default, false, SpawnLane.Right);
         public void Rush03(string argument) => SpawnEffectFromController(0, 0, default, true, SpawnLane.Left);
         public void Strike07(string argument) => SpawnEffectOnController(0, 1, default, true, SpawnLane.Right);
         public void Leap25(string argument) => SpawnEffect(1, 0, default, true, SpawnLane.Left);
