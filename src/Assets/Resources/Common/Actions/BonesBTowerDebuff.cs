@@ -167,7 +167,7 @@ namespace Defense.Actions
 
         public void Pulse01HeroRepeatLead(string argument)
         {
-            SpawnShellAtPoint(0, 1, Vector2.zero, CollisionType.HeroCollision, true, SpawnLane.Right);
+            SpawnShellAtPoint(0, 1, Vector2.zero, CollisionType.HeroCollision, true, SpawnLane.Left);
         }
 
         public void Shock01HeroOnceLead(string argument)
