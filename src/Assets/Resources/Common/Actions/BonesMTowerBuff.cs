@@ -27,7 +27,7 @@ namespace Defense.Actions
 
         public void Pulse10UnitRepeatLead(string argument)
         {
-            SpawnShellAtPoint(1, 0, Vector2.zero, CollisionType.UnitCollision, true, SpawnLane.Right);
+            SpawnShellAtPoint(1, 0, Vector2.zero, CollisionType.UnitCollision, true, SpawnLane.Left);
         }
 
         public void Strike00UnitRepeatLead(string argument)
@@ -167,7 +167,7 @@ namespace Defense.Actions
 
         public void Strike01UnitRepeatLead(string argument)
         {
-            SpawnShellAt(0, 1, Vector2.zero, CollisionType.UnitCollision, true, SpawnLane.Right);
+            SpawnShellAt(0, 1, Vector2.zero, CollisionType.UnitCollision, true, SpawnLane.Left);
         }
 
         public void Pulse11UnitOnceLead(string argument)
