@@ -39,6 +39,7 @@ namespace Defense.GUI
 		public override void ClearOnOpenExtra()
 		{
 			base.PauseOverrideOnOpen();
+			ActionButton.onClick.RemoveListener(HandleClearOnOpenExtraAlt2);
 			ActionButton.onClick.AddListener(HandleClearOnOpenExtraAlt2);
 			Singleton<PlayerController>.Instance2.OCCKJBJIOBG(Singleton<AssetDataBaseManager>.Instance2.GetGamesAsset2().gateOpen, false);
 		}
