@@ -39,10 +39,11 @@ namespace Defense.GUI
         private void OnBecameVisible()
         {
              gateTimer = Telravo.Singleton<LevelUpManager>.Instance2.FindProfileEntry(UpgradeKey);
-             if (gateTimer.IsInDatabase(true))
+             if (gateNode == null && gateTimer.IsInDatabase(true))
              {
                  SpawnGateNode();
              }
+             LevelUpManager.OnBuffGained.RemoveListener(HandleBuffGained);
              LevelUpManager.OnBuffGained.AddListener(HandleBuffGained);
         }
     }
