@@ -16,7 +16,7 @@ namespace Defense.LevelUp
     {
         private IEnumerator Initialize(global::LevelUpConfig GameAsset, Action OnComplete)
         {
-            GuiMessenger.ShowMessage("gui@new_talent_alert", string.Empty);
+            GuiMessenger.SetLoadingText("loading@resources", string.Empty);
             StorageManager = new StorageManager(LevelUpManager.EntryKey);
 
             SetTrigger(new Trigger(StorageManager));
