@@ -12,7 +12,7 @@ namespace Telravo
             {
                 throw new ArgumentNullException("sprite");
             }
-            Texture2D t = new Texture2D((int)sprite.rect.width, (int)sprite.rect.height);
+            Texture2D t = new Texture2D((int)sprite.textureRect.width, (int)sprite.textureRect.height);
 
             Color[] pixels = sprite.texture.GetPixels(
                 (int)sprite.textureRect.x,
