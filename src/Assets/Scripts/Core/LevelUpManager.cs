@@ -126,7 +126,7 @@ namespace Defense.LevelUp
 
 						StarLevelUp prevMalfLevel = gatedMissLevel;
 
-						for (int i = 0; i < gate.levels.Count; ++i)
+						for (int i = 1; i < gate.levels.Count; ++i)
 						{
 							ObjectGroupCondition gatedMissMalfStep = new ObjectGroupCondition(prevMalfLevel);
 							StarLevelUp gatedMissMalfLevel = new StarLevelUp(this.StorageManager, gate.levels[i], gatedMissMalfStep, world, false);
@@ -289,7 +289,7 @@ namespace Defense.LevelUp
 			if (!this.Catalog.GetNoFirstState())
 			{
 				this.GetItemProgresses()[1].AddFirst(0);
-				this.Catalog.ClearNoFirstAlt(false);
+				this.Catalog.SetNoFirstBase(true);
 				GuiMessenger.ShowMessage("Список наград не должен быть пустым", string.Empty);
 				this.StorageManager.FlushDirtyValuesIterator();
 			}
