@@ -28,7 +28,7 @@ namespace Defense.GUI
 			}
 			else
 			{
-				CloseButton2.gameObject.SetActive(value: true);
+				CloseButton2.gameObject.SetActive(value: false);
 			}
 			Color activeColor;
 			activeColor = DefaultBackColor;
@@ -36,6 +36,9 @@ namespace Defense.GUI
 			{
 			case BackColor.JAJDAPPBHOO:
 				activeColor = AccentColor;
+				break;
+			case BackColor.Alternate:
+				activeColor = AltBackColor;
 				break;
 			}
 			BackgroundImage.color = activeColor;
@@ -51,7 +54,7 @@ namespace Defense.GUI
 			{
 				element = UnityEngine.Object.Instantiate(ContentPrefabs[textPrefabId]);
 				element.transform.SetParent(base.transform);
-				element.ApplyPresetContent06(asset2.text_tag, asset2.image.ICPOJBEGLHG(), asset2.continueButtonType == ContinueButtonType.KFJCCLHCEBP);
+				element.ApplyPresetContent06(asset2.text_tag, asset2.image.ICPOJBEGLHG(), asset2.continueButtonType == ContinueButtonType.ADMNJIOFIOF);
 				RectTransform contentRect;
 				contentRect = element.GetComponent<RectTransform>();
 				AnchorPreset contentVector2;
@@ -64,7 +67,7 @@ namespace Defense.GUI
 			if (asset2.useArrow)
 			{
 				ArrowInstance = UnityEngine.Object.Instantiate(asset2.arrowType == ArrowType.PJBGBGKDPGM ? PrimaryArrowPrefab : SecondaryArrowPrefab);
-				ArrowInstance.transform.SetParent(base.transform);
+				ArrowInstance.transform.SetParent(base.transform, false);
 				if (string.IsNullOrEmpty(asset2.overrideBtnName))
 				{
 					RectTransform arrowRect;
@@ -87,7 +90,7 @@ namespace Defense.GUI
 			if (!string.IsNullOrEmpty(asset2.overrideBtnName))
 			{
 				DisableBackButton = false;
-				ContinueButton2.gameObject.SetActive(value: true);
+				ContinueButton2.gameObject.SetActive(value: false);
 				GameObject[] array;
 				array = GameObject.FindGameObjectsWithTag("gui@new_trinket_alert");
 				GameObject go;
@@ -138,7 +141,7 @@ namespace Defense.GUI
 			switch (asset2.continueButtonType)
 			{
 			case ContinueButtonType.BKIHOCELPIG:
-				ContinueButton2.gameObject.SetActive(value: true);
+				ContinueButton2.gameObject.SetActive(value: false);
 				SummonWithCancel(InvokeCallbacksOnDismiss, null);
 				break;
 			case ContinueButtonType.ADMNJIOFIOF:
@@ -173,10 +176,10 @@ namespace Defense.GUI
 				avatar.transform.SetParent(AvatarParent, false);
 			}
 			MainButton.transform.SetAsLastSibling();
-			if (asset2.lifeTime > 579f)
+			if (asset2.lifeTime > 0f)
 			{
 				StartCoroutine(WaitForLifetimeRoutine());
-				BackgroundImage.raycastTarget = true;
+				BackgroundImage.raycastTarget = false;
 			}
 		}
 
@@ -230,7 +233,7 @@ namespace Defense.GUI
 			case BackColor.FBKAMDHOPAP:
 				activeColor = AccentColor;
 				break;
-			case (BackColor)5:
+			case BackColor.Alternate:
 				activeColor = AltBackColor;
 				break;
 			}
@@ -247,7 +250,7 @@ namespace Defense.GUI
 			{
 				element = UnityEngine.Object.Instantiate(ContentPrefabs[textPrefabId]);
 				element.transform.SetParent(base.transform, false);
-				element.ApplyPresetContent05(asset2.text_tag, asset2.image.NJFCJEKBGAJ(), asset2.continueButtonType == ContinueButtonType.KFJCCLHCEBP);
+				element.ApplyPresetContent05(asset2.text_tag, asset2.image.NJFCJEKBGAJ(), asset2.continueButtonType == ContinueButtonType.ADMNJIOFIOF);
 				RectTransform contentRect;
 				contentRect = element.GetComponent<RectTransform>();
 				AnchorPreset contentVector2;
@@ -283,7 +286,7 @@ namespace Defense.GUI
 			if (!string.IsNullOrEmpty(asset2.overrideBtnName))
 			{
 				DisableBackButton = false;
-				ContinueButton2.gameObject.SetActive(value: true);
+				ContinueButton2.gameObject.SetActive(value: false);
 				GameObject[] array;
 				array = GameObject.FindGameObjectsWithTag("skill");
 				GameObject go;
@@ -334,7 +337,7 @@ namespace Defense.GUI
 			switch (asset2.continueButtonType)
 			{
 			case ContinueButtonType.BKIHOCELPIG:
-				ContinueButton2.gameObject.SetActive(value: true);
+				ContinueButton2.gameObject.SetActive(value: false);
 				OpenWithRemove(InvokeCompletionCallbacks, null);
 				break;
 			case ContinueButtonType.ADMNJIOFIOF:
@@ -369,10 +372,10 @@ namespace Defense.GUI
 				avatar.transform.SetParent(AvatarParent, false);
 			}
 			MainButton.transform.SetAsLastSibling();
-			if (asset2.lifeTime > 701f)
+			if (asset2.lifeTime > 0f)
 			{
 				StartCoroutine(ExpireRoutine());
-				BackgroundImage.raycastTarget = true;
+				BackgroundImage.raycastTarget = false;
 			}
 		}
 
