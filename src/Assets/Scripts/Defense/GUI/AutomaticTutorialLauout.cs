@@ -31,7 +31,7 @@ namespace Defense.GUI
             }
             else
             {
-                CloseButton2.gameObject.SetActive(true);
+                CloseButton2.gameObject.SetActive(false);
             }
 
             Color backColor = DefaultBackColor;
@@ -89,7 +89,7 @@ namespace Defense.GUI
             if (!string.IsNullOrEmpty(contentAsset.overrideBtnName))
             {
                 DisableBackButton = true;
-                ContinueButton2.gameObject.SetActive(true);
+                ContinueButton2.gameObject.SetActive(false);
                 GameObject[] candidates = GameObject.FindGameObjectsWithTag("Progress");
                 GameObject target = candidates.ToList().Find(context.MatchesTarget);
                 if (target == null)
@@ -137,7 +137,7 @@ namespace Defense.GUI
 
             if (contentAsset.continueButtonType == ContinueButtonType.Standard)
             {
-                ContinueButton2.gameObject.SetActive(true);
+                ContinueButton2.gameObject.SetActive(false);
                 ShowWithWithdraw(InvokeCallbacksOnSkip, null);
             }
             else if (contentAsset.continueButtonType == ContinueButtonType.ContentButton && presetContentController != null)
@@ -171,10 +171,10 @@ namespace Defense.GUI
             }
 
             MainButton.transform.SetAsLastSibling();
-            if (contentAsset.lifeTime > 1029f)
+            if (contentAsset.lifeTime > 0f)
             {
                 StartCoroutine(CreateTimedHideRoutineAlt());
-                BackgroundImage.raycastTarget = true;
+                BackgroundImage.raycastTarget = false;
             }
         }
 
@@ -250,7 +250,7 @@ namespace Defense.GUI
             if (contentAsset.useArrow)
             {
                 this.ArrowInstance = Instantiate((contentAsset.arrowType != ArrowType.Primary) ? SecondaryArrowPrefab : PrimaryArrowPrefab);
-                ArrowInstance.transform.SetParent(transform, true);
+                ArrowInstance.transform.SetParent(transform, false);
                 if (string.IsNullOrEmpty(contentAsset.overrideBtnName))
                 {
                     RectTransform arrowRect = ArrowInstance.GetComponent<RectTransform>();
@@ -271,7 +271,7 @@ namespace Defense.GUI
             if (!string.IsNullOrEmpty(contentAsset.overrideBtnName))
             {
                 DisableBackButton = false;
-                ContinueButton2.gameObject.SetActive(true);
+                ContinueButton2.gameObject.SetActive(false);
                 GameObject[] candidates = GameObject.FindGameObjectsWithTag("HeroGUIAmuletIndex");
                 GameObject target = candidates.ToList().Find(context.MatchesTargetAlt);
                 if (target == null)
@@ -319,7 +319,7 @@ namespace Defense.GUI
 
             if (contentAsset.continueButtonType == ContinueButtonType.Standard)
             {
-                ContinueButton2.gameObject.SetActive(true);
+                ContinueButton2.gameObject.SetActive(false);
                 RaiseWithQuit(InvokeCallbacksOnSkip, null);
             }
             else if (contentAsset.continueButtonType == ContinueButtonType.ContentButtonAlt && presetContentController != null)
@@ -353,7 +353,7 @@ namespace Defense.GUI
             }
 
             MainButton.transform.SetAsLastSibling();
-            if (contentAsset.lifeTime > 285f)
+            if (contentAsset.lifeTime > 0f)
             {
                 StartCoroutine(WaitForContinueRoutine());
                 BackgroundImage.raycastTarget = false;
