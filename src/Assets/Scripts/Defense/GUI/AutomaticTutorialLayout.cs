@@ -72,7 +72,7 @@ namespace Defense.GUI
             if (asset.useArrow)
             {
                 ArrowInstance = Instantiate(asset.arrowType == ArrowType.PJBGBGKDPGM ? PrimaryArrowPrefab : SecondaryArrowPrefab);
-                ArrowInstance.transform.SetParent(transform, true);
+                ArrowInstance.transform.SetParent(transform, false);
 
                 if (string.IsNullOrEmpty(asset.overrideBtnName))
                 {
@@ -196,7 +196,7 @@ namespace Defense.GUI
 
             MainButton.transform.SetAsLastSibling();
 
-            if (asset.lifeTime > 1711f)
+            if (asset.lifeTime > 0f)
             {
                 StartCoroutine(ExpireRoutine());
                 BackgroundImage.raycastTarget = false;
@@ -272,7 +272,7 @@ namespace Defense.GUI
             {
                 ArrowInstance = Instantiate(
                     asset.arrowType == ArrowType.PJBGBGKDPGM ? PrimaryArrowPrefab : SecondaryArrowPrefab);
-                ArrowInstance.transform.SetParent(transform, true);
+                ArrowInstance.transform.SetParent(transform, false);
 
                 if (string.IsNullOrEmpty(asset.overrideBtnName))
                 {
@@ -299,7 +299,7 @@ namespace Defense.GUI
             {
                 DisableBackButton = true;
 
-                ContinueButton2.gameObject.SetActive(true);
+                ContinueButton2.gameObject.SetActive(false);
 
                 GameObject[] correctButtons = GameObject.FindGameObjectsWithTag("idle");
                 var correctButton = correctButtons.ToList()
@@ -358,7 +358,7 @@ namespace Defense.GUI
 
             if (asset.continueButtonType == ContinueButtonType.KPIJHPFMAOM)
             {
-                ContinueButton2.gameObject.SetActive(true);
+                ContinueButton2.gameObject.SetActive(false);
                 SetArgs(InvokeCallbacksOnClose, null);
             }
             else if (asset.continueButtonType == ContinueButtonType.ADMNJIOFIOF)
@@ -396,10 +396,10 @@ namespace Defense.GUI
 
             MainButton.transform.SetAsLastSibling();
 
-            if (asset.lifeTime > 1047f)
+            if (asset.lifeTime > 0f)
             {
                 StartCoroutine(ExpireAfterLifetime());
-                BackgroundImage.raycastTarget = true;
+                BackgroundImage.raycastTarget = false;
             }
         }
 
