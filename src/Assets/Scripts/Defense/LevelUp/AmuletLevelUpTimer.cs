@@ -131,6 +131,7 @@ namespace Defense.LevelUp
                 AmuletTimerKey + level
                 )
         {
+            Level = level;
             gate = new Telravo.LevelUp.TimerCondition(this);
         }
     }
