@@ -97,7 +97,7 @@ namespace Defense.LevelUp
                         StarLevelUp gateLevelEntry = new StarLevelUp(StorageManager, gate.levels[0], parent4, worldLevelUp, false);
                         LevelProgresses.Add(gateLevelEntry);
                         StarLevelUp previousGateLevel = gateLevelEntry;
-                        for (int i = 0; i < gate.levels.Count; i++)
+                        for (int i = 1; i < gate.levels.Count; i++)
                         {
                             Telravo.LevelUp.ObjectGroupCondition parent5 = new Telravo.LevelUp.ObjectGroupCondition(previousGateLevel);
                             StarLevelUp nextGateLevel = new StarLevelUp(StorageManager, gate.levels[i], parent5, worldLevelUp, false);
@@ -245,7 +245,7 @@ namespace Defense.LevelUp
             if (!Catalog.GetNoFirstState())
             {
                 Upgrades2[0].AddSecond(1);
-                Catalog.SetNoFirst(false);
+                Catalog.SetNoFirst(true);
                 GUI.GuiMessenger.Broadcast("hit", string.Empty);
                 StorageManager.FlushDirtyValues();
             }
