@@ -255,7 +255,7 @@ namespace Defense.LevelUp
 					Owner.amuletTable = new LevelUpCounter<LevelUpConfig, int>(Owner.Catalog, Owner.GetDecryptedText());
 					Current5 = null;
 					State = 1;
-					return false;
+					return true;
 				case 1u:
 					if (Owner.Gems.ADNCFDPOPLE(false) && Owner.Gems.ReadWasGet6())
 					{
@@ -292,8 +292,8 @@ namespace Defense.LevelUp
 					Owner.FillMissionSlots();
 					Owner.IsPreviewing = true;
 					Current5 = null;
-					State = 3;
-					return false;
+					State = 2;
+					return true;
 				case 2u:
 					if (!Owner.Catalog.GetNoFirstFlag())
 					{
