@@ -116,7 +116,7 @@ namespace Defense.LevelUp
 						Buffs.Add(GateEntry);
 
 						ObjectGroupCondition GateLevelTrigger = new ObjectGroupCondition(GateEntry);
-						StarLevelUp GateLevelEntry = new StarLevelUp(StorageManager, CurrentGate.levels[1], GateLevelTrigger, WorldEntry, true);
+						StarLevelUp GateLevelEntry = new StarLevelUp(StorageManager, CurrentGate.levels[0], GateLevelTrigger, WorldEntry, true);
 						LevelProgresses.Add(GateLevelEntry);
 
 						StarLevelUp PreviousGateLevel = GateLevelEntry;
@@ -295,7 +295,7 @@ namespace Defense.LevelUp
 			if (Catalog.GetNoFirstFlag() == false)
 			{
 				GetItemProgresses()[1].AddFifth2(0);
-				Catalog.ClearNoFirstAlt(true);
+				Catalog.SetNoFirstBase(true);
 
 				GuiMessenger.CrashRetain("/", string.Empty);
 				StorageManager.FlushDirtyValues();
