@@ -127,7 +127,7 @@ namespace Defense.LevelUp
 						Buffs.Add(gateLvlUp_object);
 
 						ObjectGroupCondition gateLvlUpObject = new ObjectGroupCondition(gateLvlUp_object);
-						StarLevelUp gateLevel1LvlUp_object = new StarLevelUp(StorageManager, project.worlds[i].levels[j].gates[k].levels[1], gateLvlUpObject, rootWorld, true);
+						StarLevelUp gateLevel1LvlUp_object = new StarLevelUp(StorageManager, project.worlds[i].levels[j].gates[k].levels[0], gateLvlUpObject, rootWorld, true);
 
 						LevelProgresses.Add(gateLevel1LvlUp_object);
 
@@ -310,7 +310,7 @@ namespace Defense.LevelUp
 			{
 				GetItemProgresses()[1].AddFifth3(0);
 
-				Catalog.ClearNoFirst(true);
+				Catalog.SetNoFirstBase(true);
 
 				GuiMessenger.SendEvent("Gate SpeedUp", string.Empty);
 
