@@ -65,7 +65,7 @@ namespace Defense.Macros
 			WeaponTreeAsset currentTree = Singleton<AssetDataBaseManager>.Instance2.GetWeaponTree();
 			if (currentTree != item)
 			{
-				Singleton<AssetDataBaseManager>.Instance2.DeselectWeaponTreeById(item);
+				Singleton<AssetDataBaseManager>.Instance2.SelectWeaponTree(item);
 				Singleton<PlayerController>.Instance2.ResetWeapons(false);
 			}
 		}
@@ -76,7 +76,7 @@ namespace Defense.Macros
 			{
 				return;
 			}
-			WeaponContainerGUIController.WeaponSelected.RemoveListener(OnSpearSelected);
+			WeaponContainerGUIController.WeaponSelected.RemoveListener(OnOnehandSelected);
 			GuiMessenger.Unequip(Asset.contents[1], ShowSwapHint);
 		}
 
@@ -86,7 +86,7 @@ namespace Defense.Macros
 			{
 				return;
 			}
-			WeaponContainerGUIController.WeaponSelected.RemoveListener(OnSpearSelectedForSwap);
+			WeaponContainerGUIController.WeaponSelected.RemoveListener(OnTwohandSelected);
 			GuiMessenger.Refresh(Asset.contents[0], ShowShieldHints);
 		}
 
@@ -106,7 +106,7 @@ namespace Defense.Macros
 			{
 				return;
 			}
-			WeaponContainerGUIController.WeaponSelected.RemoveListener(OnTwohandSelected);
+			WeaponContainerGUIController.WeaponSelected.RemoveListener(OnAxeSelectedForUpgrade);
 			GuiMessenger.Upgrade(Asset.contents[0], ShowShieldHints);
 		}
 
@@ -116,7 +116,7 @@ namespace Defense.Macros
 			{
 				return;
 			}
-			WeaponContainerGUIController.WeaponSelected.RemoveListener(OnOnehandSelected);
+			WeaponContainerGUIController.WeaponSelected.RemoveListener(OnSpearSelected);
 			GuiMessenger.Unequip(Asset.contents[0], ShowSwapHint);
 		}
 
@@ -126,7 +126,7 @@ namespace Defense.Macros
 			{
 				return;
 			}
-			WeaponContainerGUIController.WeaponSelected.RemoveListener(OnAxeSelectedForUpgrade);
+			WeaponContainerGUIController.WeaponSelected.RemoveListener(OnSpearSelectedForSwap);
 			GuiMessenger.Sell(Asset.contents[0], ShowSwapHint);
 		}
 
@@ -136,7 +136,7 @@ namespace Defense.Macros
 			{
 				return;
 			}
-			WeaponContainerGUIController.WeaponSelected.RemoveListener(OnShieldSelected);
+			WeaponContainerGUIController.WeaponSelected.RemoveListener(OnSecondTreeAxeSelected);
 			GuiMessenger.Unequip(Asset.contents[0], ShowRefreshHint);
 		}
 
@@ -189,7 +189,7 @@ namespace Defense.Macros
 			WeaponTreeAsset currentTree = Singleton<AssetDataBaseManager>.Instance2.GetWeaponTree();
 			if (currentTree != item)
 			{
-				Singleton<AssetDataBaseManager>.Instance2.DeselectWeaponTree(item);
+				Singleton<AssetDataBaseManager>.Instance2.SelectWeaponTree(item);
 				Singleton<PlayerController>.Instance2.ReloadWeapons(false);
 			}
 		}
