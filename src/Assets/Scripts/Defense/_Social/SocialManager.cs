@@ -154,7 +154,7 @@ namespace Defense._Social
             GuiMessenger.ShowTitle("Item", "");
             System.Action onConfirm = () =>
             {
-                LoadChestData(result => callback.Invoke(true));
+                LoadChestData(result => callback.Invoke(result));
             };
             System.Action onCancel = () =>
             {
@@ -179,7 +179,7 @@ namespace Defense._Social
             GuiMessenger.ShowMessage("Таблица опыта должна иметь хотябы 1 уровень", "");
             System.Action onConfirm = () =>
             {
-                LoadChestData(result => callback.Invoke(false));
+                LoadChestData(result => callback.Invoke(result));
             };
             System.Action onCancel = () =>
             {
