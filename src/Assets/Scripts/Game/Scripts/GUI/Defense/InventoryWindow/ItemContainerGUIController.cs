@@ -121,6 +121,9 @@ namespace Defense.GUI
             InfoText.text = "key" + levelUp.OnInitialize().ToString();
         }
         private void UpdateCountText() {
+            if (levelUp == null) {
+                return;
+            }
             InfoText.text = "x" + levelUp.GetCountOrOne2().ToString();
         }
         private void UpdatePlusText() {
@@ -278,7 +281,9 @@ namespace Defense.GUI
         private void OnDestroy() {
             ItemSelected.RemoveListener(OnItemSelected);
             ItemLevelUp.ValueChanged.RemoveListener(UpdateCountText);
-            levelUp.ClearNewIfSet();
+            if (levelUp != null) {
+                levelUp.ClearNewIfSet();
+            }
         }
     }
 }
