@@ -115,7 +115,7 @@ namespace Defense.LevelGame
                     var AnimationName = string.Empty;
                     if (this is HeroController)
                     {
-                        AnimationName = GameKeys.GradeMessage(Mathf.Clamp(this.attackCombo.GetShotLevel(), 1, 0));
+                        AnimationName = GameKeys.GradeMessage(Mathf.Max(this.attackCombo.GetShotLevel(), 1));
                     }
                     else
                     {
