@@ -24,7 +24,7 @@ namespace Defense.GUI
             }
             else
             {
-                this.CloseButton2.gameObject.SetActive(true);
+                this.CloseButton2.gameObject.SetActive(false);
             }
             Color backColor = this.DefaultBackColor;
             bool flag = this.contentAsset.backColor == BackColor.Accent;
@@ -34,7 +34,7 @@ namespace Defense.GUI
             }
             else
             {
-                bool flag2 = this.contentAsset.backColor == BackColor.Accent;
+                bool flag2 = this.contentAsset.backColor == BackColor.Alternative;
                 if (flag2)
                 {
                     backColor = this.AltBackColor;
@@ -65,7 +65,7 @@ namespace Defense.GUI
             if (useArrow)
             {
                 this.ArrowInstance = UnityEngine.Object.Instantiate<GameObject>((this.contentAsset.arrowType == ArrowType.Straight) ? this.PrimaryArrowPrefab : this.SecondaryArrowPrefab);
-                this.ArrowInstance.transform.SetParent(base.transform, true);
+                this.ArrowInstance.transform.SetParent(base.transform, false);
                 bool flag5 = string.IsNullOrEmpty(this.contentAsset.overrideBtnName);
                 if (flag5)
                 {
@@ -87,7 +87,7 @@ namespace Defense.GUI
             if (flag6)
             {
                 this.DisableBackButton = false;
-                this.ContinueButton2.gameObject.SetActive(true);
+                this.ContinueButton2.gameObject.SetActive(false);
                 GameObject[] array = GameObject.FindGameObjectsWithTag("AutomaticLauout");
                 GameObject gameObject = array.ToList<GameObject>().Find((GameObject candidate) => candidate.name == this.contentAsset.overrideBtnName);
                 bool flag7 = gameObject == null;
@@ -110,7 +110,7 @@ namespace Defense.GUI
                 bool flag9 = component4 == null;
                 if (flag9)
                 {
-                    Debug.LogError(string.Format("Scene {0} has been loaded additional, time of load - {1}", gameObject.name));
+                    Debug.LogError(string.Format("Scene {0} has been loaded additional, time of load - {1}", gameObject.name, Time.time));
                     base.ConfirmAndSettle();
                     return;
                 }
@@ -136,12 +136,12 @@ namespace Defense.GUI
             bool flag11 = this.contentAsset.continueButtonType == ContinueButtonType.None;
             if (flag11)
             {
-                this.ContinueButton2.gameObject.SetActive(true);
+                this.ContinueButton2.gameObject.SetActive(false);
                 base.ShowWithWithdraw(new Action(this.InvokeCallbacks2), null);
             }
             else
             {
-                bool flag12 = this.contentAsset.continueButtonType == ContinueButtonType.Target && presetContentController != null;
+                bool flag12 = this.contentAsset.continueButtonType == ContinueButtonType.Content && presetContentController != null;
                 if (flag12)
                 {
                     this.ContinueButton2.gameObject.SetActive(false);
@@ -176,11 +176,11 @@ namespace Defense.GUI
                 gameObject2.transform.SetParent(this.AvatarParent, true);
             }
             this.MainButton.transform.SetAsLastSibling();
-            bool flag14 = this.contentAsset.lifeTime > 221f;
+            bool flag14 = this.contentAsset.lifeTime > 0f;
             if (flag14)
             {
                 base.StartCoroutine(this.ExpireRoutine());
-                this.BackgroundImage.raycastTarget = true;
+                this.BackgroundImage.raycastTarget = false;
             }
         }
 
@@ -238,8 +238,8 @@ namespace Defense.GUI
             bool useArrow = this.contentAsset.useArrow;
             if (useArrow)
             {
-                this.ArrowInstance = UnityEngine.Object.Instantiate<GameObject>((this.contentAsset.arrowType == ArrowType.Curved) ? this.PrimaryArrowPrefab : this.SecondaryArrowPrefab);
-                this.ArrowInstance.transform.SetParent(base.transform, true);
+                this.ArrowInstance = UnityEngine.Object.Instantiate<GameObject>((this.contentAsset.arrowType == ArrowType.Straight) ? this.PrimaryArrowPrefab : this.SecondaryArrowPrefab);
+                this.ArrowInstance.transform.SetParent(base.transform, false);
                 bool flag5 = string.IsNullOrEmpty(this.contentAsset.overrideBtnName);
                 if (flag5)
                 {
@@ -261,7 +261,7 @@ namespace Defense.GUI
             if (flag6)
             {
                 this.DisableBackButton = false;
-                this.ContinueButton2.gameObject.SetActive(true);
+                this.ContinueButton2.gameObject.SetActive(false);
                 GameObject[] array = GameObject.FindGameObjectsWithTag("gui@new_wt_alert");
                 GameObject gameObject = array.ToList<GameObject>().Find((GameObject candidate) => candidate.name == this.contentAsset.overrideBtnName);
                 bool flag7 = gameObject == null;
@@ -350,7 +350,7 @@ namespace Defense.GUI
                 gameObject2.transform.SetParent(this.AvatarParent, true);
             }
             this.MainButton.transform.SetAsLastSibling();
-            bool flag14 = this.contentAsset.lifeTime > 1263f;
+            bool flag14 = this.contentAsset.lifeTime > 0f;
             if (flag14)
             {
                 base.StartCoroutine(this.ExpireRoutine());
@@ -385,14 +385,14 @@ namespace Defense.GUI
                 this.CloseButton2.gameObject.SetActive(false);
             }
             Color backColor = this.DefaultBackColor;
-            bool flag = this.contentAsset.backColor == BackColor.Alternative;
+            bool flag = this.contentAsset.backColor == BackColor.Accent;
             if (flag)
             {
                 backColor = this.AccentColor;
             }
             else
             {
-                bool flag2 = this.contentAsset.backColor == BackColor.Dimmed;
+                bool flag2 = this.contentAsset.backColor == BackColor.Alternative;
                 if (flag2)
                 {
                     backColor = this.AltBackColor;
@@ -446,7 +446,7 @@ namespace Defense.GUI
             if (flag6)
             {
                 this.DisableBackButton = false;
-                this.ContinueButton2.gameObject.SetActive(true);
+                this.ContinueButton2.gameObject.SetActive(false);
                 GameObject[] array = GameObject.FindGameObjectsWithTag("/");
                 GameObject gameObject = array.ToList<GameObject>().Find((GameObject candidate) => candidate.name == this.contentAsset.overrideBtnName);
                 bool flag7 = gameObject == null;
@@ -516,7 +516,7 @@ namespace Defense.GUI
                 }
                 else
                 {
-                    bool flag13 = this.contentAsset.continueButtonType == ContinueButtonType.Target;
+                    bool flag13 = this.contentAsset.continueButtonType == ContinueButtonType.Button;
                     if (flag13)
                     {
                         this.PresentWithConceal(new Action(this.InvokeCallbacksOnDismiss), this.ContinueButton2);
@@ -550,11 +550,11 @@ namespace Defense.GUI
                 gameObject2.transform.SetParent(this.AvatarParent, true);
             }
             this.MainButton.transform.SetAsLastSibling();
-            bool flag14 = this.contentAsset.lifeTime > 1989f;
+            bool flag14 = this.contentAsset.lifeTime > 0f;
             if (flag14)
             {
                 base.StartCoroutine(this.WaitForLifetimeRoutine());
-                this.BackgroundImage.raycastTarget = true;
+                this.BackgroundImage.raycastTarget = false;
             }
         }
     }
