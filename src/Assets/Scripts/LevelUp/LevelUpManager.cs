@@ -106,7 +106,7 @@ namespace Defense.LevelUp
 
 						ObjectGroupCondition secondGateCondition = new ObjectGroupCondition(gate);
 
-						StarLevelUp gateStartedMidLevel = new StarLevelUp(StorageManager, gateAsset.levels[1], secondGateCondition, world, false);
+						StarLevelUp gateStartedMidLevel = new StarLevelUp(StorageManager, gateAsset.levels[0], secondGateCondition, world, false);
 						LevelProgresses.Add(gateStartedMidLevel);
 
 						StarLevelUp previousGateLevel = gateStartedMidLevel;
@@ -268,7 +268,7 @@ namespace Defense.LevelUp
 			if (!Catalog.GetNoFirstState())
 			{
 				Upgrades2[0].AddSecond(1);
-				Catalog.ClearNoFirstAlt(true);
+				Catalog.SetNoFirstBase(true);
 				Defense.GUI.GuiMessenger.LogStep("skill", string.Empty);
 				StorageManager.FlushDirtyValuesForEach();
 			}
