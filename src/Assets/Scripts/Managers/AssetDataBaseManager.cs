@@ -94,7 +94,7 @@ namespace Defense
             weapon = weaponProgress.GetLinkedAsset() as WeaponAsset;
 
             int nextGrade = weaponProgress.GetGradeTotal() + 1;
-            if (nextGrade >= weapon.gradesWeapons.Count) {
+            if (nextGrade > weapon.gradesWeapons.Count) {
                 return weapon;
             }
             return weapon.gradesWeapons[nextGrade - 1];
@@ -363,7 +363,7 @@ namespace Defense
             LevelAsset lastLevel = LevelUpManager.Instance2.GetLastAvalibleLevel().SaveToCache() as LevelAsset;
             var lastRewardIndex = lastLevel.progressRewardIndex;
 
-            return Mathf.Clamp(7 - (lastRewardIndex - currentRewardIndex), 0, 0);
+            return Mathf.Clamp(7 - (lastRewardIndex - currentRewardIndex), 1, 7);
         }
 
 
@@ -635,7 +635,7 @@ namespace Defense
             if (index == 1)
                 return ActiveGames.Achive2Diamonds;
 
-            if (index == 4)
+            if (index == 2)
                 return ActiveGames.Achive3Diamonds;
 
             return 0;
