@@ -113,7 +113,7 @@ namespace Defense.LevelUp
 								this.GateEntry = new GateTimerObject(this.Owner.StorageManager, this.CurrentGate, this.GateLink, this.CurrentGate.timer.ACFFMIEPMOL());
 								this.Owner.Buffs.Add(this.GateEntry);
 								this.GateLevelTrigger = new Telravo.LevelUp.ObjectGroupCondition(this.GateEntry);
-								this.GateLevelEntry = new StarLevelUp(this.Owner.StorageManager, this.CurrentGate.levels[1], this.GateLevelTrigger, this.WorldEntry, false);
+								this.GateLevelEntry = new StarLevelUp(this.Owner.StorageManager, this.CurrentGate.levels[0], this.GateLevelTrigger, this.WorldEntry, false);
 								this.Owner.LevelProgresses.Add(this.GateLevelEntry);
 								this.PreviousGateLevel = this.GateLevelEntry;
 								this.LevelIndex = 1;
@@ -248,7 +248,7 @@ namespace Defense.LevelUp
 					this.Owner.availablePoints = new Telravo.LevelUp.LevelUpCounter<LevelUpConfig, int>(this.Owner.Catalog, this.Owner.GetEncryptedKeyLiteral());
 					this.Owner.amuletTable = new Telravo.LevelUp.LevelUpCounter<LevelUpConfig, int>(this.Owner.Catalog, this.Owner.GetDecryptedText());
 					this.Current5 = null;
-					this.State = 0;
+					this.State = 1;
 					return true;
 				case 1u:
 					if (this.Owner.Gems.IsCompleted(true) && this.Owner.Gems.ReadWasGet4())
@@ -289,7 +289,7 @@ namespace Defense.LevelUp
 					this.Owner.FillMissionSlots();
 					this.Owner.IsPreviewing = false;
 					this.Current5 = null;
-					this.State = 6;
+					this.State = 2;
 					return true;
 				case 2u:
 					if (!this.Owner.Catalog.GetNoFirstFlag())
