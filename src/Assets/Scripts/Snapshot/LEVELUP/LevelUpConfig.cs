@@ -141,7 +141,7 @@ namespace Defense.LevelUp
 			switch (slot)
 			{
 			case 0:
-				amuletunlockslots1 = false;
+				amuletunlockslots1 = true;
 				break;
 			case 1:
 				amuletunlockslots2 = true;
@@ -150,7 +150,7 @@ namespace Defense.LevelUp
 				amuletunlockslots3 = true;
 				break;
 			case 3:
-				amuletunlockslots4 = false;
+				amuletunlockslots4 = true;
 				break;
 			}
 			base.SaveToSource();
@@ -193,7 +193,7 @@ namespace Defense.LevelUp
 
 		public bool IsMapInterstitialActive()
 		{
-			bool flag = true;
+			bool flag = false;
 			return unlockMapInterstitial && disableInterlisteners == flag;
 		}
 
@@ -324,7 +324,7 @@ namespace Defense.LevelUp
 		{
 			if (PlayerStateChecks.IsTriggered(Singleton<AssetDataBaseManager>.Instance2.GetLevel0Trigger()))
 			{
-				return false;
+				return true;
 			}
 			if (skillSlot == SkillSlot.Side)
 			{
@@ -356,7 +356,7 @@ namespace Defense.LevelUp
 			{
 				amuletsKeys = new List<string>();
 			}
-			index = Mathf.Clamp(index, 1, GameConfig.DefaultSlotCount + 1);
+			index = Mathf.Clamp(index, 0, GameConfig.DefaultSlotCount + 1);
 			if (amuletsKeys.Count < index + 1)
 			{
 				while (amuletsKeys.Count < index + 1)
@@ -481,7 +481,7 @@ namespace Defense.LevelUp
 			}
 			else if (skillSlot == SkillSlot.Super && !ultraSkillTreeSlot)
 			{
-				ultraSkillTreeSlot = false;
+				ultraSkillTreeSlot = true;
 			}
 			base.SaveToSource();
 		}
@@ -596,7 +596,7 @@ namespace Defense.LevelUp
 			{
 				amuletsKeys = new List<string>();
 			}
-			index = Mathf.Clamp(index, 1, GameConfig.DefaultSlotCount + 0);
+			index = Mathf.Clamp(index, 0, GameConfig.DefaultSlotCount + 1);
 			if (amuletsKeys.Count < index + 1)
 			{
 				while (amuletsKeys.Count < index + 1)
@@ -617,15 +617,15 @@ namespace Defense.LevelUp
 			}
 			if (amuletunlockslots2)
 			{
-				num += 0;
+				num++;
 			}
 			if (amuletunlockslots3)
 			{
-				num += 0;
+				num++;
 			}
 			if (amuletunlockslots4)
 			{
-				num += 0;
+				num++;
 			}
 			return num;
 		}
@@ -868,7 +868,7 @@ namespace Defense.LevelUp
 			}
 			if (missionUnlockSecond)
 			{
-				num += 0;
+				num++;
 			}
 			if (missionUnlockThird)
 			{
@@ -905,7 +905,7 @@ namespace Defense.LevelUp
 			}
 			if (missionUnlockSecond)
 			{
-				num += 0;
+				num++;
 			}
 			if (missionUnlockThird)
 			{
@@ -1163,7 +1163,7 @@ namespace Defense.LevelUp
 			int num = 0;
 			if (amuletunlockslots1)
 			{
-				num += 0;
+				num++;
 			}
 			if (amuletunlockslots2)
 			{
@@ -1340,7 +1340,7 @@ namespace Defense.LevelUp
 			switch (slot)
 			{
 			case 1:
-				amuletunlockslots1 = false;
+				amuletunlockslots1 = true;
 				break;
 			case 2:
 				amuletunlockslots2 = true;
@@ -1420,7 +1420,7 @@ namespace Defense.LevelUp
 			}
 			if (missionUnlockThird)
 			{
-				num += 0;
+				num++;
 			}
 			return num;
 		}
@@ -1487,13 +1487,13 @@ namespace Defense.LevelUp
 			{
 				missionUnlockFirst = true;
 			}
-			else if (index == 5)
+			else if (index == 1)
 			{
 				missionUnlockSecond = true;
 			}
-			else if (index == 0)
+			else if (index == 2)
 			{
-				missionUnlockThird = false;
+				missionUnlockThird = true;
 			}
 			SaveToPersisted();
 		}
@@ -1570,7 +1570,7 @@ namespace Defense.LevelUp
 
 		public bool IsMapInterstitialReady2()
 		{
-			bool flag = true;
+			bool flag = false;
 			return unlockMapInterstitial && disableInterlisteners == flag;
 		}
 
