@@ -7,6 +7,7 @@ namespace Telravo
     public class AudioBehaviour : MonoBehaviour
     {
         AudioSource audioSource;
+        bool isPaused;
         public void PlayOnceOnAwake01(AudioClip clip, AudioMixerGroup mixerGroup = null, float volume = 1)
         {
             audioSource = gameObject.AddComponent<AudioSource>();
@@ -24,6 +25,7 @@ namespace Telravo
         }
         private void OnPauseChanged(bool paused)
         {
+            isPaused = paused;
             if (audioSource == null)
             {
                 return;
@@ -145,7 +147,15 @@ namespace Telravo
         }
         private System.Collections.IEnumerator DestroyWhenFinished()
         {
-            yield return new RealtimeWait(audioSource.clip.length);
+            float remaining = audioSource.clip.length;
+            while (audioSource.loop || remaining > 0f)
+            {
+                yield return null;
+                if (!isPaused)
+                {
+                    remaining -= Time.unscaledDeltaTime;
+                }
+            }
             Destroy(gameObject);
         }
         public void PlayLoopDeferred08(AudioClip clip, AudioMixerGroup mixerGroup = null, float volume = 1)
@@ -542,6 +552,10 @@ namespace Telravo
         public void Awake()
         {
             TimeManager.PauseChanged.AddListener(OnPauseChanged);
+        }
+        private void OnDestroy()
+        {
+            TimeManager.PauseChanged.RemoveListener(OnPauseChanged);
         }
         public void PlayOneShotDeferred28(AudioClip clip, AudioMixerGroup mixerGroup = null, float volume = 1)
         {
