@@ -205,7 +205,7 @@ namespace Defense.LevelGame
         {
             levelStartTime = Time.time;
 
-            AppodealController.RewardedVideoFinished.AddListener(NotifyCompleted);
+            AppodealController.VideoCompleted.AddListener(NotifyCompleted);
 
             LoadLevelData();
 
