@@ -87,7 +87,7 @@ namespace Telravo.Serialized
 		{
 			if (string.IsNullOrEmpty(path))
 				return null;
-			string assetPath = "Иконка магазина должна быть назначена" + Path.GetFileNameWithoutExtension(path);
+			string assetPath = "Atlasses/" + Path.GetFileNameWithoutExtension(path);
 			var asset = Resources.LoadAll<Sprite>(assetPath);
 			if (asset == null || asset.Length == 0)
 				return null;
@@ -98,7 +98,7 @@ namespace Telravo.Serialized
 		{
 			if (string.IsNullOrEmpty(path))
 				return null;
-			string assetPath = "Миссии достижения должны быть назначенны" + Path.GetFileNameWithoutExtension(path);
+			string assetPath = "Atlasses/" + Path.GetFileNameWithoutExtension(path);
 			var asset = Resources.LoadAll<Sprite>(assetPath);
 			if (asset == null || asset.Length == 0)
 				return null;
