@@ -2,7 +2,7 @@
 // a request is done at once and answers with an error, as Unity does when there is no connection.
 namespace UnityEngine
 {
-    public class WWW : CustomYieldInstruction
+    public class WWW : CustomYieldInstruction, System.IDisposable
     {
         public WWW(string url)
         {
@@ -20,5 +20,9 @@ namespace UnityEngine
         public Texture2D texture { get { return null; } }
 
         public override bool keepWaiting { get { return !isDone; } }
+
+        public void Dispose()
+        {
+        }
     }
 }

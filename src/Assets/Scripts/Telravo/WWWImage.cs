@@ -12,13 +12,15 @@ namespace Telravo {
         image = GetComponent<Image>();
         }
         IEnumerator LoadImage() {
-        WWW www = new WWW(url);
+        using (WWW www = new WWW(url)) {
         yield return www;
         if (www.error == null) {
-        Debug.Log(www.texture);
-        image.sprite = Sprite.Create(www.texture, new Rect(0, 0, www.texture.width, www.texture.height), Vector2.zero);
+        Texture2D texture = www.texture;
+        Debug.Log(texture);
+        image.sprite = Sprite.Create(texture, new Rect(0, 0, texture.width, texture.height), Vector2.zero);
         } else {
         Debug.Log(www.error);
+        }
         }
         }
         internal void RequestLoad01(string url) {
