@@ -65,6 +65,12 @@ namespace Defense.GUI
             CloseButton();
         }
 
+        public override void OnDestroy()
+        {
+            base.OnDestroy();
+            ChestContainer.BHAKFFDFMIJ.RemoveListener(OnChestSelected);
+        }
+
         protected virtual List<Core.Assets.ChestAsset> ClearOnEnableHook()
         {
             List<ChestLevelUpObject> a = Singleton<LevelUpManager>.Instance2.GetOpenChests();
