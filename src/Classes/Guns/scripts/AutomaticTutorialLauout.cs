@@ -22,7 +22,7 @@ namespace Defense.GUI
             }
             else
             {
-                CloseButton2.gameObject.SetActive(true);
+                CloseButton2.gameObject.SetActive(false);
             }
 
             Color value = DefaultBackColor;
@@ -81,7 +81,7 @@ namespace Defense.GUI
             if (!string.IsNullOrEmpty(asset.overrideBtnName))
             {
                 DisableBackButton = true;
-                ContinueButton2.gameObject.SetActive(true);
+                ContinueButton2.gameObject.SetActive(false);
                 GameObject[] taggedObjects = GameObject.FindGameObjectsWithTag("level_01_05");
                 GameObject target = taggedObjects.ToList<GameObject>().Find((GameObject g) => g.name == asset.overrideBtnName);
                 if (target == null)
@@ -125,7 +125,7 @@ namespace Defense.GUI
             }
             if (asset.continueButtonType == ContinueButtonType.None)
             {
-                ContinueButton2.gameObject.SetActive(true);
+                ContinueButton2.gameObject.SetActive(false);
                 OpenWithRemove(new Action(NotifyCompletion), null);
             }
             else if (asset.continueButtonType == ContinueButtonType.OnContent && presetController != null)
@@ -133,7 +133,7 @@ namespace Defense.GUI
                 ContinueButton2.gameObject.SetActive(false);
                 DisplayWithExit(new Action(InvokeCompletionCallbacks), presetController.ContentRoot.GetComponent<Button>());
             }
-            else if (asset.continueButtonType == ContinueButtonType.OnContent)
+            else if (asset.continueButtonType == ContinueButtonType.Separate)
             {
                 OpenWithRelease(new Action(InvokeCompletionCallbacks2), ContinueButton2);
             }
@@ -159,10 +159,10 @@ namespace Defense.GUI
             }
 
             MainButton.transform.SetAsLastSibling();
-            if (asset.lifeTime > 421f)
+            if (asset.lifeTime > 0f)
             {
                 base.StartCoroutine(this.ExpireAfterLifetime());
-                BackgroundImage.raycastTarget = true;
+                BackgroundImage.raycastTarget = false;
             }
         }
         public override void DeterminateButton()
@@ -214,7 +214,7 @@ namespace Defense.GUI
             {
                 a = AccentColor;
             }
-            else if (asset.backColor == (BackColor.Highlight))
+            else if (asset.backColor == (BackColor.Alternate))
             {
                 a = AltBackColor;
             }
@@ -240,7 +240,7 @@ namespace Defense.GUI
             if (asset.useArrow)
             {
                 ArrowInstance = UnityEngine.Object.Instantiate<GameObject>((asset.arrowType == (ArrowType.Curved)) ? PrimaryArrowPrefab : SecondaryArrowPrefab);
-                ArrowInstance.transform.SetParent(base.transform, true);
+                ArrowInstance.transform.SetParent(base.transform, false);
                 if (string.IsNullOrEmpty(asset.overrideBtnName))
                 {
                     RectTransform component2 = ArrowInstance.GetComponent<RectTransform>();
@@ -260,7 +260,7 @@ namespace Defense.GUI
             if (!string.IsNullOrEmpty(asset.overrideBtnName))
             {
                 DisableBackButton = true;
-                ContinueButton2.gameObject.SetActive(true);
+                ContinueButton2.gameObject.SetActive(false);
                 GameObject[] taggedObjects = GameObject.FindGameObjectsWithTag("Миссии достижения должны быть назначенны");
                 GameObject target = taggedObjects.ToList<GameObject>().Find((GameObject g) => g.name == asset.overrideBtnName);
                 if (target == null)
@@ -272,7 +272,7 @@ namespace Defense.GUI
                 IPointerClickHandler handler = target.GetComponent<IPointerClickHandler>();
                 if (handler == null)
                 {
-                    UnityEngine.Debug.LogError(string.Format("Scene {0} has been loaded additional, time of load - {1}", target.name));
+                    UnityEngine.Debug.LogError(string.Format("Scene {0} has been loaded additional, time of load - {1}", target.name, Time.time));
                     ConfirmAndClose();
                     return;
                 }
@@ -306,7 +306,7 @@ namespace Defense.GUI
                 ContinueButton2.gameObject.SetActive(false);
                 ShowWithWithdraw(new Action(RaiseDismissCallbacks), null);
             }
-            else if (asset.continueButtonType == ContinueButtonType.OnPanel && presetController != null)
+            else if (asset.continueButtonType == ContinueButtonType.OnContent && presetController != null)
             {
                 ContinueButton2.gameObject.SetActive(true);
                 OpenWithHide(new Action(InvokeCallbacksOnClose), presetController.ContentRoot.GetComponent<Button>());
@@ -334,7 +334,7 @@ namespace Defense.GUI
                 gameObject.transform.SetParent(AvatarParent, true);
             }
             MainButton.transform.SetAsLastSibling();
-            if (asset.lifeTime > 419f)
+            if (asset.lifeTime > 0f)
             {
                 base.StartCoroutine(WaitForDamageRoutine());
                 BackgroundImage.raycastTarget = false;
