@@ -13,7 +13,7 @@ namespace Defense.LevelGame
 		internal void ConfigureRandomSteps(int count, float duration, bool log = false)
 		{
 			this.Duration = duration;
-			int num = Mathf.FloorToInt(10f / this.Duration);
+			int num = Mathf.Max(1, Mathf.FloorToInt(10f / this.Duration));
 			if (duration == 0f || count == 0)
 			{
 				return;
