@@ -101,7 +101,7 @@ namespace Defense.GUI
             {
                 backColor = this.AccentColor;
             }
-            else if (content.backColor == BackColor.JAJDAPPBHOO)
+            else if (content.backColor == BackColor.KGLIGNFGOLJ)
             {
                 backColor = this.AltBackColor;
             }
@@ -124,7 +124,7 @@ namespace Defense.GUI
             {
                 presetContentController = UnityEngine.Object.Instantiate<PresetContentController>(this.ContentPrefabs[num]);
                 presetContentController.transform.SetParent(base.transform, false);
-                presetContentController.ApplyPresetContent41(content.text_tag, content.image.ICPOJBEGLHG(), content.continueButtonType == ContinueButtonType.KFJCCLHCEBP);
+                presetContentController.ApplyPresetContent41(content.text_tag, content.image.ICPOJBEGLHG(), content.continueButtonType == ContinueButtonType.ADMNJIOFIOF);
                 RectTransform component = presetContentController.GetComponent<RectTransform>();
                 AnchorPreset anchorPreset = AnchorPreset.IndexPresetForAnchor(content.anchor);
                 component.anchorMin = anchorPreset.FirstPoint;
@@ -157,7 +157,7 @@ namespace Defense.GUI
             if (!string.IsNullOrEmpty(content.overrideBtnName))
             {
                 DisableBackButton = true;
-                this.ContinueButton2.gameObject.SetActive(true);
+                this.ContinueButton2.gameObject.SetActive(false);
                 GameObject[] array = GameObject.FindGameObjectsWithTag("Колличество алмазов в награде должно быть > 0");
                 GameObject gameObject = Enumerable.ToList<GameObject>(array).Find((GameObject candidate) => candidate.name == content.overrideBtnName);
                 if (gameObject == null)
@@ -204,9 +204,9 @@ namespace Defense.GUI
                 }
             }
 
-            if (content.continueButtonType == ContinueButtonType.KFJCCLHCEBP)
+            if (content.continueButtonType == ContinueButtonType.BKIHOCELPIG)
             {
-                this.ContinueButton2.gameObject.SetActive(true);
+                this.ContinueButton2.gameObject.SetActive(false);
                 this.ShowWithClear(new Action(this.InvokeCallbacks2), null);
             }
             else if (content.continueButtonType == ContinueButtonType.ADMNJIOFIOF && presetContentController != null)
@@ -267,7 +267,7 @@ namespace Defense.GUI
             {
                 backColor = this.AccentColor;
             }
-            else if (content.backColor == BackColor.JAJDAPPBHOO)
+            else if (content.backColor == BackColor.KGLIGNFGOLJ)
             {
                 backColor = this.AltBackColor;
             }
@@ -296,7 +296,7 @@ namespace Defense.GUI
             if (content.useArrow)
             {
                 this.ArrowInstance = UnityEngine.Object.Instantiate<GameObject>((content.arrowType != ArrowType.DBJDFJBFDJN) ? this.SecondaryArrowPrefab : this.PrimaryArrowPrefab);
-                this.ArrowInstance.transform.SetParent(base.transform, true);
+                this.ArrowInstance.transform.SetParent(base.transform, false);
                 if (string.IsNullOrEmpty(content.overrideBtnName))
                 {
                     RectTransform component2 = this.ArrowInstance.GetComponent<RectTransform>();
@@ -317,7 +317,7 @@ namespace Defense.GUI
             if (!string.IsNullOrEmpty(content.overrideBtnName))
             {
                 DisableBackButton = false;
-                this.ContinueButton2.gameObject.SetActive(true);
+                this.ContinueButton2.gameObject.SetActive(false);
                 GameObject[] array = GameObject.FindGameObjectsWithTag("dropchance");
                 GameObject gameObject = Enumerable.ToList<GameObject>(array).Find((GameObject candidate) => candidate.name == content.overrideBtnName);
                 if (gameObject == null)
@@ -363,9 +363,9 @@ namespace Defense.GUI
                 }
             }
 
-            if (content.continueButtonType == ContinueButtonType.KFJCCLHCEBP)
+            if (content.continueButtonType == ContinueButtonType.BKIHOCELPIG)
             {
-                this.ContinueButton2.gameObject.SetActive(true);
+                this.ContinueButton2.gameObject.SetActive(false);
                 this.ShowWithReturn(new Action(this.NotifyCompletion), null);
             }
             else if (content.continueButtonType == ContinueButtonType.ADMNJIOFIOF && presetContentController != null)
@@ -399,10 +399,10 @@ namespace Defense.GUI
             }
 
             this.MainButton.transform.SetAsLastSibling();
-            if (content.lifeTime > 1290f)
+            if (content.lifeTime > 0f)
             {
-                base.StartCoroutine(this.AutoHideRoutine());
-                this.BackgroundImage.raycastTarget = true;
+                base.StartCoroutine(this.ExpireAfterLifetime());
+                this.BackgroundImage.raycastTarget = false;
             }
         }
     }
