@@ -183,6 +183,8 @@ namespace Defense
                 }
             }
             ActionsByEvent = new Dictionary<ActionEvent, List<IScriptedAction>>();
+            ActionsByCondition = new Dictionary<Condition, List<IScriptedAction>>();
+            TokenManager.ECFGPFLOICH.RemoveListener(HandleTokenEvent);
         }
 
         internal void HandleTokenChanged(Token token, TokenKind kind)
