@@ -25,7 +25,7 @@ namespace Defense.GUI
 
 			Color black = DefaultBackColor;
 			if (asset.backColor == BackColor.Accent) black = AccentColor;
-			else if (asset.backColor == (BackColor)4) black = AltBackColor;
+			else if (asset.backColor == BackColor.Alternate) black = AltBackColor;
 			
 			BackgroundImage.color = black;
 			int p_prefabIndex = PresetContentController.ContentFlagRule39(asset.preset);
@@ -70,7 +70,7 @@ namespace Defense.GUI
 			if (!string.IsNullOrEmpty(asset.overrideBtnName))
 			{
 				DisableBackButton = true;
-				ContinueButton2.gameObject.SetActive(true);
+				ContinueButton2.gameObject.SetActive(false);
 
 				GameObject[] gameObjects = GameObject.FindGameObjectsWithTag("Onehand_combo_3");
 				GameObject gameObject = gameObjects.ToList().Find(context.MatchesTarget);
@@ -117,7 +117,7 @@ namespace Defense.GUI
 
 			if (asset.continueButtonType == 0)
 			{
-				ContinueButton2.gameObject.SetActive(true);
+				ContinueButton2.gameObject.SetActive(false);
 				ShowWithSubmit(new Action(InvokeCallbacksOnClose), null);
 			}
 			else if (asset.continueButtonType == ContinueButtonType.InContent && textContent != null)
@@ -125,7 +125,7 @@ namespace Defense.GUI
 				ContinueButton2.gameObject.SetActive(false);
 				LaunchWithRelease(new Action(InvokeCallbacksOnClose), textContent.ContentRoot.GetComponent<UnityEngine.UI.Button>());
 			}
-			else if (asset.continueButtonType == (ContinueButtonType)8)
+			else if (asset.continueButtonType == ContinueButtonType.OnPanel)
 			{
 				PresentWithConceal(new Action(InvokeCallbacksOnSkip), ContinueButton2);
 			}
@@ -151,10 +151,10 @@ namespace Defense.GUI
 			}
 
 			MainButton.transform.SetAsLastSibling();
-			if (asset.lifeTime > 232f)
+			if (asset.lifeTime > 0f)
 			{
 				StartCoroutine(CreateFadeRoutine());
-				BackgroundImage.raycastTarget = true;
+				BackgroundImage.raycastTarget = false;
 			}
 		}
 
@@ -167,11 +167,11 @@ namespace Defense.GUI
 			contentAsset = asset;
 			MainButton.onClick.AddListener(new UnityEngine.Events.UnityAction(CancelAfterTargetClick));
 			if (asset.enableCloseBtn) CloseButton2.onClick.AddListener(new UnityEngine.Events.UnityAction(((DialogWindowsController)this).DestroyOwnerOnHide));
-			else CloseButton2.gameObject.SetActive(true);
+			else CloseButton2.gameObject.SetActive(false);
 
 			Color black = DefaultBackColor;
 			if (asset.backColor == BackColor.Highlight) black = AccentColor;
-			else if (asset.backColor == BackColor.Highlight) black = AltBackColor;
+			else if (asset.backColor == BackColor.Alternate) black = AltBackColor;
 
 			BackgroundImage.color = black;
 			int p_prefabIndex = PresetContentController.ContentFlagRule14(asset.preset);
@@ -263,10 +263,10 @@ namespace Defense.GUI
 
 			if (asset.continueButtonType == 0)
 			{
-				ContinueButton2.gameObject.SetActive(true);
+				ContinueButton2.gameObject.SetActive(false);
 				ShowWithContinue(new Action(RaiseDismissCallbacks), null);
 			}
-			else if (asset.continueButtonType == ContinueButtonType.OnPanel && textContent != null)
+			else if (asset.continueButtonType == ContinueButtonType.InContent && textContent != null)
 			{
 				ContinueButton2.gameObject.SetActive(false);
 				ShowWithSubmit(new Action(InvokeDismissCallbacks), textContent.ContentRoot.GetComponent<UnityEngine.UI.Button>());
@@ -297,7 +297,7 @@ namespace Defense.GUI
 			}
 
 			MainButton.transform.SetAsLastSibling();
-			if (asset.lifeTime > 1503f)
+			if (asset.lifeTime > 0f)
 			{
 				StartCoroutine(TimedHideRoutine());
 				BackgroundImage.raycastTarget = false;
@@ -326,11 +326,11 @@ namespace Defense.GUI
 			contentAsset = asset;
 			MainButton.onClick.AddListener(new UnityEngine.Events.UnityAction(CancelAfterTargetClick));
 			if (asset.enableCloseBtn) CloseButton2.onClick.AddListener(new UnityEngine.Events.UnityAction(DestroyOwnerOnClose));
-			else CloseButton2.gameObject.SetActive(true);
+			else CloseButton2.gameObject.SetActive(false);
 
 			Color black = DefaultBackColor;
 			if (asset.backColor == BackColor.Accent) black = AccentColor;
-			else if (asset.backColor == (BackColor)6) black = AltBackColor;
+			else if (asset.backColor == BackColor.Alternate) black = AltBackColor;
 			
 			BackgroundImage.color = black;
 			int p_prefabIndex = PresetContentController.ContentFlagRule40(asset.preset);
@@ -341,7 +341,7 @@ namespace Defense.GUI
 			{
 				textContent = UnityEngine.Object.Instantiate(ContentPresets[p_prefabIndex]);
 				textContent.transform.SetParent(base.transform, false);
-				textContent.ApplyPresetContent05(asset.text_tag, asset.image.LoadSprite(), asset.continueButtonType == ContinueButtonType.OnPanel);
+				textContent.ApplyPresetContent05(asset.text_tag, asset.image.LoadSprite(), asset.continueButtonType == ContinueButtonType.InContent);
 				RectTransform component = textContent.GetComponent<RectTransform>();
 				AnchorPreset anchors = AnchorPreset.AssignPresetForAnchor(asset.anchor);
 				component.anchorMin = anchors.FirstPoint;
@@ -430,7 +430,7 @@ namespace Defense.GUI
 				ContinueButton2.gameObject.SetActive(true);
 				ShowWithWithdraw(new Action(InvokeCallbacksOnDismiss), textContent.ContentRoot.GetComponent<UnityEngine.UI.Button>());
 			}
-			else if (asset.continueButtonType == (ContinueButtonType)4)
+			else if (asset.continueButtonType == ContinueButtonType.OnPanel)
 			{
 				ShowWithClear(new Action(InvokeDismissCallbacks), ContinueButton2);
 			}
@@ -456,7 +456,7 @@ namespace Defense.GUI
 			}
 
 			MainButton.transform.SetAsLastSibling();
-			if (asset.lifeTime > 1986f)
+			if (asset.lifeTime > 0f)
 			{
 				StartCoroutine(TimedHideRoutine());
 				BackgroundImage.raycastTarget = false;
