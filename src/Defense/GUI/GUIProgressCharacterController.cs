@@ -117,6 +117,10 @@ namespace Defense.GUI
 			{
 				StartCoroutine (ShrinkMaskImage (findMask));
 			}
+			else
+			{
+				Destroy (findMask.gameObject);
+			}
 		}
 
 		internal void AddMask(MaskAsset assetMask)
