@@ -11,6 +11,7 @@ namespace Defense.GUI {
         public Image IconImage;
         private Defense.Core.Assets.TalentCategoryAsset _asset;
         public static OneArgEvent<Defense.Core.Assets.TalentCategoryAsset> OnSelected = new OneArgEvent<Defense.Core.Assets.TalentCategoryAsset>();
+        private UnityAction<Defense.Core.Assets.TalentCategoryAsset> _onSelectedListener;
 
         public void SetAsset(Defense.Core.Assets.TalentCategoryAsset asset) {
             this.SelectedAsset = asset;
@@ -18,7 +19,15 @@ namespace Defense.GUI {
         }
 
         public void Start() {
-            OnSelected.AddListener(delegate(Defense.Core.Assets.TalentCategoryAsset asset) { this.SelectionImage.sprite = (asset == this.SelectedAsset) ? SelectedSprite : UnselectedSprite; });
+            _onSelectedListener = delegate(Defense.Core.Assets.TalentCategoryAsset asset) { this.SelectionImage.sprite = (asset == this.SelectedAsset) ? SelectedSprite : UnselectedSprite; };
+            OnSelected.AddListener(_onSelectedListener);
+        }
+
+        public void OnDestroy() {
+            if (_onSelectedListener != null) {
+                OnSelected.RemoveListener(_onSelectedListener);
+                _onSelectedListener = null;
+            }
         }
 
         public void OnPointerClick(PointerEventData e) {
