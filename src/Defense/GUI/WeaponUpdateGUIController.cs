@@ -114,6 +114,16 @@ namespace Defense.GUI
             {
                 ActionButton.gameObject.SetActive(false);
             }
+            else
+            {
+                ActionButton.gameObject.SetActive(true);
+            }
+        }
+
+        public override void OnDestroy()
+        {
+            base.OnDestroy();
+            WeaponUpdateContainerGUIController.WeaponSelection.RemoveListener(OnWeaponSelected);
         }
 
         public override void CloseButton()
