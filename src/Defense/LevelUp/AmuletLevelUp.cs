@@ -137,7 +137,7 @@ namespace Defense.LevelUp {
 				DateTime date = new DateTime ();
 				DateTime.TryParse (completeDate, out date);
 				remaining = date - Singleton<SNTPController>.Instance2.CMGAKILLENO;
-				if (remaining.TotalSeconds<1517) {
+				if (remaining.TotalSeconds < 0) {
 					remaining = TimeSpan.Zero;
 				}
 			}
