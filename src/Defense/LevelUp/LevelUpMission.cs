@@ -229,7 +229,7 @@ namespace Defense.LevelUp
         protected override void OnPostLoad()
         {
             if (conditionValue >= ((Defense.Core.Assets.MissionAsset)GetLinkedAsset()).condition.value && !IsCompleted(false))
-                MarkIncomplete();
+                base.MarkComplete();
             if (IsGateOpenByHandle(false) && !IsCompletedSnapshot(true))
                 TokenManager.Instance2.IAANOGFMJNC(this);
             if (IsCompletedSnapshot(true))
