@@ -37,6 +37,7 @@ namespace Defense.Macros
 
         private void ShowWeaponTip()
         {
+            ScrollWindows<WeaponTreeAsset, WeaponTreesContainerController>.ContainersLoaded.RemoveListener(new UnityAction(this.ShowWeaponTip));
             GuiMessenger.Sell(Asset.contents[6], null);
         }
 
