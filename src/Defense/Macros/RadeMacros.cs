@@ -75,22 +75,22 @@ namespace Defense.Macros
 
 		public void UnsubscribeIntroEvent()
 		{
-			EventNode.OnStateChanged.RemoveListener(new UnityAction(DeferLoadIntroLevel));
+			EventNode.OnStateChanged.RemoveListener(new UnityAction(LoadStartLevelNextFrame));
 		}
 
 		public void UnsubscribeLevelUpEvent()
 		{
-			EventNode.OnStateChanged.RemoveListener(new UnityAction(DeferLoadIntroLevel));
+			EventNode.OnStateChanged.RemoveListener(new UnityAction(DeferSellSequence));
 		}
 
 		public void UnsubscribeUnlockEvent()
 		{
-			EventNode.OnStateChanged.RemoveListener(new UnityAction(DeferLoadUnlockLevel));
+			EventNode.OnStateChanged.RemoveListener(new UnityAction(DeferLoadEndLevel));
 		}
 
 		public void UnsubscribeIntroAgain()
 		{
-			EventNode.OnStateChanged.RemoveListener(new UnityAction(DeferSellSequenceAgain));
+			EventNode.OnStateChanged.RemoveListener(new UnityAction(LoadStartLevelNextFrame));
 		}
 
 		private void LoadFinishLevel()
