@@ -10,6 +10,7 @@ namespace Defense.GUI
 		{
 			base.OnDestroy();
 			Defense.LevelGame.LevelController.KillCountChanged.RemoveListener(UpdateInfoText);
+			Defense.LevelGame.LevelController.OnBattleStarted.RemoveListener(HandleBattleStarted);
 		}
 
 		public override void Start()
