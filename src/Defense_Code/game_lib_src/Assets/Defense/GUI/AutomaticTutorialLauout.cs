@@ -23,7 +23,7 @@ namespace Defense.GUI
 			}
 			else
 			{
-				CloseButton2.gameObject.SetActive(value: true);
+				CloseButton2.gameObject.SetActive(value: false);
 			}
 			Color color = DefaultBackColor;
 			if (contentAsset.backColor == BackColor.Dark)
@@ -76,7 +76,7 @@ namespace Defense.GUI
 			if (!string.IsNullOrEmpty(contentAsset.overrideBtnName))
 			{
 				DisableBackButton = false;
-				ContinueButton2.gameObject.SetActive(value: true);
+				ContinueButton2.gameObject.SetActive(value: false);
 				GameObject[] all = GameObject.FindGameObjectsWithTag("Play Action {0}");
 				GameObject gameObject = (from x in all.ToList()
 					where string.Compare(x.name, contentAsset.overrideBtnName, StringComparison.OrdinalIgnoreCase) == 0
@@ -120,7 +120,7 @@ namespace Defense.GUI
 			}
 			if (contentAsset.continueButtonType == ContinueButtonType.Default)
 			{
-				ContinueButton2.gameObject.SetActive(value: true);
+				ContinueButton2.gameObject.SetActive(value: false);
 				ShowWithSkip(InvokeCallbacksOnSkip, null);
 			}
 			else if (contentAsset.continueButtonType == ContinueButtonType.Content && presetContentController != null)
@@ -128,7 +128,7 @@ namespace Defense.GUI
 				ContinueButton2.gameObject.SetActive(value: false);
 				ShowWithSkip(RaiseCancelCallbacks, presetContentController.ContentRoot.GetComponent<Button>());
 			}
-			else if (contentAsset.continueButtonType == ContinueButtonType.Content)
+			else if (contentAsset.continueButtonType == ContinueButtonType.Button)
 			{
 				ShowWithSubmit(InvokeCallbacks2, ContinueButton2);
 			}
@@ -151,7 +151,7 @@ namespace Defense.GUI
 				gameObject2.transform.SetParent(AvatarParent, worldPositionStays: false);
 			}
 			MainButton.transform.SetAsLastSibling();
-			if (contentAsset.lifeTime > 453f)
+			if (contentAsset.lifeTime > 0f)
 			{
 				StartCoroutine(LifeTimeRoutine());
 				BackgroundImage.raycastTarget = false;
@@ -170,7 +170,7 @@ namespace Defense.GUI
 			}
 			else
 			{
-				CloseButton2.gameObject.SetActive(value: true);
+				CloseButton2.gameObject.SetActive(value: false);
 			}
 			Color color = DefaultBackColor;
 			if (contentAsset.backColor == BackColor.Shadow)
@@ -204,7 +204,7 @@ namespace Defense.GUI
 			{
 				GameObject prefab = (contentAsset.arrowType == ArrowType.Primary) ? PrimaryArrowPrefab : SecondaryArrowPrefab;
 				ArrowInstance = UnityEngine.Object.Instantiate(prefab);
-				ArrowInstance.transform.SetParent(base.transform, worldPositionStays: true);
+				ArrowInstance.transform.SetParent(base.transform, worldPositionStays: false);
 				if (string.IsNullOrEmpty(contentAsset.overrideBtnName))
 				{
 					RectTransform component = ArrowInstance.GetComponent<RectTransform>();
@@ -224,7 +224,7 @@ namespace Defense.GUI
 			if (!string.IsNullOrEmpty(contentAsset.overrideBtnName))
 			{
 				DisableBackButton = false;
-				ContinueButton2.gameObject.SetActive(value: true);
+				ContinueButton2.gameObject.SetActive(value: false);
 				GameObject[] all = GameObject.FindGameObjectsWithTag("Loader");
 				GameObject gameObject = (from x in all.ToList()
 					where string.Compare(x.name, contentAsset.overrideBtnName, StringComparison.OrdinalIgnoreCase) == 0
@@ -299,7 +299,7 @@ namespace Defense.GUI
 				gameObject2.transform.SetParent(AvatarParent, worldPositionStays: false);
 			}
 			MainButton.transform.SetAsLastSibling();
-			if (contentAsset.lifeTime > 1979f)
+			if (contentAsset.lifeTime > 0f)
 			{
 				StartCoroutine(CreateIntroRoutine());
 				BackgroundImage.raycastTarget = false;
@@ -354,13 +354,13 @@ namespace Defense.GUI
 		private IEnumerator LifeTimeRoutine()
 		{
 			yield return new WaitForSeconds(contentAsset.lifeTime);
-			DestroyOwnerNow();
+			CloseButton();
 		}
 
 		private IEnumerator AutoHideRoutine()
 		{
 			yield return new WaitForSeconds(contentAsset.lifeTime);
-			DestroyOwnerNow();
+			CloseButton();
 		}
 
 		private void InvokeCompletionCallbacks2()
@@ -387,7 +387,7 @@ namespace Defense.GUI
 		private IEnumerator TimedHideRoutine()
 		{
 			yield return new WaitForSeconds(contentAsset.lifeTime);
-			DestroyOwnerNow();
+			CloseButton();
 		}
 	}
 }
