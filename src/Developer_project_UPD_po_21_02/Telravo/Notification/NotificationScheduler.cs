@@ -36,7 +36,7 @@ namespace Telravo.Notification
             NotificationBuilder builder = AndroidNotifications.GetNotificationBuilderByName(name);
             if (builder != null)
             {
-                builder.setColor("Amulet");
+                builder.setColor("#ae1e21");
                 if (delay != 0) builder.setDelay(delay);
                 Notification notification = builder.build();
 
@@ -64,7 +64,7 @@ namespace Telravo.Notification
             NotificationBuilder builder = AndroidNotifications.GetNotificationBuilderByName(name);
             if (builder != null)
             {
-                builder.setColor("levelupviewevent");
+                builder.setColor("#ae1e21");
                 if (delay != 0) builder.setDelay(delay);
                 Notification notification = builder.build();
 
