@@ -49,7 +49,7 @@ namespace Defense.GUI
 			{
 				preset = UnityEngine.Object.Instantiate<PresetContentController>(this.ContentPrefabs[num]);
 				preset.transform.SetParent(base.transform, true);
-				preset.ApplyPresetContent23(context.contentAsset.text_tag, context.contentAsset.image.Value, context.contentAsset.continueButtonType == ContinueButtonType.KFJCCLHCEBP);
+				preset.ApplyPresetContent23(context.contentAsset.text_tag, context.contentAsset.image.Value, context.contentAsset.continueButtonType == ContinueButtonType.ADMNJIOFIOF);
 				RectTransform component = preset.GetComponent<RectTransform>();
 				AnchorPreset anchorPreset = AnchorPreset.DeterminePresetForAnchor(context.contentAsset.anchor);
 				component.anchorMin = anchorPreset.FirstPoint;
@@ -60,7 +60,7 @@ namespace Defense.GUI
 			if (context.contentAsset.useArrow)
 			{
 				this.ArrowInstance = UnityEngine.Object.Instantiate<GameObject>((context.contentAsset.arrowType != ArrowType.PJBGBGKDPGM) ? this.SecondaryArrowPrefab : this.PrimaryArrowPrefab);
-				this.ArrowInstance.transform.SetParent(base.transform, true);
+				this.ArrowInstance.transform.SetParent(base.transform, false);
 				if (string.IsNullOrEmpty(context.contentAsset.overrideBtnName))
 				{
 					RectTransform component2 = this.ArrowInstance.GetComponent<RectTransform>();
@@ -80,7 +80,7 @@ namespace Defense.GUI
 			if (!string.IsNullOrEmpty(context.contentAsset.overrideBtnName))
 			{
 				this.DisableBackButton = false;
-				this.ContinueButton2.gameObject.SetActive(true);
+				this.ContinueButton2.gameObject.SetActive(false);
 				GameObject[] array = GameObject.FindGameObjectsWithTag("Damage object: P:");
 				GameObject damageObject = array.ToList<GameObject>().Find(new Predicate<GameObject>(context.IsOverrideButton));
 				if (damageObject == null)
@@ -128,7 +128,7 @@ namespace Defense.GUI
 					this.InvokeCallbacksOnTimeout();
 				}, null);
 			}
-			else if (context.contentAsset.continueButtonType == ContinueButtonType.KFJCCLHCEBP && preset != null)
+			else if (context.contentAsset.continueButtonType == ContinueButtonType.ADMNJIOFIOF && preset != null)
 			{
 				this.ContinueButton2.gameObject.SetActive(false);
 				this.RevealWithBack(delegate
@@ -136,7 +136,7 @@ namespace Defense.GUI
 					this.InvokeCallbacks2();
 				}, preset.ContentRoot.GetComponent<Button>());
 			}
-			else if (context.contentAsset.continueButtonType == ContinueButtonType.ADMNJIOFIOF)
+			else if (context.contentAsset.continueButtonType == ContinueButtonType.KFJCCLHCEBP)
 			{
 				this.LaunchWithRelease(delegate
 				{
@@ -162,7 +162,7 @@ namespace Defense.GUI
 				gameObject.transform.SetParent(this.AvatarParent, false);
 			}
 			this.MainButton.transform.SetAsLastSibling();
-			if ((float)context.contentAsset.lifeTime > 1918f)
+			if ((float)context.contentAsset.lifeTime > 0f)
 			{
 				base.StartCoroutine(this.ExpireRoutineSecond());
 				this.BackgroundImage.raycastTarget = false;
@@ -205,7 +205,7 @@ namespace Defense.GUI
 			{
 				preset = UnityEngine.Object.Instantiate<PresetContentController>(this.ContentPrefabs[num]);
 				preset.transform.SetParent(base.transform, false);
-				preset.ApplyPresetContent02(context.contentAsset.text_tag, context.contentAsset.image.ICPOJBEGLHG(), context.contentAsset.continueButtonType == ContinueButtonType.KFJCCLHCEBP);
+				preset.ApplyPresetContent02(context.contentAsset.text_tag, context.contentAsset.image.ICPOJBEGLHG(), context.contentAsset.continueButtonType == ContinueButtonType.ADMNJIOFIOF);
 				RectTransform component = preset.GetComponent<RectTransform>();
 				AnchorPreset anchorPreset = AnchorPreset.FetchPresetForAnchor(context.contentAsset.anchor);
 				component.anchorMin = anchorPreset.FirstPoint;
@@ -284,9 +284,9 @@ namespace Defense.GUI
 					this.InvokeCallbacks();
 				}, null);
 			}
-			else if (context.contentAsset.continueButtonType == ContinueButtonType.KFJCCLHCEBP && preset != null)
+			else if (context.contentAsset.continueButtonType == ContinueButtonType.ADMNJIOFIOF && preset != null)
 			{
-				this.ContinueButton2.gameObject.SetActive(true);
+				this.ContinueButton2.gameObject.SetActive(false);
 				this.OpenWithRelease(delegate()
 				{
 					this.RaiseCancelCallbacks();
@@ -318,7 +318,7 @@ namespace Defense.GUI
 				gameObject.transform.SetParent(this.AvatarParent, true);
 			}
 			this.MainButton.transform.SetAsLastSibling();
-			if ((float)context.contentAsset.lifeTime > 515f)
+			if ((float)context.contentAsset.lifeTime > 0f)
 			{
 				base.StartCoroutine(this.WaitForLifetimeRoutine());
 				this.BackgroundImage.raycastTarget = false;
