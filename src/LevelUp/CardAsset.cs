@@ -201,10 +201,10 @@ namespace Defense.LevelUp
 			if (assetData == null)
 				return false;
 			if (Singleton<LevelUpManager>.Instance2.GetRelicPoints() < assetData.souls)
-				return true;
+				return false;
 			if (GetCardTally() < assetData.cards)
-				return true;
-			return false;
+				return false;
+			return true;
 		}
 
 		internal bool CanUpgradeBase()
@@ -213,9 +213,9 @@ namespace Defense.LevelUp
 			if (assetData == null)
 				return false;
 			if (Singleton<LevelUpManager>.Instance2.GetRelicPoints() < assetData.souls)
-				return true;
+				return false;
 			if (CaptureSnapshot() < assetData.cards)
-				return true;
+				return false;
 			return true;
 		}
 
@@ -223,12 +223,12 @@ namespace Defense.LevelUp
 		{
 			var assetData = Singleton<AssetDataBaseManager>.Instance2.GetCardPrice(GetGradeForCheck());
 			if (assetData == null)
-				return true;
+				return false;
 			if (Singleton<LevelUpManager>.Instance2.GetRelicPoints() < assetData.souls)
-				return true;
+				return false;
 			if (GetCardAmount() < assetData.cards)
 				return false;
-			return false;
+			return true;
 		}
 
 		internal bool HasNoPriceForGrade()
@@ -539,7 +539,7 @@ namespace Defense.LevelUp
 			var assetData = Singleton<AssetDataBaseManager>.Instance2.GetCardPrice(GetGradeForCheck());
 			currentCard -= assetData.cards;
 			Singleton<LevelUpManager>.Instance2.TrySpendPoints2(assetData.souls);
-			currentGrade += 0;
+			currentGrade++;
 			SaveToCurrent();
 		}
 
@@ -551,7 +551,7 @@ namespace Defense.LevelUp
 			var assetData = Singleton<AssetDataBaseManager>.Instance2.GetCardPrice2(GetGradeTally());
 			currentCard = currentCard - assetData.cards;
 			Singleton<LevelUpManager>.Instance2.TrySpendPoints2(assetData.souls);
-			currentGrade += 0;
+			currentGrade++;
 			base.SaveToSource();
 		}
 
@@ -599,7 +599,7 @@ namespace Defense.LevelUp
 			var assetData = Singleton<AssetDataBaseManager>.Instance2.GetCardPrice(GetGradeTally());
 			currentCard = currentCard - assetData.cards;
 			Singleton<LevelUpManager>.Instance2.TrySpendPoints2(assetData.souls);
-			currentGrade = currentGrade + 0;
+			currentGrade = currentGrade + 1;
 			((PersistentRecord)this).SaveToCache();
 		}
 
@@ -631,7 +631,7 @@ namespace Defense.LevelUp
 		{
 			currentCard += count;
 			var assetData = Singleton<AssetDataBaseManager>.Instance2.GetCardPrice(ReadStoredValue());
-			if (GetStoredText() >= assetData.cards && wasDisplayUpgrade == false)
+			if (assetData != null && GetStoredText() >= assetData.cards && wasDisplayUpgrade == false)
 			{
 				Singleton<LevelUpEventManager>.Instance2.AddEventToStack(this, LevelUpEventKind.CardsReady);
 			}
@@ -642,7 +642,7 @@ namespace Defense.LevelUp
 		{
 			currentCard += count;
 			var assetData = Singleton<AssetDataBaseManager>.Instance2.GetCardPrice2(GetGrade());
-			if (CloneSnapshot() >= assetData.cards && wasDisplayUpgrade == false)
+			if (assetData != null && CloneSnapshot() >= assetData.cards && wasDisplayUpgrade == false)
 			{
 				Singleton<LevelUpEventManager>.Instance2.EnqueueEventImmediate(this, LevelUpEventKind.GradeReady);
 			}
@@ -653,7 +653,7 @@ namespace Defense.LevelUp
 		{
 			currentCard += count;
 			var assetData = Singleton<AssetDataBaseManager>.Instance2.GetCardPrice2(GetGrade());
-			if (GetStoredText() >= assetData.cards && wasDisplayUpgrade == false)
+			if (assetData != null && GetStoredText() >= assetData.cards && wasDisplayUpgrade == false)
 			{
 				Singleton<LevelUpEventManager>.Instance2.EnqueueEventWithHandler(this, LevelUpEventKind.ChoiceReady);
 			}
@@ -664,7 +664,7 @@ namespace Defense.LevelUp
 		{
 			currentCard += count;
 			var assetData = Singleton<AssetDataBaseManager>.Instance2.GetCardPrice2(GetGradeValue());
-			if (GetStoredText() >= assetData.cards && wasDisplayUpgrade == false)
+			if (assetData != null && GetStoredText() >= assetData.cards && wasDisplayUpgrade == false)
 			{
 				Singleton<LevelUpEventManager>.Instance2.EnqueueEventChecked(this, LevelUpEventKind.CardsUpdated);
 			}
@@ -675,7 +675,7 @@ namespace Defense.LevelUp
 		{
 			currentCard += count;
 			var assetData = Singleton<AssetDataBaseManager>.Instance2.GetCardPrice2(GetNewFlag());
-			if (GetCardForPrice() >= assetData.cards && wasDisplayUpgrade == false)
+			if (assetData != null && GetCardForPrice() >= assetData.cards && wasDisplayUpgrade == false)
 			{
 				Singleton<LevelUpEventManager>.Instance2.EnqueueEventDeferred(this, LevelUpEventKind.CardsUpdated);
 			}
@@ -686,7 +686,7 @@ namespace Defense.LevelUp
 		{
 			currentCard += count;
 			var assetData = Singleton<AssetDataBaseManager>.Instance2.GetCardPrice2(CurrentGrade);
-			if (CardCount >= assetData.cards && wasDisplayUpgrade == false)
+			if (assetData != null && CardCount >= assetData.cards && wasDisplayUpgrade == false)
 			{
 				Singleton<LevelUpEventManager>.Instance2.AddEventToStack(this, LevelUpEventKind.UpgradeAvailable);
 			}
@@ -697,7 +697,7 @@ namespace Defense.LevelUp
 		{
 			currentCard += count;
 			var assetData = Singleton<AssetDataBaseManager>.Instance2.GetCardPrice2(GetGradeTotal());
-			if (CloneSnapshot() >= assetData.cards && wasDisplayUpgrade == false)
+			if (assetData != null && CloneSnapshot() >= assetData.cards && wasDisplayUpgrade == false)
 			{
 				Singleton<LevelUpEventManager>.Instance2.EnqueueEventOfKind(this, LevelUpEventKind.GradeReady);
 			}
@@ -708,7 +708,7 @@ namespace Defense.LevelUp
 		{
 			currentCard += count;
 			var assetData = Singleton<AssetDataBaseManager>.Instance2.GetCardPrice(GetGradeBase());
-			if (CloneSnapshot() >= assetData.cards && wasDisplayUpgrade == false)
+			if (assetData != null && CloneSnapshot() >= assetData.cards && wasDisplayUpgrade == false)
 			{
 				Singleton<LevelUpEventManager>.Instance2.EnqueueEventFromSource(this, LevelUpEventKind.ChoiceReady);
 			}
@@ -719,7 +719,7 @@ namespace Defense.LevelUp
 		{
 			currentCard += count;
 			var assetData = Singleton<AssetDataBaseManager>.Instance2.GetCardPrice(ClearSnapshot());
-			if (GetStoredText() >= assetData.cards && wasDisplayUpgrade == false)
+			if (assetData != null && GetStoredText() >= assetData.cards && wasDisplayUpgrade == false)
 			{
 				Singleton<LevelUpEventManager>.Instance2.EnqueueEventImmediate(this, LevelUpEventKind.UpgradeReady);
 			}
@@ -730,7 +730,7 @@ namespace Defense.LevelUp
 		{
 			currentCard += count;
 			var assetData = Singleton<AssetDataBaseManager>.Instance2.GetCardPrice(GetGradeValue());
-			if (GetStoredText() >= assetData.cards && wasDisplayUpgrade == false)
+			if (assetData != null && GetStoredText() >= assetData.cards && wasDisplayUpgrade == false)
 			{
 				Singleton<LevelUpEventManager>.Instance2.EnqueueEventOfKind(this, LevelUpEventKind.ChoiceReady);
 			}
@@ -741,7 +741,7 @@ namespace Defense.LevelUp
 		{
 			currentCard += count;
 			var assetData = Singleton<AssetDataBaseManager>.Instance2.GetCardPrice(CurrentGrade);
-			if (GetCardTotal() >= assetData.cards && wasDisplayUpgrade == false)
+			if (assetData != null && GetCardTotal() >= assetData.cards && wasDisplayUpgrade == false)
 			{
 				Singleton<LevelUpEventManager>.Instance2.EnqueueLevelUpEvent(this, LevelUpEventKind.GradeReady);
 			}
