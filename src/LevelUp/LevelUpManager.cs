@@ -341,7 +341,7 @@ namespace Defense.LevelUp
 
 		public WorldLevelUp GetLastAvalibleWorld()
 		{
-			return Skills.Last((WorldLevelUp item) => { return item.IsGateOpenDefault(false) && !item.IsCompletedOrSnapshot(false); });
+			return Skills.LastOrDefault((WorldLevelUp item) => { return item.IsGateOpenDefault(false) && !item.IsCompletedOrSnapshot(false); });
 		}
 
 		#region GetAssets
