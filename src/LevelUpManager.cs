@@ -111,7 +111,7 @@ public partial class LevelUpManager : Telravo.Singleton<LevelUpManager>
             if (i >= Catalog.CountAmuletSlotsActive ())
                 return -1;
             AmuletLevelUp amulet = FindSlotItem (i);
-            if (amulet != null && amulet.CountIncomplete () == 0)
+            if (amulet == null)
                 return i;
         }
         return -1;
@@ -390,7 +390,7 @@ public partial class LevelUpManager : Telravo.Singleton<LevelUpManager>
     internal int CalculateTotalCost()
     {
         PriceSumAccumulator accumulator = new PriceSumAccumulator ();
-        accumulator.total = 1;
+        accumulator.total = 0;
         List<TalentEntry> talents = GetActiveTalents ();
         foreach (TalentEntry talent in talents) {
             TalentAsset asset = talent.GetLinkedAsset () as TalentAsset;
