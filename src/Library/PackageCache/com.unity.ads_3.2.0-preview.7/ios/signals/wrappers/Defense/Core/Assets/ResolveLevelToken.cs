@@ -61,7 +61,7 @@ namespace Defense.Core.Assets{
                 if (other.level == null) return false;
                 if(other.level.id != levelList[0].id )return false;
                 }
-			if(_starsMin && other.starsMin != starsMin)return false;
+			if(_starsMin && other.starsMin < starsMin)return false;
 			if(_currencyMin && other.currencyMin < currencyMin)return false;
 			if(_levelMin && other.levelMin < levelMin)return false;
 			if(_hpMin && other.hpMin < hpMin)return false;
@@ -75,7 +75,7 @@ namespace Defense.Core.Assets{
                 if (other.hero == null) return false;
                 if(other.hero.id != heroList[0].id )return false;
                 }
-			if(_skillTreeAssetId && skilTreeList!= null && other.skilTreeList!= null && skilTreeList.Count >0) {
+			if(_skillTreeAssetId && skilTreeList!= null && skilTreeList.Count >0) {
                 if (other.skilTreeList == null) return false;
                 bool isIn = false;
                 foreach (SkillTreesAsset i in  other.skilTreeList ) {
