@@ -11,7 +11,7 @@ namespace Defense.Macros
     {
         void OnTalentWindowSelected()
         {
-            ScrollWindows<TalentAsset, TalentContainerGUIController>.ContainersLoaded.RemoveListener(OnTalentRefreshSelected);
+            ScrollWindows<TalentAsset, TalentContainerGUIController>.ContainersLoaded.RemoveListener(OnTalentWindowSelected);
             GuiMessenger.Upgrade(Asset.contents[2],DelaySellContent7);
         }
         protected virtual void AddTalentWindowListener()
@@ -77,7 +77,7 @@ namespace Defense.Macros
         }
         void OnTalentPageReset()
         {
-            ScrollWindows<TalentAsset, TalentContainerGUIController>.ContainersLoaded.RemoveListener(OnTalentPageSelected);
+            ScrollWindows<TalentAsset, TalentContainerGUIController>.ContainersLoaded.RemoveListener(OnTalentPageReset);
             GuiMessenger.Unequip(Asset.contents[8],DelaySellContent7Long);
         }
         void QueueUnequipContent6()
