@@ -98,6 +98,7 @@ namespace Defense.GUI {
             LevelUpManager.OnCardEarned.RemoveListener(HandleMissionUpdated);
             LevelUpManager.OnBuffRefreshed.RemoveListener(HandleGateCompleted);
             LevelUpManager.BundleOffered.RemoveListener(HandleChestTimer);
+            LevelUpManager.OnChestOpened.RemoveListener(HandleDefenseUpgrade);
             Singleton<LevelUpEventManager>.Instance2.StopEventInvoks();
             Singleton<BackButtonController>.Instance2.DeleteButton(base.gameObject);
         }
