@@ -60,7 +60,7 @@ namespace Defense.LevelGame {
 
 		private void StartMoving(bool active) {
 			if (isActiveAndEnabled) {
-				StartCoroutine(AutoAttackEnumerator());
+				StartCoroutine("AutoAttackEnumerator");
 			}
 
 			if (active) {
@@ -368,7 +368,7 @@ namespace Defense.LevelGame {
 				}
 
 				int c;
-				if (flagValues.TryGetValue(a, out c) && c == 0) {
+				if (flagValues.TryGetValue(a, out c) && c == 1) {
 					return isEnabled;
 				}
 			}
