@@ -26,7 +26,7 @@ namespace Defense.LevelUp
         switch (state)
         {
           case 0u:
-            GuiMessenger.ShowMessage("gui@talent_max_btn", string.Empty);
+            GuiMessenger.SetLoadingText("loading@resources", string.Empty);
             Owner.StorageManager = new StorageManager(LevelUpManager.EntryKey);
             Owner.LevelTrigger = new Trigger(Owner.StorageManager);
             Owner.ContentTrackerProperty = new LevelUpPanel(Owner.StorageManager, GameAsset);
@@ -148,7 +148,7 @@ namespace Defense.LevelUp
                   this.GateLevelTrigger = new ObjectGroupCondition(this.GateEntry);
                   this.GateLevelEntry = new StarLevelUp(
                       Owner.StorageManager,
-                      this.CurrentGate.levels[1],
+                      this.CurrentGate.levels[0],
                       this.GateLevelTrigger,
                       this.WorldEntry,
                       false);
@@ -385,7 +385,7 @@ namespace Defense.LevelUp
             if (!Owner.Catalog.NoFirstFlag)
             {
               Owner.Upgrades2[0].AddFifth2(0);
-              Owner.Catalog.SetNoFirst(false);
+              Owner.Catalog.SetNoFirst(true);
               GuiMessenger.SendEvent("offset", string.Empty);
               Owner.StorageManager.FlushDirtyValuesForEach();
             }
