@@ -18,10 +18,13 @@ namespace Defense.Audio
         /// </summary>
         private bool ignorePause;
 
+        private HashSet<AudioSource> ignorePauseSources = new HashSet<AudioSource>();
+
         internal void PlayChannelSound(AudioAsset assets, bool loop = false, bool ignorePause = false, bool internalCall=false)
         {
             if (!internalCall)
             {
+                MuteSettings.GameMuteChanged.RemoveListener(OnAudioVolumeUpdated);
                 MuteSettings.GameMuteChanged.AddListener(OnAudioVolumeUpdated);
             }
             
@@ -38,6 +41,14 @@ namespace Defense.Audio
             }
 
             var sound = GetAudioSource(fieldSettingAsset.ReadIntOrZero(ChannelPrefix + assets.filedName));
+            if (ignorePause)
+            {
+                ignorePauseSources.Add(sound);
+            }
+            else
+            {
+                ignorePauseSources.Remove(sound);
+            }
 
             sound.clip = assets.clip;
             sound.loop = loop;
@@ -103,11 +114,6 @@ namespace Defense.Audio
 
         private void OnChangeState(bool IsPause)
         {
-            if (ignorePause)
-            {
-                return;
-            }
-            
             PauseSound(IsPause);
         }
         
@@ -115,6 +121,11 @@ namespace Defense.Audio
         {
             audioSources.ForEach(source =>
             {
+                if (ignorePauseSources.Contains(source))
+                {
+                    return;
+                }
+
                 var isMute = source.mute;
                 if (pause)
                 {
