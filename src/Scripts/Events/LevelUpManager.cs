@@ -100,11 +100,11 @@ namespace Defense.LevelUp
                                     GateTimerObject item3 = new GateTimerObject(Owner.StorageManager, gate, gateLink, gate.timer.GetInterval());
                                     Owner.Buffs.Add(item3);
                                     ObjectGroupCondition gateObject = new ObjectGroupCondition(item3);
-                                    StarLevelUp item2 = new StarLevelUp(Owner.StorageManager, gate.levels[1], gateObject, world, true);
+                                    StarLevelUp item2 = new StarLevelUp(Owner.StorageManager, gate.levels[0], gateObject, world, true);
                                     Owner.LevelProgresses.Add(item2);
                                     StarLevelUp levelObject;
                                     levelObject = item2;
-                                    for (int i = 0; i < gate.levels.Count; i++)
+                                    for (int i = 1; i < gate.levels.Count; i++)
                                     {
                                         ObjectGroupCondition lvlGate = new ObjectGroupCondition(levelObject);
                                         StarLevelUp item4 = new StarLevelUp(Owner.StorageManager, gate.levels[i], lvlGate, world, false);
@@ -244,7 +244,7 @@ namespace Defense.LevelUp
                         Owner.FillMissionSlots();
                         Owner.IsPreviewing = false;
                         Current5 = null;
-                        State = 0;
+                        State = 2;
                         return true;
                     case 2:
                         if (!Owner.Catalog.NoFirstFlag)
@@ -257,7 +257,7 @@ namespace Defense.LevelUp
                         if (PlayerStateChecks.IsTriggered(GameAsset.level0Trigger))
                         {
                             Owner.Catalog.SetItemKeyBase(GameAsset.tutorialItems[0].GetItemKey(), 0);
-                            Owner.Catalog.SetItemKeyBase(GameAsset.tutorialItems[1].GetItemName(), 1);
+                            Owner.Catalog.SetItemKeyBase(GameAsset.tutorialItems[1].GetItemKey(), 1);
                         }
                         OnComplete.Invoke();
                         State = -1;
