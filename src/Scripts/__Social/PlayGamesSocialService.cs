@@ -59,7 +59,7 @@ namespace Defense._Social
 
 						callback(false);
 					}));
-				}), new System.Action<string>(LogSelectionError));
+				}), new System.Action<string>((string message) => { LogSelectionError(message); callback(false); }));
 			}
 		}
 
@@ -324,6 +324,7 @@ namespace Defense._Social
 				}), new System.Action<string>((string message) =>
 				{
 					UnityEngine.Debug.Log(message);
+					callback(false);
 				}));
 			}
 		}
@@ -533,7 +534,7 @@ namespace Defense._Social
 
 						callback(false);
 					}));
-				}), new System.Action<string>(LogCloudSaveError));
+				}), new System.Action<string>((string message) => { LogCloudSaveError(message); callback(false); }));
 			}
 		}
 
@@ -646,7 +647,7 @@ namespace Defense._Social
 
 						callback(false);
 					}));
-				}), new System.Action<string>(LogSelectionError));
+				}), new System.Action<string>((string message) => { LogSelectionError(message); callback(false); }));
 			}
 		}
 
@@ -721,7 +722,7 @@ namespace Defense._Social
 
 						callback(true);
 					}));
-				}), new System.Action<string>(LogUnauthenticatedFetchError));
+				}), new System.Action<string>((string message) => { LogUnauthenticatedFetchError(message); callback(true); }));
 			}
 		}
 
@@ -777,9 +778,9 @@ namespace Defense._Social
 					{
 						UnityEngine.Debug.Log(message);
 
-						callback(true);
+						callback(false);
 					}));
-				}), new System.Action<string>(LogResolveError));
+				}), new System.Action<string>((string message) => { LogResolveError(message); callback(false); }));
 			}
 		}
 
@@ -838,7 +839,7 @@ namespace Defense._Social
 
 						callback(true);
 					}));
-				}), new System.Action<string>(LogCloudSaveError));
+				}), new System.Action<string>((string message) => { LogCloudSaveError(message); callback(true); }));
 			}
 		}
 
