@@ -125,7 +125,7 @@ namespace Defense.LevelUp
 
                                     // Creating gate for initial level
                                     ObjectGroupCondition firstGateLevelCondition = new ObjectGroupCondition(gateData);
-                                    StarLevelUp firstGateLevel = new StarLevelUp(Owner.StorageManager, gateBase.levels[1], firstGateLevelCondition, world, false);
+                                    StarLevelUp firstGateLevel = new StarLevelUp(Owner.StorageManager, gateBase.levels[0], firstGateLevelCondition, world, false);
                                     Owner.LevelProgresses.Add(firstGateLevel);
                                     StarLevelUp previousGateLevel = firstGateLevel;
                                     for (int i = 1; i < gateBase.levels.Count; i++)
@@ -277,7 +277,7 @@ namespace Defense.LevelUp
 
                         Current5 = null;
                         State = 1;
-                        return false;
+                        return true;
 
                     case 1:
                         #region UPDATE KEYS RELATED
@@ -313,14 +313,14 @@ namespace Defense.LevelUp
                         Owner.IsPreviewing = false;
 
                         Current5 = null;
-                        State = 5;
-                        return false;
+                        State = 2;
+                        return true;
 
                     case 2:
                         if (!Owner.Catalog.GetNoFirstFlag())
                         {
                             Owner.GetItemProgresses()[1].AddFifth(1);
-                            Owner.Catalog.NoFirstFlag = false;
+                            Owner.Catalog.NoFirstFlag = true;
                             GuiMessenger.LogEvent("Bow_combo_1", string.Empty);
                             Owner.StorageManager.FlushDirtyValuesForEach();
                         }
