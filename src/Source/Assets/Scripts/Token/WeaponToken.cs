@@ -46,8 +46,8 @@ namespace Defense.Core.Assets
 				if(token.weapon==null) return false;
 				if(token.weapon.id!=weaponList[0].id) return false;
 			}
-			if(_weaponClass && token.weapon.Class!=weaponClass) return false;
-			if(_weaponType && token.weapon.type!=weaponType) return false;
+			if(_weaponClass && (token.weapon==null || token.weapon.Class!=weaponClass)) return false;
+			if(_weaponType && (token.weapon==null || token.weapon.type!=weaponType)) return false;
 			if(_heroAssetId && heroList!=null && heroList.Count>0)
 			{
 				if(token.hero==null) return false;
