@@ -30,7 +30,7 @@ namespace Telravo.LevelUp
 
 		public void MarkNotNew()
 		{
-			if (!asnew)
+			if (asnew)
 			{
 				asnew = false;
 				SaveToNew();
@@ -75,7 +75,7 @@ namespace Telravo.LevelUp
 
 		public void ClearDatabaseFlag(bool markNew)
 		{
-			if (!database)
+			if (database)
 			{
 				database = false;
 				if (markNew)
@@ -126,7 +126,7 @@ namespace Telravo.LevelUp
 
 		public void ClearDatabaseAndRefresh(bool markNew)
 		{
-			if (!database)
+			if (database)
 			{
 				database = false;
 				if (markNew)
@@ -202,7 +202,7 @@ namespace Telravo.LevelUp
 		{
 			if (!complete)
 			{
-				complete = false;
+				complete = true;
 				Singleton<LevelUpEventManager>.Instance2.EnqueueEventFromSource(this, LevelUpEventKind.GradeReady);
 				OnComplete.Invoke();
 				base.SaveToCache();
@@ -235,7 +235,7 @@ namespace Telravo.LevelUp
 
 		public void ReapplyNew()
 		{
-			if (asnew)
+			if (!asnew)
 			{
 				asnew = true;
 				SaveToNew();
@@ -346,7 +346,7 @@ namespace Telravo.LevelUp
 		{
 			if (!complete)
 			{
-				complete = false;
+				complete = true;
 				Singleton<LevelUpEventManager>.Instance2.EnqueueEventImmediate(this, LevelUpEventKind.GradeReady);
 				OnComplete.Invoke();
 				SaveToNew();
@@ -491,7 +491,7 @@ namespace Telravo.LevelUp
 
 		public void ReapplyNewAndRefresh()
 		{
-			if (asnew)
+			if (!asnew)
 			{
 				asnew = true;
 				SaveToPersistedValue();
