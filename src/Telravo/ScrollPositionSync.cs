@@ -6,7 +6,8 @@ namespace Telravo
     {
         public static void SyncScrollFromAnchor1(UnityEngine.UI.ScrollRect scrollRect, RectTransform anchor)
         {
-            float normX = anchor.anchoredPosition.x / scrollRect.content.sizeDelta.x;
+            RectTransform view = scrollRect.viewport != null ? scrollRect.viewport : (RectTransform)scrollRect.transform;
+            float normX = anchor.anchoredPosition.x / (scrollRect.content.sizeDelta.x - view.rect.width);
             scrollRect.horizontalNormalizedPosition = Mathf.Clamp01(normX);
         }
     }
