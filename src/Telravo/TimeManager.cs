@@ -71,6 +71,11 @@ namespace Telravo
             SceneManager.sceneLoaded += (scene, a) =>
             {
                 LastPauseObject = null;
+                if (bIsCurrentPause)
+                {
+                    Pause(false);
+                    bIsCurrentPause = false;
+                }
             };
         }
 
@@ -96,9 +101,9 @@ namespace Telravo
         public void OnApplicationPause(bool focusStatus)
         {
             if (focusStatus)
-                totalPausedTime += DateTime.Now - pauseStartTime;
-            else
                 pauseStartTime = DateTime.Now;
+            else
+                totalPausedTime += DateTime.Now - pauseStartTime;
         }
 
         public IEnumerator WaitForRealSeconds(float time)
