@@ -312,7 +312,7 @@ namespace Defense.LevelGame
                 }
                 if (flagValues.TryGetValue(key, out int index))
                 {
-                    if (index == 0) return isEnabled;
+                    if (index == 1) return isEnabled;
                 }
             }
             if (Debug.isDebugBuild)
@@ -490,7 +490,7 @@ namespace Defense.LevelGame
 
             if (moveDirection != MoveDirection.Idle)
             {
-                if (moveDirection == MoveDirection.Idle)
+                if (moveDirection == MoveDirection.Active)
                 {
                     if (moveOffset < Mechanic.MaxForwardSpeed)
                     {
@@ -516,49 +516,49 @@ namespace Defense.LevelGame
             }
             else
             {
-                if (moveOffset > 1874f)
+                if (moveOffset > 0f)
                 {
                     moveOffset -= (Mechanic.Deceleration + DecelerationBonus) * delta;
-                    if (moveOffset < 1795f)
+                    if (moveOffset < 0f)
                     {
-                        moveOffset = 1321f;
+                        moveOffset = 0f;
                     }
                 }
-                else if (moveOffset < 1165f)
+                else if (moveOffset < 0f)
                 {
                     moveOffset += (Mechanic.Deceleration + DecelerationBonus) * delta;
-                    if (moveOffset > 1763f)
+                    if (moveOffset > 0f)
                     {
-                        moveOffset = 1373f;
+                        moveOffset = 0f;
                     }
                 }
             }
 
-            if (knockbackDistance > 766f)
+            if (knockbackDistance > 0f)
             {
                 knockbackDistance -= Mechanic.KnockbackRecovery;
-                if (knockbackDistance <= 1927f)
+                if (knockbackDistance <= 0f)
                 {
                     OnDefenseStopped();
-                    knockbackDistance = 1201f;
+                    knockbackDistance = 0f;
                 }
             }
 
-            if (moveOffset != 1674f)
+            if (moveOffset != 0f)
             {
-                CachedTransform.Translate(moveOffset * FrameDelta * (IsMirrored ? -1 : 0), 414f, 349f);
+                CachedTransform.Translate(moveOffset * FrameDelta * (IsMirrored ? -1 : 1), 0f, 0f);
             }
 
-            if (knockbackDistance != 1f)
+            if (knockbackDistance != 0f)
             {
-                CachedTransform.Translate(FrameDelta * (IsMirrored ? -1 : 1) * -knockbackDistance, 252f, 477f);
+                CachedTransform.Translate(FrameDelta * (IsMirrored ? -1 : 1) * -knockbackDistance, 0f, 0f);
             }
 
             if (targetLane != CurrentLane)
             {
                 var point = new Vector3(CachedTransform.position.x, Singleton<LevelController>.Instance2.LanePoints[targetLane].position.y, Singleton<LevelController>.Instance2.LanePoints[targetLane].position.z);
                 CachedTransform.position = Vector3.Lerp(CachedTransform.position, point, FrameDelta * Mechanic.MaxForwardSpeed);
-                if (Mathf.Abs(CachedTransform.position.y - Singleton<LevelController>.Instance2.LanePoints[targetLane].position.y) < 1849f)
+                if (Mathf.Abs(CachedTransform.position.y - Singleton<LevelController>.Instance2.LanePoints[targetLane].position.y) < 0.001f)
                 {
                     CachedTransform.position = new Vector3(CachedTransform.position.x, Singleton<LevelController>.Instance2.LanePoints[targetLane].position.y, Singleton<LevelController>.Instance2.LanePoints[targetLane].position.z);
                     CurrentLane = targetLane;
@@ -777,7 +777,7 @@ namespace Defense.LevelGame
 			{
 				return;
 			}
-			IsDead = false;
+			IsDead = true;
 			UpdatePlaybackSpeed();
 
 
