@@ -140,7 +140,7 @@ namespace Defense.LevelUp {
                                                 this.GateEntry = new GateTimerObject(this.Owner.StorageManager, this.CurrentGate, this.GateLink, this.CurrentGate.timer.EMLJNICNOBH());
                                                 this.Owner.Buffs.Add(this.GateEntry);
                                                 this.GateLevelTrigger = new ObjectGroupCondition(this.GateEntry);
-                                                this.GateLevelEntry = new StarLevelUp(this.Owner.StorageManager, this.CurrentGate.levels[1], this.GateLevelTrigger, this.WorldEntry, needAvaliablePoint: true);
+                                                this.GateLevelEntry = new StarLevelUp(this.Owner.StorageManager, this.CurrentGate.levels[0], this.GateLevelTrigger, this.WorldEntry, needAvaliablePoint: true);
                                                 this.Owner.LevelProgresses.Add(this.GateLevelEntry);
                                                 this.PreviousGateLevel = this.GateLevelEntry;
                                                 this.LevelIndex = 1;
@@ -333,7 +333,7 @@ namespace Defense.LevelUp {
                         this.Owner.availablePoints = new LevelUpCounter<LevelUpConfig, int>(this.Owner.Catalog, this.Owner.GetProtectedText());
                         this.Owner.amuletTable = new LevelUpCounter<LevelUpConfig, int>(this.Owner.Catalog, this.Owner.GetDecryptedText());
                         this.Current5 = null;
-                        this.State = 0;
+                        this.State = 1;
                         return true;
                     case 1u:
                         if (this.Owner.Gems.IsCompletedOrSnapshot(false) && this.Owner.Gems.ReadWasGet1()) {
@@ -363,12 +363,12 @@ namespace Defense.LevelUp {
                         this.Owner.FillMissionSlots();
                         this.Owner.IsPreviewing = true;
                         this.Current5 = null;
-                        this.State = 5;
+                        this.State = 2;
                         return true;
                     case 2u:
                         if (!this.Owner.Catalog.GetNoFirstState()) {
                             this.Owner.Upgrades2[0].AddFifth2(0);
-                            this.Owner.Catalog.ClearNoFirst(false);
+                            this.Owner.Catalog.SetNoFirstBase(true);
                             GUI.GuiMessenger.BFIIFFFIAIN("EGIKADHBFIC", string.Empty);
                             this.Owner.StorageManager.FlushDirtyValues();
                         }
