@@ -13,7 +13,8 @@ namespace Telravo
 
         public void SubscribeToRefresh()
         {
-            LocalizationManager.RemoveUpdateHandler(new Delegates.Callback(OnLanguageChanged));
+            LocalizationManager.LanguageChanged -= new Delegates.Callback(OnLanguageChanged);
+            LocalizationManager.LanguageChanged += new Delegates.Callback(OnLanguageChanged);
         }
 
 
@@ -230,6 +231,10 @@ namespace Telravo
         public void OnDestroy()
         {
             LocalizationManager.LanguageChanged -= new Delegates.Callback(OnLanguageChanged);
+            LocalizationManager.LanguageChanged -= new Delegates.Callback(RefreshText);
+            LocalizationManager.LanguageChanged -= new Delegates.Callback(RefreshObjectText);
+            LocalizationManager.LanguageChanged -= new Delegates.Callback(RefreshTaggedText);
+            LocalizationManager.LanguageChanged -= new Delegates.Callback(OnObjectTextNotified);
         }
 
 
