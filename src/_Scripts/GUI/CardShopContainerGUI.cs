@@ -47,6 +47,7 @@ namespace Defense.GUI
             TypeThreeMarker.SetActive(itemAsset.GetChooseType() == CardChooseType.NoDetails);
             if (FAJLMCBFANJ.ads)
             {
+                AppodealController.RewardedVideoFinished.RemoveListener(OnAdsRewarded);
                 AppodealController.RewardedVideoFinished.AddListener(OnAdsRewarded);
             }
         }
