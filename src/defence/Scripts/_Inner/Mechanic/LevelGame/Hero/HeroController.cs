@@ -213,7 +213,7 @@ namespace Defense.LevelGame
         {
             base.OnAttackEnded();
 
-			if (Mechanic.ActiveWeapon != null)
+			if (Mechanic.ActiveWeapon != null && Mechanic.ActiveWeapon.defenseMasks != null)
 				Mechanic.ActiveWeapon.defenseMasks.ForEach(RemoveDefenseMask);
         }
 
@@ -393,7 +393,7 @@ namespace Defense.LevelGame
             var damaged = GetMechanicFromComponent(unit);
             damaged.SetDamage(damage);
 
-            if (Mechanic.MainWeapon.targetMasksChance != null)
+            if (Mechanic.MainWeapon != null && Mechanic.MainWeapon.targetMasksChance != null)
             {
                 Mechanic.MainWeapon.targetMasksChance.ForEach(chance =>
                 {
