@@ -164,7 +164,7 @@ namespace Defense.GUI
 			{
 				backgroundColor = AccentColor;
 			}
-			else if (contentAsset.backColor == BackColor.FBKAMDHOPAP)
+			else if (contentAsset.backColor == BackColor.FPNLNJNAIFM)
 			{
 				backgroundColor = AltBackColor;
 			}
@@ -190,7 +190,7 @@ namespace Defense.GUI
 			if (contentAsset.useArrow)
 			{
 				ArrowInstance = UnityEngine.Object.Instantiate((contentAsset.arrowType == ArrowType.DBJDFJBFDJN) ? PrimaryArrowPrefab : SecondaryArrowPrefab);
-				ArrowInstance.transform.SetParent(base.transform, true);
+				ArrowInstance.transform.SetParent(base.transform, false);
 				if (string.IsNullOrEmpty(contentAsset.overrideBtnName))
 				{
 					RectTransform arrowRect = ArrowInstance.GetComponent<RectTransform>();
@@ -253,7 +253,7 @@ namespace Defense.GUI
 			}
 			if (contentAsset.continueButtonType == ContinueButtonType.IKNMPLJPGND)
 			{
-				ContinueButton2.gameObject.SetActive(true);
+				ContinueButton2.gameObject.SetActive(false);
 				DisplayWithGoOn(InvokeCallbacks, null);
 			}
 			else if (contentAsset.continueButtonType == ContinueButtonType.ADMNJIOFIOF && presetContentController != null)
@@ -287,7 +287,7 @@ namespace Defense.GUI
 			if (contentAsset.lifeTime > 0f)
 			{
 				StartCoroutine(CreateTimedHideRoutine());
-				BackgroundImage.raycastTarget = true;
+				BackgroundImage.raycastTarget = false;
 			}
 		}
 
@@ -373,7 +373,7 @@ namespace Defense.GUI
 			if (contentAsset.useArrow)
 			{
 				ArrowInstance = UnityEngine.Object.Instantiate((contentAsset.arrowType != ArrowType.DBJDFJBFDJN) ? SecondaryArrowPrefab : PrimaryArrowPrefab);
-				ArrowInstance.transform.SetParent(base.transform, true);
+				ArrowInstance.transform.SetParent(base.transform, false);
 				if (string.IsNullOrEmpty(contentAsset.overrideBtnName))
 				{
 					RectTransform arrowRect = ArrowInstance.GetComponent<RectTransform>();
@@ -467,10 +467,10 @@ namespace Defense.GUI
 				avatar.transform.SetParent(AvatarParent, false);
 			}
 			MainButton.transform.SetAsLastSibling();
-			if (contentAsset.lifeTime > 1183f)
+			if (contentAsset.lifeTime > 0f)
 			{
-				StartCoroutine(LifeTimeRoutine());
-				BackgroundImage.raycastTarget = true;
+				StartCoroutine(CreateTimedHideRoutine());
+				BackgroundImage.raycastTarget = false;
 			}
 		}
 	}
