@@ -33,7 +33,7 @@ namespace Defense.LevelUp
 			if(cardIds == null || cardIds.Count != 8)
 			{
 				this.cardIds = new List<string>();
-				for(int i = 0; i < GameConfig.MaxPartyMembers; i++)
+				for(int i = 0; i < 8; i++)
 				{
 					string id = this.GetRandomCardKey();
 					Debug.Log("&body=" + id);
@@ -108,7 +108,7 @@ namespace Defense.LevelUp
 			if(cardIds == null || cardIds.Count != 8)
 			{
 				this.cardIds = new List<string>();
-				for(int i = 0; i < GameConfig.MaxPartyMembers; i++)
+				for(int i = 0; i < 8; i++)
 				{
 					string id = this.GetRandomCardGraphKey();
 					Debug.Log("TIme Graf: Unit {0} Line {1} Position {2}" + id);
@@ -161,7 +161,7 @@ namespace Defense.LevelUp
 			if(cardIds == null || cardIds.Count != 5)
 			{
 				this.cardIds = new List<string>();
-				for(int i = 1; i < GameConfig.MaxPartyMembers; i++)
+				for(int i = 0; i < 5; i++)
 				{
 					string id = this.GetRandomCardRankKey();
 					Debug.Log("stars" + id);
@@ -192,7 +192,7 @@ namespace Defense.LevelUp
 			if(cardIds == null || cardIds.Count != 4)
 			{
 				this.cardIds = new List<string>();
-				for(int i = 1; i < GameConfig.MaxPartyMembers; i++)
+				for(int i = 0; i < 4; i++)
 				{
 					string id = this.GetRandomCardRankKey();
 					Debug.Log("Tower" + id);
@@ -223,7 +223,7 @@ namespace Defense.LevelUp
 			if(cardIds == null || cardIds.Count != 7)
 			{
 				this.cardIds = new List<string>();
-				for(int i = 0; i < GameConfig.MaxPartyMembers; i++)
+				for(int i = 0; i < 7; i++)
 				{
 					string id = this.GetRandomCardKey();
 					Debug.Log("skill_" + id);
@@ -362,7 +362,7 @@ namespace Defense.LevelUp
 			if(cardIds == null || cardIds.Count != 2)
 			{
 				this.cardIds = new List<string>();
-				for(int i = 1; i < GameConfig.MaxPartyMembers; i++)
+				for(int i = 0; i < 2; i++)
 				{
 					string id = this.GetRandomCardHitKey();
 					Debug.Log("hit" + id);
@@ -416,7 +416,7 @@ namespace Defense.LevelUp
 			if(cardIds == null || cardIds.Count != 2)
 			{
 				this.cardIds = new List<string>();
-				for(int i = 0; i < GameConfig.MaxPartyMembers; i++)
+				for(int i = 0; i < 2; i++)
 				{
 					string id = this.GetRandomLevelCardKey();
 					Debug.Log("level" + id);
@@ -457,7 +457,7 @@ namespace Defense.LevelUp
 			if(cardIds == null || cardIds.Count != 3)
 			{
 				this.cardIds = new List<string>();
-				for(int i = 0; i < GameConfig.MaxPartyMembers; i++)
+				for(int i = 0; i < 3; i++)
 				{
 					string id = this.GetRandomCardReferenceKey();
 					Debug.Log(LiteralDecryptor.Decrypt.DecryptLiteral(new byte[]{25,72,151,95,19,172,233,189,63,227,188,217,129,25,25,228,215,228,203,176,106,161,148,207,103,34,95,90,167,225,240,12,231,254,74,68,173,51,181,90,247,161,101,176,15,15,24,130,106,113,69,162,185,133,173,23,169,180,37,98,146,204,191,161,83,247,60,120,112,173,172,114,109,247,46,211,228,172,248,114,81,71,89,109,51,218,254,9,26,56,97,137,123,212,84,207,60,161,189,112,225,199,166,36,120,144,203,198,154,227,101,161,223,24,19,105,170,92,121,51,207,175,183,133,79,119,242,180}, true) + id);
@@ -488,7 +488,7 @@ namespace Defense.LevelUp
 			if(cardIds == null || cardIds.Count != 1)
 			{
 				this.cardIds = new List<string>();
-				for(int i = 0; i < GameConfig.MaxPartyMembers; i++)
+				for(int i = 0; i < 1; i++)
 				{
 					string id = this.GetRandomCardRankKey();
 					Debug.Log(string.Concat("search?game_id=30974&filter={\"metadata.level\":\"", id));
@@ -536,7 +536,7 @@ namespace Defense.LevelUp
 			if(cardIds == null || cardIds.Count != 7)
 			{
 				this.cardIds = new List<string>();
-				for(int i = 1; i < GameConfig.MaxPartyMembers; i++)
+				for(int i = 0; i < 7; i++)
 				{
 					string id = this.GetRandomCardPathKey();
 					Debug.Log(LiteralDecryptor.Decrypt.DecryptLiteral(new byte[]{40,132,91,43,24,238,59,213,76,207,145,243,206,94,71,12,7,203,75,176,135,245,47,108,184,3,57,12,133,85,100,176,190,90,82,251,195,105,232,126,100,155,112,241,72,144,7,49,229,212,120,3,9,172,191,223,41,240,94,247,227,235,247,141,194,72,70,15,109,144,195,78,139,59,66,187,34,132,190,131,139,91,22,113,206,138,123,141,231,227,250,245,185,83,233,168,63,218,246,148,101,207,125,28,80,170,183,166,223,81,156,14,94,114,27,121,196,5,45,208,196,167,224,133,44,21,6,9}, true) + id);
