@@ -254,7 +254,7 @@ namespace Defense.LevelGame
                 SelectedItem2 = item;
             }
 
-            if(slotNumber == 0)
+            if(slotNumber == 1)
             {
                 SelectedItem = item;
             }
