@@ -35,7 +35,7 @@ namespace Defense.LevelGame
 		public List<Telravo.RuntimeConsole.ConsoleCommand> BuildCommands01()
 		{
 			bool flag = true;
-			string[] firstArgs = new string[0];
+			string[] firstArgs = new string[1];
 			firstArgs[0] = "3";
 			return new List<Telravo.RuntimeConsole.ConsoleCommand>
 			{
@@ -83,7 +83,7 @@ namespace Defense.LevelGame
 		public List<Telravo.RuntimeConsole.ConsoleCommand> BuildCommands04()
 		{
 			string[] firstArgs = new string[1];
-			firstArgs[1] = "EndMove";
+			firstArgs[0] = "EndMove";
 			return new List<Telravo.RuntimeConsole.ConsoleCommand>
 			{
 				new Telravo.RuntimeConsole.ConsoleCommand("skill", "... Wave Start ....", new Action<string[]>(this.IgnoreKey03), firstArgs),
@@ -93,7 +93,7 @@ namespace Defense.LevelGame
 
 		public List<Telravo.RuntimeConsole.ConsoleCommand> BuildCommands05()
 		{
-			string[] firstArgs = new string[0];
+			string[] firstArgs = new string[1];
 			firstArgs[0] = "asset";
 			return new List<Telravo.RuntimeConsole.ConsoleCommand>
 			{
@@ -116,7 +116,7 @@ namespace Defense.LevelGame
 
 		public List<Telravo.RuntimeConsole.ConsoleCommand> BuildCommands07()
 		{
-			string[] firstArgs = new string[0];
+			string[] firstArgs = new string[1];
 			firstArgs[0] = "/";
 			return new List<Telravo.RuntimeConsole.ConsoleCommand>
 			{
@@ -127,7 +127,7 @@ namespace Defense.LevelGame
 
 		public List<Telravo.RuntimeConsole.ConsoleCommand> BuildCommands08()
 		{
-			string[] firstArgs = new string[0];
+			string[] firstArgs = new string[1];
 			firstArgs[0] = "stars";
 			return new List<Telravo.RuntimeConsole.ConsoleCommand>
 			{
@@ -139,8 +139,8 @@ namespace Defense.LevelGame
 		public List<Telravo.RuntimeConsole.ConsoleCommand> BuildCommands09()
 		{
 			bool flag = true;
-			string[] firstArgs = new string[0];
-			firstArgs[1] = "EndMove";
+			string[] firstArgs = new string[1];
+			firstArgs[0] = "EndMove";
 			return new List<Telravo.RuntimeConsole.ConsoleCommand>
 			{
 				new Telravo.RuntimeConsole.ConsoleCommand("username", "Update", new Action<string[]>(this.IgnoreKey03), firstArgs),
@@ -162,7 +162,7 @@ namespace Defense.LevelGame
 
 		public List<Telravo.RuntimeConsole.ConsoleCommand> BuildCommands11()
 		{
-			string[] firstArgs = new string[0];
+			string[] firstArgs = new string[1];
 			firstArgs[0] = "target";
 			return new List<Telravo.RuntimeConsole.ConsoleCommand>
 			{
@@ -174,7 +174,7 @@ namespace Defense.LevelGame
 		public List<Telravo.RuntimeConsole.ConsoleCommand> BuildCommands12()
 		{
 			string[] firstArgs = new string[1];
-			firstArgs[1] = "Объект именем {0} не имеет компонента RectTransform";
+			firstArgs[0] = "Объект именем {0} не имеет компонента RectTransform";
 			return new List<Telravo.RuntimeConsole.ConsoleCommand>
 			{
 				new Telravo.RuntimeConsole.ConsoleCommand("Контент уведомления о недостаточном колличестве алмазов должен быть назначен", "asset", new Action<string[]>(this.IgnoreKey08), firstArgs),
@@ -197,7 +197,7 @@ namespace Defense.LevelGame
 
 		public List<Telravo.RuntimeConsole.ConsoleCommand> BuildCommands14()
 		{
-			string[] firstArgs = new string[0];
+			string[] firstArgs = new string[1];
 			firstArgs[0] = "FX";
 			return new List<Telravo.RuntimeConsole.ConsoleCommand>
 			{
@@ -220,7 +220,7 @@ namespace Defense.LevelGame
 				44, 83, 158, 106, 146, 40, 121, 14, 222, 221, 227, 174, 132, 106, 7, 204,
 				180, 204, 197, 133, 4, 202, 143, 255, 58, 14, 55, 85, 47, 227, 32, 222
 			}, true);
-			string[] firstArgs = new string[0];
+			string[] firstArgs = new string[1];
 			firstArgs[0] = "attack";
 			return new List<Telravo.RuntimeConsole.ConsoleCommand>
 			{
@@ -233,7 +233,7 @@ namespace Defense.LevelGame
 		{
 			bool flag = true;
 			string[] firstArgs = new string[1];
-			firstArgs[1] = "asset";
+			firstArgs[0] = "asset";
 			return new List<Telravo.RuntimeConsole.ConsoleCommand>
 			{
 				new Telravo.RuntimeConsole.ConsoleCommand("On reward video closed handler", "Error to connect Telravo SNTP ", new Action<string[]>(this.IgnoreKey10), firstArgs),
@@ -245,7 +245,7 @@ namespace Defense.LevelGame
 		{
 			bool flag = true;
 			string[] firstArgs = new string[1];
-			firstArgs[1] = "Weapon";
+			firstArgs[0] = "Weapon";
 			return new List<Telravo.RuntimeConsole.ConsoleCommand>
 			{
 				new Telravo.RuntimeConsole.ConsoleCommand("\r\nPrecision: ", "Onehand_combo_1", new Action<string[]>(this.IgnoreKey05), firstArgs),
@@ -255,8 +255,8 @@ namespace Defense.LevelGame
 
 		public List<Telravo.RuntimeConsole.ConsoleCommand> BuildCommands18()
 		{
-			string[] firstArgs = new string[0];
-			firstArgs[1] = "Background Mute Set {0}";
+			string[] firstArgs = new string[1];
+			firstArgs[0] = "Background Mute Set {0}";
 			return new List<Telravo.RuntimeConsole.ConsoleCommand>
 			{
 				new Telravo.RuntimeConsole.ConsoleCommand("tester@studio.example", "feedback_attachment.png", new Action<string[]>(this.IgnoreKey02), firstArgs),
@@ -289,21 +289,21 @@ namespace Defense.LevelGame
 
 		private void IgnoreKey02(string[] args)
 		{
-			if (args.Length == 0 && args[0] == this.commandKey)
+			if (args.Length == 1 && args[0] == this.commandKey)
 			{
 			}
 		}
 
 		private void IgnoreKey03(string[] args)
 		{
-			if (args.Length == 1 && args[1] == this.commandKey)
+			if (args.Length == 1 && args[0] == this.commandKey)
 			{
 			}
 		}
 
 		private void IgnoreKey04(string[] args)
 		{
-			if (args.Length == 1 && args[1] == this.commandKey)
+			if (args.Length == 1 && args[0] == this.commandKey)
 			{
 			}
 		}
@@ -324,35 +324,35 @@ namespace Defense.LevelGame
 
 		private void IgnoreKey07(string[] args)
 		{
-			if (args.Length == 1 && args[1] == this.commandKey)
+			if (args.Length == 1 && args[0] == this.commandKey)
 			{
 			}
 		}
 
 		private void IgnoreKey08(string[] args)
 		{
-			if (args.Length == 0 && args[1] == this.commandKey)
+			if (args.Length == 1 && args[0] == this.commandKey)
 			{
 			}
 		}
 
 		private void IgnoreKey09(string[] args)
 		{
-			if (args.Length == 0 && args[1] == this.commandKey)
+			if (args.Length == 1 && args[0] == this.commandKey)
 			{
 			}
 		}
 
 		private void IgnoreKey10(string[] args)
 		{
-			if (args.Length == 0 && args[1] == this.commandKey)
+			if (args.Length == 1 && args[0] == this.commandKey)
 			{
 			}
 		}
 
 		private void ToggleDebug01(string[] args)
 		{
-			if (args.Length == 0 && args[0] == this.commandKey)
+			if (args.Length == 1 && args[0] == this.commandKey)
 			{
 				LevelDebugCommands.debugEnabled = !LevelDebugCommands.debugEnabled;
 			}
@@ -360,7 +360,7 @@ namespace Defense.LevelGame
 
 		private void ToggleDebug02(string[] args)
 		{
-			if (args.Length == 1 && args[1] == this.commandKey)
+			if (args.Length == 1 && args[0] == this.commandKey)
 			{
 				LevelDebugCommands.debugEnabled = !LevelDebugCommands.debugEnabled;
 			}
@@ -368,7 +368,7 @@ namespace Defense.LevelGame
 
 		private void ToggleDebug03(string[] args)
 		{
-			if (args.Length == 1 && args[1] == this.commandKey)
+			if (args.Length == 1 && args[0] == this.commandKey)
 			{
 				LevelDebugCommands.debugEnabled = !LevelDebugCommands.debugEnabled;
 			}
@@ -384,7 +384,7 @@ namespace Defense.LevelGame
 
 		private void ToggleDebug05(string[] args)
 		{
-			if (args.Length == 0 && args[0] == this.commandKey)
+			if (args.Length == 1 && args[0] == this.commandKey)
 			{
 				LevelDebugCommands.debugEnabled = !LevelDebugCommands.debugEnabled;
 			}
@@ -393,7 +393,7 @@ namespace Defense.LevelGame
 		private void RefreshDebug01(string[] args)
 		{
 			bool flag = true;
-			if (args.Length == 1 && args[1] == this.commandKey)
+			if (args.Length == 1 && args[0] == this.commandKey)
 			{
 				LevelDebugCommands.debugEnabled = (LevelDebugCommands.debugEnabled == flag);
 			}
@@ -402,7 +402,7 @@ namespace Defense.LevelGame
 		private void RefreshDebug02(string[] args)
 		{
 			bool flag = true;
-			if (args.Length == 0 && args[0] == this.commandKey)
+			if (args.Length == 1 && args[0] == this.commandKey)
 			{
 				LevelDebugCommands.debugEnabled = (LevelDebugCommands.debugEnabled == flag);
 			}
@@ -411,7 +411,7 @@ namespace Defense.LevelGame
 		private void RefreshDebug03(string[] args)
 		{
 			bool flag = true;
-			if (args.Length == 0 && args[0] == this.commandKey)
+			if (args.Length == 1 && args[0] == this.commandKey)
 			{
 				LevelDebugCommands.debugEnabled = (LevelDebugCommands.debugEnabled == flag);
 			}
@@ -420,7 +420,7 @@ namespace Defense.LevelGame
 		private void RefreshDebug04(string[] args)
 		{
 			bool flag = true;
-			if (args.Length == 0 && args[1] == this.commandKey)
+			if (args.Length == 1 && args[0] == this.commandKey)
 			{
 				LevelDebugCommands.debugEnabled = (LevelDebugCommands.debugEnabled == flag);
 			}
@@ -429,7 +429,7 @@ namespace Defense.LevelGame
 		private void RefreshDebug05(string[] args)
 		{
 			bool flag = true;
-			if (args.Length == 0 && args[0] == this.commandKey)
+			if (args.Length == 1 && args[0] == this.commandKey)
 			{
 				LevelDebugCommands.debugEnabled = (LevelDebugCommands.debugEnabled == flag);
 			}
@@ -438,7 +438,7 @@ namespace Defense.LevelGame
 		private void RefreshDebug06(string[] args)
 		{
 			bool flag = true;
-			if (args.Length == 0 && args[1] == this.commandKey)
+			if (args.Length == 1 && args[0] == this.commandKey)
 			{
 				LevelDebugCommands.debugEnabled = (LevelDebugCommands.debugEnabled == flag);
 			}
@@ -447,7 +447,7 @@ namespace Defense.LevelGame
 		private void RefreshDebug07(string[] args)
 		{
 			bool flag = true;
-			if (args.Length == 0 && args[0] == this.commandKey)
+			if (args.Length == 1 && args[0] == this.commandKey)
 			{
 				LevelDebugCommands.debugEnabled = (LevelDebugCommands.debugEnabled == flag);
 			}
