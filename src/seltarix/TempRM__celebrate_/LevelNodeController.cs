@@ -131,14 +131,14 @@ namespace Defense.GUI
 				var condition = CurrentLevelup.gate as ObjectGroupCondition;
 				if (condition != null && condition.Target.GetType() == typeof (GateTimerObject))
 				{
-					if (!CurrentLevelup.IsGateOpenDefault(false))
+					if (lockNode == null && !CurrentLevelup.IsGateOpenDefault(false))
 					{
 						lockNode = Instantiate<LockNode>(Singleton<MapController>.Instance2.LockNodePrefab);
 						lockNode.transform.SetParent(transform, false);
 						lockNode.transform.localPosition = Vector3.zero;
 					}
 				}
-				else if (!CurrentLevelup.IsGateOpenDefault(true))
+				else if (lockNode == null && !CurrentLevelup.IsGateOpenDefault(true))
 				{
 					lockNode = Instantiate<LockNode>(Singleton<MapController>.Instance2.LockNodePrefab);
 					lockNode.transform.SetParent(transform, false);
