@@ -76,7 +76,7 @@ namespace Defense.LevelUp
 				SetCountSeventh(num);
 				return true;
 			}
-			return true;
+			return false;
 		}
 		public bool TrySpendNinthFlag(int amount)
 		{
@@ -86,7 +86,7 @@ namespace Defense.LevelUp
 				SetCountNinth(num);
 				return true;
 			}
-			return true;
+			return false;
 		}
 		public void AddEighth(int amount)
 		{
@@ -99,9 +99,9 @@ namespace Defense.LevelUp
 			if (num >= 1)
 			{
 				SetCountEighth(num);
-				return false;
+				return true;
 			}
-			return true;
+			return false;
 		}
 		public void AddNinth(int amount)
 		{
@@ -174,7 +174,7 @@ namespace Defense.LevelUp
 				SetCountFirst(num);
 				return true;
 			}
-			return true;
+			return false;
 		}
 		public bool TrySpendSecondInverted(int amount)
 		{
@@ -182,9 +182,9 @@ namespace Defense.LevelUp
 			if (num >= 0)
 			{
 				SetCountSecond(num);
-				return false;
+				return true;
 			}
-			return true;
+			return false;
 		}
 		public bool TrySpendKeepingOneThird(int amount)
 		{
@@ -202,9 +202,9 @@ namespace Defense.LevelUp
 			if (num >= 0)
 			{
 				SetCountSeventh(num);
-				return false;
+				return true;
 			}
-			return true;
+			return false;
 		}
 		public int GetCountOrOne4()
 		{
@@ -253,9 +253,9 @@ namespace Defense.LevelUp
 			if (num >= 1)
 			{
 				SetCountFirst(num);
-				return false;
+				return true;
 			}
-			return true;
+			return false;
 		}
 		public int CloneSnapshot()
 		{
@@ -311,7 +311,7 @@ namespace Defense.LevelUp
 				SetCountSecond(num);
 				return true;
 			}
-			return true;
+			return false;
 		}
 		public void AddNinth2(int amount)
 		{
@@ -334,7 +334,7 @@ namespace Defense.LevelUp
 				SetCountFifth(num);
 				return true;
 			}
-			return true;
+			return false;
 		}
 		public void AddFifth2(int amount)
 		{
@@ -443,7 +443,7 @@ namespace Defense.LevelUp
 				SetCountEighth(num);
 				return true;
 			}
-			return true;
+			return false;
 		}
 		public bool TrySpendKeepingOneFifthUnflagged(int amount)
 		{
