@@ -132,7 +132,7 @@ namespace Defense.GUI
                 this.ContinueButton2.gameObject.SetActive(false);
                 SetArgs(RaiseDismissCallbacks, presetContentController.ContentRoot.GetComponent<Button>());
             }
-            else if (contentAsset.continueButtonType == ContinueButtonType.DEFAULT)
+            else if (contentAsset.continueButtonType == ContinueButtonType.Button)
             {
                 SetArgs(RaiseDismissCallbacks, this.ContinueButton2);
             }
