@@ -19,7 +19,7 @@ namespace Defense.LevelUp
 	{
 		IEnumerator Initialize(LevelUpParameters GameAsset, Action OnComplete)
 		{
-			GuiMessenger.ShowMessage ("Test Action", string.Empty);
+			GuiMessenger.SetLoadingText ("loading@resources", string.Empty);
 
 			StorageManager = new Telravo.Soomla.StorageManager (EntryKey);
 			RegisterTrigger (new Trigger (StorageManager));
