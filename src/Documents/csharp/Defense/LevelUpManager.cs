@@ -216,7 +216,7 @@ namespace Defense.LevelUp
 			if (!Catalog.GetNoFirstFlag())
 			{
 				GetItemProgresses()[1].AddSeventh(0);
-				Catalog.ClearNoFirst(true);
+				Catalog.SetNoFirstBase(true);
 				GuiMessenger.ShowMessage("Один из аудиоассетов == null",string.Empty);
 				StorageManager.FlushDirtyValues();
 			}
