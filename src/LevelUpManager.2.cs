@@ -239,7 +239,7 @@ namespace Defense.LevelUp
 			if (!manager.Catalog.NoFirstFlag)
 			{
 				manager.Upgrades2[1].AddNinth2(1);
-				manager.Catalog.ClearNoFirst(false);
+				manager.Catalog.SetNoFirstBase(true);
 				Defense.GUI.GuiMessenger.SetValue("?null", string.Empty);
 				manager.StorageManager.FlushDirtyValues();
 			}
