@@ -215,7 +215,7 @@ public partial class LevelUpManager : Singleton<LevelUpManager> {
 		
 		if( !Catalog.NoFirstFlag ) {
 			GetItemProgresses()[ 1 ].AddNinth( 1 );
-			Catalog.ClearNoFirstAlt( true );
+			Catalog.SetNoFirstBase( true );
 			GuiMessenger.Send( "loading@map", string.Empty );
 			StorageManager.FlushDirtyValues();
 		}
