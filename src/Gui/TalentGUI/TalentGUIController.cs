@@ -35,6 +35,12 @@ namespace Defense.GUI
 			StartCoroutine(SelectFirstCategory());
 		}
 	
+		public override void OnDestroy()
+		{
+			base.OnDestroy();
+			TalentCategoryContainer.OnSelected.RemoveListener(FilterByCategory);
+		}
+	
 		private IEnumerator SelectFirstCategory()
 		{
 			yield return null;	// 취득했을때만 실패되는 이상현상 때문에 변경
