@@ -53,6 +53,12 @@ namespace Defense.GUI
             PlayerController.Instance2.FOGOLEFBKAC(AssetDataBaseManager.Instance2.GetGamesAsset2().windowsOpen, false);
             LevelUpIndicator.SetActive(LevelUpManager.Instance2.CanShowRewardedAd());
         }
+
+        public override void OnDestroy()
+        {
+            base.OnDestroy();
+            ItemContainerGUIController.ItemSelected.RemoveListener(this.OnItemSelected);
+        }
         #endregion
 
         #region implemented members of DefenseDialogWindowsController
