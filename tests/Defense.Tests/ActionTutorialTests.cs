@@ -150,5 +150,23 @@ namespace Defense.Tests
             Assert.Null(GameObject.Find("Macross Defense.Macros.AmuletMacros"));
             Assert.False(PlayerStateChecks.IsTriggered(trigger));
         }
+
+        [Fact]
+        public void TheItemAndWeaponMacroShowsItsWeaponTipOnceOnEachVisitOfTheWeaponScreen()
+        {
+            SkipTutorial();
+            Play("level_world1_1");
+            Until(() => GameObject.Find("Macross Defense.Macros.ItemAndWeaponMacros") != null, 10);
+
+            var tips = new List<string>();
+            foreach (string scene in new[] { GameConfig.WeaponSceneName, GameConfig.HeroSceneName, GameConfig.WeaponSceneName })
+            {
+                Singleton<Loader>.Instance2.LoadSceneNotAsync(scene, true);
+                Frames(60);
+                tips.AddRange(TapPopups());
+            }
+
+            Assert.Equal(2, tips.Count(t => t.StartsWith("Each weapon tree gives the hero its weapons")));
+        }
     }
 }

@@ -52,5 +52,15 @@ namespace Defense.Tests
             Assert.Contains("Time Scale set: 0\nTime Scale set: 1\n", output);
             Assert.Single(System.Text.RegularExpressions.Regex.Matches(output, @"\[help-\]"));
         }
+
+        [Fact]
+        public void ALevelStartedWhileTheFeedbackPanelPausesTheGameRunsOnceThePanelCloses()
+        {
+            var (exitCode, output) = RunHost("click FeedbackController.InfoBtn1\nclick MainMenuGUI.PlayButton\nframes 5\nclick FeedbackController.InfoBtn3\nwait 10\nstop\n");
+
+            Assert.Equal(0, exitCode);
+            Assert.Contains("== scene Level ==", output);
+            Assert.Contains("... Wave Start ....", output);
+        }
     }
 }

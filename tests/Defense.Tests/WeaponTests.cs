@@ -35,6 +35,28 @@ namespace Defense.Tests
         }
 
         [Fact]
+        public void TheUpgradeButtonHidesForAWeaponAtItsLastGradeAndShowsAgainForTheNextWeaponChosen()
+        {
+            var progress = Singleton<LevelUpManager>.Instance2;
+            WeaponLevelUp sword = progress.Weapons.Single(w => w.GetLinkedAsset().id == "weapon_sword");
+            sword.AddCardsAndRefresh(14);
+            progress.GainSouls(470);
+            for (int grade = 0; grade < 3; grade++)
+                sword.TryUpgradeCurrent();
+            Open(GameConfig.WeaponSceneName);
+            Object.FindObjectsOfType<WeaponTreesContainerController>().Single(c => c.Selected.id == "weapon_tree_swords").ActionButton.onClick.Invoke();
+            Frames(3);
+            var window = Object.FindObjectOfType<WeaponUpdateGUIController>();
+            var weapons = Object.FindObjectsOfType<WeaponUpdateContainerGUIController>();
+
+            weapons.First(c => progress.FindWeapon(c.SelectedWeapon) == sword).SelectButton();
+            Assert.Equal(3, sword.CurrentGrade);
+            Assert.False(window.ActionButton.gameObject.activeSelf);
+            weapons.First(c => progress.FindWeapon(c.SelectedWeapon) != sword).SelectButton();
+            Assert.True(window.ActionButton.gameObject.activeSelf);
+        }
+
+        [Fact]
         public void AWeaponUpgradeRaisesItsLevelAndSpendsItsCardsOnlyWhenThereAreEnough()
         {
             var progress = Singleton<LevelUpManager>.Instance2;
