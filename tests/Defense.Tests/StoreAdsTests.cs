@@ -1,5 +1,5 @@
-// The store and the ads (issue 13): the Diamonds scene's purchases (J24), the item-ads screen's rewarded video (J26),
-// the interstitials (J27) and the map's key after its video (J6).
+// The store and the ads: the Diamonds scene's purchases, the item-ads screen's rewarded video,
+// the interstitials and the map's key after its video.
 using System;
 using System.IO;
 using System.Linq;

@@ -19,7 +19,7 @@ namespace Defense.LevelUp {
 		[NonSerialized]
 		private WorldLevelUp world;
 
-		// The init variants pass true and false for the same levels; the first commit gives this flag no role.
+		// The init variants pass true and false for the same levels; nothing reads this flag.
 		[NonSerialized]
 		private bool flag;
 

@@ -6,7 +6,7 @@ using Object = UnityEngine.Object;
 
 namespace Defense.Tests
 {
-    public class Issue27Tests : GameTest
+    public class WinWindowGateTests : GameTest
     {
         [Fact]
         public void TheWinWindowShowsTheDiamondsPickedUpBeforeAndAfterTheLevelsEndAsGivenAndTheSouls()

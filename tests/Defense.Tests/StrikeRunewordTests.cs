@@ -8,7 +8,7 @@ using Object = UnityEngine.Object;
 
 namespace Defense.Tests
 {
-    public class Issue26Tests : GameTest
+    public class StrikeRunewordTests : GameTest
     {
         [Fact]
         public void AStrikeCastNextToAUnitHurtsIt()

@@ -12,7 +12,7 @@ using Object = UnityEngine.Object;
 
 namespace Defense.Tests
 {
-    public class Issue19Tests : GameTest
+    public class WaveComboUnitTests : GameTest
     {
         private static UnitController FirstUnit()
         {
@@ -128,7 +128,7 @@ namespace Defense.Tests
         }
     }
 
-    public class Issue19TutorialTests : GameTest
+    public class TutorialLeaveTests : GameTest
     {
         protected override bool TutorialDone { get { return false; } }
 

@@ -11,7 +11,7 @@ using Object = UnityEngine.Object;
 
 namespace Defense.Tests
 {
-    public class Issue20Tests : GameTest
+    public class ContentActionTests : GameTest
     {
         protected override bool TutorialDone { get { return false; } }
 

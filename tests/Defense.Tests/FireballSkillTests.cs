@@ -7,7 +7,7 @@ using Object = UnityEngine.Object;
 
 namespace Defense.Tests
 {
-    public class Issue22SkillTests : GameTest
+    public class FireballSkillTests : GameTest
     {
         [Fact]
         public void TheFireTreesFireballFliesAtTheUnitsAndExplodesOnThem()

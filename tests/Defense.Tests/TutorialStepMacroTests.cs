@@ -7,7 +7,7 @@ using Object = UnityEngine.Object;
 
 namespace Defense.Tests
 {
-    public class Issue22TutorialTests : GameTest
+    public class TutorialStepMacroTests : GameTest
     {
         protected override bool TutorialDone { get { return false; } }
 

@@ -9,7 +9,7 @@ using Object = UnityEngine.Object;
 
 namespace Defense.Tests
 {
-    public class Issue22WeaponTests : GameTest
+    public class AxeShieldActionTests : GameTest
     {
         /// <summary>Buys the weapon (or, in the shield shop, the shield) in the level's weapon shop, as its buttons do.</summary>
         private static void Buy(string weaponId, bool shields)

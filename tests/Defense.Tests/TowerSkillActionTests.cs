@@ -7,7 +7,7 @@ using Xunit;
 
 namespace Defense.Tests
 {
-    public class Issue22TowerTests : GameTest
+    public class TowerSkillActionTests : GameTest
     {
         [Fact]
         public void AUnitsSkillActionGrantsTheMaskOfItsContentWhenItMeetsTheHero()

@@ -12,13 +12,13 @@ using Object = UnityEngine.Object;
 
 namespace Defense.Tests
 {
-    public class Issue21Tests : GameTest, IDisposable
+    public class GateMissionRaidTests : GameTest, IDisposable
     {
         // a server clock on this machine, made before the game starts: a gate's building needs the synchronized time
         private readonly UdpClient clock = TalentTests.ServerClock();
         private readonly string server = Environment.GetEnvironmentVariable(SNTPController.ServerSetting);
 
-        public Issue21Tests()
+        public GateMissionRaidTests()
         {
             Environment.SetEnvironmentVariable(SNTPController.ServerSetting, null);
         }

@@ -6,7 +6,7 @@ using Object = UnityEngine.Object;
 namespace Defense.Tests
 {
     /// <summary>World two's first level: its third wave brings the cave units, its fourth the bosses.</summary>
-    public class Issue22UnitTests : GameTest
+    public class JellyActionTests : GameTest
     {
         [Fact]
         public void ACaveJellysAttackThrowsItsBallWhoseHitLeavesAPuddleThatBursts()

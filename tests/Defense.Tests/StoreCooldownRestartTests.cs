@@ -1,5 +1,5 @@
-// The engine stand-in and the host (issue 18): the store's second visit and its back key (J24), a skill's cooldown through
-// its button (J29), and the console's restart (J3).
+// The engine stand-in and the host: the store's second visit and its back key, a skill's cooldown through
+// its button, and the console's restart.
 using System.Linq;
 using Defense.GUI;
 using Defense.Host;
@@ -12,7 +12,7 @@ using Object = UnityEngine.Object;
 
 namespace Defense.Tests
 {
-    public class Issue18Tests : GameTest
+    public class StoreCooldownRestartTests : GameTest
     {
         private static void OpenStore()
         {
