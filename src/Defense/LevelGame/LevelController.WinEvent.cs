@@ -55,9 +55,8 @@ namespace Defense.LevelGame
                 }
                 else
                 {
-                    var iLevelupMana = Singleton<LevelUpManager>.Instance2.FindLevelProgress(LevelAsset);
-                    bool result = false;
-                    result = iLevelupMana.SetStarsAndReportGainSync(Energy.GetCurHP());
+                    var starLevelUp = Singleton<LevelUpManager>.Instance2.FindLevelProgress(LevelAsset);
+                    bool result = starLevelUp.SetStarsAndReportGainSync(Energy.GetCurHP());
                     SendEventWinLevel(true, result);
                     Singleton<AnaliticManager>.Instance2.SendEvent(new LevelCompletedEvent(this));
                 }

@@ -177,7 +177,7 @@ namespace Defense.LevelGame
                 ? Singleton<LevelUpManager>.Instance2.FilterWeapons(weaponTree, onlyAvailable)
                 : Singleton<LevelUpManager>.Instance2.FilterWeaponsForTree(weaponTree, onlyAvailable);
             levelUpState.Weapons = new List<WeaponAsset>();
-            weaponLevelUps.ForEach(levelUpState.AddWeaponVariant18);
+            weaponLevelUps.ForEach(levelUpState.AddWeaponAsset);
             return levelUpState.Weapons;
         }
 
@@ -290,7 +290,7 @@ namespace Defense.LevelGame
                 return;
             }
 
-            dropRuna = Singleton<AssetDataBaseManager>.Instance2.GetGamesAsset2().runas.Find(colorFilter.MatchesColor14);
+            dropRuna = Singleton<AssetDataBaseManager>.Instance2.GetGamesAsset2().runas.Find(colorFilter.MatchesColor);
 
             if (RunaGUIController.ComboVisible)
             {

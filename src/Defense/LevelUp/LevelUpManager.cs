@@ -126,16 +126,16 @@ namespace Defense.LevelUp
 
         internal void ApplyWorldProgress()
         {
-            var X = (float)0;
+            float radeEnergyDelta = 0f;
             if (Profile.GameCount >= 2 && !Profile.IsWaveWon())
             {
-                X = -0.1f;
+                radeEnergyDelta = -0.1f;
             }
             else if (Profile.GameCount <= 2 && Profile.IsWaveWon())
             {
-                X = 0.1f;
+                radeEnergyDelta = 0.1f;
             }
-            Catalog.AdjustRadeEnergyMin(X);
+            Catalog.AdjustRadeEnergyMin(radeEnergyDelta);
             Profile.OnReset2();
 
             var value = (GetLastAvalibleWorld().GetLinkedAsset() as Core.Assets.WorldAsset).radeWaveCount;

@@ -15,16 +15,16 @@ namespace Defense.Actions
 
         public void Begine(string eventArgs)
         {
-            float num = 1.6f;
-            int num2 = 10;
+            float interval = 1.6f;
+            int count = 10;
             Vector2 vector = new Vector2(-1.8f, 3.1f);
             this.SpawnEffectFromOthers(0, 0, vector, true, SpawnLane.Left);
             this.PlayAudioOneShot(0);
             base.DelayedCallback(16f, new System.Action(() => this.PlayAudioOneShot(1)));
-            for (int i = 0; i < num2; i++)
+            for (int i = 0; i < count; i++)
             {
-                float time = i * num;
-                base.DelayedCallback(time, new System.Action(this.FireShell));
+                float time = i * interval;
+                base.DelayedCallback(time, this.FireShell);
             }
         }
     }

@@ -91,7 +91,7 @@ namespace Defense.LevelGame
         {
             internal List<WeaponAsset> Weapons;
 
-            internal void AddWeaponVariant18(WeaponLevelUp weapon)
+            internal void AddWeaponAsset(WeaponLevelUp weapon)
             {
                 Weapons.Add(weapon.GetLinkedAsset() as WeaponAsset);
             }
@@ -101,7 +101,7 @@ namespace Defense.LevelGame
         {
             internal AssetColor Color;
 
-            internal bool MatchesColor14(RunaAsset runa)
+            internal bool MatchesColor(RunaAsset runa)
             {
                 return runa.color == Color;
             }
