@@ -51,7 +51,7 @@ namespace Defense.GUI
 
             if (contentAsset.useArrow)
             {
-                this.ArrowInstance = (GameObject)Instantiate(contentAsset.arrowType == ArrowType.PRIMARY ? this.PrimaryArrowPrefab : this.SecondaryArrowPrefab);
+                this.ArrowInstance = Instantiate(contentAsset.arrowType == ArrowType.PRIMARY ? this.PrimaryArrowPrefab : this.SecondaryArrowPrefab);
                 this.ArrowInstance.transform.SetParent(this.transform, false);
                 if(string.IsNullOrEmpty(contentAsset.overrideBtnName))
                 {
@@ -153,7 +153,7 @@ namespace Defense.GUI
                         break;
                 }
 
-                var dialogAvatar = (GameObject)Instantiate(avatar);
+                var dialogAvatar = Instantiate(avatar);
                 dialogAvatar.transform.SetParent(this.AvatarParent, false);
             }
             this.MainButton.transform.SetAsLastSibling();

@@ -94,7 +94,7 @@ namespace Defense.GUI
             {
                 NameText.text = Telravo.LocalizationManager.GetTextByTag(SelectedItem.name_tag, false);
                 string _description = Telravo.LocalizationManager.GetTextByTag(SelectedItem.description_tag, false);
-                DescriptionText.text = Telravo.PathTemplate.FormatTemplate<ItemAsset>(_description, SelectedItem, (int)0);
+                DescriptionText.text = Telravo.PathTemplate.FormatTemplate<ItemAsset>(_description, SelectedItem, 0);
             }
 
             // Interactable setting 

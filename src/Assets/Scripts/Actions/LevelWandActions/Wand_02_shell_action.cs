@@ -8,15 +8,12 @@ namespace Defense.Actions
     {
         public void Begine(String parameter)
         {
-            Vector2 offset = new Vector2((float)-0.2, (float)0.5);
-            Vector2 position = offset;
-            SpawnShellAt(0, 0, position, CollisionType.UnitCollision, false, SpawnLane.Right);
-            offset = new Vector2((float)0, (float)0);
-            position = offset;
-            SpawnShellAt(0, 0, position, CollisionType.UnitCollision, false, SpawnLane.Right);
-            offset = new Vector2((float)-0.2, (float)-0.5);
-            position = offset;
-            SpawnShellAt(0, 0, position, CollisionType.UnitCollision, false, SpawnLane.Right);
+            Vector2 offset = new Vector2(-0.2f, 0.5f);
+            SpawnShellAt(0, 0, offset, CollisionType.UnitCollision, false, SpawnLane.Right);
+            offset = new Vector2(0f, 0f);
+            SpawnShellAt(0, 0, offset, CollisionType.UnitCollision, false, SpawnLane.Right);
+            offset = new Vector2(-0.2f, -0.5f);
+            SpawnShellAt(0, 0, offset, CollisionType.UnitCollision, false, SpawnLane.Right);
         }
     }
 }

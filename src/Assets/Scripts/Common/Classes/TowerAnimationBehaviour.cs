@@ -12,7 +12,7 @@ namespace Defense.LevelGame
 		public void OnEnterIdle(ConditionContext context) {}
 		
 		
-		public void PlayEndMoveAnimation(ConditionContext context) {context.PlayTowerAnimation(((string)"EndMove"), ((bool)true));}
+		public void PlayEndMoveAnimation(ConditionContext context) {context.PlayTowerAnimation("EndMove", true);}
 		
 		
 		public void OnExitIdle(ConditionContext context) {}
@@ -27,34 +27,34 @@ namespace Defense.LevelGame
 		public void OnUpdateEnd(ConditionContext context) {}
 		
 		
-		public bool IsNotMoveCondition(ConditionContext context) {if (((context.GetCurrentConditionType() == typeof(DebugStep)))) { return ((bool)false); } else { return ((bool)true); }}
+		public bool IsNotMoveCondition(ConditionContext context) {if (((context.GetCurrentConditionType() == typeof(DebugStep)))) { return false; } else { return true; }}
 		
 		
-		public bool AlwaysAllowTransition(ConditionContext context) {if (((context.GetCurrentConditionType() == typeof(DebugStep)))) { return ((bool)true); } else { return ((bool)true); }}
+		public bool AlwaysAllowTransition(ConditionContext context) {if (((context.GetCurrentConditionType() == typeof(DebugStep)))) { return true; } else { return true; }}
 		
 		
 		public void OnTransitionIdle(ConditionContext context) {}
 		
 		
-		public bool AlwaysAllowSecondary(ConditionContext context) {if (((context.GetCurrentConditionType() == typeof(DebugStep)))) { return ((bool)true); } else { return ((bool)true); }}
+		public bool AlwaysAllowSecondary(ConditionContext context) {if (((context.GetCurrentConditionType() == typeof(DebugStep)))) { return true; } else { return true; }}
 		
 		
 		public ConditionEnum GetExitCondition() {return ConditionEnum.None; }
 		
 		
-		public bool IsMoveCondition(ConditionContext context) {if (((context.GetCurrentConditionType() == typeof(DebugStep)))) { return ((bool)true); } else { return ((bool)false); }}
+		public bool IsMoveCondition(ConditionContext context) {if (((context.GetCurrentConditionType() == typeof(DebugStep)))) { return true; } else { return false; }}
 		
 		
 		public ConditionEnum GetFailCondition() {return ConditionEnum.None; }
 		
 		
-		public void PlaySkillConditionStartAnimation(ConditionContext context) {context.PlayTowerAnimation(((string)" skillConditionStart:"), ((bool)false));}
+		public void PlaySkillConditionStartAnimation(ConditionContext context) {context.PlayTowerAnimation(" skillConditionStart:", false);}
 		
 		
-		public bool CanStartSkill(ConditionContext context) {if (((context.GetCurrentConditionType() == typeof(DebugStep)))) { return ((bool)false); } else { return ((bool)true); }}
+		public bool CanStartSkill(ConditionContext context) {if (((context.GetCurrentConditionType() == typeof(DebugStep)))) { return false; } else { return true; }}
 		
 		
-		public void PlayToHalfAnimation(ConditionContext context) {context.PlayTowerAnimation(((string)"to_half"), ((bool)true));}
+		public void PlayToHalfAnimation(ConditionContext context) {context.PlayTowerAnimation("to_half", true);}
 		
 		
 		public void OnHalfStart(ConditionContext context) {}
@@ -69,19 +69,19 @@ namespace Defense.LevelGame
 		public void OnSkillStart(ConditionContext context) {}
 		
 		
-		public void PlayHeroAnimation(ConditionContext context) {context.PlayTowerAnimation(((string)"Hero"), ((bool)true));}
+		public void PlayHeroAnimation(ConditionContext context) {context.PlayTowerAnimation("Hero", true);}
 		
 		
-		public void PlayMoveFlagAnimation(ConditionContext context) {context.PlayTowerAnimation(((string)"move_flag"), ((bool)false));}
+		public void PlayMoveFlagAnimation(ConditionContext context) {context.PlayTowerAnimation("move_flag", false);}
 		
 		
-		public bool CanStartMove(ConditionContext context) {if (((context.GetCurrentConditionType() == typeof(DebugStep)))) { return ((bool)false); } else { return ((bool)true); }}
+		public bool CanStartMove(ConditionContext context) {if (((context.GetCurrentConditionType() == typeof(DebugStep)))) { return false; } else { return true; }}
 		
 		
 		public void OnMoveUpdate(ConditionContext context) {}
 		
 		
-		public void PlayHeroIdAnimation(ConditionContext context) {context.PlayTowerAnimation(((string)"hero_id"), ((bool)false));}
+		public void PlayHeroIdAnimation(ConditionContext context) {context.PlayTowerAnimation("hero_id", false);}
 		
 		
 		public void OnAlertStart(ConditionContext context) {}
@@ -96,13 +96,13 @@ namespace Defense.LevelGame
 		public void OnDeathEnd(ConditionContext context) {}
 		
 		
-		public bool CanStartDeath(ConditionContext context) {if (((context.GetCurrentConditionType() == typeof(DebugStep)))) { return ((bool)false); } else { return ((bool)true); }}
+		public bool CanStartDeath(ConditionContext context) {if (((context.GetCurrentConditionType() == typeof(DebugStep)))) { return false; } else { return true; }}
 		
 		
-		public bool CanStartSpawn(ConditionContext context) {if (((context.GetCurrentConditionType() == typeof(DebugStep)))) { return ((bool)false); } else { return ((bool)true); }}
+		public bool CanStartSpawn(ConditionContext context) {if (((context.GetCurrentConditionType() == typeof(DebugStep)))) { return false; } else { return true; }}
 		
 		
-		public void PlaySearchAnimation(ConditionContext context) {context.PlayTowerAnimation(((string)"search?game_id=30974&filter={\"metadata.level\":\""), ((bool)false));}
+		public void PlaySearchAnimation(ConditionContext context) {context.PlayTowerAnimation("search?game_id=30974&filter={\"metadata.level\":\"", false);}
 		
 		
 		public void OnSearchStart(ConditionContext context) {}
@@ -111,10 +111,10 @@ namespace Defense.LevelGame
 		public void OnSearchEnd(ConditionContext context) {}
 		
 		
-		public void PlayHeroListWarningAnimation(ConditionContext context) {context.PlayTowerAnimation(((string)"Список героев не должен быть пустым"), ((bool)false));}
+		public void PlayHeroListWarningAnimation(ConditionContext context) {context.PlayTowerAnimation("Список героев не должен быть пустым", false);}
 		
 		
-		public bool IsCurrentConditionMatch(ConditionContext context) {if (((context.GetCurrentConditionType() == typeof(DebugStep)))) { return ((bool)true); } else { return ((bool)false); }}
+		public bool IsCurrentConditionMatch(ConditionContext context) {if (((context.GetCurrentConditionType() == typeof(DebugStep)))) { return true; } else { return false; }}
 		
 		
 		public void OnRewardStart(ConditionContext context) {}
@@ -123,10 +123,10 @@ namespace Defense.LevelGame
 		public void OnRewardEnd(ConditionContext context) {}
 		
 		
-		public bool CanStartReward(ConditionContext context) {if (((context.GetCurrentConditionType() == typeof(DebugStep)))) { return ((bool)false); } else { return ((bool)true); }}
+		public bool CanStartReward(ConditionContext context) {if (((context.GetCurrentConditionType() == typeof(DebugStep)))) { return false; } else { return true; }}
 		
 		
-		public void PlayDropLifetimeWarningAnimation(ConditionContext context) {context.PlayTowerAnimation(((string)"Время жизни дропа не должно быть <= 0"), ((bool)false));}
+		public void PlayDropLifetimeWarningAnimation(ConditionContext context) {context.PlayTowerAnimation("Время жизни дропа не должно быть <= 0", false);}
 		
 		
 		public ConditionEnum GetAbortCondition() {return ConditionEnum.None; }
@@ -135,19 +135,19 @@ namespace Defense.LevelGame
 		public ConditionEnum GetResumeCondition() {return ConditionEnum.MoveForward; }
 		
 		
-		public void PlayDeathAnimation(ConditionContext context) {context.PlayTowerAnimation(((string)"death"), ((bool)false));}
+		public void PlayDeathAnimation(ConditionContext context) {context.PlayTowerAnimation("death", false);}
 		
 		
-		public bool CanStartRetreat(ConditionContext context) {if (((context.GetCurrentConditionType() == typeof(DebugStep)))) { return ((bool)true); } else { return ((bool)true); }}
+		public bool CanStartRetreat(ConditionContext context) {if (((context.GetCurrentConditionType() == typeof(DebugStep)))) { return true; } else { return true; }}
 		
 		
-		public void PlayManaCostAnimation(ConditionContext context) {context.PlayTowerAnimation(((string)"manacost:"), ((bool)true));}
+		public void PlayManaCostAnimation(ConditionContext context) {context.PlayTowerAnimation("manacost:", true);}
 		
 		
-		public void PlayRewardGuiAnimation(ConditionContext context) {context.PlayTowerAnimation(((string)"RewardGUI"), ((bool)true));}
+		public void PlayRewardGuiAnimation(ConditionContext context) {context.PlayTowerAnimation("RewardGUI", true);}
 		
 		
-		public bool CanStartIdle(ConditionContext context) {if (((context.GetCurrentConditionType() == typeof(DebugStep)))) { return ((bool)true); } else { return ((bool)true); }}
+		public bool CanStartIdle(ConditionContext context) {if (((context.GetCurrentConditionType() == typeof(DebugStep)))) { return true; } else { return true; }}
 		
 		
 		public ConditionEnum GetSkipCondition() {return ConditionEnum.MoveForward; }
@@ -165,13 +165,13 @@ namespace Defense.LevelGame
 		public void OnFrozenStart(ConditionContext context) {}
 		
 		
-		public void PlaySecondHeroAlertAnimation(ConditionContext context) {context.PlayTowerAnimation(((string)"gui@second_hero_alert"), ((bool)false));}
+		public void PlaySecondHeroAlertAnimation(ConditionContext context) {context.PlayTowerAnimation("gui@second_hero_alert", false);}
 		
 		
 		public void OnFrozenEnd(ConditionContext context) {}
 		
 		
-		public void PlayIdleAnimation(ConditionContext context) {context.PlayTowerAnimation(((string)"idle"), ((bool)true));}
+		public void PlayIdleAnimation(ConditionContext context) {context.PlayTowerAnimation("idle", true);}
 		
 		
 		public void OnLoadStart(ConditionContext context) {}
@@ -183,12 +183,12 @@ namespace Defense.LevelGame
 		public void OnCooldownStart(ConditionContext context) {}
 		
 		
-		public void PlayLoadingAnimation(ConditionContext context) {context.PlayTowerAnimation(((string)"loading@resources"), ((bool)true));}
+		public void PlayLoadingAnimation(ConditionContext context) {context.PlayTowerAnimation("loading@resources", true);}
 		
 		
-		public bool IsBlocked(ConditionContext context) {if (((context.GetCurrentConditionType() == typeof(DebugStep)))) { return ((bool)false); } else { return ((bool)false); }}
+		public bool IsBlocked(ConditionContext context) {if (((context.GetCurrentConditionType() == typeof(DebugStep)))) { return false; } else { return false; }}
 		
 		
-		public bool CanAlwaysStart(ConditionContext context) {if (((context.GetCurrentConditionType() == typeof(DebugStep)))) { return ((bool)true); } else { return ((bool)true); }}
+		public bool CanAlwaysStart(ConditionContext context) {if (((context.GetCurrentConditionType() == typeof(DebugStep)))) { return true; } else { return true; }}
 	}
 }
