@@ -434,7 +434,7 @@ public partial class LevelUpManager : Telravo.Singleton<LevelUpManager>
         Relics.Restart ();
         if (!Catalog.FirstChestOpened) {
             Catalog.FirstChestOpened = true;
-            Relics.DAPHDJCGLKN ();
+            Relics.SkipTimer ();
         }
     }
 

@@ -133,7 +133,7 @@ namespace Defense.GUI
 
 		private void UpdateTimer()
 		{
-			UnlockTimer.SetAsset(new TimerController.RemainingTimeProvider(Singleton<LevelUpManager>.Instance2.Relics.AOBKFFBCAHA));
+			UnlockTimer.SetAsset(new TimerController.RemainingTimeProvider(Singleton<LevelUpManager>.Instance2.Relics.GetTimeLeft));
 			if (!Singleton<SNTPController>.Instance2.KHECEGMODBN && !Singleton<LevelUpManager>.Instance2.Relics.IsCompletedOrSnapshot(false))
 			{
 				OpenButton.interactable = true;

@@ -221,7 +221,7 @@ namespace Defense.LevelUp
 			Gems.OnReset2();
 			KeyAsset keyAsset = AssetDataBaseManager.Instance2.GetGeneratorKey();
 			Gems.AssignAssetIdFifth(keyAsset.id);
-			Gems.LEIBJMIMPHN();
+			Gems.StartTimer();
 		}
 
 		internal bool HasPendingMilestones()
@@ -356,7 +356,7 @@ namespace Defense.LevelUp
 		{
 			if (Timer.IsCompletedOrSnapshot(false))
 				Timer.OnReset2();
-			Timer.LEIBJMIMPHN(duration);
+			Timer.StartTimer(duration);
 		}
 
 		internal WeaponTreeLevelUp FindWeaponTree(WeaponTreeAsset asset)
@@ -403,7 +403,7 @@ namespace Defense.LevelUp
 		internal void ApplyRank()
 		{
 			Rank.OnReset2();
-			Rank.LEIBJMIMPHN();
+			Rank.StartTimer();
 		}
 
 		internal string                                 GetEncryptedKeyLiteral()                       { return LiteralDecryptor.Decrypt.DecryptLiteral(new byte[] { 99, 8, 24, 101, 185, 79, 234, 116, 218, 98, 185, 188, 107, 58, 0, 218, 153, 2, 79, 242, 108, 157, 234, 61, 212, 233, 243, 253, 79, 247, 34, 19, 140, 116, 182, 157, 84, 220, 69, 148, 216, 96, 220, 87, 8, 141, 33, 10, 132, 155, 218, 232, 183, 247, 130, 255, 229, 188, 50, 177, 65, 227, 197, 92, 14, 80, 155, 205, 47, 229, 58, 140, 191, 97, 184, 94, 6, 205, 79, 103, 48, 140, 37, 100, 220, 249, 74, 157, 133, 165, 205, 241, 23, 39, 93, 154, 132, 247, 203, 171, 226, 90, 206, 168, 70, 44, 230, 9, 194, 169, 129, 98, 131, 73, 179, 99, 15, 39, 232, 154, 190, 39, 58, 67, 74, 116, 76, 139 }, false); }

@@ -69,7 +69,7 @@ namespace Defense.Tests
             Assert.True(Riches() > riches - 10);
             riches = Riches();
 
-            Progress.Relics.LEIBJMIMPHN(TimeSpan.FromSeconds(0.2));
+            Progress.Relics.StartTimer(TimeSpan.FromSeconds(0.2));
             Thread.Sleep(300);
             Game.Input("click MainMenuGUI.StartButton");
             Game.Frames(3);
@@ -100,7 +100,7 @@ namespace Defense.Tests
             Assert.Equal(cards + 3, card.CardCount);
             Assert.Equal(3, Object.FindObjectsOfType<CardShopContainerGUI>().Length);
 
-            Progress.Rank.LEIBJMIMPHN(TimeSpan.FromSeconds(0.2));
+            Progress.Rank.StartTimer(TimeSpan.FromSeconds(0.2));
             RunUntil(() => SceneManager.GetActiveScene().name == "MainMenu");
             Game.Frames(2);
             Game.Input("click MainMenuGUI.BonusButton");

@@ -44,7 +44,7 @@ namespace Defense.Tests
             GateTimerObject gate = Progress.Buffs[0];
             Assert.True(gate.IsInProgress());
 
-            gate.LEIBJMIMPHN(TimeSpan.FromSeconds(0.2));
+            gate.StartTimer(TimeSpan.FromSeconds(0.2));
             RunUntil(() => Object.FindObjectOfType<GateComplectionGUI>() != null);
 
             Assert.Equal("Build the gate to open two bonus levels.", Object.FindObjectOfType<GateComplectionGUI>().DescriptionText.text);
@@ -138,7 +138,7 @@ namespace Defense.Tests
         public void TheMapsKeyNodeShowsWhenItsTimerEndsAndGivesItsDiamonds()
         {
             Progress.Gems.AssignAssetIdFifth("key_free");
-            Progress.Gems.LEIBJMIMPHN(TimeSpan.FromSeconds(0.2));
+            Progress.Gems.StartTimer(TimeSpan.FromSeconds(0.2));
             RunUntil(() => Object.FindObjectOfType<KeyNode>() != null);
             int before = Progress.GetPointsAvailable();
 

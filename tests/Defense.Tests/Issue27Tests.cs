@@ -51,7 +51,7 @@ namespace Defense.Tests
 
             GateTimerObject gate = Progress.Buffs[0];
             Assert.True(gate.IsGateOpen(false));
-            Assert.False(gate.MNDLLPEOFCB());
+            Assert.False(gate.IsStarted());
             Assert.Null(Object.FindObjectOfType<GateComplectionGUI>());
         }
     }

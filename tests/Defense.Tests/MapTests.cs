@@ -59,7 +59,7 @@ namespace Defense.Tests
             Assert.True(gate.IsGateOpenDefault(false));
             Assert.False(gateLevel.IsGateOpenDefault(false));
 
-            gate.LEIBJMIMPHN(System.TimeSpan.FromSeconds(0.2));
+            gate.StartTimer(System.TimeSpan.FromSeconds(0.2));
             Assert.False(gateLevel.IsGateOpenDefault(false));
             System.Threading.Thread.Sleep(300);
             EngineLoop.Frame();

@@ -33,14 +33,14 @@ namespace Defense.Tests
         public void ATimedObjectIsReadyOnlyOnceItsTimeIsOver()
         {
             var chest = Progress.Relics;
-            chest.LEIBJMIMPHN(TimeSpan.FromSeconds(0.3));
+            chest.StartTimer(TimeSpan.FromSeconds(0.3));
             Assert.False(chest.IsCompleted(false));
-            Assert.True(chest.AOBKFFBCAHA() > TimeSpan.Zero);
+            Assert.True(chest.GetTimeLeft() > TimeSpan.Zero);
 
             System.Threading.Thread.Sleep(400);
             EngineLoop.Frame();
 
-            Assert.Equal(TimeSpan.Zero, chest.AOBKFFBCAHA());
+            Assert.Equal(TimeSpan.Zero, chest.GetTimeLeft());
             Assert.True(chest.IsCompleted(false));
         }
 

@@ -75,8 +75,8 @@ namespace Defense.Tests
             Progress.RefreshActiveBoosts();
             Assert.Equal(2, life.CountIncomplete());
             AmuletLevelUpTimer charge = life.GetFastestSlot();
-            Assert.True(charge.AOBKFFBCAHA() > TimeSpan.FromSeconds(890));
-            charge.LEIBJMIMPHN(TimeSpan.FromSeconds(0.3));
+            Assert.True(charge.GetTimeLeft() > TimeSpan.FromSeconds(890));
+            charge.StartTimer(TimeSpan.FromSeconds(0.3));
             Frames(1);
             Assert.Equal(2, life.CountIncomplete());
 

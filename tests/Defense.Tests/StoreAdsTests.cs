@@ -37,7 +37,7 @@ namespace Defense.Tests
         private static void OpenItemsWithItemAds()
         {
             Unlock("ItemAds");
-            Progress.RerollTimerProperty.LEIBJMIMPHN(TimeSpan.FromSeconds(0.1));
+            Progress.RerollTimerProperty.StartTimer(TimeSpan.FromSeconds(0.1));
             RunUntil(Progress.CanShowRewardedAd);
             OpenHero().ItemsButton.onClick.Invoke();
             Frames(3);
@@ -117,7 +117,7 @@ namespace Defense.Tests
         {
             Unlock("MapKeys");
             Progress.Gems.AssignAssetIdFifth("key_video");
-            Progress.Gems.LEIBJMIMPHN(TimeSpan.FromSeconds(0.1));
+            Progress.Gems.StartTimer(TimeSpan.FromSeconds(0.1));
             RunUntil(() => Progress.Gems.IsCompletedOrSnapshot(false));
             OpenHero().BackButton.onClick.Invoke();
             Frames(3);

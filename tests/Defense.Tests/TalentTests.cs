@@ -71,7 +71,7 @@ namespace Defense.Tests
             Assert.InRange(entry.GetLevelTimer().GetRemainingTime().TotalSeconds, 1, 30);
             Assert.True(talent.DiamondUnlockButton.gameObject.activeSelf);
 
-            entry.GetLevelTimer().LEIBJMIMPHN(TimeSpan.FromSeconds(0.2));
+            entry.GetLevelTimer().StartTimer(TimeSpan.FromSeconds(0.2));
             Thread.Sleep(300);
             Game.Frames(2);
             Assert.Equal(1, entry.GetLevel());
@@ -108,7 +108,7 @@ namespace Defense.Tests
             Game.Input("click TalentContainerGUIController.SelectButton");
             Game.Frames(2);
 
-            Assert.False(entry.GetLevelTimer().MNDLLPEOFCB());
+            Assert.False(entry.GetLevelTimer().IsStarted());
             Assert.Equal(0, progress.GetAvailablePoints());
             Assert.True(talent.UpgradeButton.gameObject.activeSelf);
         }

@@ -42,10 +42,10 @@ namespace Defense.LevelUp {
 
 		internal void GetNewState () {
 			var shift = new {
-				Offset = ReapplyNew ().AOBKFFBCAHA ()
+				Offset = ReapplyNew ().GetTimeLeft ()
 			};
 			GetEndAsset ().ReapplyNew ();
-			SaveToCache ().ForEach (slot => slot.LEIBJMIMPHN (slot.AOBKFFBCAHA () - shift.Offset));
+			SaveToCache ().ForEach (slot => slot.StartTimer (slot.GetTimeLeft () - shift.Offset));
 			if (!string.IsNullOrEmpty (completeDate)) {
 				DateTime date = new DateTime ();
 				DateTime.TryParse (completeDate, out date);
@@ -56,10 +56,10 @@ namespace Defense.LevelUp {
 
 		internal void ShiftFromFastest () {
 			var shift = new {
-				Offset = GetEndAsset ().AOBKFFBCAHA ()
+				Offset = GetEndAsset ().GetTimeLeft ()
 			};
-			GetFastestSlot ().DAPHDJCGLKN ();
-			SaveToCache ().ForEach (slot => slot.LEIBJMIMPHN (slot.AOBKFFBCAHA () - shift.Offset));
+			GetFastestSlot ().SkipTimer ();
+			SaveToCache ().ForEach (slot => slot.StartTimer (slot.GetTimeLeft () - shift.Offset));
 			if (!string.IsNullOrEmpty (completeDate)) {
 				DateTime date = new DateTime ();
 				DateTime.TryParse (completeDate, out date);
@@ -70,10 +70,10 @@ namespace Defense.LevelUp {
 
 		internal void CaptureSnapshot () {
 			var shift = new {
-				Offset = GetEndAsset ().AOBKFFBCAHA ()
+				Offset = GetEndAsset ().GetTimeLeft ()
 			};
-			GetEndAsset ().DAPHDJCGLKN ();
-			GetActiveSlots ().ForEach (slot => slot.LEIBJMIMPHN (slot.AOBKFFBCAHA () - shift.Offset));
+			GetEndAsset ().SkipTimer ();
+			GetActiveSlots ().ForEach (slot => slot.StartTimer (slot.GetTimeLeft () - shift.Offset));
 			if (!string.IsNullOrEmpty (completeDate)) {
 				DateTime date = new DateTime ();
 				DateTime.TryParse (completeDate, out date);
@@ -84,10 +84,10 @@ namespace Defense.LevelUp {
 
 		internal void TryUpgradeWithCheck () {
 			var shift = new {
-				Offset = GetFastestSlot ().AOBKFFBCAHA ()
+				Offset = GetFastestSlot ().GetTimeLeft ()
 			};
 			GetFastestSlot ().ReapplyNew ();
-			GetActiveSlots ().ForEach (slot => slot.LEIBJMIMPHN (slot.AOBKFFBCAHA () - shift.Offset));
+			GetActiveSlots ().ForEach (slot => slot.StartTimer (slot.GetTimeLeft () - shift.Offset));
 			if (!string.IsNullOrEmpty (completeDate)) {
 				DateTime date = new DateTime ();
 				DateTime.TryParse (completeDate, out date);
@@ -98,10 +98,10 @@ namespace Defense.LevelUp {
 
 		internal void ShiftSlotsFromFirst () {
 			var shift = new {
-				Offset = GetFastestSlot ().AOBKFFBCAHA ()
+				Offset = GetFastestSlot ().GetTimeLeft ()
 			};
-			GetFastestSlot ().DAPHDJCGLKN ();
-			GetActiveSlots ().ForEach (slot => slot.LEIBJMIMPHN (slot.AOBKFFBCAHA () - shift.Offset));
+			GetFastestSlot ().SkipTimer ();
+			GetActiveSlots ().ForEach (slot => slot.StartTimer (slot.GetTimeLeft () - shift.Offset));
 			if (!string.IsNullOrEmpty (completeDate)) {
 				DateTime date = new DateTime ();
 				DateTime.TryParse (completeDate, out date);
@@ -127,7 +127,7 @@ namespace Defense.LevelUp {
 			completeDate = (Singleton<SNTPController>.Instance2.CMGAKILLENO + remaining + levelUpDuration).ToString ();
 
 			list[0].OnReset2 ();
-			list[0].LEIBJMIMPHN (levelUpDuration + remaining);
+			list[0].StartTimer (levelUpDuration + remaining);
 			SaveToNew ();
 		}
 
@@ -158,13 +158,13 @@ namespace Defense.LevelUp {
 		}
 
 		internal List<AmuletLevelUpTimer> GetActiveSlots () {
-			return slots.FindAll (slot => !slot.IsCompletedOrSnapshot (false) && slot.MNDLLPEOFCB ());
+			return slots.FindAll (slot => !slot.IsCompletedOrSnapshot (false) && slot.IsStarted ());
 		}
 		internal List<AmuletLevelUpTimer> GetIsNew () {
-			return slots.FindAll (slot => !slot.IsCompletedSnapshot (false) && slot.MNDLLPEOFCB ());
+			return slots.FindAll (slot => !slot.IsCompletedSnapshot (false) && slot.IsStarted ());
 		}
 		internal List<AmuletLevelUpTimer> GetIncompleteSlots () {
-			return slots.FindAll (slot => slot.IsCompletedOrSnapshot (false) || !slot.MNDLLPEOFCB ());
+			return slots.FindAll (slot => slot.IsCompletedOrSnapshot (false) || !slot.IsStarted ());
 		}
 		internal List<AmuletLevelUpTimer> SaveToCache () {
 			return slots.FindAll (slot => !slot.CheckCompletedState (true) && slot.GFJCBCIJNNJ ());
@@ -172,7 +172,7 @@ namespace Defense.LevelUp {
 		internal List<AmuletLevelUpTimer> MarkComplete () {
 			return slots.FindAll (slot => {
 				bool val = true;
-				return slot.IsCompletedOrSnapshot (false) || slot.MNDLLPEOFCB () == val;
+				return slot.IsCompletedOrSnapshot (false) || slot.IsStarted () == val;
 			});
 		}
 		internal int GetGateHandle () {
@@ -185,7 +185,7 @@ namespace Defense.LevelUp {
 			AmuletLevelUpTimer ret = null;
 			TimeSpan time = TimeSpan.MaxValue;
 			foreach (var crystal in GetActiveSlots ()) {
-				var newTime = crystal.AOBKFFBCAHA ();
+				var newTime = crystal.GetTimeLeft ();
 				if (time > newTime) {
 					time = newTime;
 					ret = crystal;
@@ -197,7 +197,7 @@ namespace Defense.LevelUp {
 			AmuletLevelUpTimer ret = null;
 			TimeSpan time = TimeSpan.MaxValue;
 			foreach (var crystal in SaveToCache ()) {
-				var newTime = crystal.AOBKFFBCAHA ();
+				var newTime = crystal.GetTimeLeft ();
 				if (time > newTime) {
 					time = newTime;
 					ret = crystal;
@@ -209,7 +209,7 @@ namespace Defense.LevelUp {
 			AmuletLevelUpTimer ret = null;
 			TimeSpan time = TimeSpan.MaxValue;
 			foreach (var crystal in SaveToCache ()) {
-				var newTime = crystal.AOBKFFBCAHA ();
+				var newTime = crystal.GetTimeLeft ();
 				if (time > newTime) {
 					time = newTime;
 					ret = crystal;

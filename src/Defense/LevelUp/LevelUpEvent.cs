@@ -16,7 +16,7 @@ namespace Defense.LevelUp
         }
 
         // the offer shows while its timer runs
-        public bool IsOfferAvailable() { return AOBKFFBCAHA().TotalSeconds > 0; }
-        public bool IsOfferHidden(bool unused) { return !MNDLLPEOFCB(); }
+        public bool IsOfferAvailable() { return GetTimeLeft().TotalSeconds > 0; }
+        public bool IsOfferHidden(bool unused) { return !IsStarted(); }
     }
 }

@@ -25,7 +25,7 @@ namespace Defense.GUI {
         Singleton<LevelUpManager>.Instance2.ApplyRank();
       }
       Singleton<LevelUpManager>.Instance2.Rank.OnComplete.AddListener(new UnityEngine.Events.UnityAction(CloseButton));
-      timer.SetAsset(new TimerController.RemainingTimeProvider(Singleton<LevelUpManager>.Instance2.Rank.AOBKFFBCAHA));
+      timer.SetAsset(new TimerController.RemainingTimeProvider(Singleton<LevelUpManager>.Instance2.Rank.GetTimeLeft));
       List<CardUpgrade> levelups = Singleton<LevelUpManager>.Instance2.Rank.JEEAHEJLBPO();
       List<CardAsset> cardAssets = Singleton<AssetDataBaseManager>.Instance2.GetCards();
       for (int i = 0; i < GameConfig.MaxPartyMembers; i++)

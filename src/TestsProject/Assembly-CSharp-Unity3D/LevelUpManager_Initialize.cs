@@ -345,17 +345,17 @@ namespace Defense.LevelUp {
                         if (this.Owner.Catalog.IsRewardDiamondUnlocked() && !this.Owner.Gems.OnDatabaseLost()) {
                             this.Owner.ReloadAsset();
                         }
-                        if (!this.Owner.Timer.MNDLLPEOFCB()) {
+                        if (!this.Owner.Timer.IsStarted()) {
                             this.Owner.StartTimer(TimeSpan.Zero);
                         }
-                        if (!this.Owner.RerollTimerProperty.OOFPGALIEKM()) {
+                        if (!this.Owner.RerollTimerProperty.WasStarted()) {
                             this.Owner.CommitLevelState();
                         }
-                        if (this.Owner.Catalog.IsEventOpen() && (!((LevelUpTimerObject)this.Owner.Profile).OOFPGALIEKM() || this.Owner.Profile.CheckCompletedState(false))) {
+                        if (this.Owner.Catalog.IsEventOpen() && (!((LevelUpTimerObject)this.Owner.Profile).WasStarted() || this.Owner.Profile.CheckCompletedState(false))) {
                             this.Owner.ApplyWorldProgress();
                         }
-                        if (!this.Owner.Rank.MNDLLPEOFCB()) {
-                            this.Owner.Rank.LEIBJMIMPHN();
+                        if (!this.Owner.Rank.IsStarted()) {
+                            this.Owner.Rank.StartTimer();
                         }
                         if (this.Owner.Rank.IsCompleted(true)) {
                             this.Owner.ApplyRank();

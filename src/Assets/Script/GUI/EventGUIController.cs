@@ -49,8 +49,8 @@ namespace Defense.GUI
                     icon.SetIconSprite02(i < Progress.WavesProgress);
                 }
             }
-            Timer.SetAsset(new TimerController.RemainingTimeProvider(Progress.AOBKFFBCAHA));
-            GemButton.SetAsset(new DiamondButton.ElapsedTimeProvider(Progress.AOBKFFBCAHA), new Action<int>(OnGemsSpent), Telravo.Singleton<LevelUpManager>.Instance2.Catalog.OOHJAMLELDA);
+            Timer.SetAsset(new TimerController.RemainingTimeProvider(Progress.GetTimeLeft));
+            GemButton.SetAsset(new DiamondButton.ElapsedTimeProvider(Progress.GetTimeLeft), new Action<int>(OnGemsSpent), Telravo.Singleton<LevelUpManager>.Instance2.Catalog.OOHJAMLELDA);
             OkButton.onClick.AddListener(StartEventLevel);
             CancelButton.onClick.AddListener(CloseButton);
             CountText.text = Telravo.Singleton<LevelUpManager>.Instance2.Profile.GetEnergyAmount().ToString();

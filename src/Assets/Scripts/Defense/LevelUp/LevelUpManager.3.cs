@@ -265,25 +265,25 @@ namespace Defense.LevelUp
 					{
 						Owner.ReloadStateIfNeeded();
 					}
-					if (Owner.Catalog.IsRewardDiamondUnlocked() && !Owner.Gems.MNDLLPEOFCB())
+					if (Owner.Catalog.IsRewardDiamondUnlocked() && !Owner.Gems.IsStarted())
 					{
 						Owner.ReloadAsset();
 					}
-					if (!Owner.Timer.MNDLLPEOFCB())
+					if (!Owner.Timer.IsStarted())
 					{
 						Owner.StartTimer(TimeSpan.Zero);
 					}
-					if (!Owner.RerollTimerProperty.MNDLLPEOFCB())
+					if (!Owner.RerollTimerProperty.IsStarted())
 					{
 						Owner.CommitLevelState();
 					}
-					if (Owner.Catalog.OnPostSave() && (!Owner.Profile.MNDLLPEOFCB() || Owner.GHHNLGBKIEG().IDBJJLBJPML(false)))
+					if (Owner.Catalog.OnPostSave() && (!Owner.Profile.IsStarted() || Owner.GHHNLGBKIEG().IDBJJLBJPML(false)))
 					{
 						Owner.ApplyWorldProgress();
 					}
 					if (!((LevelUpTimerObject)Owner.Rank).GFJCBCIJNNJ())
 					{
-						Owner.Rank.LEIBJMIMPHN();
+						Owner.Rank.StartTimer();
 					}
 					if (Owner.Rank.KBELFDCJJIC(true))
 					{

@@ -47,7 +47,7 @@ namespace Telravo.LevelUp {
         }
 
         /// <summary>The time left until the timer is over; zero once it is over or when it was never started.</summary>
-        public TimeSpan AOBKFFBCAHA() {
+        public TimeSpan GetTimeLeft() {
             if (!started) {
                 return TimeSpan.Zero;
             }
@@ -59,12 +59,12 @@ namespace Telravo.LevelUp {
             return left;
         }
 
-        public TimeSpan GetRemainingTime() { return AOBKFFBCAHA(); }
-        public TimeSpan ResetRemainingTimeSpan() { return AOBKFFBCAHA(); }
-        public TimeSpan EndTime() { return AOBKFFBCAHA(); }
+        public TimeSpan GetRemainingTime() { return GetTimeLeft(); }
+        public TimeSpan ResetRemainingTimeSpan() { return GetTimeLeft(); }
+        public TimeSpan EndTime() { return GetTimeLeft(); }
 
         /// <summary>True once the timer was started (and not reset since).</summary>
-        public bool MNDLLPEOFCB() {
+        public bool IsStarted() {
             return started;
         }
 
@@ -76,7 +76,7 @@ namespace Telravo.LevelUp {
             return started;
         }
 
-        public bool OOFPGALIEKM() {
+        public bool WasStarted() {
             return started;
         }
 
@@ -91,15 +91,15 @@ namespace Telravo.LevelUp {
 
         /// <summary>Starts the timer again for its own duration.</summary>
         public void Restart() {
-            LEIBJMIMPHN(duration);
+            StartTimer(duration);
         }
 
-        public void LEIBJMIMPHN() {
-            LEIBJMIMPHN(duration);
+        public void StartTimer() {
+            StartTimer(duration);
         }
 
         /// <summary>Starts the timer for the given time; it is over (and the object completed) at now + time.</summary>
-        public void LEIBJMIMPHN(TimeSpan time) {
+        public void StartTimer(TimeSpan time) {
             started = true;
             speedUp = false;
             endticks = (Now + time).Ticks;
@@ -109,7 +109,7 @@ namespace Telravo.LevelUp {
         }
 
         /// <summary>Finishes the timer now (skip): the object completes at once.</summary>
-        public void DAPHDJCGLKN() {
+        public void SkipTimer() {
             IHJKCLJPEJF();
         }
 

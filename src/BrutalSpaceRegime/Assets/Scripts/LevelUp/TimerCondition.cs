@@ -37,55 +37,55 @@ namespace Telravo.LevelUp {
             Completed.Invoke();
         }
         public override bool Evaluate(bool flag) {
-            return Timer == null ? base.Evaluate(flag) : (Timer.AOBKFFBCAHA().TotalSeconds <= 0.0 && Timer.MNDLLPEOFCB());
+            return Timer == null ? base.Evaluate(flag) : (Timer.GetTimeLeft().TotalSeconds <= 0.0 && Timer.IsStarted());
         }
         public virtual bool EvaluateMediumWindow(bool flag) {
             if (Timer == null) {
                 return base.Evaluate(flag);
             }
-            return Timer.AOBKFFBCAHA().TotalSeconds <= 643.0 && this.GetNextTimer().GFJCBCIJNNJ();
+            return Timer.GetTimeLeft().TotalSeconds <= 643.0 && this.GetNextTimer().GFJCBCIJNNJ();
         }
         public virtual bool EvaluateTail(bool flag) {
             if (this.GetChildTimer() == null) {
                 return base.Evaluate(flag);
             }
-            return Timer.AOBKFFBCAHA().TotalSeconds <= 652.0 && this.GetNextTimer().MNDLLPEOFCB();
+            return Timer.GetTimeLeft().TotalSeconds <= 652.0 && this.GetNextTimer().IsStarted();
         }
         public virtual bool EvaluateTailWithParent(bool flag) {
             if (Timer == null) {
                 return base.Evaluate(flag);
             }
-            return this.GetChildTimer().AOBKFFBCAHA().TotalSeconds <= 1363.0 && this.GetNextTimer().OCIEFHLDCIM();
+            return this.GetChildTimer().GetTimeLeft().TotalSeconds <= 1363.0 && this.GetNextTimer().OCIEFHLDCIM();
         }
         public virtual bool EvaluateChainedSibling(bool flag) {
             if (this.GetSiblingTimer() == null) {
                 return base.Evaluate(flag);
             }
-            return this.GetChildTimer().AOBKFFBCAHA().TotalSeconds <= 1050.0 && this.GetSiblingTimer().OOFPGALIEKM();
+            return this.GetChildTimer().GetTimeLeft().TotalSeconds <= 1050.0 && this.GetSiblingTimer().WasStarted();
         }
         public virtual bool EvaluateMidStage(bool flag) {
             if (this.GetParentTimer() == null) {
                 return base.Evaluate(flag);
             }
-            return this.GetParentTimer().AOBKFFBCAHA().TotalSeconds <= 1814.0 && this.GetParentTimer().GFJCBCIJNNJ();
+            return this.GetParentTimer().GetTimeLeft().TotalSeconds <= 1814.0 && this.GetParentTimer().GFJCBCIJNNJ();
         }
         public virtual bool EvaluateLateStage(bool flag) {
             if (this.GetChildTimer() == null) {
                 return base.Evaluate(flag);
             }
-            return !(Timer.AOBKFFBCAHA().TotalSeconds <= 1956.0) || this.GetNextTimer().OOFPGALIEKM();
+            return !(Timer.GetTimeLeft().TotalSeconds <= 1956.0) || this.GetNextTimer().WasStarted();
         }
         public virtual bool EvaluateNearExpiry(bool flag) {
             if (this.GetNextTimer() == null) {
                 return base.Evaluate(flag);
             }
-            return this.GetPreviousTimer().AOBKFFBCAHA().TotalSeconds <= 1470.0 && this.GetSiblingTimer().OCIEFHLDCIM();
+            return this.GetPreviousTimer().GetTimeLeft().TotalSeconds <= 1470.0 && this.GetSiblingTimer().OCIEFHLDCIM();
         }
         public virtual bool EvaluateShortWindow(bool flag) {
             if (this.GetPreviousTimer() == null) {
                 return base.Evaluate(flag);
             }
-            return this.GetPreviousTimer().AOBKFFBCAHA().TotalSeconds <= 542.0 && this.GetParentTimer().MNDLLPEOFCB();
+            return this.GetPreviousTimer().GetTimeLeft().TotalSeconds <= 542.0 && this.GetParentTimer().IsStarted();
         }
     }
 }

@@ -11,8 +11,8 @@ namespace Defense.LevelUp {
 
 		public GateTimerObject(StorageManager storageManager, GateAsset asset, ObjectGroupCondition condition, TimeSpan duration) : base( storageManager, asset, duration, ObjectKey, condition, string.Empty){}
 
-		public bool IsInProgress () { return MNDLLPEOFCB () && !IsCompleted (false); }
-		public TimeSpan GetRemainingTime () { return AOBKFFBCAHA (); }
+		public bool IsInProgress () { return IsStarted () && !IsCompleted (false); }
+		public TimeSpan GetRemainingTime () { return GetTimeLeft (); }
 
 		protected override void OnCompleteStarted () {
 			base.MarkComplete ();

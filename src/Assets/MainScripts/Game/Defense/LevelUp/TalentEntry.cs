@@ -92,7 +92,7 @@ namespace Defense.LevelUp {
 		public void StartLevelUp()
 		{
 			TalentLevelUpTimer timer = GetLevelTimer();
-			if (timer != null && !timer.MNDLLPEOFCB() && Telravo.Singleton<LevelUpManager>.Instance2.TrySpendPoints((GetLinkedAsset() as TalentAsset).data[timer.Level].price))
+			if (timer != null && !timer.IsStarted() && Telravo.Singleton<LevelUpManager>.Instance2.TrySpendPoints((GetLinkedAsset() as TalentAsset).data[timer.Level].price))
 			{
 				timer.Restart();
 			}

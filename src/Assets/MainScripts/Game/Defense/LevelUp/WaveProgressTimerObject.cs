@@ -180,7 +180,7 @@ namespace Defense.LevelUp
 			this.currentlevelid = levelId;
 			this.unitCollectionHas = new List<string> ((IEnumerable<string>)Telravo.Singleton<LevelUpManager>.Instance2.Progression.JFFDDAFCBJL());
 			base.SaveToPersisted ();
-			base.LEIBJMIMPHN ();
+			base.StartTimer ();
 		}
 
 		public void ResetForLevelCatalog(int waveCount, string levelId)
@@ -191,7 +191,7 @@ namespace Defense.LevelUp
 			this.currentlevelid = levelId;
 			this.unitCollectionHas = new List<string> ((IEnumerable<string>)Telravo.Singleton<LevelUpManager>.Instance2.Progression.PANGIJCNILO());
 			base.SaveToStorage ();
-			base.LEIBJMIMPHN ();
+			base.StartTimer ();
 		}
 
 		public void ResetForLevelBase(int waveCount, string levelId)
@@ -202,7 +202,7 @@ namespace Defense.LevelUp
 			this.currentlevelid = levelId;
 			this.unitCollectionHas = new List<string> ((IEnumerable<string>)Telravo.Singleton<LevelUpManager>.Instance2.Progression.PBGOLBOAEBP());
 			base.SaveToPersisted ();
-			base.LEIBJMIMPHN ();
+			base.StartTimer ();
 		}
 
 		public void ResetForLevelRandom(int waveCount, string levelId)
@@ -213,7 +213,7 @@ namespace Defense.LevelUp
 			this.currentlevelid = levelId;
 			this.unitCollectionHas = new List<string> ((IEnumerable<string>)Telravo.Singleton<LevelUpManager>.Instance2.Progression.JFFDDAFCBJL());
 			base.SaveToSource ();
-			base.LEIBJMIMPHN ();
+			base.StartTimer ();
 		}
 
 		public void ResetForLevelFull(int waveCount, string levelId)
@@ -225,7 +225,7 @@ namespace Defense.LevelUp
 			this.unitCollectionHas = new List<string> ((IEnumerable<string>)Telravo.Singleton<LevelUpManager>.Instance2.Progression.KEACDGONFPC);
 			this.eventwavesprogress = 0;
 			SaveToNew ();
-			LEIBJMIMPHN ();
+			StartTimer ();
 		}
 
 		public void ResetForLevel(int waveCount, string levelId)
@@ -236,7 +236,7 @@ namespace Defense.LevelUp
 			this.currentlevelid = levelId;
 			this.unitCollectionHas = new List<string> ((IEnumerable<string>)Telravo.Singleton<LevelUpManager>.Instance2.Progression.JHPKGLIHGKO());
 			SaveToNew ();
-			LEIBJMIMPHN ();
+			StartTimer ();
 		}
 
 		internal void AdvanceProgressIncrement(int wavesProgress)

@@ -43,7 +43,7 @@ namespace Defense.GUI
 				return;
 			}
 
-			this.levelUpAsset.LEIBJMIMPHN();
+			this.levelUpAsset.StartTimer();
 			this.Repaint();
 			Singleton<AnaliticManager>.Instance2.SendEvent(new GateSnapshot(this.asset));
 		}
@@ -55,7 +55,7 @@ namespace Defense.GUI
 		private void OnSpeedUp(int returnStatus)
 		{
 			Debug.Log("Gate SpeedUp");
-			this.levelUpAsset.DAPHDJCGLKN();
+			this.levelUpAsset.SkipTimer();
 
 			this.CloseButton();
 			Singleton<TokenManager>.Instance2.SendToken(TokenKind.GateSpeedUp, new GateToken(this.asset), false);

@@ -255,19 +255,19 @@ namespace Defense.LevelUp
 					{
 						this.Owner.ReloadAsset();
 					}
-					if (this.Owner.Catalog.IsRewardDiamondUnlocked() && !this.Owner.Relics.MNDLLPEOFCB())
+					if (this.Owner.Catalog.IsRewardDiamondUnlocked() && !this.Owner.Relics.IsStarted())
 					{
 						this.Owner.ReloadStateIfNeeded();
 					}
-					if (this.Owner.Catalog.IsRewardDiamondOn() && !this.Owner.Gems.MNDLLPEOFCB())
+					if (this.Owner.Catalog.IsRewardDiamondOn() && !this.Owner.Gems.IsStarted())
 					{
 						this.Owner.ReloadAsset();
 					}
-					if (!this.Owner.Timer.MNDLLPEOFCB())
+					if (!this.Owner.Timer.IsStarted())
 					{
 						this.Owner.StartTimer(System.TimeSpan.Zero);
 					}
-					if (!this.Owner.RerollTimerProperty.MNDLLPEOFCB())
+					if (!this.Owner.RerollTimerProperty.IsStarted())
 					{
 						this.Owner.CommitLevelState();
 					}
@@ -280,7 +280,7 @@ namespace Defense.LevelUp
 					}
 					if (!this.Owner.Rank.OnDatabaseLost())
 					{
-						this.Owner.Rank.LEIBJMIMPHN();
+						this.Owner.Rank.StartTimer();
 					}
 					if (this.Owner.Rank.IsCompleted(false))
 					{

@@ -16,98 +16,98 @@ namespace Defense.GUI
             base.InitializePanel();
             this.DismissButton.onClick.AddListener(this.DestroyOwnerOnOpen);
             this.ActionButton.onClick.AddListener(this.StartSceneLoad);
-            this.CountdownTimer.ConnectSourceVisible(Singleton<Defense.LevelUp.LevelUpManager>.Instance2.Tier.AOBKFFBCAHA);
+            this.CountdownTimer.ConnectSourceVisible(Singleton<Defense.LevelUp.LevelUpManager>.Instance2.Tier.GetTimeLeft);
         }
         public override void ShowBackButtonDirect()
         {
             base.RegisterBackButtonOnShow();
             this.DismissButton.onClick.AddListener(this.DestroyOwnerOnShow);
             this.ActionButton.onClick.AddListener(this.RequestSceneLoad);
-            this.CountdownTimer.AssignSourceVisible(Singleton<Defense.LevelUp.LevelUpManager>.Instance2.Tier.AOBKFFBCAHA);
+            this.CountdownTimer.AssignSourceVisible(Singleton<Defense.LevelUp.LevelUpManager>.Instance2.Tier.GetTimeLeft);
         }
         public virtual void OnEnterOffer()
         {
             base.PauseOverrideOnOpen();
             this.DismissButton.onClick.AddListener(this.CloseButton);
             this.ActionButton.onClick.AddListener(this.StartSceneLoadForced);
-            this.CountdownTimer.PinSourceVisible(Singleton<Defense.LevelUp.LevelUpManager>.Instance2.Tier.AOBKFFBCAHA);
+            this.CountdownTimer.PinSourceVisible(Singleton<Defense.LevelUp.LevelUpManager>.Instance2.Tier.GetTimeLeft);
         }
         public override void BindCloseHandler()
         {
             base.ShowBackButtonOnClose();
             this.DismissButton.onClick.AddListener(this.DestroyViewOnClose);
             this.ActionButton.onClick.AddListener(this.StartSceneLoadForcedAgain);
-            this.CountdownTimer.MountSourceHidden(Singleton<Defense.LevelUp.LevelUpManager>.Instance2.Tier.AOBKFFBCAHA);
+            this.CountdownTimer.MountSourceHidden(Singleton<Defense.LevelUp.LevelUpManager>.Instance2.Tier.GetTimeLeft);
         }
         public override void ApplyAndNotify()
         {
             base.StartNoticeOnShow();
             this.DismissButton.onClick.AddListener(this.DestroyOwnerOnHide);
             this.ActionButton.onClick.AddListener(this.LoadOfferScene);
-            this.CountdownTimer.MountSourceHidden(Singleton<Defense.LevelUp.LevelUpManager>.Instance2.Tier.AOBKFFBCAHA);
+            this.CountdownTimer.MountSourceHidden(Singleton<Defense.LevelUp.LevelUpManager>.Instance2.Tier.GetTimeLeft);
         }
         public virtual void ResumeTimeOnClose()
         {
             base.ClearOnHideBase();
             this.DismissButton.onClick.AddListener(this.DestroyOwnerOnOpen);
             this.ActionButton.onClick.AddListener(this.StartSceneLoad);
-            this.CountdownTimer.ProvideSourceVisible(Singleton<Defense.LevelUp.LevelUpManager>.Instance2.Tier.AOBKFFBCAHA);
+            this.CountdownTimer.ProvideSourceVisible(Singleton<Defense.LevelUp.LevelUpManager>.Instance2.Tier.GetTimeLeft);
         }
         public override void BlockBackButtonOnShow()
         {
             base.ClearOnShowHook();
             this.DismissButton.onClick.AddListener(this.DestroyOwnerOnClose);
             this.ActionButton.onClick.AddListener(this.RequestSceneLoad);
-            this.CountdownTimer.ConnectSourceHidden(Singleton<Defense.LevelUp.LevelUpManager>.Instance2.Tier.AOBKFFBCAHA);
+            this.CountdownTimer.ConnectSourceHidden(Singleton<Defense.LevelUp.LevelUpManager>.Instance2.Tier.GetTimeLeft);
         }
         public virtual void ResumeOverrideOnClose()
         {
             base.ReloadPanel();
             this.DismissButton.onClick.AddListener(this.DestroyOwnerObject);
             this.ActionButton.onClick.AddListener(this.StartSceneLoadForced);
-            this.CountdownTimer.BindSourceVisible(Singleton<Defense.LevelUp.LevelUpManager>.Instance2.Tier.AOBKFFBCAHA);
+            this.CountdownTimer.BindSourceVisible(Singleton<Defense.LevelUp.LevelUpManager>.Instance2.Tier.GetTimeLeft);
         }
         public override void HoldPanel()
         {
             base.ForwardConfirm();
             this.DismissButton.onClick.AddListener(this.DestroyViewOnShow);
             this.ActionButton.onClick.AddListener(this.LoadOfferSceneAgain);
-            this.CountdownTimer.AssignSourceHidden(Singleton<Defense.LevelUp.LevelUpManager>.Instance2.Tier.AOBKFFBCAHA);
+            this.CountdownTimer.AssignSourceHidden(Singleton<Defense.LevelUp.LevelUpManager>.Instance2.Tier.GetTimeLeft);
         }
         public virtual void ClearOnDisableHook()
         {
             base.RegisterBackButtonOnShow();
             this.DismissButton.onClick.AddListener(this.DestroyOwnerOnHide);
             this.ActionButton.onClick.AddListener(this.PrepareSceneLoad);
-            this.CountdownTimer.AttachSourceHidden(Singleton<Defense.LevelUp.LevelUpManager>.Instance2.Tier.AOBKFFBCAHA);
+            this.CountdownTimer.AttachSourceHidden(Singleton<Defense.LevelUp.LevelUpManager>.Instance2.Tier.GetTimeLeft);
         }
         public override void DestroyOwnerNow()
         {
             base.ShowBackButtonOnClose();
             this.DismissButton.onClick.AddListener(this.DestroyOwnerOnClose);
             this.ActionButton.onClick.AddListener(this.RequestSceneLoadAgain);
-            this.CountdownTimer.ReinstateSourceHidden(Singleton<Defense.LevelUp.LevelUpManager>.Instance2.Tier.AOBKFFBCAHA);
+            this.CountdownTimer.ReinstateSourceHidden(Singleton<Defense.LevelUp.LevelUpManager>.Instance2.Tier.GetTimeLeft);
         }
         public override void TerminateAndNotify()
         {
             base.ReloadPanel();
             this.DismissButton.onClick.AddListener(this.DestroyOwnerNow);
             this.ActionButton.onClick.AddListener(this.RequestSceneLoad);
-            this.CountdownTimer.ReinstateSourceVisible(Singleton<Defense.LevelUp.LevelUpManager>.Instance2.Tier.AOBKFFBCAHA);
+            this.CountdownTimer.ReinstateSourceVisible(Singleton<Defense.LevelUp.LevelUpManager>.Instance2.Tier.GetTimeLeft);
         }
         public virtual void OnRetryOffer()
         {
             base.ReloadPanel();
             this.DismissButton.onClick.AddListener(this.DestroyViewNow);
             this.ActionButton.onClick.AddListener(this.StartSceneLoad);
-            this.CountdownTimer.ReinstateSourceHidden(Singleton<Defense.LevelUp.LevelUpManager>.Instance2.Tier.AOBKFFBCAHA);
+            this.CountdownTimer.ReinstateSourceHidden(Singleton<Defense.LevelUp.LevelUpManager>.Instance2.Tier.GetTimeLeft);
         }
         public override void ClearOnOpenBase()
         {
             base.ClearOnShowHook();
             this.DismissButton.onClick.AddListener(this.DestroyViewOnClose);
             this.ActionButton.onClick.AddListener(this.LoadOfferSceneAgain);
-            this.CountdownTimer.DetachSourceHidden(Singleton<Defense.LevelUp.LevelUpManager>.Instance2.Tier.AOBKFFBCAHA);
+            this.CountdownTimer.DetachSourceHidden(Singleton<Defense.LevelUp.LevelUpManager>.Instance2.Tier.GetTimeLeft);
         }
         private void RequestSceneLoadAgain()
         {
@@ -142,7 +142,7 @@ namespace Defense.GUI
             base.Start();
             this.DismissButton.onClick.AddListener(this.CloseButton);
             this.ActionButton.onClick.AddListener(this.LoadOfferScene);
-            this.CountdownTimer.SetAsset(Singleton<Defense.LevelUp.LevelUpManager>.Instance2.Tier.AOBKFFBCAHA);
+            this.CountdownTimer.SetAsset(Singleton<Defense.LevelUp.LevelUpManager>.Instance2.Tier.GetTimeLeft);
         }
         private void LoadOfferScene()
         {

@@ -260,7 +260,7 @@ namespace Defense.LevelUp
                     if (notify)
                     {
                         Timer.OnReset2();
-                        Timer.LEIBJMIMPHN(TimeSpan.Zero);
+                        Timer.StartTimer(TimeSpan.Zero);
                     }
                     break;
                 case RewardKind.DKNIEFLGDEH:
@@ -311,7 +311,7 @@ namespace Defense.LevelUp
                     if (notify)
                     {
                         RerollTimerProperty.OnReset2();
-                        RerollTimerProperty.LEIBJMIMPHN();
+                        RerollTimerProperty.StartTimer();
                     }
                     break;
                 case RewardKind.ELCAEECPBHN:
@@ -327,9 +327,9 @@ namespace Defense.LevelUp
                     Catalog.EnableCardShop();
                     break;
                 case RewardKind.JLJBLBGJLNG:
-                    if (!Tier.IsCompletedOrSnapshot(false) && !Tier.MNDLLPEOFCB())
+                    if (!Tier.IsCompletedOrSnapshot(false) && !Tier.IsStarted())
                     {
-                        Tier.LEIBJMIMPHN();
+                        Tier.StartTimer();
                         Defense.GUI.GuiMessenger.HGOPHHDDDCJ();
                     }
                     break;

@@ -108,7 +108,7 @@ namespace Defense.GUI
             if (this.amuletLevelUp.CountIncomplete() < 3)
             {
                 this.DiamondPurchaseButton.gameObject.SetActive(true);
-                this.DiamondPurchaseButton.SetAsset(new DiamondButton.ElapsedTimeProvider(this.amuletLevelUp.GetFastestSlot().AOBKFFBCAHA), new Action<int>(this.OnDiamondPurchase), 0.35f);
+                this.DiamondPurchaseButton.SetAsset(new DiamondButton.ElapsedTimeProvider(this.amuletLevelUp.GetFastestSlot().GetTimeLeft), new Action<int>(this.OnDiamondPurchase), 0.35f);
             }
             else
             {
