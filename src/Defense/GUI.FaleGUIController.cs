@@ -8,7 +8,7 @@ namespace Defense.GUI
 	{
 		private void DisableTimer()
 		{
-			Singleton<PlayerController>.Instance2.PMNFBCFNCDJ(false);
+			Singleton<PlayerController>.Instance2.ReplayLevel(false);
 		}
 
 		public void RequestDisableTimer()
@@ -23,7 +23,7 @@ namespace Defense.GUI
 
 		private void ShowHudForRestart()
 		{
-			Singleton<PlayerController>.Instance2.FEBOKOGBGLP(true);
+			Singleton<PlayerController>.Instance2.ReloadLevelScene(true);
 		}
 
 		private void LoadMapScene()
@@ -110,7 +110,7 @@ namespace Defense.GUI
 
 		private void HideHud()
 		{
-			Singleton<PlayerController>.Instance2.FEBOKOGBGLP(false);
+			Singleton<PlayerController>.Instance2.ReloadLevelScene(false);
 		}
 
 		public void WrapAndNotify()
@@ -163,12 +163,12 @@ namespace Defense.GUI
 
 		private void ShowHud()
 		{
-			Singleton<PlayerController>.Instance2.FEBOKOGBGLP(true);
+			Singleton<PlayerController>.Instance2.ReloadLevelScene(true);
 		}
 
 		private void HideHudOnOpen()
 		{
-			Singleton<PlayerController>.Instance2.FEBOKOGBGLP(false);
+			Singleton<PlayerController>.Instance2.ReloadLevelScene(false);
 		}
 
 		public void PausePanel()
@@ -189,28 +189,28 @@ namespace Defense.GUI
 		public override void CommitAndNotify()
 		{
             base.ClearOnHideBase();
-			Singleton<PlayerController>.Instance2.OCCKJBJIOBG(Singleton<AssetDataBaseManager>.Instance2.GetGamesAsset2().endLoose, true);
+			Singleton<PlayerController>.Instance2.PlaySoundEffect(Singleton<AssetDataBaseManager>.Instance2.GetGamesAsset2().endLoose, true);
 			FaleGUIController.OnDismissed.Invoke();
 		}
 
 		public override void HoldPanel()
 		{
 		    base.RegisterBackButtonOnShow();
-			Singleton<PlayerController>.Instance2.CEMPMBBBDPC(Singleton<AssetDataBaseManager>.Instance2.GetGamesAsset().endLoose, false);
+			Singleton<PlayerController>.Instance2.PlayGuiSound(Singleton<AssetDataBaseManager>.Instance2.GetGamesAsset().endLoose, false);
 			FaleGUIController.OnDismissed.Invoke();
 		}
 
 		public override void WrapUpAndNotify()
 		{
             base.DestroyOwnerOnHide();
-			Singleton<PlayerController>.Instance2.OCCKJBJIOBG(Singleton<AssetDataBaseManager>.Instance2.GetGamesAsset2().endLoose, false);
+			Singleton<PlayerController>.Instance2.PlaySoundEffect(Singleton<AssetDataBaseManager>.Instance2.GetGamesAsset2().endLoose, false);
 			FaleGUIController.OnDismissed.Invoke();
 		}
 
 		public virtual void ShowVictoryAfterLoad()
 		{
             base.PauseOverrideOnOpen();
-			Singleton<PlayerController>.Instance2.OCCKJBJIOBG(Singleton<AssetDataBaseManager>.Instance2.GetGamesAsset2().endLoose, true);
+			Singleton<PlayerController>.Instance2.PlaySoundEffect(Singleton<AssetDataBaseManager>.Instance2.GetGamesAsset2().endLoose, true);
 			FaleGUIController.OnDismissed.Invoke();
 		}
 
@@ -228,7 +228,7 @@ namespace Defense.GUI
 		public override void ClearOnOpenExtra()
 		{
             base.PauseOverrideOnOpen();
-			Singleton<PlayerController>.Instance2.FOGOLEFBKAC(Singleton<AssetDataBaseManager>.Instance2.GetGamesAsset2().endLoose, true);
+			Singleton<PlayerController>.Instance2.PlayAudioAsset(Singleton<AssetDataBaseManager>.Instance2.GetGamesAsset2().endLoose, true);
 			FaleGUIController.OnDismissed.Invoke();
 		}
 
@@ -251,7 +251,7 @@ namespace Defense.GUI
 		public override void DestroyOwnerOnShow()
 		{
             base.ReloadPanel();
-			Singleton<PlayerController>.Instance2.CEMPMBBBDPC(Singleton<AssetDataBaseManager>.Instance2.GetGamesAsset2().endLoose, false);
+			Singleton<PlayerController>.Instance2.PlayGuiSound(Singleton<AssetDataBaseManager>.Instance2.GetGamesAsset2().endLoose, false);
 			FaleGUIController.OnDismissed.Invoke();
 		}
 
@@ -312,49 +312,49 @@ namespace Defense.GUI
 		public override void ClearOnShowHook()
 		{
 			base.ScrollPanel();
-			Singleton<PlayerController>.Instance2.CEMPMBBBDPC(Singleton<AssetDataBaseManager>.Instance2.GetGamesAsset2().endLoose, true);
+			Singleton<PlayerController>.Instance2.PlayGuiSound(Singleton<AssetDataBaseManager>.Instance2.GetGamesAsset2().endLoose, true);
 			FaleGUIController.OnDismissed.Invoke();
 		}
 
 		public override void ForwardConfirm()
 		{
 			base.StartNoticeOnShow();
-			Singleton<PlayerController>.Instance2.CEMPMBBBDPC(Singleton<AssetDataBaseManager>.Instance2.GetGamesAsset().endLoose, false);
+			Singleton<PlayerController>.Instance2.PlayGuiSound(Singleton<AssetDataBaseManager>.Instance2.GetGamesAsset().endLoose, false);
 			FaleGUIController.OnDismissed.Invoke();
 		}
 
 		public virtual void PauseOnOpenCheck()
 		{
 			base.ClearCloseHandler();
-			Singleton<PlayerController>.Instance2.FOGOLEFBKAC(Singleton<AssetDataBaseManager>.Instance2.GetGamesAsset().endLoose, true);
+			Singleton<PlayerController>.Instance2.PlayAudioAsset(Singleton<AssetDataBaseManager>.Instance2.GetGamesAsset().endLoose, true);
 			FaleGUIController.OnDismissed.Invoke();
 		}
 
 		public virtual void ApplyTempSpeedChange()
 		{
 			base.StartNoticeOnShow();
-			Singleton<PlayerController>.Instance2.CEMPMBBBDPC(Singleton<AssetDataBaseManager>.Instance2.GetGamesAsset2().endLoose, false);
+			Singleton<PlayerController>.Instance2.PlayGuiSound(Singleton<AssetDataBaseManager>.Instance2.GetGamesAsset2().endLoose, false);
 			FaleGUIController.OnDismissed.Invoke();
 		}
 
 		public override void ClearOnOpenHook()
 		{
 			base.ClearOnShowHook();
-			Singleton<PlayerController>.Instance2.OCCKJBJIOBG(Singleton<AssetDataBaseManager>.Instance2.GetGamesAsset().endLoose, true);
+			Singleton<PlayerController>.Instance2.PlaySoundEffect(Singleton<AssetDataBaseManager>.Instance2.GetGamesAsset().endLoose, true);
 			FaleGUIController.OnDismissed.Invoke();
 		}
 
 		public override void PauseOnCloseTimeScale()
 		{
 			base.ClearOnHideBase();
-			Singleton<PlayerController>.Instance2.OCCKJBJIOBG(Singleton<AssetDataBaseManager>.Instance2.GetGamesAsset2().endLoose, false);
+			Singleton<PlayerController>.Instance2.PlaySoundEffect(Singleton<AssetDataBaseManager>.Instance2.GetGamesAsset2().endLoose, false);
 			FaleGUIController.OnDismissed.Invoke();
 		}
 
 		public override void HideBackButtonAndRelease()
 		{
 			base.PauseOverrideOnOpen();
-			Singleton<PlayerController>.Instance2.CEMPMBBBDPC(Singleton<AssetDataBaseManager>.Instance2.GetGamesAsset2().endLoose, false);
+			Singleton<PlayerController>.Instance2.PlayGuiSound(Singleton<AssetDataBaseManager>.Instance2.GetGamesAsset2().endLoose, false);
 			FaleGUIController.OnDismissed.Invoke();
 		}
 
@@ -365,27 +365,27 @@ namespace Defense.GUI
 
 		private void HideHudOnShow()
 		{
-			Singleton<PlayerController>.Instance2.FEBOKOGBGLP(false);
+			Singleton<PlayerController>.Instance2.ReloadLevelScene(false);
 		}
 
 		public override void SubmitAndNotify()
 		{
 			base.ForwardDismiss();
-			Singleton<PlayerController>.Instance2.OCCKJBJIOBG(Singleton<AssetDataBaseManager>.Instance2.GetGamesAsset().endLoose, false);
+			Singleton<PlayerController>.Instance2.PlaySoundEffect(Singleton<AssetDataBaseManager>.Instance2.GetGamesAsset().endLoose, false);
 			FaleGUIController.OnDismissed.Invoke();
 		}
 
 		public override void Start()
 		{
 			base.Start();
-			Singleton<PlayerController>.Instance2.FOGOLEFBKAC(Singleton<AssetDataBaseManager>.Instance2.GetGamesAsset2().endLoose, false);
+			Singleton<PlayerController>.Instance2.PlayAudioAsset(Singleton<AssetDataBaseManager>.Instance2.GetGamesAsset2().endLoose, false);
 			FaleGUIController.OnDismissed.Invoke();
 		}
 
 		public override void ResetPanel()
 		{
 			base.ResumeOnDisableAlt();
-			Singleton<PlayerController>.Instance2.FOGOLEFBKAC(Singleton<AssetDataBaseManager>.Instance2.GetGamesAsset2().endLoose, true);
+			Singleton<PlayerController>.Instance2.PlayAudioAsset(Singleton<AssetDataBaseManager>.Instance2.GetGamesAsset2().endLoose, true);
 			FaleGUIController.OnDismissed.Invoke();
 		}
 
@@ -397,7 +397,7 @@ namespace Defense.GUI
 		public override void DestroyOwnerNow()
 		{
 			base.BindCloseHandler();
-			Singleton<PlayerController>.Instance2.FOGOLEFBKAC(Singleton<AssetDataBaseManager>.Instance2.GetGamesAsset2().endLoose, true);
+			Singleton<PlayerController>.Instance2.PlayAudioAsset(Singleton<AssetDataBaseManager>.Instance2.GetGamesAsset2().endLoose, true);
 			FaleGUIController.OnDismissed.Invoke();
 		}
 
@@ -415,7 +415,7 @@ namespace Defense.GUI
 		public override void StartBackButtonRoutine()
 		{
 			base.HidePanel();
-			Singleton<PlayerController>.Instance2.OCCKJBJIOBG(Singleton<AssetDataBaseManager>.Instance2.GetGamesAsset2().endLoose, false);
+			Singleton<PlayerController>.Instance2.PlaySoundEffect(Singleton<AssetDataBaseManager>.Instance2.GetGamesAsset2().endLoose, false);
 			FaleGUIController.OnDismissed.Invoke();
 		}
 
@@ -427,7 +427,7 @@ namespace Defense.GUI
 		public virtual void ShowVictoryAfterMap()
 		{
 			base.ClearCloseHandler();
-			Singleton<PlayerController>.Instance2.OCCKJBJIOBG(Singleton<AssetDataBaseManager>.Instance2.GetGamesAsset2().endLoose, true);
+			Singleton<PlayerController>.Instance2.PlaySoundEffect(Singleton<AssetDataBaseManager>.Instance2.GetGamesAsset2().endLoose, true);
 			FaleGUIController.OnDismissed.Invoke();
 		}
 

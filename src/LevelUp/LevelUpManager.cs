@@ -255,7 +255,7 @@ namespace Defense.LevelUp
 				return false;
 			
 			SetAvailablePoints(soul - amount);
-			PlayerController.Instance2.FOGOLEFBKAC(AssetDataBaseManager.Instance2.GetGamesAsset2().soulSpend, false);
+			PlayerController.Instance2.PlayAudioAsset(AssetDataBaseManager.Instance2.GetGamesAsset2().soulSpend, false);
 			return true;
 		}
 
@@ -265,7 +265,7 @@ namespace Defense.LevelUp
 				return;
 			int soul = GetRelicPoints();
 			SetAvailablePoints(soul + amount);
-			PlayerController.Instance2.FOGOLEFBKAC(AssetDataBaseManager.Instance2.GetGamesAsset2().soulTake, false);
+			PlayerController.Instance2.PlayAudioAsset(AssetDataBaseManager.Instance2.GetGamesAsset2().soulTake, false);
 		}
 
 		internal bool TrySpendDiamonds(int amount)
@@ -278,7 +278,7 @@ namespace Defense.LevelUp
 				return false;
 
 			AddTalentPoints(diamond - amount);
-			PlayerController.Instance2.FOGOLEFBKAC(AssetDataBaseManager.Instance2.GetGamesAsset2().dSpend, false);
+			PlayerController.Instance2.PlayAudioAsset(AssetDataBaseManager.Instance2.GetGamesAsset2().dSpend, false);
 			return true;
 		}
 

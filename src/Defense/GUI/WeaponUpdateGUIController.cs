@@ -142,7 +142,7 @@ namespace Defense.GUI
 
             string treeName = PlayerPrefs.GetString("UpdateWeaponTree");
             m_weaponTree = Singleton<AssetDataBaseManager>.Instance2.FindWeaponTreeByName(treeName);
-            Singleton<PlayerController>.Instance2.FOGOLEFBKAC(Singleton<AssetDataBaseManager>.Instance2.GetGamesAsset2().soulSpend, false);
+            Singleton<PlayerController>.Instance2.PlayAudioAsset(Singleton<AssetDataBaseManager>.Instance2.GetGamesAsset2().soulSpend, false);
             List<WeaponLevelUp> levelUp = Singleton<LevelUpManager>.Instance2.FilterWeapons(m_weaponTree, false);
             levelUp.AddRange(Singleton<LevelUpManager>.Instance2.FilterWeapons(m_weaponTree, true));
 

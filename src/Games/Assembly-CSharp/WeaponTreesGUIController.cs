@@ -62,7 +62,7 @@ namespace Defense.GUI
         {
             base.Start();
 
-            Singleton<PlayerController>.Instance2.FOGOLEFBKAC(Singleton<AssetDataBaseManager>.Instance2.GetGamesAsset2().windowsOpen, false);
+            Singleton<PlayerController>.Instance2.PlayAudioAsset(Singleton<AssetDataBaseManager>.Instance2.GetGamesAsset2().windowsOpen, false);
         }
 
         private static WeaponTreeAsset LinkedAsTree(LevelUp.WeaponTreeLevelUp levelUp)
@@ -74,7 +74,7 @@ namespace Defense.GUI
         {
             base.Start();
 
-            Singleton<PlayerController>.Instance2.FOGOLEFBKAC(Singleton<AssetDataBaseManager>.Instance2.GetGamesAsset2().windowsOpen, false);
+            Singleton<PlayerController>.Instance2.PlayAudioAsset(Singleton<AssetDataBaseManager>.Instance2.GetGamesAsset2().windowsOpen, false);
         }
 
         public virtual void OverridePauseOnShow()
@@ -106,7 +106,7 @@ namespace Defense.GUI
         {
             base.Start();
 
-            Singleton<PlayerController>.Instance2.CEMPMBBBDPC(Singleton<AssetDataBaseManager>.Instance2.GetGamesAsset2().windowsOpen, true);
+            Singleton<PlayerController>.Instance2.PlayGuiSound(Singleton<AssetDataBaseManager>.Instance2.GetGamesAsset2().windowsOpen, true);
         }
 
         protected virtual List<WeaponTreeAsset> OpenPanel()
@@ -153,14 +153,14 @@ namespace Defense.GUI
         {
             base.Start();
 
-            Singleton<PlayerController>.Instance2.FOGOLEFBKAC(Singleton<AssetDataBaseManager>.Instance2.GetGamesAsset2().windowsOpen, true);
+            Singleton<PlayerController>.Instance2.PlayAudioAsset(Singleton<AssetDataBaseManager>.Instance2.GetGamesAsset2().windowsOpen, true);
         }
 
         public override void DestroyViewOnShow()
         {
             base.Start();
 
-            Singleton<PlayerController>.Instance2.OCCKJBJIOBG(Singleton<AssetDataBaseManager>.Instance2.GetGamesAsset().windowsOpen, true);
+            Singleton<PlayerController>.Instance2.PlaySoundEffect(Singleton<AssetDataBaseManager>.Instance2.GetGamesAsset().windowsOpen, true);
         }
 
         private void Awake()
@@ -182,7 +182,7 @@ namespace Defense.GUI
         {
             base.Start();
 
-            Singleton<PlayerController>.Instance2.FOGOLEFBKAC(Singleton<AssetDataBaseManager>.Instance2.GetGamesAsset().windowsOpen, false);
+            Singleton<PlayerController>.Instance2.PlayAudioAsset(Singleton<AssetDataBaseManager>.Instance2.GetGamesAsset().windowsOpen, false);
         }
 
         public override void ClearOnCloseAlt()
@@ -239,7 +239,7 @@ namespace Defense.GUI
         {
             base.Start();
 
-            Singleton<PlayerController>.Instance2.OCCKJBJIOBG(Singleton<AssetDataBaseManager>.Instance2.GetGamesAsset().windowsOpen, false);
+            Singleton<PlayerController>.Instance2.PlaySoundEffect(Singleton<AssetDataBaseManager>.Instance2.GetGamesAsset().windowsOpen, false);
         }
 
         private static WeaponTreeAsset StoredAsTree(LevelUp.WeaponTreeLevelUp levelUp)

@@ -19,7 +19,7 @@ namespace Defense.GUI {
     public override void Start()
     {
       base.Start();
-      Singleton<PlayerController>.Instance2.FOGOLEFBKAC(Singleton<AssetDataBaseManager>.Instance2.GetGamesAsset2().windowsOpen, false);
+      Singleton<PlayerController>.Instance2.PlayAudioAsset(Singleton<AssetDataBaseManager>.Instance2.GetGamesAsset2().windowsOpen, false);
       if (Singleton<LevelUpManager>.Instance2.Rank.IDBJJLBJPML(false))
       {
         Singleton<LevelUpManager>.Instance2.ApplyRank();

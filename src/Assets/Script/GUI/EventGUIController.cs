@@ -54,7 +54,7 @@ namespace Defense.GUI
             OkButton.onClick.AddListener(StartEventLevel);
             CancelButton.onClick.AddListener(CloseButton);
             CountText.text = Telravo.Singleton<LevelUpManager>.Instance2.Profile.GetEnergyAmount().ToString();
-            Telravo.Singleton<PlayerController>.Instance2.FOGOLEFBKAC(Telravo.Singleton<AssetDataBaseManager>.Instance2.GetGamesAsset2().radeOpen, false);
+            Telravo.Singleton<PlayerController>.Instance2.PlayAudioAsset(Telravo.Singleton<AssetDataBaseManager>.Instance2.GetGamesAsset2().radeOpen, false);
         }
 
         private void StartEventLevel()

@@ -33,7 +33,7 @@ namespace Defense.GUI
         {
             base.Start();
             ChestContainer.BHAKFFDFMIJ.AddListener(OnChestSelectedShowContent);
-            Singleton<PlayerController>.Instance2.FOGOLEFBKAC(Singleton<AssetDataBaseManager>.Instance2.GetGamesAsset().windowsOpen, false);
+            Singleton<PlayerController>.Instance2.PlayAudioAsset(Singleton<AssetDataBaseManager>.Instance2.GetGamesAsset().windowsOpen, false);
         }
 
         private void OnChestSelectedShowContent()
@@ -45,7 +45,7 @@ namespace Defense.GUI
         {
             base.Start();
             ChestContainer.BHAKFFDFMIJ.AddListener(OnChestSelectedHideBackNotify);
-            Singleton<PlayerController>.Instance2.CEMPMBBBDPC(Singleton<AssetDataBaseManager>.Instance2.GetGamesAsset().windowsOpen, true);
+            Singleton<PlayerController>.Instance2.PlayGuiSound(Singleton<AssetDataBaseManager>.Instance2.GetGamesAsset().windowsOpen, true);
         }
 
         private void OnChestSelectedHideBackNotify()
@@ -57,7 +57,7 @@ namespace Defense.GUI
         {
             base.Start();
             ChestContainer.BHAKFFDFMIJ.AddListener(OnChestSelected);
-            Singleton<PlayerController>.Instance2.FOGOLEFBKAC(Singleton<AssetDataBaseManager>.Instance2.GetGamesAsset2().windowsOpen, false);
+            Singleton<PlayerController>.Instance2.PlayAudioAsset(Singleton<AssetDataBaseManager>.Instance2.GetGamesAsset2().windowsOpen, false);
         }
 
         private void OnChestSelected()
@@ -177,7 +177,7 @@ namespace Defense.GUI
         {
             base.Start();
             ChestContainer.BHAKFFDFMIJ.AddListener(OnChestSelectedRelease);
-            Singleton<PlayerController>.Instance2.CEMPMBBBDPC(Singleton<AssetDataBaseManager>.Instance2.GetGamesAsset().windowsOpen, false);
+            Singleton<PlayerController>.Instance2.PlayGuiSound(Singleton<AssetDataBaseManager>.Instance2.GetGamesAsset().windowsOpen, false);
         }
 
         private void OnChestSelectedHideBack()
@@ -195,7 +195,7 @@ namespace Defense.GUI
         {
             base.Start();
             ChestContainer.BHAKFFDFMIJ.AddListener(OnChestSelectedBlockBack);
-            Singleton<PlayerController>.Instance2.FOGOLEFBKAC(Singleton<AssetDataBaseManager>.Instance2.GetGamesAsset().windowsOpen, false);
+            Singleton<PlayerController>.Instance2.PlayAudioAsset(Singleton<AssetDataBaseManager>.Instance2.GetGamesAsset().windowsOpen, false);
         }
 
         private void OnChestSelectedBlockBack()
@@ -217,28 +217,28 @@ namespace Defense.GUI
         {
             base.Start();
             ChestContainer.BHAKFFDFMIJ.AddListener(OnChestSelectedRelease);
-            Singleton<PlayerController>.Instance2.CEMPMBBBDPC(Singleton<AssetDataBaseManager>.Instance2.GetGamesAsset2().windowsOpen, false);
+            Singleton<PlayerController>.Instance2.PlayGuiSound(Singleton<AssetDataBaseManager>.Instance2.GetGamesAsset2().windowsOpen, false);
         }
 
         public override void DestroyOwnerOnOpen()
         {
             base.Start();
             ChestContainer.BHAKFFDFMIJ.AddListener(OnChestSelectedDestroyOwner);
-            Singleton<PlayerController>.Instance2.CEMPMBBBDPC(Singleton<AssetDataBaseManager>.Instance2.GetGamesAsset2().windowsOpen, true);
+            Singleton<PlayerController>.Instance2.PlayGuiSound(Singleton<AssetDataBaseManager>.Instance2.GetGamesAsset2().windowsOpen, true);
         }
 
         public override void ReloadPanel()
         {
             base.Start();
             ChestContainer.BHAKFFDFMIJ.AddListener(OnChestSelected);
-            Singleton<PlayerController>.Instance2.FOGOLEFBKAC(Singleton<AssetDataBaseManager>.Instance2.GetGamesAsset2().windowsOpen, false);
+            Singleton<PlayerController>.Instance2.PlayAudioAsset(Singleton<AssetDataBaseManager>.Instance2.GetGamesAsset2().windowsOpen, false);
         }
 
         public override void LayoutPanel()
         {
             base.Start();
             ChestContainer.BHAKFFDFMIJ.AddListener(OnChestSelected);
-            Singleton<PlayerController>.Instance2.CEMPMBBBDPC(Singleton<AssetDataBaseManager>.Instance2.GetGamesAsset2().windowsOpen, true);
+            Singleton<PlayerController>.Instance2.PlayGuiSound(Singleton<AssetDataBaseManager>.Instance2.GetGamesAsset2().windowsOpen, true);
         }
 
         private void OnChestSelectedCollapse()
@@ -267,28 +267,28 @@ namespace Defense.GUI
         {
             base.Start();
             ChestContainer.BHAKFFDFMIJ.AddListener(OnChestSelectedHideBackNotify);
-            Singleton<PlayerController>.Instance2.FOGOLEFBKAC(Singleton<AssetDataBaseManager>.Instance2.GetGamesAsset().windowsOpen, false);
+            Singleton<PlayerController>.Instance2.PlayAudioAsset(Singleton<AssetDataBaseManager>.Instance2.GetGamesAsset().windowsOpen, false);
         }
 
         public override void ConcludeAndNotify()
         {
             base.Start();
             ChestContainer.BHAKFFDFMIJ.AddListener(OnChestSelectedDestroyOwner);
-            Singleton<PlayerController>.Instance2.CEMPMBBBDPC(Singleton<AssetDataBaseManager>.Instance2.GetGamesAsset().windowsOpen, true);
+            Singleton<PlayerController>.Instance2.PlayGuiSound(Singleton<AssetDataBaseManager>.Instance2.GetGamesAsset().windowsOpen, true);
         }
 
         public virtual void ClearOnHideHook()
         {
             base.Start();
             ChestContainer.BHAKFFDFMIJ.AddListener(OnChestSelectedCollapse);
-            Singleton<PlayerController>.Instance2.OCCKJBJIOBG(Singleton<AssetDataBaseManager>.Instance2.GetGamesAsset().windowsOpen, true);
+            Singleton<PlayerController>.Instance2.PlaySoundEffect(Singleton<AssetDataBaseManager>.Instance2.GetGamesAsset().windowsOpen, true);
         }
 
         public override void CommitAndNotify()
         {
             base.Start();
             ChestContainer.BHAKFFDFMIJ.AddListener(OnChestSelectedDestroyOwner);
-            Singleton<PlayerController>.Instance2.FOGOLEFBKAC(Singleton<AssetDataBaseManager>.Instance2.GetGamesAsset2().windowsOpen, false);
+            Singleton<PlayerController>.Instance2.PlayAudioAsset(Singleton<AssetDataBaseManager>.Instance2.GetGamesAsset2().windowsOpen, false);
         }
 
         public override void HidePanel()
@@ -337,7 +337,7 @@ namespace Defense.GUI
         {
             base.Start();
             ChestContainer.BHAKFFDFMIJ.AddListener(OnChestSelectedHideBack);
-            Singleton<PlayerController>.Instance2.FOGOLEFBKAC(Singleton<AssetDataBaseManager>.Instance2.GetGamesAsset2().windowsOpen, true);
+            Singleton<PlayerController>.Instance2.PlayAudioAsset(Singleton<AssetDataBaseManager>.Instance2.GetGamesAsset2().windowsOpen, true);
         }
 
         public override void CollapsePanel()
@@ -362,7 +362,7 @@ namespace Defense.GUI
         {
             base.Start();
             ChestContainer.BHAKFFDFMIJ.AddListener(OnChestSelectedCollapse);
-            Singleton<PlayerController>.Instance2.FOGOLEFBKAC(Singleton<AssetDataBaseManager>.Instance2.GetGamesAsset2().windowsOpen, false);
+            Singleton<PlayerController>.Instance2.PlayAudioAsset(Singleton<AssetDataBaseManager>.Instance2.GetGamesAsset2().windowsOpen, false);
         }
 
         public override void StartBackButtonRoutine()
@@ -375,7 +375,7 @@ namespace Defense.GUI
         {
             base.Start();
             ChestContainer.BHAKFFDFMIJ.AddListener(OnChestReleaseSelected);
-            Singleton<PlayerController>.Instance2.OCCKJBJIOBG(Singleton<AssetDataBaseManager>.Instance2.GetGamesAsset().windowsOpen, false);
+            Singleton<PlayerController>.Instance2.PlaySoundEffect(Singleton<AssetDataBaseManager>.Instance2.GetGamesAsset().windowsOpen, false);
         }
 
         private void OnChestReleaseSelected()
@@ -423,14 +423,14 @@ namespace Defense.GUI
         {
             base.Start();
             ChestContainer.BHAKFFDFMIJ.AddListener(OnChestSelectedHideBack);
-            Singleton<PlayerController>.Instance2.FOGOLEFBKAC(Singleton<AssetDataBaseManager>.Instance2.GetGamesAsset().windowsOpen, false);
+            Singleton<PlayerController>.Instance2.PlayAudioAsset(Singleton<AssetDataBaseManager>.Instance2.GetGamesAsset().windowsOpen, false);
         }
 
         public override void OpenPanel()
         {
             base.Start();
             ChestContainer.BHAKFFDFMIJ.AddListener(OnChestSelectedRelease);
-            Singleton<PlayerController>.Instance2.FOGOLEFBKAC(Singleton<AssetDataBaseManager>.Instance2.GetGamesAsset().windowsOpen, false);
+            Singleton<PlayerController>.Instance2.PlayAudioAsset(Singleton<AssetDataBaseManager>.Instance2.GetGamesAsset().windowsOpen, false);
         }
     }
 }

@@ -33,7 +33,7 @@ namespace Defense.GUI
 
             StartCoroutine(StartShakeStamp());
             
-            Singleton<PlayerController>.Instance2.FOGOLEFBKAC(Singleton<AssetDataBaseManager>.Instance2.GetGamesAsset2().endWin, false);
+            Singleton<PlayerController>.Instance2.PlayAudioAsset(Singleton<AssetDataBaseManager>.Instance2.GetGamesAsset2().endWin, false);
             StartEvent.Invoke();
             
         }
@@ -56,7 +56,7 @@ namespace Defense.GUI
 
         private void ToReplayLevelAction()
         {
-            Singleton<PlayerController>.Instance2.FEBOKOGBGLP(true);
+            Singleton<PlayerController>.Instance2.ReloadLevelScene(true);
         }
 
         IEnumerator StartShakeStamp()

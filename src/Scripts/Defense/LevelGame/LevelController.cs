@@ -14,7 +14,7 @@ namespace Defense.LevelGame
 		IEnumerator TrumpetGameOverRoutine()
 		{
 			yield return new WaitForSeconds(1f);
-			Telravo.Singleton<PlayerController>.Instance2.FOGOLEFBKAC(Telravo.Singleton<AssetDataBaseManager>.Instance2.GetGamesAsset2().gameTrumpet, false);
+			Telravo.Singleton<PlayerController>.Instance2.PlayAudioAsset(Telravo.Singleton<AssetDataBaseManager>.Instance2.GetGamesAsset2().gameTrumpet, false);
 			StartCoroutine(GameOverRoutine());
 		}
 

@@ -33,7 +33,7 @@ namespace Defense.GUI
 		{
 			base.Start();
 			this.ConfirmButton.onClick.AddListener(new UnityEngine.Events.UnityAction(this.OnConfirmButtonClick));
-			Singleton<PlayerController>.Instance2.FOGOLEFBKAC(Singleton<AssetDataBaseManager>.Instance2.GetGamesAsset2().rewardAudio, false);
+			Singleton<PlayerController>.Instance2.PlayAudioAsset(Singleton<AssetDataBaseManager>.Instance2.GetGamesAsset2().rewardAudio, false);
 		}
 
 		public static OneArgEvent<AchiveCompleteGUI> ShownEvent = new OneArgEvent<AchiveCompleteGUI>();

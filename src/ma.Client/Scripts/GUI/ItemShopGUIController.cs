@@ -50,7 +50,7 @@ namespace Defense.GUI
             base.Start();
             ItemContainerGUIController.ItemSelected.AddListener(this.OnItemSelected);
             StartCoroutine(SelectItemNextFrame());
-            PlayerController.Instance2.FOGOLEFBKAC(AssetDataBaseManager.Instance2.GetGamesAsset2().windowsOpen, false);
+            PlayerController.Instance2.PlayAudioAsset(AssetDataBaseManager.Instance2.GetGamesAsset2().windowsOpen, false);
             LevelUpIndicator.SetActive(LevelUpManager.Instance2.CanShowRewardedAd());
         }
 

@@ -131,7 +131,7 @@ namespace Defense.RuntimeTests
                 || Singleton<TokenManager>.Instance2.IOEMOJOAFOE)
                 yield return null;
 
-            Singleton<PlayerController>.Instance2.FEBOKOGBGLP(false);
+            Singleton<PlayerController>.Instance2.ReloadLevelScene(false);
         }
     }
 }

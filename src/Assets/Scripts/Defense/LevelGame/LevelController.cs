@@ -98,7 +98,7 @@ namespace Defense.LevelGame
                     case 1:
                         if (PlayerStateChecks.JKIHOKOPLJA(Singleton<AssetDataBaseManager>.Instance2.GetLevel0Trigger()))
                         {
-                            Singleton<PlayerController>.Instance2.OBLAJKJJDHN();
+                            Singleton<PlayerController>.Instance2.ReportTutorialLevelEnded();
                             GuiMessenger.FNNEMHNAPED();
                             Singleton<Loader>.Instance2.LoadSceneNotAsync(GameConfig.MainMenuSceneName, true);
                         }

@@ -32,7 +32,7 @@ namespace Defense.GUI
 		{
 			base.Start();
 			this.confirmButton.onClick.AddListener(new UnityAction(this.OnConfirmButtonClick));
-			Singleton<PlayerController>.Instance2.FOGOLEFBKAC(Singleton<AssetDataBaseManager>.Instance2.GetGamesAsset2().rewardAudio, false);
+			Singleton<PlayerController>.Instance2.PlayAudioAsset(Singleton<AssetDataBaseManager>.Instance2.GetGamesAsset2().rewardAudio, false);
 		}
 
 		private void OnConfirmButtonClick()

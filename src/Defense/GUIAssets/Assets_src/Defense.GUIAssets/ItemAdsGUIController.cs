@@ -20,7 +20,7 @@ namespace Defense.GUI
         public override void Start()
         {
             base.Start();
-            Singleton<PlayerController>.Instance2.FOGOLEFBKAC(Singleton<AssetDataBaseManager>.Instance2.GetGamesAsset2().rewardAudio, false);
+            Singleton<PlayerController>.Instance2.PlayAudioAsset(Singleton<AssetDataBaseManager>.Instance2.GetGamesAsset2().rewardAudio, false);
             Defense._Appodeal.AppodealController.PBOKHGAOJKH.AddListener(OnAdsRewarded);
         }
 

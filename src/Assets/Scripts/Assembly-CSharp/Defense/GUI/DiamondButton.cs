@@ -65,7 +65,7 @@ namespace Defense.GUI
                 }
                 GuiMessenger.Sell(bundle, DiamondButton.loadDiamondsScene);
             }
-            Telravo.Singleton<PlayerController>.Instance2.FOGOLEFBKAC(Telravo.Singleton<AssetDataBaseManager>.Instance2.GetGamesAsset2().speedUpButton, false);
+            Telravo.Singleton<PlayerController>.Instance2.PlayAudioAsset(Telravo.Singleton<AssetDataBaseManager>.Instance2.GetGamesAsset2().speedUpButton, false);
         }
 
         private void SpendDiamonds()

@@ -41,14 +41,14 @@ namespace Defense.GUI
 			base.PauseOverrideOnOpen();
 			ActionButton.onClick.RemoveListener(HandleClearOnOpenExtraAlt2);
 			ActionButton.onClick.AddListener(HandleClearOnOpenExtraAlt2);
-			Singleton<PlayerController>.Instance2.OCCKJBJIOBG(Singleton<AssetDataBaseManager>.Instance2.GetGamesAsset2().gateOpen, false);
+			Singleton<PlayerController>.Instance2.PlaySoundEffect(Singleton<AssetDataBaseManager>.Instance2.GetGamesAsset2().gateOpen, false);
 		}
 
 		public override void HideBackButtonAndRelease()
 		{
 			base.ResetPanel();
 			ActionButton.onClick.AddListener(HandleClearOnOpenExtraAlt);
-			Singleton<PlayerController>.Instance2.OCCKJBJIOBG(Singleton<AssetDataBaseManager>.Instance2.GetGamesAsset().gateOpen, true);
+			Singleton<PlayerController>.Instance2.PlaySoundEffect(Singleton<AssetDataBaseManager>.Instance2.GetGamesAsset().gateOpen, true);
 		}
 
 		public void ClearOnShowAlt()
@@ -87,14 +87,14 @@ namespace Defense.GUI
 		{
 			base.StartNoticeOnShow();
 			ActionButton.onClick.AddListener(HandleClearOnOpenExtra);
-			Singleton<PlayerController>.Instance2.FOGOLEFBKAC(Singleton<AssetDataBaseManager>.Instance2.GetGamesAsset().gateOpen, true);
+			Singleton<PlayerController>.Instance2.PlayAudioAsset(Singleton<AssetDataBaseManager>.Instance2.GetGamesAsset().gateOpen, true);
 		}
 
 		public override void ClearOnCloseAlt()
 		{
 			base.ClearOnShowHook();
 			ActionButton.onClick.AddListener(HandleShowBackButtonAndHideAlt);
-			Singleton<PlayerController>.Instance2.OCCKJBJIOBG(Singleton<AssetDataBaseManager>.Instance2.GetGamesAsset().gateOpen, false);
+			Singleton<PlayerController>.Instance2.PlaySoundEffect(Singleton<AssetDataBaseManager>.Instance2.GetGamesAsset().gateOpen, false);
 		}
 
 		public void BindCloseHandler()
@@ -111,7 +111,7 @@ namespace Defense.GUI
 		{
 			base.ResumeOnDisableAlt();
 			ActionButton.onClick.AddListener(HandleDestroyOwnerOnClose);
-			Singleton<PlayerController>.Instance2.OCCKJBJIOBG(Singleton<AssetDataBaseManager>.Instance2.GetGamesAsset().gateOpen, false);
+			Singleton<PlayerController>.Instance2.PlaySoundEffect(Singleton<AssetDataBaseManager>.Instance2.GetGamesAsset().gateOpen, false);
 		}
 
 		private void HandleClearOnOpenExtra()
@@ -123,7 +123,7 @@ namespace Defense.GUI
 		{
 			base.HidePanel();
 			ActionButton.onClick.AddListener(HandleClearOnOpenHook);
-			Singleton<PlayerController>.Instance2.FOGOLEFBKAC(Singleton<AssetDataBaseManager>.Instance2.GetGamesAsset2().gateOpen, false);
+			Singleton<PlayerController>.Instance2.PlayAudioAsset(Singleton<AssetDataBaseManager>.Instance2.GetGamesAsset2().gateOpen, false);
 		}
 
 		public void ReinitializePanel()
@@ -140,7 +140,7 @@ namespace Defense.GUI
 		{
 			base.StartNoticeOnShow();
 			ActionButton.onClick.AddListener(HandleLayoutPanel);
-			Singleton<PlayerController>.Instance2.FOGOLEFBKAC(Singleton<AssetDataBaseManager>.Instance2.GetGamesAsset().gateOpen, true);
+			Singleton<PlayerController>.Instance2.PlayAudioAsset(Singleton<AssetDataBaseManager>.Instance2.GetGamesAsset().gateOpen, true);
 		}
 
 		public void SetAssetAndRepaint(GateAsset gateAsset)
@@ -183,7 +183,7 @@ namespace Defense.GUI
 		{
 			base.ScrollPanel();
 			ActionButton.onClick.AddListener(HandleApplyOpenPause);
-			Singleton<PlayerController>.Instance2.CEMPMBBBDPC(Singleton<AssetDataBaseManager>.Instance2.GetGamesAsset2().gateOpen, true);
+			Singleton<PlayerController>.Instance2.PlayGuiSound(Singleton<AssetDataBaseManager>.Instance2.GetGamesAsset2().gateOpen, true);
 		}
 
 		public void UnregisterBackButtonOnClose()
@@ -207,7 +207,7 @@ namespace Defense.GUI
 		{
 			base.ResetPanel();
 			ActionButton.onClick.AddListener(HandleExpandPanel);
-			Singleton<PlayerController>.Instance2.FOGOLEFBKAC(Singleton<AssetDataBaseManager>.Instance2.GetGamesAsset2().gateOpen, true);
+			Singleton<PlayerController>.Instance2.PlayAudioAsset(Singleton<AssetDataBaseManager>.Instance2.GetGamesAsset2().gateOpen, true);
 		}
 
 		private void HandleExpandPanel()
@@ -224,7 +224,7 @@ namespace Defense.GUI
 		{
 			base.RegisterBackButtonOnShow();
 			ActionButton.onClick.AddListener(HandleLayoutPanel);
-			Singleton<PlayerController>.Instance2.FOGOLEFBKAC(Singleton<AssetDataBaseManager>.Instance2.GetGamesAsset2().gateOpen, false);
+			Singleton<PlayerController>.Instance2.PlayAudioAsset(Singleton<AssetDataBaseManager>.Instance2.GetGamesAsset2().gateOpen, false);
 		}
 
 		public void ClearOnCloseBase()
@@ -253,7 +253,7 @@ namespace Defense.GUI
 		{
 			base.Start();
 			ActionButton.onClick.AddListener(HandleExpandPanelAlt);
-			Singleton<PlayerController>.Instance2.OCCKJBJIOBG(Singleton<AssetDataBaseManager>.Instance2.GetGamesAsset().gateOpen, false);
+			Singleton<PlayerController>.Instance2.PlaySoundEffect(Singleton<AssetDataBaseManager>.Instance2.GetGamesAsset().gateOpen, false);
 		}
 
 		public void ClearOnOpenBase()
@@ -265,7 +265,7 @@ namespace Defense.GUI
 		{
 			base.UnregisterBackButtonDelete();
 			ActionButton.onClick.AddListener(HandleShowBackButtonAndHide);
-			Singleton<PlayerController>.Instance2.FOGOLEFBKAC(Singleton<AssetDataBaseManager>.Instance2.GetGamesAsset().gateOpen, false);
+			Singleton<PlayerController>.Instance2.PlayAudioAsset(Singleton<AssetDataBaseManager>.Instance2.GetGamesAsset().gateOpen, false);
 		}
 
 		public void SetAssetAndShowHnj(GateAsset gateAsset)
@@ -290,28 +290,28 @@ namespace Defense.GUI
 		{
 			base.ShowBackButtonOnClose();
 			ActionButton.onClick.AddListener(HandleLayoutPanel);
-			Singleton<PlayerController>.Instance2.CEMPMBBBDPC(Singleton<AssetDataBaseManager>.Instance2.GetGamesAsset2().gateOpen, false);
+			Singleton<PlayerController>.Instance2.PlayGuiSound(Singleton<AssetDataBaseManager>.Instance2.GetGamesAsset2().gateOpen, false);
 		}
 
 		public virtual void PauseOnShow()
 		{
 			base.ClearCloseHandler();
 			ActionButton.onClick.AddListener(HandleLayoutPanelAlt);
-			Singleton<PlayerController>.Instance2.FOGOLEFBKAC(Singleton<AssetDataBaseManager>.Instance2.GetGamesAsset().gateOpen, false);
+			Singleton<PlayerController>.Instance2.PlayAudioAsset(Singleton<AssetDataBaseManager>.Instance2.GetGamesAsset().gateOpen, false);
 		}
 
 		public override void DestroyOwnerOnOpen()
 		{
 			base.RegisterBackButtonOnShow();
 			ActionButton.onClick.AddListener(HandlePauseOnHideCheck);
-			Singleton<PlayerController>.Instance2.FOGOLEFBKAC(Singleton<AssetDataBaseManager>.Instance2.GetGamesAsset().gateOpen, true);
+			Singleton<PlayerController>.Instance2.PlayAudioAsset(Singleton<AssetDataBaseManager>.Instance2.GetGamesAsset().gateOpen, true);
 		}
 
 		public override void ApplyOpenPause()
 		{
 			base.ClearOnShowHook();
 			ActionButton.onClick.AddListener(HandleDestroyOwnerOnClose);
-			Singleton<PlayerController>.Instance2.FOGOLEFBKAC(Singleton<AssetDataBaseManager>.Instance2.GetGamesAsset2().gateOpen, true);
+			Singleton<PlayerController>.Instance2.PlayAudioAsset(Singleton<AssetDataBaseManager>.Instance2.GetGamesAsset2().gateOpen, true);
 		}
 
 		private void HandleClearOnOpenHook()
@@ -343,7 +343,7 @@ namespace Defense.GUI
 		{
 			base.Start();
 			ActionButton.onClick.AddListener(HandleClose);
-			Singleton<PlayerController>.Instance2.FOGOLEFBKAC(Singleton<AssetDataBaseManager>.Instance2.GetGamesAsset2().gateOpen, false);
+			Singleton<PlayerController>.Instance2.PlayAudioAsset(Singleton<AssetDataBaseManager>.Instance2.GetGamesAsset2().gateOpen, false);
 		}
 
 		public void SetAssetAndShowOgkf(GateAsset gateAsset)
@@ -366,7 +366,7 @@ namespace Defense.GUI
 		{
 			base.PauseOverrideOnOpen();
 			ActionButton.onClick.AddListener(HandleShowBackButtonAndHide);
-			Singleton<PlayerController>.Instance2.FOGOLEFBKAC(Singleton<AssetDataBaseManager>.Instance2.GetGamesAsset2().gateOpen, true);
+			Singleton<PlayerController>.Instance2.PlayAudioAsset(Singleton<AssetDataBaseManager>.Instance2.GetGamesAsset2().gateOpen, true);
 		}
 
 		private void HandleShowBackButtonAndHideAlt()
@@ -378,7 +378,7 @@ namespace Defense.GUI
 		{
 			base.ScrollPanel();
 			ActionButton.onClick.AddListener(HandleOpenPanel);
-			Singleton<PlayerController>.Instance2.CEMPMBBBDPC(Singleton<AssetDataBaseManager>.Instance2.GetGamesAsset2().gateOpen, true);
+			Singleton<PlayerController>.Instance2.PlayGuiSound(Singleton<AssetDataBaseManager>.Instance2.GetGamesAsset2().gateOpen, true);
 		}
 
 		public void SetAssetAndShowJcng(GateAsset gateAsset)
@@ -396,7 +396,7 @@ namespace Defense.GUI
 		{
 			base.HidePanel();
 			ActionButton.onClick.AddListener(HandleLayoutPanel);
-			Singleton<PlayerController>.Instance2.CEMPMBBBDPC(Singleton<AssetDataBaseManager>.Instance2.GetGamesAsset2().gateOpen, false);
+			Singleton<PlayerController>.Instance2.PlayGuiSound(Singleton<AssetDataBaseManager>.Instance2.GetGamesAsset2().gateOpen, false);
 		}
 
 		public void DrawPanel()
@@ -418,7 +418,7 @@ namespace Defense.GUI
 		{
 			base.ForwardConfirm();
 			ActionButton.onClick.AddListener(HandleClearOnOpenHook);
-			Singleton<PlayerController>.Instance2.OCCKJBJIOBG(Singleton<AssetDataBaseManager>.Instance2.GetGamesAsset2().gateOpen, true);
+			Singleton<PlayerController>.Instance2.PlaySoundEffect(Singleton<AssetDataBaseManager>.Instance2.GetGamesAsset2().gateOpen, true);
 		}
 
 		public void SetAsset(GateAsset gateAsset)
@@ -469,7 +469,7 @@ namespace Defense.GUI
 		{
 			base.ScrollPanel();
 			ActionButton.onClick.AddListener(HandleClearOnOpenExtra);
-			Singleton<PlayerController>.Instance2.CEMPMBBBDPC(Singleton<AssetDataBaseManager>.Instance2.GetGamesAsset2().gateOpen, false);
+			Singleton<PlayerController>.Instance2.PlayGuiSound(Singleton<AssetDataBaseManager>.Instance2.GetGamesAsset2().gateOpen, false);
 		}
 
 		private void HandleClearOnOpenExtraAlt2()
@@ -491,7 +491,7 @@ namespace Defense.GUI
 		{
 			base.InitializePanel();
 			ActionButton.onClick.AddListener(HandleClearOnPauseHook);
-			Singleton<PlayerController>.Instance2.OCCKJBJIOBG(Singleton<AssetDataBaseManager>.Instance2.GetGamesAsset().gateOpen, false);
+			Singleton<PlayerController>.Instance2.PlaySoundEffect(Singleton<AssetDataBaseManager>.Instance2.GetGamesAsset().gateOpen, false);
 		}
 
 		private void HandleLayoutPanelAlt()
@@ -519,7 +519,7 @@ namespace Defense.GUI
 		{
 			base.StartNoticeOnShow();
 			ActionButton.onClick.AddListener(HandleShowBackButtonAndHideAlt);
-			Singleton<PlayerController>.Instance2.CEMPMBBBDPC(Singleton<AssetDataBaseManager>.Instance2.GetGamesAsset2().gateOpen, false);
+			Singleton<PlayerController>.Instance2.PlayGuiSound(Singleton<AssetDataBaseManager>.Instance2.GetGamesAsset2().gateOpen, false);
 		}
 
 		public void ShowContent()

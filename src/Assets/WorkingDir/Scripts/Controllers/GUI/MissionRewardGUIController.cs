@@ -25,7 +25,7 @@ namespace Defense.GUI
 			base.Start();
 			ConfirmButton.onClick.AddListener(new UnityEngine.Events.UnityAction(TakeButtonHandler));
 
-			Singleton<PlayerController>.Instance2.FOGOLEFBKAC(Singleton<AssetDataBaseManager>.Instance2.GetGamesAsset2().rewardAudio, false);
+			Singleton<PlayerController>.Instance2.PlayAudioAsset(Singleton<AssetDataBaseManager>.Instance2.GetGamesAsset2().rewardAudio, false);
 		}
 
 		public void TakeButtonHandler()

@@ -30,13 +30,13 @@ namespace Defense
             }
         }
 
-        public void FOGOLEFBKAC(AudioAsset sound, bool interrupt)
+        public void PlayAudioAsset(AudioAsset sound, bool interrupt)
         {
             PlaySound(sound, interrupt);
         }
 
-        public void OCCKJBJIOBG(AudioAsset sound, bool interrupt) { PlaySound(sound, interrupt); }
-        public void CEMPMBBBDPC(AudioAsset sound, bool interrupt) { PlaySound(sound, interrupt); }
+        public void PlaySoundEffect(AudioAsset sound, bool interrupt) { PlaySound(sound, interrupt); }
+        public void PlayGuiSound(AudioAsset sound, bool interrupt) { PlaySound(sound, interrupt); }
         public void PlayMusic(AudioAsset sound, bool interrupt) { PlaySound(sound, interrupt); }
         public void PlayClip(AudioAsset sound, bool interrupt) { PlaySound(sound, interrupt); }
         public void PlayAudio(AudioAsset sound, bool interrupt) { PlaySound(sound, interrupt); }
@@ -65,23 +65,23 @@ namespace Defense
         public void PlayClickSound() { PlayDownSound(); }
 
         // start the level again (replay, restart): the Level scene loads anew
-        public void FEBOKOGBGLP(bool showLoading)
+        public void ReloadLevelScene(bool showLoading)
         {
             Singleton<Loader>.Instance2.LoadSceneNotAsync(GameConfig.LevelSceneName, showLoading);
         }
 
-        public void RestartLevel(bool showLoading) { FEBOKOGBGLP(showLoading); }
-        public void SetPlayerActive(bool active) { if (active) FEBOKOGBGLP(true); }
-        public void BAIMFDEPMFF(bool showLoading) { FEBOKOGBGLP(showLoading); }
-        public void PMNFBCFNCDJ(bool showLoading) { FEBOKOGBGLP(showLoading); }
+        public void RestartLevel(bool showLoading) { ReloadLevelScene(showLoading); }
+        public void SetPlayerActive(bool active) { if (active) ReloadLevelScene(true); }
+        public void BAIMFDEPMFF(bool showLoading) { ReloadLevelScene(showLoading); }
+        public void ReplayLevel(bool showLoading) { ReloadLevelScene(showLoading); }
         // the weapon tree changed (tutorial macros): the level loads anew with it
-        public void ReloadWeapons(bool showLoading) { FEBOKOGBGLP(showLoading); }
-        public void ResetWeapons(bool showLoading) { FEBOKOGBGLP(showLoading); }
-        public void RebuildWeapons(bool showLoading) { FEBOKOGBGLP(showLoading); }
+        public void ReloadWeapons(bool showLoading) { ReloadLevelScene(showLoading); }
+        public void ResetWeapons(bool showLoading) { ReloadLevelScene(showLoading); }
+        public void RebuildWeapons(bool showLoading) { ReloadLevelScene(showLoading); }
         // a main-menu tutorial hint is done, or the hero window's Play: the level starts
-        public void SetMovementEnabled(bool showLoading) { FEBOKOGBGLP(showLoading); }
-        public void SetControlsEnabled(bool showLoading) { FEBOKOGBGLP(showLoading); }
-        public void LockCameraInput(bool showLoading) { FEBOKOGBGLP(showLoading); }
+        public void SetMovementEnabled(bool showLoading) { ReloadLevelScene(showLoading); }
+        public void SetControlsEnabled(bool showLoading) { ReloadLevelScene(showLoading); }
+        public void LockCameraInput(bool showLoading) { ReloadLevelScene(showLoading); }
 
         // the tutorial level is over: on to the world map
         public void ResolveTutorial()
@@ -108,6 +108,6 @@ namespace Defense
         }
 
         public void SendPlayerWinLevelInArenaEventX2Gold() { SendPlayerWinLevelInArenaEvent(); }
-        public void OBLAJKJJDHN() { SendPlayerWinLevelInArenaEvent(); }
+        public void ReportTutorialLevelEnded() { SendPlayerWinLevelInArenaEvent(); }
     }
 }

@@ -87,25 +87,25 @@ namespace Defense.GUI
 		{
 			base.PauseOverrideOnOpen();
 			this.TakeButton.onClick.AddListener(new UnityAction(this.TakeButtonHandler));
-			Singleton<PlayerController>.Instance2.FOGOLEFBKAC(Singleton<AssetDataBaseManager>.Instance2.GetGamesAsset2().rewardAudio, false);
+			Singleton<PlayerController>.Instance2.PlayAudioAsset(Singleton<AssetDataBaseManager>.Instance2.GetGamesAsset2().rewardAudio, false);
 		}
 		public virtual void ClearOnDisableHook()
 		{
 			base.ForwardDismiss();
 			this.TakeButton.onClick.AddListener(new UnityAction(this.TakeButtonHandler));
-			Singleton<PlayerController>.Instance2.OCCKJBJIOBG(Singleton<AssetDataBaseManager>.Instance2.GetGamesAsset2().rewardAudio, true);
+			Singleton<PlayerController>.Instance2.PlaySoundEffect(Singleton<AssetDataBaseManager>.Instance2.GetGamesAsset2().rewardAudio, true);
 		}
 		public virtual void OnRefreshReward()
 		{
 			base.InitializePanel();
 			this.TakeButton.onClick.AddListener(new UnityAction(this.TakeButtonHandler));
-			Singleton<PlayerController>.Instance2.FOGOLEFBKAC(Singleton<AssetDataBaseManager>.Instance2.GetGamesAsset().rewardAudio, false);
+			Singleton<PlayerController>.Instance2.PlayAudioAsset(Singleton<AssetDataBaseManager>.Instance2.GetGamesAsset().rewardAudio, false);
 		}
 		public override void Start()
 		{
 			base.Start();
 			this.TakeButton.onClick.AddListener(new UnityAction(this.TakeButtonHandler));
-			Singleton<PlayerController>.Instance2.FOGOLEFBKAC(Singleton<AssetDataBaseManager>.Instance2.GetGamesAsset2().rewardAudio, false);
+			Singleton<PlayerController>.Instance2.PlayAudioAsset(Singleton<AssetDataBaseManager>.Instance2.GetGamesAsset2().rewardAudio, false);
 		}
 	}
 }

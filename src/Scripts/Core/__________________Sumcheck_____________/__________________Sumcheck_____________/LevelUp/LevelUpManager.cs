@@ -429,7 +429,7 @@ namespace Defense.LevelUp
             var prevCount = GetPointsAvailable();
 
             AddTalentPoints(prevCount + count);
-            Singleton<PlayerController>.Instance2.FOGOLEFBKAC(Singleton<AssetDataBaseManager>.Instance2.GetGamesAsset2().dTake, false);
+            Singleton<PlayerController>.Instance2.PlayAudioAsset(Singleton<AssetDataBaseManager>.Instance2.GetGamesAsset2().dTake, false);
             Singleton<TokenManager>.Instance2.LOOADFECNPE(TokenKind.DiamondsEarned, new IntToken(count), false);
         }
 

@@ -62,7 +62,7 @@ namespace Defense.GUI
             base.Start();
             AmuletContainerGUIController.AmuletSelected.AddListener(new UnityAction<Defense.Core.Assets.AmuletAsset>(this.OnAmuletSelected));
             base.StartCoroutine(this.SelectCurrentAmulet());
-            Singleton<PlayerController>.Instance2.FOGOLEFBKAC(Singleton<AssetDataBaseManager>.Instance2.GetGamesAsset2().windowsOpen, false);
+            Singleton<PlayerController>.Instance2.PlayAudioAsset(Singleton<AssetDataBaseManager>.Instance2.GetGamesAsset2().windowsOpen, false);
         }
 
         public override void CloseButton()
