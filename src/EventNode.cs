@@ -26,7 +26,7 @@ namespace Defense.GUI
 
 		private void OnClaimClicked()
 		{
-			GuiMessenger.BABDBIMEPOG();
+			GuiMessenger.ShowEventGUI();
 		}
 	}
 }

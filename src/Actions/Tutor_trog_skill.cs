@@ -36,7 +36,7 @@ namespace Defense.Actions
 
 		private void ShowHint()
 		{
-			Defense.GUI.GuiMessenger.DCKNHDODBOC(Asset.masks[0]);
+			Defense.GUI.GuiMessenger.ShowMaskHint(Asset.masks[0]);
 		}
 
 		private bool triggered;

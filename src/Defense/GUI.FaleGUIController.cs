@@ -28,7 +28,7 @@ namespace Defense.GUI
 
 		private void LoadMapScene()
 		{
-			GuiMessenger.FNNEMHNAPED();
+			GuiMessenger.HideLevelHud();
 			Singleton<Loader>.Instance2.LoadSceneNotAsync(SceneNames.LevelSceneName, true);
 		}
 
@@ -74,7 +74,7 @@ namespace Defense.GUI
 
 		private void ReloadLevelScene()
 		{
-			GuiMessenger.EMLJNICNOBH();
+			GuiMessenger.HideHudElements();
 			Singleton<Loader>.Instance2.CPBJDHEGEOK(SceneNames.LevelSceneName, false);
 		}
 
@@ -125,7 +125,7 @@ namespace Defense.GUI
 
 		private void LoadLevelSceneOnOpen()
 		{
-			GuiMessenger.FNNEMHNAPED();
+			GuiMessenger.HideLevelHud();
 			Singleton<Loader>.Instance2.LoadSceneNotAsync(SceneNames.LevelSceneName, false);
 		}
 
@@ -216,7 +216,7 @@ namespace Defense.GUI
 
 		private void LoadLevelSceneWithTransition()
 		{
-			GuiMessenger.FNNEMHNAPED();
+			GuiMessenger.HideLevelHud();
 			Singleton<Loader>.Instance2.AIHAGOIJKJD(SceneNames.LevelSceneName, true);
 		}
 
@@ -239,7 +239,7 @@ namespace Defense.GUI
 
 		private void LoadLevelSceneOnPause()
 		{
-			GuiMessenger.EMLJNICNOBH();
+			GuiMessenger.HideHudElements();
 			Singleton<Loader>.Instance2.LoadSceneNotAsync(SceneNames.LevelSceneName, false);
 		}
 
@@ -288,7 +288,7 @@ namespace Defense.GUI
 
 		private void ReloadLevelSceneAfterHide()
 		{
-			GuiMessenger.FNNEMHNAPED();
+			GuiMessenger.HideLevelHud();
 			Singleton<Loader>.Instance2.CPBJDHEGEOK(SceneNames.LevelSceneName, true);
 		}
 
@@ -438,7 +438,7 @@ namespace Defense.GUI
 
 		private void ReloadLevelSceneAfterScroll()
 		{
-			GuiMessenger.FNNEMHNAPED();
+			GuiMessenger.HideLevelHud();
 			Singleton<Loader>.Instance2.CPBJDHEGEOK(SceneNames.LevelSceneName, true);
 		}
 

@@ -97,7 +97,7 @@ namespace Defense.GUI
 					current.icon360.Value = DefaultRewardIcon;
 				}
 				Singleton<LevelUpManager>.Instance2.ApplyReward(current, true);
-				RewardGUIController rewardGUIController = GuiMessenger.PEHFMBJFOCL();
+				RewardGUIController rewardGUIController = GuiMessenger.OpenRewardGUI();
 				rewardGUIController.SetAsset(current, OnRewardClosed);
 				while (!rewardClosed)
 				{

@@ -140,7 +140,7 @@ namespace Defense.Tests
             Frames(60);
             Assert.True(Hero.Mechanic.Health >= health);
 
-            GuiMessenger.DCKNHDODBOC(poison);
+            GuiMessenger.ShowMaskHint(poison);
             Frames(1);
             HintGUI hint = Object.FindObjectOfType<HintGUI>();
             Assert.False(string.IsNullOrEmpty(hint.hintText.text));

@@ -8,7 +8,7 @@ namespace Defense.GUI
 
         void Start()
         {
-            GuiMessenger.NHOMBALDLIC(this.transform, IsEnabled);
+            GuiMessenger.ShowSoulMonitor(this.transform, IsEnabled);
         }
     }
 }

@@ -6,7 +6,7 @@ namespace Defense.GUI
     {
         void Start()
         {
-            GuiMessenger.NDFMBPHGCAC(this.transform);
+            GuiMessenger.ShowStarsMonitor(this.transform);
         }
     }
 }

@@ -30,7 +30,7 @@ namespace Defense.GUI
 
 		public void UpdateBtn()
 		{
-			GuiMessenger.HNJKCIEFDMJ ( mCurrentWeapon );
+			GuiMessenger.ShowCardUpgradeWindow ( mCurrentWeapon );
 		}
 
             private void AddContainer(WeaponAsset weapon)
@@ -130,7 +130,7 @@ namespace Defense.GUI
         {
             if (Singleton<Loader>.Instance2.AMLACOMICGM == SceneNames.LevelSceneName)
             {
-                GuiMessenger.FNNEMHNAPED();
+                GuiMessenger.HideLevelHud();
             }
             Singleton<Loader>.Instance2.LoadLastSceneNotAcync();
         }

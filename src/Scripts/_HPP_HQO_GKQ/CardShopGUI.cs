@@ -64,7 +64,7 @@ namespace Defense.GUI {
 
       public override void CloseButton()
       {
-          GuiMessenger.FNNEMHNAPED();
+          GuiMessenger.HideLevelHud();
           Singleton<Loader>.Instance2.LoadSceneNotAsync(GameConfig.MainMenuSceneName, true);
       }
 

@@ -66,7 +66,7 @@ namespace Defense.GUI
         private void OnGemsSpent(int amount)
         {
             Telravo.Singleton<LevelUpManager>.Instance2.ApplyWorldProgress();
-            GuiMessenger.BABDBIMEPOG();
+            GuiMessenger.ShowEventGUI();
             Telravo.Singleton<LevelUpManager>.Instance2.Catalog.ELHOIGFEODJ();
             CloseButton();
         }

@@ -187,7 +187,7 @@ namespace Defense.GUI
 
         public override void UnregisterBackButtonOnHide()
         {
-            GuiMessenger.FNNEMHNAPED();
+            GuiMessenger.HideLevelHud();
             Singleton<Loader>.Instance2.CPBJDHEGEOK(SceneNames.LevelSceneName, true);
         }
 
@@ -293,7 +293,7 @@ namespace Defense.GUI
 
         public override void HidePanel()
         {
-            GuiMessenger.EMLJNICNOBH();
+            GuiMessenger.HideHudElements();
             Singleton<Loader>.Instance2.CPBJDHEGEOK(SceneNames.LevelSceneName, true);
         }
 
@@ -311,19 +311,19 @@ namespace Defense.GUI
 
         public override void HideBackButtonAndRelease()
         {
-            GuiMessenger.FNNEMHNAPED();
+            GuiMessenger.HideLevelHud();
             Singleton<Loader>.Instance2.AIHAGOIJKJD(SceneNames.LevelSceneName, false);
         }
 
         public override void CloseButton()
         {
-            GuiMessenger.FNNEMHNAPED();
+            GuiMessenger.HideLevelHud();
             Singleton<Loader>.Instance2.LoadSceneNotAsync(SceneNames.LevelSceneName, true);
         }
 
         public virtual void PauseOnShow()
         {
-            GuiMessenger.FNNEMHNAPED();
+            GuiMessenger.HideLevelHud();
             Singleton<Loader>.Instance2.AIHAGOIJKJD(SceneNames.LevelSceneName, true);
         }
 
@@ -342,19 +342,19 @@ namespace Defense.GUI
 
         public override void CollapsePanel()
         {
-            GuiMessenger.FNNEMHNAPED();
+            GuiMessenger.HideLevelHud();
             Singleton<Loader>.Instance2.CPBJDHEGEOK(SceneNames.LevelSceneName, true);
         }
 
         public virtual void OnItemRelease()
         {
-            GuiMessenger.FNNEMHNAPED();
+            GuiMessenger.HideLevelHud();
             Singleton<Loader>.Instance2.AIHAGOIJKJD(SceneNames.LevelSceneName, false);
         }
 
         public virtual void OpenScrollEdge()
         {
-            GuiMessenger.EMLJNICNOBH();
+            GuiMessenger.HideHudElements();
             Singleton<Loader>.Instance2.LoadSceneNotAsync(SceneNames.LevelSceneName, true);
         }
 
@@ -367,7 +367,7 @@ namespace Defense.GUI
 
         public override void StartBackButtonRoutine()
         {
-            GuiMessenger.FNNEMHNAPED();
+            GuiMessenger.HideLevelHud();
             Singleton<Loader>.Instance2.LoadSceneNotAsync(SceneNames.LevelSceneName, true);
         }
 
@@ -397,7 +397,7 @@ namespace Defense.GUI
 
         public override void DestroyOwnerOnClose()
         {
-            GuiMessenger.FNNEMHNAPED();
+            GuiMessenger.HideLevelHud();
             Singleton<Loader>.Instance2.LoadSceneNotAsync(SceneNames.LevelSceneName, false);
         }
 
@@ -409,7 +409,7 @@ namespace Defense.GUI
 
         public override void ApplyOpenPause()
         {
-            GuiMessenger.EMLJNICNOBH();
+            GuiMessenger.HideHudElements();
             Singleton<Loader>.Instance2.NLFHHJFMOEL(SceneNames.LevelSceneName, false);
         }
 

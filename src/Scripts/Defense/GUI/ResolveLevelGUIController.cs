@@ -50,7 +50,7 @@ namespace Defense.GUI
 
         private void ToMapSceneAction()
         {
-            GuiMessenger.FNNEMHNAPED();
+            GuiMessenger.HideLevelHud();
             Singleton<Loader>.Instance2.LoadSceneNotAsync(SceneNames.LevelSceneName, true);
         }
 

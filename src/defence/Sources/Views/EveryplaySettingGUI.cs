@@ -98,7 +98,7 @@ namespace Defense
 
 			private static void GoToMainMenu()
 			{
-				GuiMessenger.FNNEMHNAPED();
+				GuiMessenger.HideLevelHud();
 				Telravo.Singleton<Telravo.Loader>.Instance2.LoadSceneNotAsync(GameConfig.MainMenuSceneName, true);
 			}
 
@@ -161,13 +161,13 @@ namespace Defense
 
 			public virtual void HideBackButtonOnShow()
 			{
-				GuiMessenger.EMLJNICNOBH();
+				GuiMessenger.HideHudElements();
 				Telravo.Singleton<Telravo.Loader>.Instance2.LoadSceneNotAsync(GameConfig.MainMenuSceneName, true);
 			}
 
 			public override void CloseButton()
 			{
-				GuiMessenger.FNNEMHNAPED();
+				GuiMessenger.HideLevelHud();
 				Telravo.Singleton<Telravo.Loader>.Instance2.LoadSceneNotAsync(GameConfig.MainMenuSceneName, true);
 			}
 
@@ -203,7 +203,7 @@ namespace Defense
 
 			public virtual void ClearOnPauseHook()
 			{
-				GuiMessenger.FNNEMHNAPED();
+				GuiMessenger.HideLevelHud();
 				Telravo.Singleton<Telravo.Loader>.Instance2.NLFHHJFMOEL(GameConfig.MainMenuSceneName, true);
 			}
 

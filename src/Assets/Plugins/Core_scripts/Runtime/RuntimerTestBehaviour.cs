@@ -85,13 +85,13 @@ namespace Defense.RuntimeTests
 
         void OnWin()
         {
-            GuiMessenger.FNNEMHNAPED();
+            GuiMessenger.HideLevelHud();
             Singleton<Loader>.Instance2.LoadSceneNotAsync(GameConfig.MainMenuSceneName, true);
         }
 
         void OnFail()
         {
-            GuiMessenger.FNNEMHNAPED();
+            GuiMessenger.HideLevelHud();
             Singleton<Loader>.Instance2.LoadSceneNotAsync(GameConfig.MainMenuSceneName, true);
         }
 

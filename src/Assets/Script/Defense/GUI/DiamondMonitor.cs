@@ -8,7 +8,7 @@ namespace Defense.GUI
 		public bool ActiveFlag;
 
 		void Start() {
-			GuiMessenger.HNKNHFBHJPC (base.transform, ActiveFlag);
+			GuiMessenger.ShowDiamondMonitor (base.transform, ActiveFlag);
 		}
 	}
 }

@@ -6,7 +6,7 @@ namespace Defense.GUI {
 		}
 
 		void Start() {
-			GuiMessenger.LCLANEMJAEM (base.transform);
+			GuiMessenger.ShowLeaderMonitor (base.transform);
 		}
 	}
 }

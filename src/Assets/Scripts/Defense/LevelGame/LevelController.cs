@@ -99,7 +99,7 @@ namespace Defense.LevelGame
                         if (PlayerStateChecks.JKIHOKOPLJA(Singleton<AssetDataBaseManager>.Instance2.GetLevel0Trigger()))
                         {
                             Singleton<PlayerController>.Instance2.ReportTutorialLevelEnded();
-                            GuiMessenger.FNNEMHNAPED();
+                            GuiMessenger.HideLevelHud();
                             Singleton<Loader>.Instance2.LoadSceneNotAsync(GameConfig.MainMenuSceneName, true);
                         }
                         else

@@ -53,7 +53,7 @@ namespace Defense.GUI
             RewardAsset asset = RewardAsset.CreateRewardFromGenerateFour(generator.rewardsGenerate);
             asset.nativeSizeIcon = true;
             Singleton<LevelUpManager>.Instance2.ApplyReward(asset, true);
-            RewardGUIController rewardGUIController = GuiMessenger.PEHFMBJFOCL();
+            RewardGUIController rewardGUIController = GuiMessenger.OpenRewardGUI();
             rewardGUIController.SetAsset(asset, LoadItemScene);
         }
 

@@ -29,7 +29,7 @@ namespace Defense.GUI
         // the main menu's popups
         public static TalenUpdateNotification ShowTalentUpdateNotification() { return Creat<TalenUpdateNotification>("TalenUpdateNotification", null); }
         public static RewardGUIController ShowRewardGUI() { return Creat<RewardGUIController>("RewardGUIController", null); }
-        public static RewardGUIController PEHFMBJFOCL() { return ShowRewardGUI(); }
+        public static RewardGUIController OpenRewardGUI() { return ShowRewardGUI(); }
         public static AchiveCompleteGUI ShowAchiveCompleteGUI() { return Creat<AchiveCompleteGUI>("AchiveCompleteGUI", null); }
         public static MissionRewardGUIController ShowMissionRewardGUI() { return Creat<MissionRewardGUIController>("MissionRewardGUIController", null); }
         public static GateComplectionGUI ShowGateComplectionGUI() { return Creat<GateComplectionGUI>("GateComplectionGUI", null); }
@@ -43,16 +43,16 @@ namespace Defense.GUI
         }
 
         // the raid event's window: the game's EventGUIController, which starts the event's level
-        public static void BABDBIMEPOG()
+        public static void ShowEventGUI()
         {
             Creat<EventGUIController>("EventGUIController", null);
         }
 
         // the currency counters: each monitor puts its counter under itself
-        public static void NHOMBALDLIC(Transform parent, bool enabled) { Creat<SoulMonitorController>("SoulMonitorController", parent).SetAsset(enabled); }
-        public static void NDFMBPHGCAC(Transform parent) { Creat<StarsMonitorController>("StarsMonitorController", parent); }
-        public static void LCLANEMJAEM(Transform parent) { Creat<LeaderMonitorController>("LeaderMonitorController", parent); }
-        public static void HNKNHFBHJPC(Transform parent, bool enabled) { Creat<DiamondMonitorController>("DiamondMonitorController", parent).SetAsset(enabled); }
+        public static void ShowSoulMonitor(Transform parent, bool enabled) { Creat<SoulMonitorController>("SoulMonitorController", parent).SetAsset(enabled); }
+        public static void ShowStarsMonitor(Transform parent) { Creat<StarsMonitorController>("StarsMonitorController", parent); }
+        public static void ShowLeaderMonitor(Transform parent) { Creat<LeaderMonitorController>("LeaderMonitorController", parent); }
+        public static void ShowDiamondMonitor(Transform parent, bool enabled) { Creat<DiamondMonitorController>("DiamondMonitorController", parent).SetAsset(enabled); }
 
         // a window of the game: its prefab under Resources/Prefabs/GUI when there is one, else a new object with the controller
         private static T Creat<T>(string name, Transform parent) where T : Component
@@ -80,20 +80,20 @@ namespace Defense.GUI
         public static void SaveChange() { PlayerPrefs.Save(); }
 
         // the card upgrade window of a weapon or amulet (CompleteUpdateAssetComtroller); the tutorial's hint on a mask: the game's hint window (HintGUI)
-        public static void HNJKCIEFDMJ(Defense.Core.Assets.AssetBase asset) { Creat<CompleteUpdateAssetComtroller>("CompleteUpdateAssetComtroller", null).SetAsset(asset); }
-        public static void DCKNHDODBOC(MaskAsset mask) { Creat<HintGUI>("HintGUI", null); }
+        public static void ShowCardUpgradeWindow(Defense.Core.Assets.AssetBase asset) { Creat<CompleteUpdateAssetComtroller>("CompleteUpdateAssetComtroller", null).SetAsset(asset); }
+        public static void ShowMaskHint(MaskAsset mask) { Creat<HintGUI>("HintGUI", null); }
 
         // back in the level from the shop: its HUD comes with the scene, nothing to show again
         public static void Restore() { }
 
         // the offer popup: the game's OfferGUIController, which leads to the Diamonds scene
-        public static void HGOPHHDDDCJ()
+        public static void ShowOfferGUI()
         {
             Creat<OfferGUIController>("OfferGUIController", null);
         }
 
         // a card's upgrade is available: the game's AssetUpdateController, which leads to the upgrade screen
-        public static void FAJMPGNEFEP(Telravo.LevelUp.LevelUpObject card)
+        public static void ShowAssetUpdateWindow(Telravo.LevelUp.LevelUpObject card)
         {
             AssetUpdateController window = Creat<AssetUpdateController>("AssetUpdateController", null);
             window.SetAsset(card as Defense.LevelUp.CardUpgrade);
@@ -105,10 +105,10 @@ namespace Defense.GUI
         {
         }
 
-        public static void FNNEMHNAPED() { HideHUD(); }
+        public static void HideLevelHud() { HideHUD(); }
         public static void GHHNLGBKIEG() { HideHUD(); }
         public static void CODJDOKBJLK() { HideHUD(); }
-        public static void EMLJNICNOBH() { HideHUD(); }
+        public static void HideHudElements() { HideHUD(); }
         public static void ClearMessages() { HideHUD(); }
         public static void Clear() { HideHUD(); }
 

@@ -81,7 +81,7 @@ namespace Defense.LevelUp
         {
             if (levelUpObject is CardUpgrade)
             {
-                Defense.GUI.GuiMessenger.FAJMPGNEFEP(levelUpObject as CardUpgrade);
+                Defense.GUI.GuiMessenger.ShowAssetUpdateWindow(levelUpObject as CardUpgrade);
             }
         }
 
@@ -330,7 +330,7 @@ namespace Defense.LevelUp
                     if (!Tier.IsCompletedOrSnapshot(false) && !Tier.IsStarted())
                     {
                         Tier.StartTimer();
-                        Defense.GUI.GuiMessenger.HGOPHHDDDCJ();
+                        Defense.GUI.GuiMessenger.ShowOfferGUI();
                     }
                     break;
                 case RewardKind.FDLAGPLFKFI:

@@ -139,7 +139,7 @@ namespace Defense.GUI
 
         private void OnBuyCardClicked()
         {
-            GuiMessenger.HNJKCIEFDMJ(this.amuletLevelUp.GetLinkedAsset() as Defense.Core.Assets.AssetBase);
+            GuiMessenger.ShowCardUpgradeWindow(this.amuletLevelUp.GetLinkedAsset() as Defense.Core.Assets.AssetBase);
         }
 
         private System.Collections.IEnumerator SelectCurrentAmulet()
