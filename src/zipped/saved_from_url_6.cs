@@ -23,7 +23,7 @@ namespace Defense.LevelUp
 		}
 		public int GetCountOrOne1()
 		{
-			if (PlayerStateChecks.JKIHOKOPLJA(Telravo.Singleton<AssetDataBaseManager>.Instance2.GetLevel0Trigger()))
+			if (PlayerStateChecks.IsTriggerPending(Telravo.Singleton<AssetDataBaseManager>.Instance2.GetLevel0Trigger()))
 			{
 				return 1;
 			}
@@ -31,7 +31,7 @@ namespace Defense.LevelUp
 		}
 		public int GetCountOrOne2()
 		{
-			if (PlayerStateChecks.JKIHOKOPLJA(Telravo.Singleton<AssetDataBaseManager>.Instance2.GetLevel0Trigger()))
+			if (PlayerStateChecks.IsTriggerPending(Telravo.Singleton<AssetDataBaseManager>.Instance2.GetLevel0Trigger()))
 			{
 				return 1;
 			}
@@ -44,7 +44,7 @@ namespace Defense.LevelUp
 		}
 		public int GetCountOrZero1()
 		{
-			if (PlayerStateChecks.JKIHOKOPLJA(Telravo.Singleton<AssetDataBaseManager>.Instance2.GetLevel0Trigger()))
+			if (PlayerStateChecks.IsTriggerPending(Telravo.Singleton<AssetDataBaseManager>.Instance2.GetLevel0Trigger()))
 			{
 				return 0;
 			}
@@ -62,7 +62,7 @@ namespace Defense.LevelUp
 		}
 		public int OnInitialize()
 		{
-			if (PlayerStateChecks.JKIHOKOPLJA(Telravo.Singleton<AssetDataBaseManager>.Instance2.GetLevel0Trigger()))
+			if (PlayerStateChecks.IsTriggerPending(Telravo.Singleton<AssetDataBaseManager>.Instance2.GetLevel0Trigger()))
 			{
 				return 0;
 			}
@@ -145,7 +145,7 @@ namespace Defense.LevelUp
 		}
 		public int CaptureSnapshot()
 		{
-			if (PlayerStateChecks.JKIHOKOPLJA(Telravo.Singleton<AssetDataBaseManager>.Instance2.GetLevel0Trigger()))
+			if (PlayerStateChecks.IsTriggerPending(Telravo.Singleton<AssetDataBaseManager>.Instance2.GetLevel0Trigger()))
 			{
 				return 1;
 			}
@@ -208,7 +208,7 @@ namespace Defense.LevelUp
 		}
 		public int GetCountOrOne4()
 		{
-			if (PlayerStateChecks.JKIHOKOPLJA(Telravo.Singleton<AssetDataBaseManager>.Instance2.GetLevel0Trigger()))
+			if (PlayerStateChecks.IsTriggerPending(Telravo.Singleton<AssetDataBaseManager>.Instance2.GetLevel0Trigger()))
 			{
 				return 1;
 			}
@@ -221,7 +221,7 @@ namespace Defense.LevelUp
 		}
 		public int GetCountOrOne5()
 		{
-			if (PlayerStateChecks.JKIHOKOPLJA(Telravo.Singleton<AssetDataBaseManager>.Instance2.GetLevel0Trigger()))
+			if (PlayerStateChecks.IsTriggerPending(Telravo.Singleton<AssetDataBaseManager>.Instance2.GetLevel0Trigger()))
 			{
 				return 1;
 			}
@@ -259,7 +259,7 @@ namespace Defense.LevelUp
 		}
 		public int CloneSnapshot()
 		{
-			if (PlayerStateChecks.JKIHOKOPLJA(Telravo.Singleton<AssetDataBaseManager>.Instance2.GetLevel0Trigger()))
+			if (PlayerStateChecks.IsTriggerPending(Telravo.Singleton<AssetDataBaseManager>.Instance2.GetLevel0Trigger()))
 			{
 				return 0;
 			}
@@ -284,7 +284,7 @@ namespace Defense.LevelUp
 		public static Telravo.NoArgEvent ValueChanged = new Telravo.NoArgEvent();
 		public int GetCachedValue()
 		{
-			if (PlayerStateChecks.JKIHOKOPLJA(Telravo.Singleton<AssetDataBaseManager>.Instance2.GetLevel0Trigger()))
+			if (PlayerStateChecks.IsTriggerPending(Telravo.Singleton<AssetDataBaseManager>.Instance2.GetLevel0Trigger()))
 			{
 				return 0;
 			}
@@ -292,7 +292,7 @@ namespace Defense.LevelUp
 		}
 		public int GetCountOrZero5()
 		{
-			if (PlayerStateChecks.JKIHOKOPLJA(Telravo.Singleton<AssetDataBaseManager>.Instance2.GetLevel0Trigger()))
+			if (PlayerStateChecks.IsTriggerPending(Telravo.Singleton<AssetDataBaseManager>.Instance2.GetLevel0Trigger()))
 			{
 				return 0;
 			}
@@ -320,7 +320,7 @@ namespace Defense.LevelUp
 		}
 		public int GetLocalJson()
 		{
-			if (PlayerStateChecks.JKIHOKOPLJA(Telravo.Singleton<AssetDataBaseManager>.Instance2.GetLevel0Trigger()))
+			if (PlayerStateChecks.IsTriggerPending(Telravo.Singleton<AssetDataBaseManager>.Instance2.GetLevel0Trigger()))
 			{
 				return 0;
 			}
@@ -358,7 +358,7 @@ namespace Defense.LevelUp
 		}
 		public int GetCountOrZero7()
 		{
-			if (PlayerStateChecks.JKIHOKOPLJA(Telravo.Singleton<AssetDataBaseManager>.Instance2.GetLevel0Trigger()))
+			if (PlayerStateChecks.IsTriggerPending(Telravo.Singleton<AssetDataBaseManager>.Instance2.GetLevel0Trigger()))
 			{
 				return 0;
 			}
@@ -386,7 +386,7 @@ namespace Defense.LevelUp
 		}
 		public int OnDatabaseLost()
 		{
-			if (PlayerStateChecks.JKIHOKOPLJA(Telravo.Singleton<AssetDataBaseManager>.Instance2.GetLevel0Trigger()))
+			if (PlayerStateChecks.IsTriggerPending(Telravo.Singleton<AssetDataBaseManager>.Instance2.GetLevel0Trigger()))
 			{
 				return 1;
 			}
@@ -419,7 +419,7 @@ namespace Defense.LevelUp
 		}
 		public int GetCountOrOne7()
 		{
-			if (PlayerStateChecks.JKIHOKOPLJA(Telravo.Singleton<AssetDataBaseManager>.Instance2.GetLevel0Trigger()))
+			if (PlayerStateChecks.IsTriggerPending(Telravo.Singleton<AssetDataBaseManager>.Instance2.GetLevel0Trigger()))
 			{
 				return 1;
 			}
@@ -457,7 +457,7 @@ namespace Defense.LevelUp
 		}
 		public int OnUpdateRequested()
 		{
-			if (PlayerStateChecks.JKIHOKOPLJA(Telravo.Singleton<AssetDataBaseManager>.Instance2.GetLevel0Trigger()))
+			if (PlayerStateChecks.IsTriggerPending(Telravo.Singleton<AssetDataBaseManager>.Instance2.GetLevel0Trigger()))
 			{
 				return 0;
 			}
@@ -475,7 +475,7 @@ namespace Defense.LevelUp
 		}
 		public int GetCountOrZero9()
 		{
-			if (PlayerStateChecks.JKIHOKOPLJA(Telravo.Singleton<AssetDataBaseManager>.Instance2.GetLevel0Trigger()))
+			if (PlayerStateChecks.IsTriggerPending(Telravo.Singleton<AssetDataBaseManager>.Instance2.GetLevel0Trigger()))
 			{
 				return 0;
 			}

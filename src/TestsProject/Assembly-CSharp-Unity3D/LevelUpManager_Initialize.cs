@@ -372,7 +372,7 @@ namespace Defense.LevelUp {
                             GUI.GuiMessenger.BFIIFFFIAIN("EGIKADHBFIC", string.Empty);
                             this.Owner.StorageManager.FlushDirtyValues();
                         }
-                        if (PlayerStateChecks.JKIHOKOPLJA(this.GameAsset.level0Trigger)) {
+                        if (PlayerStateChecks.IsTriggerPending(this.GameAsset.level0Trigger)) {
                             this.Owner.Catalog.SetItemKeyBase(((Telravo.Serialized.Scriptable)this.GameAsset.tutorialItems[0]).LKLIHOGNNAJ(), 0);
                             this.Owner.Catalog.SetItemKey(((Telravo.Serialized.Scriptable)this.GameAsset.tutorialItems[1]).HHKFMMFKOCJ(), 1);
                         }

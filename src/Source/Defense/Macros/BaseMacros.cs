@@ -92,8 +92,8 @@ namespace Defense.Macros
 
         protected void DisposeMacro()
         {
-            if (TriggerChecker.JKIHOKOPLJA(_triggerAsset))
-                TriggerChecker.FHBLJDFHBJK(_triggerAsset);
+            if (TriggerChecker.IsTriggerPending(_triggerAsset))
+                TriggerChecker.FireTriggerNow(_triggerAsset);
 
             UnityEngine.Debug.Log("Dispose Marcos: " + Asset.assetName);
             Destroy(gameObject);

@@ -111,7 +111,7 @@ namespace Defense
 			private void Awake()
 			{
 				var trowIAPPopup = Singleton<AssetDataBaseManager>.Instance2.GetGamesAsset2().everyplayPopupTrigger;
-				PlayerStateChecks.FHBLJDFHBJK(trowIAPPopup);
+				PlayerStateChecks.FireTriggerNow(trowIAPPopup);
 				LevelAsset levelOverAsset = Singleton<AssetDataBaseManager>.Instance2.GetCurrentLevel();
 				StringLocalizationAsset levelName = levelOverAsset.name_tag;
 				TitleText.text = LocalizationManager.GetTextByTag(levelName, false);

@@ -66,7 +66,7 @@ namespace Defense.RuntimeTests
             isTelraVo = true;
             FindObjectOfType<LevelTouchController>().enabled = false;
 
-            if (!PlayerStateChecks.JKIHOKOPLJA(Singleton<AssetDataBaseManager>.Instance2.GetLevel0Trigger()))
+            if (!PlayerStateChecks.IsTriggerPending(Singleton<AssetDataBaseManager>.Instance2.GetLevel0Trigger()))
                 FindObjectOfType<Chits>().OnGod(null);
 
             assets = new List<WeaponAsset>();

@@ -96,7 +96,7 @@ namespace Defense.LevelGame
                         State = 1;
                         return true;
                     case 1:
-                        if (PlayerStateChecks.JKIHOKOPLJA(Singleton<AssetDataBaseManager>.Instance2.GetLevel0Trigger()))
+                        if (PlayerStateChecks.IsTriggerPending(Singleton<AssetDataBaseManager>.Instance2.GetLevel0Trigger()))
                         {
                             Singleton<PlayerController>.Instance2.ReportTutorialLevelEnded();
                             GuiMessenger.HideLevelHud();

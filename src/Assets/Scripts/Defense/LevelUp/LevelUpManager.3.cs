@@ -302,7 +302,7 @@ namespace Defense.LevelUp
 						GuiMessenger.GGMHJCJFLLJ("level_id", string.Empty);
 						Owner.StorageManager.FlushDirtyValuesIterator();
 					}
-					if (PlayerStateChecks.JKIHOKOPLJA(GameAsset.level0Trigger))
+					if (PlayerStateChecks.IsTriggerPending(GameAsset.level0Trigger))
 					{
 						Owner.Catalog.SetItemKey(((Scriptable)GameAsset.tutorialItems[0]).AMOMMEOHFKF(), 0);
 						Owner.Catalog.SetItemKey(GameAsset.tutorialItems[1].PNGGJKKIFFD(), 1);

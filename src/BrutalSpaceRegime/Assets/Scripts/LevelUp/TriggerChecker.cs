@@ -8,11 +8,11 @@ namespace Telravo.LevelUp {
             return PlayerStateChecks.IsTriggered(trigger);
         }
 
-        public static bool JKIHOKOPLJA(TriggerAsset trigger) {
+        public static bool IsTriggerPending(TriggerAsset trigger) {
             return PlayerStateChecks.IsTriggered(trigger);
         }
 
-        public static void FHBLJDFHBJK(TriggerAsset trigger) {
+        public static void FireTriggerNow(TriggerAsset trigger) {
             PlayerStateChecks.FireTrigger(trigger);
         }
     }

@@ -9,7 +9,7 @@ namespace Defense {
 			return Defense.LevelUp.Trigger.Current == null ? trigger != null : Defense.LevelUp.Trigger.Current.IsActive(trigger);
 		}
 
-		public static bool JKIHOKOPLJA(TriggerAsset trigger) {
+		public static bool IsTriggerPending(TriggerAsset trigger) {
 			return IsTriggered(trigger);
 		}
 
@@ -36,7 +36,7 @@ namespace Defense {
 			}
 		}
 
-		public static void FHBLJDFHBJK(TriggerAsset trigger) {
+		public static void FireTriggerNow(TriggerAsset trigger) {
 			FireTrigger(trigger);
 		}
 	}

@@ -299,7 +299,7 @@ namespace Defense.LevelUp
 						Defense.GUI.GuiMessenger.GGMHJCJFLLJ("Progress", string.Empty);
 						this.Owner.StorageManager.FlushDirtyValuesForEach();
 					}
-					if (PlayerStateChecks.JKIHOKOPLJA(this.GameAsset.level0Trigger))
+					if (PlayerStateChecks.IsTriggerPending(this.GameAsset.level0Trigger))
 					{
 						this.Owner.Catalog.SetItemKeyBase(((Telravo.Serialized.Scriptable)this.GameAsset.tutorialItems[1]).IFHHFGJKONK(), 0);
 						this.Owner.Catalog.SetItemKey(this.GameAsset.tutorialItems[0].PNGGJKKIFFD(), 1);

@@ -149,7 +149,7 @@ namespace Defense.LevelUp
 
                 case RewardKind.FNHMFBNGEGF:
             reward.triggerReward.ForEach(
-                      entry => {PlayerStateChecks.FHBLJDFHBJK(entry);}
+                      entry => {PlayerStateChecks.FireTriggerNow(entry);}
                     );
             break;
                 case RewardKind.ADMNJIOFIOF:
