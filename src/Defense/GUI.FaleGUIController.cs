@@ -75,7 +75,7 @@ namespace Defense.GUI
 		private void ReloadLevelScene()
 		{
 			GuiMessenger.HideHudElements();
-			Singleton<Loader>.Instance2.CPBJDHEGEOK(SceneNames.LevelSceneName, false);
+			Singleton<Loader>.Instance2.OpenScene(SceneNames.LevelSceneName, false);
 		}
 
 		public void ResumeOverrideOnOpen()
@@ -217,7 +217,7 @@ namespace Defense.GUI
 		private void LoadLevelSceneWithTransition()
 		{
 			GuiMessenger.HideLevelHud();
-			Singleton<Loader>.Instance2.AIHAGOIJKJD(SceneNames.LevelSceneName, true);
+			Singleton<Loader>.Instance2.LoadSceneSync(SceneNames.LevelSceneName, true);
 		}
 
 		public void RegisterBackButtonAlt()
@@ -273,7 +273,7 @@ namespace Defense.GUI
 		private void OpenLevelSelect()
 		{
 			GuiMessenger.CODJDOKBJLK();
-			Singleton<Loader>.Instance2.AIHAGOIJKJD(SceneNames.LevelSceneName, true);
+			Singleton<Loader>.Instance2.LoadSceneSync(SceneNames.LevelSceneName, true);
 		}
 
 		public void ClearOnShowBase()
@@ -289,7 +289,7 @@ namespace Defense.GUI
 		private void ReloadLevelSceneAfterHide()
 		{
 			GuiMessenger.HideLevelHud();
-			Singleton<Loader>.Instance2.CPBJDHEGEOK(SceneNames.LevelSceneName, true);
+			Singleton<Loader>.Instance2.OpenScene(SceneNames.LevelSceneName, true);
 		}
 
 		public void ResolveAndNotify()
@@ -439,7 +439,7 @@ namespace Defense.GUI
 		private void ReloadLevelSceneAfterScroll()
 		{
 			GuiMessenger.HideLevelHud();
-			Singleton<Loader>.Instance2.CPBJDHEGEOK(SceneNames.LevelSceneName, true);
+			Singleton<Loader>.Instance2.OpenScene(SceneNames.LevelSceneName, true);
 		}
 
 		public void StartShowCoroutine()

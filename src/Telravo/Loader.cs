@@ -15,7 +15,7 @@ namespace Telravo
             get { return SceneManager.GetActiveScene().name; }
         }
 
-        public string AMLACOMICGM
+        public string ActiveSceneName
         {
             get { return CurrentScene; }
         }
@@ -70,11 +70,11 @@ namespace Telravo
         public void CallLoadingAnimator(string sceneName, bool showLoading) { LoadSceneAsync(sceneName, showLoading); }
         public void FadeInOrOut(string sceneName, bool showLoading) { LoadSceneAsync(sceneName, showLoading); }
         public void NLFHHJFMOEL(string sceneName, bool showLoading) { LoadSceneNotAsync(sceneName, showLoading); }
-        public void AIHAGOIJKJD(string sceneName, bool showLoading) { LoadSceneNotAsync(sceneName, showLoading); }
-        public void CPBJDHEGEOK(string sceneName, bool showLoading) { LoadSceneNotAsync(sceneName, showLoading); }
+        public void LoadSceneSync(string sceneName, bool showLoading) { LoadSceneNotAsync(sceneName, showLoading); }
+        public void OpenScene(string sceneName, bool showLoading) { LoadSceneNotAsync(sceneName, showLoading); }
         public void KECALJNJIGA(string sceneName, bool showLoading) { LoadSceneAsync(sceneName, showLoading); }
         public void HHKFMMFKOCJ(string sceneName, bool showLoading) { LoadSceneAsync(sceneName, showLoading); }
-        public void OGLGOAIPLJO(string sceneName, bool showLoading) { LoadSceneAsync(sceneName, showLoading); }
+        public void LoadSceneInBackground(string sceneName, bool showLoading) { LoadSceneAsync(sceneName, showLoading); }
         public void JKPLNDJDLEF(string sceneName, bool showLoading) { LoadSceneAsync(sceneName, showLoading); }
     }
 }

@@ -128,7 +128,7 @@ namespace Defense.GUI
 
         public override void CloseButton()
         {
-            if (Singleton<Loader>.Instance2.AMLACOMICGM == SceneNames.LevelSceneName)
+            if (Singleton<Loader>.Instance2.ActiveSceneName == SceneNames.LevelSceneName)
             {
                 GuiMessenger.HideLevelHud();
             }

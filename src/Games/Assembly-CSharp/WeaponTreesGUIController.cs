@@ -79,7 +79,7 @@ namespace Defense.GUI
 
         public virtual void OverridePauseOnShow()
         {
-            Singleton<Loader>.Instance2.OGLGOAIPLJO(SceneNames.LobbyScene, false);
+            Singleton<Loader>.Instance2.LoadSceneInBackground(SceneNames.LobbyScene, false);
         }
 
         public virtual void ResumeTimeOnClose()
@@ -116,7 +116,7 @@ namespace Defense.GUI
 
         public virtual void ClearOnDisableHook()
         {
-            Singleton<Loader>.Instance2.OGLGOAIPLJO(SceneNames.LobbyScene, true);
+            Singleton<Loader>.Instance2.LoadSceneInBackground(SceneNames.LobbyScene, true);
         }
 
         public override void StartNoticeOnShow()
@@ -212,7 +212,7 @@ namespace Defense.GUI
 
         public virtual void ShowLobbyImmediate()
         {
-            Singleton<Loader>.Instance2.OGLGOAIPLJO(SceneNames.LobbyScene, false);
+            Singleton<Loader>.Instance2.LoadSceneInBackground(SceneNames.LobbyScene, false);
         }
 
         private static WeaponTreeAsset LinkedAsUnlockableTree(LevelUp.WeaponTreeLevelUp levelUp)

@@ -188,7 +188,7 @@ namespace Defense.GUI
         public override void UnregisterBackButtonOnHide()
         {
             GuiMessenger.HideLevelHud();
-            Singleton<Loader>.Instance2.CPBJDHEGEOK(SceneNames.LevelSceneName, true);
+            Singleton<Loader>.Instance2.OpenScene(SceneNames.LevelSceneName, true);
         }
 
         protected virtual void OnDialogCancel()
@@ -294,13 +294,13 @@ namespace Defense.GUI
         public override void HidePanel()
         {
             GuiMessenger.HideHudElements();
-            Singleton<Loader>.Instance2.CPBJDHEGEOK(SceneNames.LevelSceneName, true);
+            Singleton<Loader>.Instance2.OpenScene(SceneNames.LevelSceneName, true);
         }
 
         public override void BlockBackButtonOnShow()
         {
             GuiMessenger.GHHNLGBKIEG();
-            Singleton<Loader>.Instance2.CPBJDHEGEOK(SceneNames.LevelSceneName, false);
+            Singleton<Loader>.Instance2.OpenScene(SceneNames.LevelSceneName, false);
         }
 
         public override void ClearOnCloseBase()
@@ -312,7 +312,7 @@ namespace Defense.GUI
         public override void HideBackButtonAndRelease()
         {
             GuiMessenger.HideLevelHud();
-            Singleton<Loader>.Instance2.AIHAGOIJKJD(SceneNames.LevelSceneName, false);
+            Singleton<Loader>.Instance2.LoadSceneSync(SceneNames.LevelSceneName, false);
         }
 
         public override void CloseButton()
@@ -324,13 +324,13 @@ namespace Defense.GUI
         public virtual void PauseOnShow()
         {
             GuiMessenger.HideLevelHud();
-            Singleton<Loader>.Instance2.AIHAGOIJKJD(SceneNames.LevelSceneName, true);
+            Singleton<Loader>.Instance2.LoadSceneSync(SceneNames.LevelSceneName, true);
         }
 
         public override void PauseOverrideOnHide()
         {
             GuiMessenger.GHHNLGBKIEG();
-            Singleton<Loader>.Instance2.AIHAGOIJKJD(SceneNames.LevelSceneName, true);
+            Singleton<Loader>.Instance2.LoadSceneSync(SceneNames.LevelSceneName, true);
         }
 
         public override void ApplyAndNotify()
@@ -343,13 +343,13 @@ namespace Defense.GUI
         public override void CollapsePanel()
         {
             GuiMessenger.HideLevelHud();
-            Singleton<Loader>.Instance2.CPBJDHEGEOK(SceneNames.LevelSceneName, true);
+            Singleton<Loader>.Instance2.OpenScene(SceneNames.LevelSceneName, true);
         }
 
         public virtual void OnItemRelease()
         {
             GuiMessenger.HideLevelHud();
-            Singleton<Loader>.Instance2.AIHAGOIJKJD(SceneNames.LevelSceneName, false);
+            Singleton<Loader>.Instance2.LoadSceneSync(SceneNames.LevelSceneName, false);
         }
 
         public virtual void OpenScrollEdge()
@@ -392,7 +392,7 @@ namespace Defense.GUI
         public override void ClearOnOpenHook()
         {
             GuiMessenger.CODJDOKBJLK();
-            Singleton<Loader>.Instance2.AIHAGOIJKJD(SceneNames.LevelSceneName, true);
+            Singleton<Loader>.Instance2.LoadSceneSync(SceneNames.LevelSceneName, true);
         }
 
         public override void DestroyOwnerOnClose()

@@ -111,19 +111,19 @@ namespace Defense.GUI
         }
         private void RequestSceneLoadAgain()
         {
-            Singleton<Telravo.Loader>.Instance2.CPBJDHEGEOK(SceneNames.NPJIFDMCFIB, false);
+            Singleton<Telravo.Loader>.Instance2.OpenScene(SceneNames.NPJIFDMCFIB, false);
         }
         private void RequestSceneLoad()
         {
-            Singleton<Telravo.Loader>.Instance2.CPBJDHEGEOK(SceneNames.NPJIFDMCFIB, false);
+            Singleton<Telravo.Loader>.Instance2.OpenScene(SceneNames.NPJIFDMCFIB, false);
         }
         private void StartSceneLoad()
         {
-            Singleton<Telravo.Loader>.Instance2.AIHAGOIJKJD(SceneNames.NPJIFDMCFIB, false);
+            Singleton<Telravo.Loader>.Instance2.LoadSceneSync(SceneNames.NPJIFDMCFIB, false);
         }
         private void StartSceneLoadForced()
         {
-            Singleton<Telravo.Loader>.Instance2.AIHAGOIJKJD(SceneNames.NPJIFDMCFIB, true);
+            Singleton<Telravo.Loader>.Instance2.LoadSceneSync(SceneNames.NPJIFDMCFIB, true);
         }
         private void PrepareSceneLoad()
         {
@@ -131,7 +131,7 @@ namespace Defense.GUI
         }
         private void StartSceneLoadForcedAgain()
         {
-            Singleton<Telravo.Loader>.Instance2.AIHAGOIJKJD(SceneNames.NPJIFDMCFIB, true);
+            Singleton<Telravo.Loader>.Instance2.LoadSceneSync(SceneNames.NPJIFDMCFIB, true);
         }
         private void LoadOfferSceneAgain()
         {
