@@ -8,8 +8,8 @@ namespace Defense
         public static string LobbyScene = GameConfig.HeroSceneName;
         public static string CardShopSceneName = GameConfig.CardShopSceneName;
         // the offer popup opens the diamond shop
-        public static string NPJIFDMCFIB = GameConfig.DiamondsSceneName;
+        public static string DiamondsSceneName = GameConfig.DiamondsSceneName;
         // after the item-ads reward
-        public static string HGGIBLAGCNL = GameConfig.ItemSceneName;
+        public static string ItemSceneName = GameConfig.ItemSceneName;
     }
 }

@@ -60,7 +60,7 @@ namespace Defense.GUI
         private void LoadItemScene()
         {
             Singleton<LevelUpManager>.Instance2.CommitLevelState();
-            Singleton<Loader>.Instance2.LoadSceneNotAsync(SceneNames.HGGIBLAGCNL, true);
+            Singleton<Loader>.Instance2.LoadSceneNotAsync(SceneNames.ItemSceneName, true);
         }
         #endregion
     }

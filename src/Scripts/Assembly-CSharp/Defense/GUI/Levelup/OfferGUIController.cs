@@ -111,31 +111,31 @@ namespace Defense.GUI
         }
         private void RequestSceneLoadAgain()
         {
-            Singleton<Telravo.Loader>.Instance2.OpenScene(SceneNames.NPJIFDMCFIB, false);
+            Singleton<Telravo.Loader>.Instance2.OpenScene(SceneNames.DiamondsSceneName, false);
         }
         private void RequestSceneLoad()
         {
-            Singleton<Telravo.Loader>.Instance2.OpenScene(SceneNames.NPJIFDMCFIB, false);
+            Singleton<Telravo.Loader>.Instance2.OpenScene(SceneNames.DiamondsSceneName, false);
         }
         private void StartSceneLoad()
         {
-            Singleton<Telravo.Loader>.Instance2.LoadSceneSync(SceneNames.NPJIFDMCFIB, false);
+            Singleton<Telravo.Loader>.Instance2.LoadSceneSync(SceneNames.DiamondsSceneName, false);
         }
         private void StartSceneLoadForced()
         {
-            Singleton<Telravo.Loader>.Instance2.LoadSceneSync(SceneNames.NPJIFDMCFIB, true);
+            Singleton<Telravo.Loader>.Instance2.LoadSceneSync(SceneNames.DiamondsSceneName, true);
         }
         private void PrepareSceneLoad()
         {
-            Singleton<Telravo.Loader>.Instance2.NLFHHJFMOEL(SceneNames.NPJIFDMCFIB, false);
+            Singleton<Telravo.Loader>.Instance2.NLFHHJFMOEL(SceneNames.DiamondsSceneName, false);
         }
         private void StartSceneLoadForcedAgain()
         {
-            Singleton<Telravo.Loader>.Instance2.LoadSceneSync(SceneNames.NPJIFDMCFIB, true);
+            Singleton<Telravo.Loader>.Instance2.LoadSceneSync(SceneNames.DiamondsSceneName, true);
         }
         private void LoadOfferSceneAgain()
         {
-            Singleton<Telravo.Loader>.Instance2.LoadSceneNotAsync(SceneNames.NPJIFDMCFIB, true);
+            Singleton<Telravo.Loader>.Instance2.LoadSceneNotAsync(SceneNames.DiamondsSceneName, true);
         }
         public override void Start()
         {
@@ -146,7 +146,7 @@ namespace Defense.GUI
         }
         private void LoadOfferScene()
         {
-            Singleton<Telravo.Loader>.Instance2.LoadSceneNotAsync(SceneNames.NPJIFDMCFIB, true);
+            Singleton<Telravo.Loader>.Instance2.LoadSceneNotAsync(SceneNames.DiamondsSceneName, true);
         }
     }
 }
