@@ -22,7 +22,7 @@ namespace Telravo
             }
         }
 
-        public static bool HGIFGBLKDGA
+        public static bool HasInstance
         {
             get { return (instance != null ? instance : (instance = FindObjectOfType<T>())) != null; }
         }

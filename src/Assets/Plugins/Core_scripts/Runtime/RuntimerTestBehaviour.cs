@@ -117,7 +117,7 @@ namespace Defense.RuntimeTests
 
         IEnumerator EquipRandomWeapons()
         {
-            while (Singleton<LevelController>.HGIFGBLKDGA)
+            while (Singleton<LevelController>.HasInstance)
             {
                 Singleton<LevelController>.Instance2.EquipWeapon(ListExtensions.RandomItem<WeaponAsset>(assets, new System.Random()), true);
                 yield return new WaitForSeconds(30f);
