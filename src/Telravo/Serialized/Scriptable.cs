@@ -37,11 +37,11 @@ namespace Telravo.Serialized
         public string GetIdAlias() { return id; }
         public string GetIdLabel() { return id; }
         public string ActionValidation12() { return id; }
-        public string AMOMMEOHFKF() { return id; }
+        public string GetIdKey() { return id; }
         public string HHKFMMFKOCJ() { return id; }
-        public string IFHHFGJKONK() { return id; }
-        public string LKLIHOGNNAJ() { return id; }
-        public string MGMAJNPGCCC() { return id; }
+        public string GetIdString() { return id; }
+        public string GetIdEntry() { return id; }
+        public string ReadAssetId() { return id; }
         public string GetCurrentValue() { return id; }
         public string GetEntryValue() { return id; }
         public string ReadStoredText() { return id; }

@@ -373,7 +373,7 @@ namespace Defense.LevelUp {
                             this.Owner.StorageManager.FlushDirtyValues();
                         }
                         if (PlayerStateChecks.IsTriggerPending(this.GameAsset.level0Trigger)) {
-                            this.Owner.Catalog.SetItemKeyBase(((Telravo.Serialized.Scriptable)this.GameAsset.tutorialItems[0]).LKLIHOGNNAJ(), 0);
+                            this.Owner.Catalog.SetItemKeyBase(((Telravo.Serialized.Scriptable)this.GameAsset.tutorialItems[0]).GetIdEntry(), 0);
                             this.Owner.Catalog.SetItemKey(((Telravo.Serialized.Scriptable)this.GameAsset.tutorialItems[1]).HHKFMMFKOCJ(), 1);
                         }
                         this.OnComplete();

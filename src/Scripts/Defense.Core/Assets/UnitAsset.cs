@@ -48,7 +48,7 @@ namespace Defense.Core.Assets
 
 		#region Id aliases (UnitLevelUp)
 		public string ADNCFDPOPLE() { return id; }
-		public string AMOMMEOHFKF() { return id; }
+		public string GetIdKey() { return id; }
 		public string ANDLJDOILKP() { return id; }
 		public string BAIMFDEPMFF() { return id; }
 		public string DHEDNGKHNFP() { return id; }
@@ -61,7 +61,7 @@ namespace Defense.Core.Assets
 		public string KDJGOALCBJF() { return id; }
 		public string KDMBNGMDNAN() { return id; }
 		public string LIPFCOHOGJA() { return id; }
-		public string LKLIHOGNNAJ() { return id; }
+		public string GetIdEntry() { return id; }
 		public string MJBOKKKHCBB() { return id; }
 		public string OCIEFHLDCIM() { return id; }
 		public string OGKFOKBLCMD() { return id; }

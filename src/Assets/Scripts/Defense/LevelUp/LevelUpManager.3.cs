@@ -304,7 +304,7 @@ namespace Defense.LevelUp
 					}
 					if (PlayerStateChecks.IsTriggerPending(GameAsset.level0Trigger))
 					{
-						Owner.Catalog.SetItemKey(((Scriptable)GameAsset.tutorialItems[0]).AMOMMEOHFKF(), 0);
+						Owner.Catalog.SetItemKey(((Scriptable)GameAsset.tutorialItems[0]).GetIdKey(), 0);
 						Owner.Catalog.SetItemKey(GameAsset.tutorialItems[1].PNGGJKKIFFD(), 1);
 					}
 					OnComplete.Invoke();

@@ -7,7 +7,7 @@ namespace Defense.LevelUp
             internal string TargetId;
             internal bool MatchOwnerName(GateTimerObject gate) { return gate.GetLinkedAsset().GetId() == TargetId; }
             internal bool MatchSourceId(GateTimerObject gate) { return gate.GetLinkedAsset().id == TargetId; }
-            internal bool MatchParentType(GateTimerObject gate) { return gate.GetStoredText().LKLIHOGNNAJ() == TargetId; }
+            internal bool MatchParentType(GateTimerObject gate) { return gate.GetStoredText().GetIdEntry() == TargetId; }
             internal bool MatchSourceOwner(GateTimerObject gate) { return gate.GetLinkedAsset().GetId() == TargetId; }
             internal bool MatchOwnerDefinition(GateTimerObject gate) { return gate.GetLinkedAsset().GetId() == TargetId; }
         }

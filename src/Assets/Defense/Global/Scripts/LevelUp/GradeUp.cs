@@ -22,13 +22,13 @@ namespace Defense.LevelUp
 		public List<string> KEACDGONFPC => list;
 		public bool ContainsUnitTag ( UnitAsset unit ) => list.Contains ( unit.JKPLNDJDLEF ( ) );
 		public bool ContainsUnitId ( UnitAsset unit ) => list.Contains ( unit.id );
-		public bool ContainsUnitIcon ( UnitAsset unit ) => list.Contains ( unit.AMOMMEOHFKF ( ) );
+		public bool ContainsUnitIcon ( UnitAsset unit ) => list.Contains ( unit.GetIdKey ( ) );
 		public bool ContainsUnitSortKey ( UnitAsset unit ) => list.Contains ( unit.KDMBNGMDNAN ( ) );
 		public bool ContainsUnitAssetKeyAlt ( UnitAsset unit ) => list.Contains ( unit.PNGGJKKIFFD ( ) );
 		public bool ContainsUnitAsset ( UnitAsset unit ) => list.Contains ( unit.KAMCCKDCOAP ( ) );
 		public bool ContainsUnitByName ( UnitAsset unit ) => list.Contains ( unit.PBGOLBOAEBP ( ) );
 		public bool ContainsUnitCategory ( UnitAsset unit ) => list.Contains ( unit.JFFDDAFCBJL ( ) );
-		public bool ContainsUnitLevelKey ( UnitAsset unit ) => list.Contains ( unit.LKLIHOGNNAJ ( ) );
+		public bool ContainsUnitLevelKey ( UnitAsset unit ) => list.Contains ( unit.GetIdEntry ( ) );
 		public bool ContainsUnitKeyAlt ( UnitAsset unit ) => list.Contains ( unit.PNGGJKKIFFD ( ) );
 		public bool ContainsUnitSlot ( UnitAsset unit ) => list.Contains ( unit.IHJKCLJPEJF ( ) );
 		public bool ContainsUnitAssetKey ( UnitAsset unit ) => list.Contains ( unit.PNGGJKKIFFD ( ) );
@@ -73,7 +73,7 @@ namespace Defense.LevelUp
 		} ) ; SaveToNew ( ) ; }
 		private void AddUnitAltKey ( UnitAsset unit ) { if ( !list.Contains ( unit.BAIMFDEPMFF ( ) ) ) list.Add ( unit.HHKFMMFKOCJ ( ) ) ; }
 		private void AddUnitId ( UnitAsset unit ) { if ( !list.Contains ( unit.LIPFCOHOGJA ( ) ) ) list.Add ( unit.id ) ; }
-		private void AddUnitLevelKey ( UnitAsset unit ) { if ( !list.Contains ( unit.LIPFCOHOGJA ( ) ) ) list.Add ( unit.LKLIHOGNNAJ ( ) ) ; }
+		private void AddUnitLevelKey ( UnitAsset unit ) { if ( !list.Contains ( unit.LIPFCOHOGJA ( ) ) ) list.Add ( unit.GetIdEntry ( ) ) ; }
 		private void AddUnitSlot ( UnitAsset unit ) { if ( !list.Contains ( unit.ELPMHLFEDCF ( ) ) ) list.Add ( unit.IHJKCLJPEJF ( ) ) ; }
 		private void AddUnitValue ( UnitAsset unit ) { if ( !list.Contains ( unit.OGKFOKBLCMD ( ) ) ) list.Add ( unit.KAMCCKDCOAP ( ) ) ; }
 		private void AddUnitName ( UnitAsset unit ) { if ( !list.Contains ( unit.PBGOLBOAEBP ( ) ) ) list.Add ( unit.DHEDNGKHNFP ( ) ) ; }

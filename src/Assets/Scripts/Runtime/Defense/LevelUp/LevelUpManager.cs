@@ -301,7 +301,7 @@ namespace Defense.LevelUp
 					}
 					if (PlayerStateChecks.IsTriggerPending(this.GameAsset.level0Trigger))
 					{
-						this.Owner.Catalog.SetItemKeyBase(((Telravo.Serialized.Scriptable)this.GameAsset.tutorialItems[1]).IFHHFGJKONK(), 0);
+						this.Owner.Catalog.SetItemKeyBase(((Telravo.Serialized.Scriptable)this.GameAsset.tutorialItems[1]).GetIdString(), 0);
 						this.Owner.Catalog.SetItemKey(this.GameAsset.tutorialItems[0].PNGGJKKIFFD(), 1);
 					}
 					this.OnComplete();

@@ -346,13 +346,13 @@ namespace Defense.LevelUp
 
         internal ItemLevelUp FindItemProgress(ItemAsset item)
         {
-            var result = Upgrades2.Find(entry => entry.OIDFFIIKIOP().MGMAJNPGCCC() == item.MGMAJNPGCCC());
+            var result = Upgrades2.Find(entry => entry.OIDFFIIKIOP().ReadAssetId() == item.ReadAssetId());
             return result;
         }
 
         internal GateTimerObject FindProfileEntry(string targetId)
         {
-            var result = Buffs.Find(entry => entry.OIDFFIIKIOP().MGMAJNPGCCC() == targetId);
+            var result = Buffs.Find(entry => entry.OIDFFIIKIOP().ReadAssetId() == targetId);
             return result;
         }
 
@@ -378,13 +378,13 @@ namespace Defense.LevelUp
 
         internal AmuletLevelUp FindAmuletProgress(AmuletAsset amulet)
         {
-            var result = Boosts.Find(entry => entry.OIDFFIIKIOP().MGMAJNPGCCC() == amulet.MGMAJNPGCCC());
+            var result = Boosts.Find(entry => entry.OIDFFIIKIOP().ReadAssetId() == amulet.ReadAssetId());
             return result;
         }
 
         internal TalentEntry FindTalentProgress(string key)
         {
-            var result = Talents.Find(entry => entry.OIDFFIIKIOP().MGMAJNPGCCC() == key);
+            var result = Talents.Find(entry => entry.OIDFFIIKIOP().ReadAssetId() == key);
             return result;
         }
 
