@@ -47,28 +47,28 @@ namespace Defense.Core.Assets
 		#endregion
 
 		#region Id aliases (UnitLevelUp)
-		public string ADNCFDPOPLE() { return id; }
+		public string GetUnitId() { return id; }
 		public string GetIdKey() { return id; }
-		public string ANDLJDOILKP() { return id; }
+		public string GetUnitKey() { return id; }
 		public string BAIMFDEPMFF() { return id; }
-		public string DHEDNGKHNFP() { return id; }
-		public string ELPMHLFEDCF() { return id; }
+		public string GetUnitIdText() { return id; }
+		public string GetUnitIdValue() { return id; }
 		public string HHKFMMFKOCJ() { return id; }
 		public string IHJKCLJPEJF() { return id; }
 		public string JFFDDAFCBJL() { return id; }
 		public string JKPLNDJDLEF() { return id; }
 		public string KAMCCKDCOAP() { return id; }
 		public string KDJGOALCBJF() { return id; }
-		public string KDMBNGMDNAN() { return id; }
+		public string GetUnitIdCode() { return id; }
 		public string LIPFCOHOGJA() { return id; }
 		public string GetIdEntry() { return id; }
 		public string MJBOKKKHCBB() { return id; }
 		public string OCIEFHLDCIM() { return id; }
-		public string OGKFOKBLCMD() { return id; }
+		public string GetUnitIdLabel() { return id; }
 		public string OMADNNFBBOG() { return id; }
 		public string PBGOLBOAEBP() { return id; }
-		public string PNGGJKKIFFD() { return id; }
-		public string PNNFCMBDBAO() { return id; }
+		public string GetUnitIdString() { return id; }
+		public string GetUnitIdAlias() { return id; }
 		#endregion
 	}
 }

@@ -23,24 +23,24 @@ namespace Defense.LevelUp
 		public bool ContainsUnitTag ( UnitAsset unit ) => list.Contains ( unit.JKPLNDJDLEF ( ) );
 		public bool ContainsUnitId ( UnitAsset unit ) => list.Contains ( unit.id );
 		public bool ContainsUnitIcon ( UnitAsset unit ) => list.Contains ( unit.GetIdKey ( ) );
-		public bool ContainsUnitSortKey ( UnitAsset unit ) => list.Contains ( unit.KDMBNGMDNAN ( ) );
-		public bool ContainsUnitAssetKeyAlt ( UnitAsset unit ) => list.Contains ( unit.PNGGJKKIFFD ( ) );
+		public bool ContainsUnitSortKey ( UnitAsset unit ) => list.Contains ( unit.GetUnitIdCode ( ) );
+		public bool ContainsUnitAssetKeyAlt ( UnitAsset unit ) => list.Contains ( unit.GetUnitIdString ( ) );
 		public bool ContainsUnitAsset ( UnitAsset unit ) => list.Contains ( unit.KAMCCKDCOAP ( ) );
 		public bool ContainsUnitByName ( UnitAsset unit ) => list.Contains ( unit.PBGOLBOAEBP ( ) );
 		public bool ContainsUnitCategory ( UnitAsset unit ) => list.Contains ( unit.JFFDDAFCBJL ( ) );
 		public bool ContainsUnitLevelKey ( UnitAsset unit ) => list.Contains ( unit.GetIdEntry ( ) );
-		public bool ContainsUnitKeyAlt ( UnitAsset unit ) => list.Contains ( unit.PNGGJKKIFFD ( ) );
+		public bool ContainsUnitKeyAlt ( UnitAsset unit ) => list.Contains ( unit.GetUnitIdString ( ) );
 		public bool ContainsUnitSlot ( UnitAsset unit ) => list.Contains ( unit.IHJKCLJPEJF ( ) );
-		public bool ContainsUnitAssetKey ( UnitAsset unit ) => list.Contains ( unit.PNGGJKKIFFD ( ) );
+		public bool ContainsUnitAssetKey ( UnitAsset unit ) => list.Contains ( unit.GetUnitIdString ( ) );
 		public bool ContainsUnitGroup ( UnitAsset unit ) => list.Contains ( unit.IHJKCLJPEJF ( ) );
 		public bool ContainsUnitIconAlt ( UnitAsset unit ) => list.Contains ( unit.IHJKCLJPEJF ( ) );
-		public bool ContainsUnitCode ( UnitAsset unit ) => list.Contains ( unit.PNGGJKKIFFD ( ) );
+		public bool ContainsUnitCode ( UnitAsset unit ) => list.Contains ( unit.GetUnitIdString ( ) );
 		public bool ContainsUnitIdCheck ( UnitAsset unit ) => list.Contains ( unit.id ) ;
-		public bool ContainsUnitDescriptor ( UnitAsset unit ) => list.Contains ( unit.KDMBNGMDNAN ( ) ) ;
+		public bool ContainsUnitDescriptor ( UnitAsset unit ) => list.Contains ( unit.GetUnitIdCode ( ) ) ;
 		public bool ContainsUnitByLevel ( UnitAsset unit ) => list.Contains ( unit.IHJKCLJPEJF ( ) ) ;
 		public bool ContainsUnitBadge ( UnitAsset unit ) => list.Contains ( unit.KDJGOALCBJF ( ) ) ;
-		public bool ContainsUnitPrice ( UnitAsset unit ) => list.Contains ( unit.PNNFCMBDBAO ( ) ) ;
-		public bool ContainsUnitTagAlt ( UnitAsset unit ) => list.Contains ( unit.ELPMHLFEDCF ( ) ) ;
+		public bool ContainsUnitPrice ( UnitAsset unit ) => list.Contains ( unit.GetUnitIdAlias ( ) ) ;
+		public bool ContainsUnitTagAlt ( UnitAsset unit ) => list.Contains ( unit.GetUnitIdValue ( ) ) ;
 		public bool ContainsUnit ( UnitAsset unit ) => list.Contains ( unit.MJBOKKKHCBB ( ) ) ;
 		public bool ContainsUnitAltKey ( UnitAsset unit ) => list.Contains ( unit.BAIMFDEPMFF ( ) ) ;
 		public bool ContainsUnitByCode ( UnitAsset unit ) => list.Contains ( unit.IHJKCLJPEJF ( ) ) ;
@@ -48,7 +48,7 @@ namespace Defense.LevelUp
 		public bool ContainsUnitMarker ( UnitAsset unit ) => list.Contains ( unit.OMADNNFBBOG ( ) ) ;
 		public bool ContainsUnitByTag ( UnitAsset unit ) => list.Contains ( unit.OMADNNFBBOG ( ) ) ;
 		public bool ContainsUnitIdAlt ( UnitAsset unit ) => list.Contains ( unit.id ) ;
-		public bool ContainsUnitById ( UnitAsset unit ) => list.Contains ( unit.ANDLJDOILKP ( ) ) ;
+		public bool ContainsUnitById ( UnitAsset unit ) => list.Contains ( unit.GetUnitKey ( ) ) ;
 		internal void RegisterUnitsAltTwo ( List<UnitAsset> units ) { units.ForEach ( AddUnitId ) ; SaveToPersistedValue ( ) ; }
 		internal void RegisterUnitsAndRebuild ( List<UnitAsset> units ) { units.ForEach ( AddUnitName ) ; SaveToStorage ( ) ; }
 		internal void RegisterUnitsAndSortAlt ( List<UnitAsset> units ) { units.ForEach ( AddUnitSnapshotKey ) ; SaveToCurrent ( ) ; }
@@ -74,14 +74,14 @@ namespace Defense.LevelUp
 		private void AddUnitAltKey ( UnitAsset unit ) { if ( !list.Contains ( unit.BAIMFDEPMFF ( ) ) ) list.Add ( unit.HHKFMMFKOCJ ( ) ) ; }
 		private void AddUnitId ( UnitAsset unit ) { if ( !list.Contains ( unit.LIPFCOHOGJA ( ) ) ) list.Add ( unit.id ) ; }
 		private void AddUnitLevelKey ( UnitAsset unit ) { if ( !list.Contains ( unit.LIPFCOHOGJA ( ) ) ) list.Add ( unit.GetIdEntry ( ) ) ; }
-		private void AddUnitSlot ( UnitAsset unit ) { if ( !list.Contains ( unit.ELPMHLFEDCF ( ) ) ) list.Add ( unit.IHJKCLJPEJF ( ) ) ; }
-		private void AddUnitValue ( UnitAsset unit ) { if ( !list.Contains ( unit.OGKFOKBLCMD ( ) ) ) list.Add ( unit.KAMCCKDCOAP ( ) ) ; }
-		private void AddUnitName ( UnitAsset unit ) { if ( !list.Contains ( unit.PBGOLBOAEBP ( ) ) ) list.Add ( unit.DHEDNGKHNFP ( ) ) ; }
-		private void AddUnitAssetKey ( UnitAsset unit ) { if ( !list.Contains ( unit.PNGGJKKIFFD ( ) ) ) list.Add ( unit.PNGGJKKIFFD ( ) ) ; }
-		private void AddUnitById ( UnitAsset unit ) { if ( !list.Contains ( unit.OGKFOKBLCMD ( ) ) ) list.Add ( unit.ANDLJDOILKP ( ) ) ; }
-		private void AddUnitIcon ( UnitAsset unit ) { if ( !list.Contains ( unit.DHEDNGKHNFP ( ) ) ) list.Add ( unit.KDMBNGMDNAN ( ) ) ; }
-		private void AddUnitTag ( UnitAsset unit ) { if ( !list.Contains ( unit.LIPFCOHOGJA ( ) ) ) list.Add ( unit.ADNCFDPOPLE ( ) ) ; }
-		private void AddUnitSnapshotKey ( UnitAsset unit ) { if ( !list.Contains ( unit.ANDLJDOILKP ( ) ) ) list.Add ( unit.DHEDNGKHNFP ( ) ) ; }
-		private void AddUnitIdentifier ( UnitAsset unit ) { if ( !list.Contains ( unit.OCIEFHLDCIM ( ) ) ) list.Add ( unit.ANDLJDOILKP ( ) ) ; }
+		private void AddUnitSlot ( UnitAsset unit ) { if ( !list.Contains ( unit.GetUnitIdValue ( ) ) ) list.Add ( unit.IHJKCLJPEJF ( ) ) ; }
+		private void AddUnitValue ( UnitAsset unit ) { if ( !list.Contains ( unit.GetUnitIdLabel ( ) ) ) list.Add ( unit.KAMCCKDCOAP ( ) ) ; }
+		private void AddUnitName ( UnitAsset unit ) { if ( !list.Contains ( unit.PBGOLBOAEBP ( ) ) ) list.Add ( unit.GetUnitIdText ( ) ) ; }
+		private void AddUnitAssetKey ( UnitAsset unit ) { if ( !list.Contains ( unit.GetUnitIdString ( ) ) ) list.Add ( unit.GetUnitIdString ( ) ) ; }
+		private void AddUnitById ( UnitAsset unit ) { if ( !list.Contains ( unit.GetUnitIdLabel ( ) ) ) list.Add ( unit.GetUnitKey ( ) ) ; }
+		private void AddUnitIcon ( UnitAsset unit ) { if ( !list.Contains ( unit.GetUnitIdText ( ) ) ) list.Add ( unit.GetUnitIdCode ( ) ) ; }
+		private void AddUnitTag ( UnitAsset unit ) { if ( !list.Contains ( unit.LIPFCOHOGJA ( ) ) ) list.Add ( unit.GetUnitId ( ) ) ; }
+		private void AddUnitSnapshotKey ( UnitAsset unit ) { if ( !list.Contains ( unit.GetUnitKey ( ) ) ) list.Add ( unit.GetUnitIdText ( ) ) ; }
+		private void AddUnitIdentifier ( UnitAsset unit ) { if ( !list.Contains ( unit.OCIEFHLDCIM ( ) ) ) list.Add ( unit.GetUnitKey ( ) ) ; }
 	}
 }
