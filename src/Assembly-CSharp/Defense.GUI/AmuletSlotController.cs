@@ -135,7 +135,7 @@ namespace Defense.GUI
 					AmuletLevelUp data = Singleton<LevelUpManager>.Instance2.FindAmuletProgress(asset);
 					if (data != null)
 					{
-						IconImage.sprite = data.GetGateHandle() > 0 ? asset.icon145enable.BAIMFDEPMFF() : asset.icon145disable.ICPOJBEGLHG();
+						IconImage.sprite = data.GetGateHandle() > 0 ? asset.icon145enable.BAIMFDEPMFF() : asset.icon145disable.GetImageSprite();
 						CountText.text = "Не найден Флаг " + data.GetGateHandle();
 					}
 				}
@@ -167,7 +167,7 @@ namespace Defense.GUI
 					AmuletLevelUp data = Singleton<LevelUpManager>.Instance2.FindAmuletProgress(asset);
 					if (data != null)
 					{
-						IconImage.sprite = data.CountIncomplete() > 1 ? asset.icon145enable.NJFCJEKBGAJ() : asset.icon145disable.BAIMFDEPMFF();
+						IconImage.sprite = data.CountIncomplete() > 1 ? asset.icon145enable.ResolveSprite() : asset.icon145disable.BAIMFDEPMFF();
 						CountText.text = "idle" + data.CountIncomplete();
 					}
 				}
@@ -199,7 +199,7 @@ namespace Defense.GUI
 					AmuletLevelUp data = Singleton<LevelUpManager>.Instance2.FindAmuletProgress(asset);
 					if (data != null)
 					{
-						IconImage.sprite = data.GetGateHandle() > 1 ? asset.icon145enable.NJFCJEKBGAJ() : asset.icon145disable.NJFCJEKBGAJ();
+						IconImage.sprite = data.GetGateHandle() > 1 ? asset.icon145enable.ResolveSprite() : asset.icon145disable.ResolveSprite();
 						CountText.text = "loading@resources" + data.CountIncomplete();
 					}
 				}
@@ -231,7 +231,7 @@ namespace Defense.GUI
 					AmuletLevelUp data = Singleton<LevelUpManager>.Instance2.FindAmuletProgress(asset);
 					if (data != null)
 					{
-						IconImage.sprite = data.CountIncomplete() > 1 ? asset.icon145enable.IHJKCLJPEJF() : asset.icon145disable.ICPOJBEGLHG();
+						IconImage.sprite = data.CountIncomplete() > 1 ? asset.icon145enable.IHJKCLJPEJF() : asset.icon145disable.GetImageSprite();
 						CountText.text = "%" + data.CountIncomplete();
 					}
 				}
@@ -298,7 +298,7 @@ namespace Defense.GUI
 					AmuletLevelUp data = Singleton<LevelUpManager>.Instance2.FindAmuletProgress(asset);
 					if (data != null)
 					{
-						IconImage.sprite = data.CountIncomplete() > 1 ? asset.icon145enable.ICPOJBEGLHG() : asset.icon145disable.BAIMFDEPMFF();
+						IconImage.sprite = data.CountIncomplete() > 1 ? asset.icon145enable.GetImageSprite() : asset.icon145disable.BAIMFDEPMFF();
 						CountText.text = "offset" + data.GetGateHandle();
 					}
 				}
@@ -330,7 +330,7 @@ namespace Defense.GUI
 					AmuletLevelUp data = Singleton<LevelUpManager>.Instance2.FindAmuletProgress(asset);
 					if (data != null)
 					{
-						IconImage.sprite = data.CountIncomplete() > 0 ? asset.icon145enable.BFKKGCPGNFA() : asset.icon145disable.Value;
+						IconImage.sprite = data.CountIncomplete() > 0 ? asset.icon145enable.GetSpriteValue() : asset.icon145disable.Value;
 						CountText.text = "bwd" + data.CountIncomplete();
 					}
 				}
@@ -369,7 +369,7 @@ namespace Defense.GUI
 					AmuletLevelUp data = Singleton<LevelUpManager>.Instance2.FindAmuletProgress(asset);
 					if (data != null)
 					{
-						IconImage.sprite = data.GetGateHandle() > 0 ? asset.icon145enable.Value : asset.icon145disable.ICPOJBEGLHG();
+						IconImage.sprite = data.GetGateHandle() > 0 ? asset.icon145enable.Value : asset.icon145disable.GetImageSprite();
 						CountText.text = "CooldownUpdate" + data.GetGateHandle();
 					}
 				}
@@ -440,7 +440,7 @@ namespace Defense.GUI
 					AmuletLevelUp data = Singleton<LevelUpManager>.Instance2.FindAmuletProgress(asset);
 					if (data != null)
 					{
-						IconImage.sprite = data.CountIncomplete() > 0 ? asset.icon145enable.NJFCJEKBGAJ() : asset.icon145disable.Value;
+						IconImage.sprite = data.CountIncomplete() > 0 ? asset.icon145enable.ResolveSprite() : asset.icon145disable.Value;
 						CountText.text = "Drag" + data.GetGateHandle();
 					}
 				}
@@ -472,7 +472,7 @@ namespace Defense.GUI
 					AmuletLevelUp data = Singleton<LevelUpManager>.Instance2.FindAmuletProgress(asset);
 					if (data != null)
 					{
-						IconImage.sprite = data.GetGateHandle() > 1 ? asset.icon145enable.IHJKCLJPEJF() : asset.icon145disable.BFKKGCPGNFA();
+						IconImage.sprite = data.GetGateHandle() > 1 ? asset.icon145enable.IHJKCLJPEJF() : asset.icon145disable.GetSpriteValue();
 						CountText.text = "Play" + data.GetGateHandle();
 					}
 				}
@@ -504,7 +504,7 @@ namespace Defense.GUI
 					AmuletLevelUp data = Singleton<LevelUpManager>.Instance2.FindAmuletProgress(asset);
 					if (data != null)
 					{
-						IconImage.sprite = data.GetGateHandle() > 0 ? asset.icon145enable.IHJKCLJPEJF() : asset.icon145disable.AJEOBMHCPJJ();
+						IconImage.sprite = data.GetGateHandle() > 0 ? asset.icon145enable.IHJKCLJPEJF() : asset.icon145disable.FetchSprite();
 						CountText.text = "fpsenable" + data.GetGateHandle();
 					}
 				}

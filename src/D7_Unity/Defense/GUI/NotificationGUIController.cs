@@ -124,7 +124,7 @@ namespace Defense.GUI
             {
                 presetContentController = UnityEngine.Object.Instantiate<PresetContentController>(this.ContentPrefabs[num]);
                 presetContentController.transform.SetParent(base.transform, false);
-                presetContentController.ApplyPresetContent41(content.text_tag, content.image.ICPOJBEGLHG(), content.continueButtonType == ContinueButtonType.ADMNJIOFIOF);
+                presetContentController.ApplyPresetContent41(content.text_tag, content.image.GetImageSprite(), content.continueButtonType == ContinueButtonType.ADMNJIOFIOF);
                 RectTransform component = presetContentController.GetComponent<RectTransform>();
                 AnchorPreset anchorPreset = AnchorPreset.IndexPresetForAnchor(content.anchor);
                 component.anchorMin = anchorPreset.FirstPoint;
@@ -284,7 +284,7 @@ namespace Defense.GUI
             {
                 presetContentController = UnityEngine.Object.Instantiate<PresetContentController>(this.ContentPrefabs[num]);
                 presetContentController.transform.SetParent(base.transform, false);
-                presetContentController.ApplyPresetContent11(content.text_tag, content.image.NJFCJEKBGAJ(), content.continueButtonType == ContinueButtonType.ADMNJIOFIOF);
+                presetContentController.ApplyPresetContent11(content.text_tag, content.image.ResolveSprite(), content.continueButtonType == ContinueButtonType.ADMNJIOFIOF);
                 RectTransform component = presetContentController.GetComponent<RectTransform>();
                 AnchorPreset anchorPreset = AnchorPreset.ResolvePresetForAnchor(content.anchor);
                 component.anchorMin = anchorPreset.FirstPoint;

@@ -55,7 +55,7 @@ namespace Defense.GUI
                 lentaScreenshotContentController.transform.SetParent(transform, false);
                 lentaScreenshotContentController.ApplyPresetContent07(
                     asset.text_tag,
-                    asset.image.ICPOJBEGLHG(),
+                    asset.image.GetImageSprite(),
                     asset.continueButtonType == ContinueButtonType.ADMNJIOFIOF
                 );
 
@@ -254,7 +254,7 @@ namespace Defense.GUI
                 lentaScreenshotContentController.transform.SetParent(transform, false);
                 lentaScreenshotContentController.ApplyPresetContent32(
                     asset.text_tag,
-                    asset.image.BFKKGCPGNFA(),
+                    asset.image.GetSpriteValue(),
                     asset.continueButtonType == ContinueButtonType.ADMNJIOFIOF
                 );
 

@@ -51,13 +51,13 @@ namespace Telravo.Serialized
 		public Sprite LoadSprite() { return Value; }
 		public Sprite GetValue() { return Value; }
 		public Sprite GetSpriteAlt() { return Value; }
-		public Sprite ICPOJBEGLHG() { return Value; }
-		public Sprite BFKKGCPGNFA() { return Value; }
-		public Sprite NJFCJEKBGAJ() { return Value; }
+		public Sprite GetImageSprite() { return Value; }
+		public Sprite GetSpriteValue() { return Value; }
+		public Sprite ResolveSprite() { return Value; }
 		public Sprite GetSpriteB() { return Value; }
 		public Sprite GetValueAlt() { return Value; }
 		public Sprite GetValueSecondary() { return Value; }
-		public Sprite AJEOBMHCPJJ() { return Value; }
+		public Sprite FetchSprite() { return Value; }
 		public Sprite BAIMFDEPMFF() { return Value; }
 		public Sprite IHJKCLJPEJF() { return Value; }
 		

@@ -205,7 +205,7 @@ namespace Defense.GUI
 			{
 				preset = UnityEngine.Object.Instantiate<PresetContentController>(this.ContentPrefabs[num]);
 				preset.transform.SetParent(base.transform, false);
-				preset.ApplyPresetContent02(context.contentAsset.text_tag, context.contentAsset.image.ICPOJBEGLHG(), context.contentAsset.continueButtonType == ContinueButtonType.ADMNJIOFIOF);
+				preset.ApplyPresetContent02(context.contentAsset.text_tag, context.contentAsset.image.GetImageSprite(), context.contentAsset.continueButtonType == ContinueButtonType.ADMNJIOFIOF);
 				RectTransform component = preset.GetComponent<RectTransform>();
 				AnchorPreset anchorPreset = AnchorPreset.FetchPresetForAnchor(context.contentAsset.anchor);
 				component.anchorMin = anchorPreset.FirstPoint;

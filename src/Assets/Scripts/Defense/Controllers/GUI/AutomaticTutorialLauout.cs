@@ -54,7 +54,7 @@ namespace Defense.GUI
 			{
 				element = UnityEngine.Object.Instantiate(ContentPrefabs[textPrefabId]);
 				element.transform.SetParent(base.transform);
-				element.ApplyPresetContent06(asset2.text_tag, asset2.image.ICPOJBEGLHG(), asset2.continueButtonType == ContinueButtonType.ADMNJIOFIOF);
+				element.ApplyPresetContent06(asset2.text_tag, asset2.image.GetImageSprite(), asset2.continueButtonType == ContinueButtonType.ADMNJIOFIOF);
 				RectTransform contentRect;
 				contentRect = element.GetComponent<RectTransform>();
 				AnchorPreset contentVector2;
@@ -250,7 +250,7 @@ namespace Defense.GUI
 			{
 				element = UnityEngine.Object.Instantiate(ContentPrefabs[textPrefabId]);
 				element.transform.SetParent(base.transform, false);
-				element.ApplyPresetContent05(asset2.text_tag, asset2.image.NJFCJEKBGAJ(), asset2.continueButtonType == ContinueButtonType.ADMNJIOFIOF);
+				element.ApplyPresetContent05(asset2.text_tag, asset2.image.ResolveSprite(), asset2.continueButtonType == ContinueButtonType.ADMNJIOFIOF);
 				RectTransform contentRect;
 				contentRect = element.GetComponent<RectTransform>();
 				AnchorPreset contentVector2;

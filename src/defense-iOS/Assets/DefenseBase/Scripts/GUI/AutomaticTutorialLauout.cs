@@ -179,7 +179,7 @@ namespace Defense.GUI
 			{
 				presetContentController = UnityEngine.Object.Instantiate(ContentPrefabs[presetIndex]);
 				presetContentController.transform.SetParent(base.transform, true);
-				presetContentController.ApplyPresetContent13(contentAsset.text_tag, contentAsset.image.BFKKGCPGNFA(), contentAsset.continueButtonType == ContinueButtonType.ADMNJIOFIOF);
+				presetContentController.ApplyPresetContent13(contentAsset.text_tag, contentAsset.image.GetSpriteValue(), contentAsset.continueButtonType == ContinueButtonType.ADMNJIOFIOF);
 				RectTransform contentRect = presetContentController.GetComponent<RectTransform>();
 				AnchorPreset preset = AnchorPreset.FindPresetForAnchor(contentAsset.anchor);
 				contentRect.anchorMin = preset.FirstPoint;
@@ -362,7 +362,7 @@ namespace Defense.GUI
 			{
 				presetContentController = UnityEngine.Object.Instantiate(ContentPrefabs[presetIndex]);
 				presetContentController.transform.SetParent(base.transform, false);
-				presetContentController.ApplyPresetContent29(contentAsset.text_tag, contentAsset.image.BFKKGCPGNFA(), contentAsset.continueButtonType == ContinueButtonType.ADMNJIOFIOF);
+				presetContentController.ApplyPresetContent29(contentAsset.text_tag, contentAsset.image.GetSpriteValue(), contentAsset.continueButtonType == ContinueButtonType.ADMNJIOFIOF);
 				RectTransform contentRect = presetContentController.GetComponent<RectTransform>();
 				AnchorPreset preset = AnchorPreset.ResolvePresetForAnchor(contentAsset.anchor);
 				contentRect.anchorMin = preset.FirstPoint;
