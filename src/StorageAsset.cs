@@ -58,24 +58,24 @@ namespace Telravo.Soomla
 
         internal string PGNOONMLFJJ() { return Key; }
         internal string KAMCCKDCOAP() { return Key; }
-        internal string BJAEJPPKOJE() { return Key; }
+        internal string GetStorageKey() { return Key; }
         internal string JKPLNDJDLEF() { return Key; }
         internal string PBGOLBOAEBP() { return Key; }
-        internal string OEGNDLCLFBP() { return Key; }
-        internal string MBLMELCNIGC() { return Key; }
+        internal string GetSaveKey() { return Key; }
+        internal string GetRecordKey() { return Key; }
         internal string GetKeyString() { return Key; }
         internal string FCDLHHCLMDP() { return Key; }
         internal string GetKeyName() { return Key; }
         internal string GetKeyId() { return Key; }
         internal string GetItemId() { return Key; }
-        internal string CHNBCPNCPIL() { return Key; }
-        internal string NAEBIMNNEAH() { return Key; }
+        internal string GetEntryKey() { return Key; }
+        internal string GetPrefsKey() { return Key; }
         internal string GetStoreKey() { return Key; }
         internal string GetKeyText() { return Key; }
         internal string GetKeyAlias() { return Key; }
         internal string GetItemKey() { return Key; }
         internal string CODJDOKBJLK() { return Key; }
-        internal string KHDDHLMCAOK() { return Key; }
+        internal string GetAssetKey() { return Key; }
         internal string GetKeyValue() { return Key; }
         internal string GetKeyG() { return Key; }
         internal string GetKeyE() { return Key; }

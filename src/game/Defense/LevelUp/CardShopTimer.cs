@@ -516,7 +516,7 @@ namespace Defense.LevelUp
 		
 		internal void ClearCardAndCheck(CardUpgrade card)
 		{
-			string key = card.Asset.BJAEJPPKOJE();
+			string key = card.Asset.GetStorageKey();
 			int index = cardIds.IndexOf(key);
 			cardIds[index] = string.Empty;
 			this.SaveToCache();
@@ -616,7 +616,7 @@ namespace Defense.LevelUp
 		
 		internal void ClearCardAndSync(CardUpgrade card)
 		{
-			string key = card.Asset.BJAEJPPKOJE();
+			string key = card.Asset.GetStorageKey();
 			int index = cardIds.IndexOf(key);
 			cardIds[index] = string.Empty;
 			this.SaveToLocal();
@@ -624,7 +624,7 @@ namespace Defense.LevelUp
 		
 		internal void ClearCardAndUpdate(CardUpgrade card)
 		{
-			string key = card.Asset.CHNBCPNCPIL();
+			string key = card.Asset.GetEntryKey();
 			int index = cardIds.IndexOf(key);
 			cardIds[index] = string.Empty;
 			this.SaveToLocal();
@@ -632,7 +632,7 @@ namespace Defense.LevelUp
 		
 		internal void ClearCardByTag(CardUpgrade card)
 		{
-			string key = card.Asset.MBLMELCNIGC();
+			string key = card.Asset.GetRecordKey();
 			int index = cardIds.IndexOf(key);
 			cardIds[index] = string.Empty;
 			this.SaveToLocalCache();
@@ -648,7 +648,7 @@ namespace Defense.LevelUp
 		
 		internal void ClearCardByIdAndRefresh(CardUpgrade card)
 		{
-			string key = card.Asset.CHNBCPNCPIL();
+			string key = card.Asset.GetEntryKey();
 			int index = cardIds.IndexOf(key);
 			cardIds[index] = string.Empty;
 			this.SaveToLocalCache();
@@ -656,7 +656,7 @@ namespace Defense.LevelUp
 		
 		internal void ClearCardByOrder(CardUpgrade card)
 		{
-			string key = card.Asset.BJAEJPPKOJE();
+			string key = card.Asset.GetStorageKey();
 			int index = cardIds.IndexOf(key);
 			cardIds[index] = string.Empty;
 			this.SaveToStorage();
@@ -664,7 +664,7 @@ namespace Defense.LevelUp
 		
 		internal void ClearCardByHitKey(CardUpgrade card)
 		{
-			string key = card.Asset.KHDDHLMCAOK();
+			string key = card.Asset.GetAssetKey();
 			int index = cardIds.IndexOf(key);
 			cardIds[index] = string.Empty;
 			this.SaveToNew();
@@ -706,7 +706,7 @@ namespace Defense.LevelUp
 		
 		internal void ClearCardByOrderAndReset(CardUpgrade card)
 		{
-			string key = card.Asset.BJAEJPPKOJE();
+			string key = card.Asset.GetStorageKey();
 			int index = cardIds.IndexOf(key);
 			cardIds[index] = string.Empty;
 			this.SaveToNew();
@@ -737,7 +737,7 @@ namespace Defense.LevelUp
 		
 		private string GetRandomCardHitKey()
 		{
-			return Singleton<LevelUpManager>.Instance2.PickRandomSkill().Asset.KHDDHLMCAOK();
+			return Singleton<LevelUpManager>.Instance2.PickRandomSkill().Asset.GetAssetKey();
 		}
 		
 		private string GetRandomCardGraphKey()

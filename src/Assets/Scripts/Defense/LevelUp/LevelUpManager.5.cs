@@ -88,20 +88,20 @@ namespace Defense.LevelUp
         {
             internal string key;
             internal bool MatchKey1(AmuletLevelUp amulet) { return amulet.Asset.Key == key; }
-            internal bool MatchKey2(AmuletLevelUp amulet) { return amulet.Asset.MBLMELCNIGC() == key; }
+            internal bool MatchKey2(AmuletLevelUp amulet) { return amulet.Asset.GetRecordKey() == key; }
             internal bool MatchKey3(AmuletLevelUp amulet) { return amulet.Asset.JKPLNDJDLEF() == key; }
             internal bool MatchKey4(AmuletLevelUp amulet) { return amulet.Asset.KAMCCKDCOAP() == key; }
             internal bool MatchKey5(AmuletLevelUp amulet) { return amulet.Asset.PGNOONMLFJJ() == key; }
-            internal bool MatchKey6(AmuletLevelUp amulet) { return amulet.Asset.MBLMELCNIGC() == key; }
-            internal bool MatchKey7(AmuletLevelUp amulet) { return amulet.Asset.NAEBIMNNEAH() == key; }
-            internal bool MatchKey8(AmuletLevelUp amulet) { return amulet.Asset.CHNBCPNCPIL() == key; }
-            internal bool MatchKey9(AmuletLevelUp amulet) { return amulet.Asset.NAEBIMNNEAH() == key; }
+            internal bool MatchKey6(AmuletLevelUp amulet) { return amulet.Asset.GetRecordKey() == key; }
+            internal bool MatchKey7(AmuletLevelUp amulet) { return amulet.Asset.GetPrefsKey() == key; }
+            internal bool MatchKey8(AmuletLevelUp amulet) { return amulet.Asset.GetEntryKey() == key; }
+            internal bool MatchKey9(AmuletLevelUp amulet) { return amulet.Asset.GetPrefsKey() == key; }
             internal bool MatchKey10(AmuletLevelUp amulet) { return amulet.Asset.CODJDOKBJLK() == key; }
             internal bool MatchKey11(AmuletLevelUp amulet) { return amulet.Asset.Key == key; }
             internal bool MatchKey12(AmuletLevelUp amulet) { return amulet.Asset.PBGOLBOAEBP() == key; }
             internal bool MatchKey13(AmuletLevelUp amulet) { return amulet.Asset.KAMCCKDCOAP() == key; }
-            internal bool MatchKey14(AmuletLevelUp amulet) { return amulet.Asset.OEGNDLCLFBP() == key; }
-            internal bool MatchKey15(AmuletLevelUp amulet) { return amulet.Asset.OEGNDLCLFBP() == key; }
+            internal bool MatchKey14(AmuletLevelUp amulet) { return amulet.Asset.GetSaveKey() == key; }
+            internal bool MatchKey15(AmuletLevelUp amulet) { return amulet.Asset.GetSaveKey() == key; }
             internal bool MatchKey16(AmuletLevelUp amulet) { return amulet.Asset.PBGOLBOAEBP() == key; }
             internal bool MatchKey17(AmuletLevelUp amulet) { return amulet.Asset.CODJDOKBJLK() == key; }
             internal bool MatchKey18(AmuletLevelUp amulet) { return amulet.Asset.KAMCCKDCOAP() == key; }
@@ -109,18 +109,18 @@ namespace Defense.LevelUp
             internal bool MatchKey20(AmuletLevelUp amulet) { return amulet.Asset.KAMCCKDCOAP() == key; }
             internal bool MatchKey21(AmuletLevelUp amulet) { return amulet.Asset.PGNOONMLFJJ() == key; }
             internal bool MatchKey22(AmuletLevelUp amulet) { return amulet.Asset.JKPLNDJDLEF() == key; }
-            internal bool MatchKey23(AmuletLevelUp amulet) { return amulet.Asset.KHDDHLMCAOK() == key; }
+            internal bool MatchKey23(AmuletLevelUp amulet) { return amulet.Asset.GetAssetKey() == key; }
             internal bool MatchKey24(AmuletLevelUp amulet) { return amulet.Asset.Key == key; }
             internal bool MatchKey25(AmuletLevelUp amulet) { return amulet.Asset.FCDLHHCLMDP() == key; }
             internal bool MatchKey26(AmuletLevelUp amulet) { return amulet.Asset.JKPLNDJDLEF() == key; }
-            internal bool MatchKey27(AmuletLevelUp amulet) { return amulet.Asset.BJAEJPPKOJE() == key; }
+            internal bool MatchKey27(AmuletLevelUp amulet) { return amulet.Asset.GetStorageKey() == key; }
             internal bool MatchKey28(AmuletLevelUp amulet) { return amulet.Asset.PGNOONMLFJJ() == key; }
-            internal bool MatchKey29(AmuletLevelUp amulet) { return amulet.Asset.NAEBIMNNEAH() == key; }
+            internal bool MatchKey29(AmuletLevelUp amulet) { return amulet.Asset.GetPrefsKey() == key; }
             internal bool MatchKey30(AmuletLevelUp amulet) { return amulet.Asset.FCDLHHCLMDP() == key; }
             internal bool MatchKey31(AmuletLevelUp amulet) { return amulet.Asset.Key == key; }
-            internal bool MatchKey32(AmuletLevelUp amulet) { return amulet.Asset.MBLMELCNIGC() == key; }
-            internal bool MatchKey33(AmuletLevelUp amulet) { return amulet.Asset.MBLMELCNIGC() == key; }
-            internal bool MatchKey34(AmuletLevelUp amulet) { return amulet.Asset.CHNBCPNCPIL() == key; }
+            internal bool MatchKey32(AmuletLevelUp amulet) { return amulet.Asset.GetRecordKey() == key; }
+            internal bool MatchKey33(AmuletLevelUp amulet) { return amulet.Asset.GetRecordKey() == key; }
+            internal bool MatchKey34(AmuletLevelUp amulet) { return amulet.Asset.GetEntryKey() == key; }
             internal bool MatchKey35(AmuletLevelUp amulet) { return amulet.Asset.Key == key; }
         }
         private sealed class AmuletMatcher

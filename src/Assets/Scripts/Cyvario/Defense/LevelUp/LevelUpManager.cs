@@ -94,19 +94,19 @@ namespace Defense.LevelUp
             internal string Key;
             internal bool MatchesKeySlot01(WeaponTreeLevelUp p)
             {
-                return p.Asset.NAEBIMNNEAH() == this.Key;
+                return p.Asset.GetPrefsKey() == this.Key;
             }
             internal bool MatchesKeySlot02(WeaponTreeLevelUp p)
             {
-                return p.Asset.BJAEJPPKOJE() == this.Key;
+                return p.Asset.GetStorageKey() == this.Key;
             }
             internal bool MatchesKeySlot03(WeaponTreeLevelUp p)
             {
-                return p.Asset.OEGNDLCLFBP() == this.Key;
+                return p.Asset.GetSaveKey() == this.Key;
             }
             internal bool MatchesKeySlot04(WeaponTreeLevelUp p)
             {
-                return p.Asset.OEGNDLCLFBP() == this.Key;
+                return p.Asset.GetSaveKey() == this.Key;
             }
             internal bool MatchesKeySlot05(WeaponTreeLevelUp p)
             {
@@ -134,7 +134,7 @@ namespace Defense.LevelUp
             }
             internal bool MatchesKeySlot11(WeaponTreeLevelUp p)
             {
-                return p.Asset.CHNBCPNCPIL() == this.Key;
+                return p.Asset.GetEntryKey() == this.Key;
             }
             internal bool MatchesKeySlot12(WeaponTreeLevelUp p)
             {
@@ -154,7 +154,7 @@ namespace Defense.LevelUp
             }
             internal bool MatchesKeySlot16(WeaponTreeLevelUp p)
             {
-                return p.Asset.OEGNDLCLFBP() == this.Key;
+                return p.Asset.GetSaveKey() == this.Key;
             }
             internal bool MatchesKeySlot17(WeaponTreeLevelUp p)
             {
@@ -162,11 +162,11 @@ namespace Defense.LevelUp
             }
             internal bool MatchesKeySlot18(WeaponTreeLevelUp p)
             {
-                return p.Asset.BJAEJPPKOJE() == this.Key;
+                return p.Asset.GetStorageKey() == this.Key;
             }
             internal bool MatchesKeySlot19(WeaponTreeLevelUp p)
             {
-                return p.Asset.BJAEJPPKOJE() == this.Key;
+                return p.Asset.GetStorageKey() == this.Key;
             }
             internal bool MatchesKeySlot20(WeaponTreeLevelUp p)
             {
@@ -174,7 +174,7 @@ namespace Defense.LevelUp
             }
             internal bool MatchesKeySlot21(WeaponTreeLevelUp p)
             {
-                return p.Asset.OEGNDLCLFBP() == this.Key;
+                return p.Asset.GetSaveKey() == this.Key;
             }
             internal bool MatchesKeySlot22(WeaponTreeLevelUp p)
             {
@@ -182,7 +182,7 @@ namespace Defense.LevelUp
             }
             internal bool MatchesKeySlot23(WeaponTreeLevelUp p)
             {
-                return p.Asset.MBLMELCNIGC() == this.Key;
+                return p.Asset.GetRecordKey() == this.Key;
             }
         }
         private sealed class WeaponTreeFilter
