@@ -81,7 +81,7 @@ namespace Defense.GUI
 			{
 				Selected.rewardGenerators.ForEach(collector.CollectGeneratedReward);
 			}
-			Singleton<TokenManager>.Instance2.LOOADFECNPE(TokenKind.OKMGMGEIGLL, new ChestToken(Selected), false);
+			Singleton<TokenManager>.Instance2.EnqueueToken(TokenKind.OKMGMGEIGLL, new ChestToken(Selected), false);
 			Singleton<AnaliticManager>.Instance2.SendEvent(new OLJBAIJMELF(Selected));
 			StartCoroutine(ShowRewards(collector.Rewards));
 		}

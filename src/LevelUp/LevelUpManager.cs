@@ -124,7 +124,7 @@ namespace Defense.LevelUp
 
 		void OnLevelUpObjectGranted(LevelUpObject levelUpObject)
 		{
-			TokenManager.Instance2.LOOADFECNPE(TokenKind.FAHOPDHNJNP, new LevelUpToken(levelUpObject), false);
+			TokenManager.Instance2.EnqueueToken(TokenKind.FAHOPDHNJNP, new LevelUpToken(levelUpObject), false);
 			if (levelUpObject is StarLevelUp)
 			{
 				this.RaiseTypedEvent<StarLevelUp>(LevelUnlocked, levelUpObject);
@@ -190,7 +190,7 @@ namespace Defense.LevelUp
 		}
 		void OnLevelUpObjectRewarded(LevelUpObject levelUpObject)
 		{
-			TokenManager.Instance2.LOOADFECNPE(TokenKind.HPONMFEGDBL, new LevelUpToken(levelUpObject), false);
+			TokenManager.Instance2.EnqueueToken(TokenKind.HPONMFEGDBL, new LevelUpToken(levelUpObject), false);
 			
 			if (levelUpObject is StarLevelUp)
 			{

@@ -231,7 +231,7 @@ namespace Defense.LevelUp
             if (conditionValue >= ((Defense.Core.Assets.MissionAsset)GetLinkedAsset()).condition.value && !IsCompleted(false))
                 base.MarkComplete();
             if (IsGateOpenByHandle(false) && !IsCompletedSnapshot(true))
-                TokenManager.Instance2.IAANOGFMJNC(this);
+                TokenManager.Instance2.SubscribeMission(this);
             if (IsCompletedSnapshot(true))
                 TokenManager.Instance2.KDJGOALCBJF(this);
         }
@@ -241,7 +241,7 @@ namespace Defense.LevelUp
             if (conditionValue >= ((Defense.Core.Assets.MissionAsset)GetLinkedAsset()).condition.value && !base.IsCompleted(true))
                 MarkCompleteAndNotify();
             if (IsGateOpenStrict(false) && !base.IsCompleted(false))
-                TokenManager.Instance2.IAANOGFMJNC(this);
+                TokenManager.Instance2.SubscribeMission(this);
             if (base.IsCompleted(true))
                 TokenManager.Instance2.BAIMFDEPMFF(this);
         }
@@ -251,9 +251,9 @@ namespace Defense.LevelUp
             if (conditionValue >= ((Defense.Core.Assets.MissionAsset)GetLinkedAsset()).condition.value && !IsCompletedOrSnapshot(true))
                 MarkCompleteAndNotify();
             if (IsGateOpenDefault(true) && !IsCompletedOrSnapshot(false))
-                TokenManager.Instance2.DPIJOBGIFNC(this);
+                TokenManager.Instance2.AddMission(this);
             if (IsCompletedOrSnapshot(true))
-                TokenManager.Instance2.LOKIFIGCBAE(this);
+                TokenManager.Instance2.UnsubscribeMission(this);
         }
 
         protected virtual void SaveToCurrent()
@@ -263,7 +263,7 @@ namespace Defense.LevelUp
             if (IsGateOpenDefault(false) && !CheckCompletedState(false))
                 TokenManager.Instance2.GHHNLGBKIEG(this);
             if (IsCompletedOrSnapshot(true))
-                TokenManager.Instance2.MBKBMGJDKIE(this);
+                TokenManager.Instance2.RemoveMission(this);
         }
 
         protected virtual void GetGateHandle()
@@ -283,7 +283,7 @@ namespace Defense.LevelUp
             if (IsGateOpenDefault(true) && !CheckCompletedState(true))
                 TokenManager.Instance2.PGNOONMLFJJ(this);
             if (IsCompletedSnapshot(false))
-                TokenManager.Instance2.MBKBMGJDKIE(this);
+                TokenManager.Instance2.RemoveMission(this);
         }
 
         protected override void OnPreSave()
@@ -291,9 +291,9 @@ namespace Defense.LevelUp
             if (conditionValue >= ((Defense.Core.Assets.MissionAsset)GetLinkedAsset()).condition.value && !IsCompletedOrSnapshot(false))
                 MarkCompleteAndNotify();
             if (IsGateOpenDefault(false) && !IsCompletedOrSnapshot(false))
-                TokenManager.Instance2.DPIJOBGIFNC(this);
+                TokenManager.Instance2.AddMission(this);
             if (IsCompletedOrSnapshot(false))
-                TokenManager.Instance2.LGFNBHPJPEL(this);
+                TokenManager.Instance2.UnwatchMission(this);
         }
 
         protected virtual void ClearSnapshot()
@@ -301,7 +301,7 @@ namespace Defense.LevelUp
             if (conditionValue >= ((Defense.Core.Assets.MissionAsset)GetCachedValue()).condition.value && !IsCompleted(true))
                 base.MarkComplete();
             if (IsGateOpen(false) && !CheckCompletedState(false))
-                TokenManager.Instance2.CLOHNNGJJAI(this);
+                TokenManager.Instance2.WatchMission(this);
             if (CheckCompletedState(false))
                 TokenManager.Instance2.LIPFCOHOGJA(this);
         }

@@ -75,7 +75,7 @@ namespace Defense.Macros
 
         private IEnumerator WaitUntilIdleAlt(Action action)
         {
-            while (Singleton<LevelUpEventManager>.Instance2.HasQueuedEvents || Singleton<TokenManager>.Instance2.IOEMOJOAFOE)
+            while (Singleton<LevelUpEventManager>.Instance2.HasQueuedEvents || Singleton<TokenManager>.Instance2.HasPendingTokens)
                 yield return null;
             action();
         }
@@ -163,7 +163,7 @@ namespace Defense.Macros
 
         private IEnumerator WaitUntilIdle(Action callback)
         {
-            while (Singleton<LevelUpEventManager>.Instance2.HasQueuedEvents || Singleton<TokenManager>.Instance2.IOEMOJOAFOE)
+            while (Singleton<LevelUpEventManager>.Instance2.HasQueuedEvents || Singleton<TokenManager>.Instance2.HasPendingTokens)
                 yield return null;
             callback();
         }

@@ -128,7 +128,7 @@ namespace Defense.RuntimeTests
         {
             while (
                 Singleton<LevelUpEventManager>.Instance2.HasQueuedEvents
-                || Singleton<TokenManager>.Instance2.IOEMOJOAFOE)
+                || Singleton<TokenManager>.Instance2.HasPendingTokens)
                 yield return null;
 
             Singleton<PlayerController>.Instance2.ReloadLevelScene(false);

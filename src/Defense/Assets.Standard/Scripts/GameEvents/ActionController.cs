@@ -121,7 +121,7 @@ namespace Defense
 
         protected virtual void OnDestroy()
         {
-            TokenManager.ECFGPFLOICH.RemoveListener(HandleTokenEvent);
+            TokenManager.TokenDispatched.RemoveListener(HandleTokenEvent);
             StringEvents.RemoveListener(HandleStringEvent);
             DispatchEvent(ActionEvent.MHFCKEEFCAM, string.Empty, base.gameObject);
             if (LevelEvents != null)
@@ -153,8 +153,8 @@ namespace Defense
             ActionsByEvent[actionType.actionEvent].Add(scriptedAction);
             if (ActionsByCondition.Count > 0)
             {
-                TokenManager.ECFGPFLOICH.RemoveListener(HandleTokenEvent);
-                TokenManager.ECFGPFLOICH.AddListener(HandleTokenEvent);
+                TokenManager.TokenDispatched.RemoveListener(HandleTokenEvent);
+                TokenManager.TokenDispatched.AddListener(HandleTokenEvent);
             }
         }
 
@@ -184,7 +184,7 @@ namespace Defense
             }
             ActionsByEvent = new Dictionary<ActionEvent, List<IScriptedAction>>();
             ActionsByCondition = new Dictionary<Condition, List<IScriptedAction>>();
-            TokenManager.ECFGPFLOICH.RemoveListener(HandleTokenEvent);
+            TokenManager.TokenDispatched.RemoveListener(HandleTokenEvent);
         }
 
         internal void HandleTokenChanged(Token token, TokenKind kind)
@@ -243,7 +243,7 @@ namespace Defense
 
         private void HandleTokenEvent(TokenManager.TokenEventArgs args)
         {
-            HandleTokenChanged(args.HKNLCGECDCB, args.NBFKNLOIEFL);
+            HandleTokenChanged(args.Token, args.Kind);
         }
     }
 }

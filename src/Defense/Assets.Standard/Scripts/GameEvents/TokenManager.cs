@@ -9,20 +9,20 @@ namespace Defense
 {
     /// <summary>
     ///     Token bus: a pushed <see cref="Token"/> is queued and, when processed, handed on to the action conditions
-    ///     (<see cref="ECFGPFLOICH"/>), to the token's own signal and to every <see cref="MissionLevelUp"/> that waits for it
+    ///     (<see cref="TokenDispatched"/>), to the token's own signal and to every <see cref="MissionLevelUp"/> that waits for it
     /// </summary>
     public class TokenManager : Telravo.Singleton<TokenManager>
     {
         public class TokenEventArgs
         {
-            public Token HKNLCGECDCB;
+            public Token Token;
 
-            public TokenKind NBFKNLOIEFL;
+            public TokenKind Kind;
 
             public TokenEventArgs(Token token, TokenKind kind)
             {
-                HKNLCGECDCB = token;
-                NBFKNLOIEFL = kind;
+                Token = token;
+                Kind = kind;
             }
         }
 
@@ -40,7 +40,7 @@ namespace Defense
             }
         }
 
-        public static OneArgEvent<TokenEventArgs> ECFGPFLOICH = new OneArgEvent<TokenEventArgs>();
+        public static OneArgEvent<TokenEventArgs> TokenDispatched = new OneArgEvent<TokenEventArgs>();
 
         private Queue<TokenEntry> tokenQueue = new Queue<TokenEntry>();
 
@@ -50,7 +50,7 @@ namespace Defense
 
         public bool IsBusy { get { return tokenQueue.Count > 0; } }
 
-        public bool IOEMOJOAFOE { get { return IsBusy; } }
+        public bool HasPendingTokens { get { return IsBusy; } }
 
         private void Awake()
         {
@@ -92,9 +92,9 @@ namespace Defense
 
         public void ChangeCount(TokenKind kind, Token token, bool flag = false) { PushToken(kind, token, flag); }
 
-        public void LOOADFECNPE(TokenKind kind, Token token, bool flag = false) { PushToken(kind, token, flag); }
+        public void EnqueueToken(TokenKind kind, Token token, bool flag = false) { PushToken(kind, token, flag); }
 
-        public void CHBAABLDPGD(TokenKind kind, Token token, bool flag = false) { PushToken(kind, token, flag); }
+        public void PublishToken(TokenKind kind, Token token, bool flag = false) { PushToken(kind, token, flag); }
 
         /// <summary>
         ///     Hands the queued tokens on now and keeps doing so each frame; <c>false</c> holds them in the queue until the next call
@@ -127,7 +127,7 @@ namespace Defense
 
         private void Dispatch(TokenEntry entry)
         {
-            ECFGPFLOICH.Invoke(new TokenEventArgs(entry.Token, entry.Kind));
+            TokenDispatched.Invoke(new TokenEventArgs(entry.Token, entry.Kind));
             entry.Token.RaiseSignal(entry.Kind, entry.Flag);
             foreach (MissionLevelUp mission in missions.ToArray())
             {
@@ -168,9 +168,9 @@ namespace Defense
 
         public void NLFHHJFMOEL(MissionLevelUp mission) { Subscribe(mission); }
 
-        public void IAANOGFMJNC(MissionLevelUp mission) { Subscribe(mission); }
+        public void SubscribeMission(MissionLevelUp mission) { Subscribe(mission); }
 
-        public void DPIJOBGIFNC(MissionLevelUp mission) { Subscribe(mission); }
+        public void AddMission(MissionLevelUp mission) { Subscribe(mission); }
 
         public void GHHNLGBKIEG(MissionLevelUp mission) { Subscribe(mission); }
 
@@ -178,19 +178,19 @@ namespace Defense
 
         public void PGNOONMLFJJ(MissionLevelUp mission) { Subscribe(mission); }
 
-        public void CLOHNNGJJAI(MissionLevelUp mission) { Subscribe(mission); }
+        public void WatchMission(MissionLevelUp mission) { Subscribe(mission); }
 
         public void KDJGOALCBJF(MissionLevelUp mission) { Unsubscribe(mission); }
 
         public void BAIMFDEPMFF(MissionLevelUp mission) { Unsubscribe(mission); }
 
-        public void LOKIFIGCBAE(MissionLevelUp mission) { Unsubscribe(mission); }
+        public void UnsubscribeMission(MissionLevelUp mission) { Unsubscribe(mission); }
 
-        public void MBKBMGJDKIE(MissionLevelUp mission) { Unsubscribe(mission); }
+        public void RemoveMission(MissionLevelUp mission) { Unsubscribe(mission); }
 
         public void LIPFCOHOGJA(MissionLevelUp mission) { Unsubscribe(mission); }
 
-        public void LGFNBHPJPEL(MissionLevelUp mission) { Unsubscribe(mission); }
+        public void UnwatchMission(MissionLevelUp mission) { Unsubscribe(mission); }
 
         #endregion
     }

@@ -49,7 +49,7 @@ namespace Defense.LevelGame
                 weapon_asset = HCNFANGDABC as WeaponAsset;
             var unit_kill_token = new UnitKillToken(Asset, weapon_asset, LevelController.Instance2.SelectedWeapon, shell_asset, AssetDataBaseManager.Instance2.GetSelectedHero(), LevelController.Instance2.ActiveHero.SkinId, Masks.GNBAJPMCPLM, LevelController.Instance2.ActiveHero.Masks.GNBAJPMCPLM);
 
-            TokenManager.Instance2.CHBAABLDPGD(TokenKind.FGIGBLGDPBB, unit_kill_token);
+            TokenManager.Instance2.PublishToken(TokenKind.FGIGBLGDPBB, unit_kill_token);
         }
 
         internal override AudioAsset GetDirectAudio(string key)

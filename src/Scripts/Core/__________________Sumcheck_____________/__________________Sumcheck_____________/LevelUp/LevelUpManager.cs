@@ -199,7 +199,7 @@ namespace Defense.LevelUp
                         tObj.SetDatabaseAndRefresh(notify);
                         if (notify)
                         {
-                            Singleton<TokenManager>.Instance2.LOOADFECNPE(TokenKind.JNOBLFOJLCJ, new TalentToken(reward.talentReward[0], reward.talentReward[0].category[0], 0), false);
+                            Singleton<TokenManager>.Instance2.EnqueueToken(TokenKind.JNOBLFOJLCJ, new TalentToken(reward.talentReward[0], reward.talentReward[0].category[0], 0), false);
                         }
                     }
                     break;
@@ -212,7 +212,7 @@ namespace Defense.LevelUp
                         WeaponTreeAsset wt = Singleton<AssetDataBaseManager>.Instance2.FindWeaponTree2(weapon);
                         if (notify)
                         {
-                            Singleton<TokenManager>.Instance2.LOOADFECNPE(TokenKind.BLMDBAGAACA, new WeaponToken(weapon, wt, null, 0, 1), false);
+                            Singleton<TokenManager>.Instance2.EnqueueToken(TokenKind.BLMDBAGAACA, new WeaponToken(weapon, wt, null, 0, 1), false);
                         }
                     }
                     break;
@@ -230,7 +230,7 @@ namespace Defense.LevelUp
                         wtObj.SetDatabaseAndRefresh(notify);
                         if (notify)
                         {
-                            Singleton<TokenManager>.Instance2.LOOADFECNPE(TokenKind.FOFAJHCLIFP, new WeaponToken(null, wtObj.GetLinkedAsset() as WeaponTreeAsset, null, 0, 1), false);
+                            Singleton<TokenManager>.Instance2.EnqueueToken(TokenKind.FOFAJHCLIFP, new WeaponToken(null, wtObj.GetLinkedAsset() as WeaponTreeAsset, null, 0, 1), false);
                         }
                     }
                     break;
@@ -430,7 +430,7 @@ namespace Defense.LevelUp
 
             AddTalentPoints(prevCount + count);
             Singleton<PlayerController>.Instance2.PlayAudioAsset(Singleton<AssetDataBaseManager>.Instance2.GetGamesAsset2().dTake, false);
-            Singleton<TokenManager>.Instance2.LOOADFECNPE(TokenKind.DiamondsEarned, new IntToken(count), false);
+            Singleton<TokenManager>.Instance2.EnqueueToken(TokenKind.DiamondsEarned, new IntToken(count), false);
         }
 
         internal bool CanUseRerollTimer()
@@ -458,7 +458,7 @@ namespace Defense.LevelUp
 
             AddSkillPoints(prevCount + count);
 
-            Singleton<TokenManager>.Instance2.LOOADFECNPE(TokenKind.OFDLKGBMGAI, new IntToken(count), false);
+            Singleton<TokenManager>.Instance2.EnqueueToken(TokenKind.OFDLKGBMGAI, new IntToken(count), false);
         }
 
         #endregion
