@@ -33,7 +33,7 @@ namespace Defense.GUI
 			if (UnlockTimer != null)
 			{
 				UpdateTimer();
-				SNTPController.HLNEJDMPPKB.AddListener(UpdateTimer);
+				SNTPController.SyncStateChanged.AddListener(UpdateTimer);
 			}
 		}
 
@@ -68,7 +68,7 @@ namespace Defense.GUI
 			collector.Rewards = new List<RewardAsset>();
 			if (Selected == null)
 			{
-				if (!Singleton<SNTPController>.Instance2.KHECEGMODBN)
+				if (!Singleton<SNTPController>.Instance2.IsSynced)
 				{
 					GuiMessenger.Sell(Singleton<AssetDataBaseManager>.Instance2.GetNotInternetContent(), null);
 					return;
@@ -115,7 +115,7 @@ namespace Defense.GUI
 			{
 				chestEntry.ClearNewIfSet();
 			}
-			SNTPController.HLNEJDMPPKB.RemoveListener(UpdateTimer);
+			SNTPController.SyncStateChanged.RemoveListener(UpdateTimer);
 		}
 
 		private void OnRewardClosed()
@@ -134,7 +134,7 @@ namespace Defense.GUI
 		private void UpdateTimer()
 		{
 			UnlockTimer.SetAsset(new TimerController.RemainingTimeProvider(Singleton<LevelUpManager>.Instance2.Relics.GetTimeLeft));
-			if (!Singleton<SNTPController>.Instance2.KHECEGMODBN && !Singleton<LevelUpManager>.Instance2.Relics.IsCompletedOrSnapshot(false))
+			if (!Singleton<SNTPController>.Instance2.IsSynced && !Singleton<LevelUpManager>.Instance2.Relics.IsCompletedOrSnapshot(false))
 			{
 				OpenButton.interactable = true;
 			}

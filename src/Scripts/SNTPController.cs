@@ -11,7 +11,7 @@ namespace Telravo
     ///     Network time: asks an SNTP server for the time and keeps the offset to the local clock.
     ///     The server comes from the setting <see cref="ServerSetting"/> (environment variable, else PlayerPrefs key),
     ///     "host" or "host:port"; with no setting or no answer the controller stays unsynchronized
-    ///     and <see cref="CMGAKILLENO"/> is the local time.
+    ///     and <see cref="Now"/> is the local time.
     /// </summary>
     public class SNTPController : Singleton<SNTPController>
     {
@@ -21,7 +21,7 @@ namespace Telravo
         private const float RetryInterval = 60f;
 
         /// <summary>Raised when the synchronization state changes</summary>
-        public static NoArgEvent HLNEJDMPPKB = new NoArgEvent();
+        public static NoArgEvent SyncStateChanged = new NoArgEvent();
 
         private TimeSpan offset = TimeSpan.Zero;
         private bool isSynchronized;
@@ -31,13 +31,13 @@ namespace Telravo
             get { return isSynchronized; }
         }
 
-        public bool KHECEGMODBN
+        public bool IsSynced
         {
             get { return isSynchronized; }
         }
 
         /// <summary>Current time: the server's once synchronized, the local one before</summary>
-        public DateTime CMGAKILLENO
+        public DateTime Now
         {
             get { return DateTime.Now + offset; }
         }
@@ -78,7 +78,7 @@ namespace Telravo
                     {
                         offset = query.Result.Value;
                         isSynchronized = true;
-                        HLNEJDMPPKB.Invoke();
+                        SyncStateChanged.Invoke();
                         yield break;
                     }
                     yield return new WaitForSecondsRealtime(RetryInterval);

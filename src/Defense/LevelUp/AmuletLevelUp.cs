@@ -119,12 +119,12 @@ namespace Defense.LevelUp {
 			if (!string.IsNullOrEmpty (completeDate)) {
 				DateTime date = new DateTime ();
 				DateTime.TryParse (completeDate, out date);
-				remaining = date - Singleton<SNTPController>.Instance2.CMGAKILLENO;
+				remaining = date - Singleton<SNTPController>.Instance2.Now;
 				if (remaining.TotalSeconds < 0) {
 					remaining = TimeSpan.Zero;
 				}
 			}
-			completeDate = (Singleton<SNTPController>.Instance2.CMGAKILLENO + remaining + levelUpDuration).ToString ();
+			completeDate = (Singleton<SNTPController>.Instance2.Now + remaining + levelUpDuration).ToString ();
 
 			list[0].OnReset2 ();
 			list[0].StartTimer (levelUpDuration + remaining);
@@ -136,7 +136,7 @@ namespace Defense.LevelUp {
 			if (!string.IsNullOrEmpty (completeDate)) {
 				DateTime date = new DateTime ();
 				DateTime.TryParse (completeDate, out date);
-				remaining = date - Singleton<SNTPController>.Instance2.CMGAKILLENO;
+				remaining = date - Singleton<SNTPController>.Instance2.Now;
 				if (remaining.TotalSeconds < 0) {
 					remaining = TimeSpan.Zero;
 				}
@@ -149,7 +149,7 @@ namespace Defense.LevelUp {
 			if (!string.IsNullOrEmpty (completeDate)) {
 				DateTime date = new DateTime ();
 				DateTime.TryParse (completeDate, out date);
-				remaining = date - Singleton<SNTPController>.Instance2.CMGAKILLENO;
+				remaining = date - Singleton<SNTPController>.Instance2.Now;
 				if (remaining.TotalSeconds < 0) {
 					remaining = TimeSpan.Zero;
 				}

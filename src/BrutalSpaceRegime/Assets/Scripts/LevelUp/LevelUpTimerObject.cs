@@ -42,7 +42,7 @@ namespace Telravo.LevelUp {
 
         private static DateTime Now {
             get {
-                return Singleton<SNTPController>.Instance2.CMGAKILLENO;
+                return Singleton<SNTPController>.Instance2.Now;
             }
         }
 

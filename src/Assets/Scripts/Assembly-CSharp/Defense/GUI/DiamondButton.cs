@@ -47,7 +47,7 @@ namespace Defense.GUI
 
         public void OnPointerClick(PointerEventData eventData)
         {
-            if (!Telravo.Singleton<Telravo.SNTPController>.Instance2.KHECEGMODBN && timeProvider != null)
+            if (!Telravo.Singleton<Telravo.SNTPController>.Instance2.IsSynced && timeProvider != null)
             {
                 GuiMessenger.Sell(Telravo.Singleton<AssetDataBaseManager>.Instance2.GetNotInternetContent(), null);
                 return;
