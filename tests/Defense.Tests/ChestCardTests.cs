@@ -90,7 +90,7 @@ namespace Defense.Tests
             var offers = Object.FindObjectsOfType<CardShopContainerGUI>();
             Assert.Equal(4, offers.Length);
 
-            CardUpgrade card = Progress.Rank.JEEAHEJLBPO()[1];
+            CardUpgrade card = Progress.Rank.GetNewCards()[1];
             int cards = card.CardCount;
             offers[1].BuyWithDiamondsButton.OnPointerClick(null);
             Assert.Equal("Spend diamonds?", TapContentPopup());

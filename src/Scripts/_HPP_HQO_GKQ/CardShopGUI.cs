@@ -20,13 +20,13 @@ namespace Defense.GUI {
     {
       base.Start();
       Singleton<PlayerController>.Instance2.PlayAudioAsset(Singleton<AssetDataBaseManager>.Instance2.GetGamesAsset2().windowsOpen, false);
-      if (Singleton<LevelUpManager>.Instance2.Rank.IDBJJLBJPML(false))
+      if (Singleton<LevelUpManager>.Instance2.Rank.IsTimerCompleted(false))
       {
         Singleton<LevelUpManager>.Instance2.ApplyRank();
       }
       Singleton<LevelUpManager>.Instance2.Rank.OnComplete.AddListener(new UnityEngine.Events.UnityAction(CloseButton));
       timer.SetAsset(new TimerController.RemainingTimeProvider(Singleton<LevelUpManager>.Instance2.Rank.GetTimeLeft));
-      List<CardUpgrade> levelups = Singleton<LevelUpManager>.Instance2.Rank.JEEAHEJLBPO();
+      List<CardUpgrade> levelups = Singleton<LevelUpManager>.Instance2.Rank.GetNewCards();
       List<CardAsset> cardAssets = Singleton<AssetDataBaseManager>.Instance2.GetCards();
       for (int i = 0; i < GameConfig.MaxPartyMembers; i++)
       {
@@ -42,7 +42,7 @@ namespace Defense.GUI {
           t.SetAsset(cardAssets[i], levelups[i]);
         }
       }
-      if (Singleton<LevelUpManager>.Instance2.Rank.DCBDCMHFLAL())
+      if (Singleton<LevelUpManager>.Instance2.Rank.HasAnyCard())
       {
           refreshButton.SetAsset(Singleton<AssetDataBaseManager>.Instance2.GetGamesAsset2().cardRefreshPrice, new System.Action<int>(RefreshAsync));
       }
@@ -53,7 +53,7 @@ namespace Defense.GUI {
     }
 
     private void RefreshAsync(int k) {
-        Singleton<LevelUpManager>.Instance2.Rank.BBKDMCLLDIG();
+        Singleton<LevelUpManager>.Instance2.Rank.RefreshCardKeys();
         Singleton<Loader>.Instance2.LoadSceneNotAsync(GameConfig.CardShopSceneName, true);
     }
 

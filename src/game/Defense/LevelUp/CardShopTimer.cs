@@ -575,10 +575,10 @@ namespace Defense.LevelUp
 			return this.wasDisplay;
 		}
 
-		internal bool IDBJJLBJPML(bool useSnapshot) { return IsCompletedOrSnapshot(useSnapshot); }
-		internal List<CardUpgrade> JEEAHEJLBPO() { return LoadFourNewCards(); }
-		internal bool DCBDCMHFLAL() { return HasNonEmptyEntry(); }
-		internal void BBKDMCLLDIG() { RefreshCurrentKeys(); }
+		internal bool IsTimerCompleted(bool useSnapshot) { return IsCompletedOrSnapshot(useSnapshot); }
+		internal List<CardUpgrade> GetNewCards() { return LoadFourNewCards(); }
+		internal bool HasAnyCard() { return HasNonEmptyEntry(); }
+		internal void RefreshCardKeys() { RefreshCurrentKeys(); }
 		internal void SaveUpgrade(CardUpgrade card) { ClearCardByKey(card); }
 
 		public override void OnReset2()
