@@ -37,7 +37,7 @@ namespace Defense.GUI
 		public void SetAsset(int amuletIndex)
 		{
 			this.amuletIndex = amuletIndex;
-			isLock = (amuletIndex >= Singleton<LevelUpManager>.Instance2.Catalog.NGNHCJAGKKI());
+			isLock = (amuletIndex >= Singleton<LevelUpManager>.Instance2.Catalog.GetActiveAmuletSlotCount());
 			if (LockOverlay != null)
 				LockOverlay.SetActive(isLock);
 			
@@ -123,7 +123,7 @@ namespace Defense.GUI
 		public void RefreshFallbackSlot(int amuletIndex)
 		{
 			this.amuletIndex = amuletIndex;
-			isLock = amuletIndex >= Singleton<LevelUpManager>.Instance2.Catalog.NGNHCJAGKKI();
+			isLock = amuletIndex >= Singleton<LevelUpManager>.Instance2.Catalog.GetActiveAmuletSlotCount();
 			if (LockOverlay != null)
 				LockOverlay.SetActive(isLock);
 			
@@ -460,7 +460,7 @@ namespace Defense.GUI
 		public void RefreshPlaySlot(int amuletIndex)
 		{
 			this.amuletIndex = amuletIndex;
-			isLock = amuletIndex >= Singleton<LevelUpManager>.Instance2.Catalog.NGNHCJAGKKI();
+			isLock = amuletIndex >= Singleton<LevelUpManager>.Instance2.Catalog.GetActiveAmuletSlotCount();
 			if (LockOverlay != null)
 				LockOverlay.SetActive(isLock);
 			

@@ -50,7 +50,7 @@ namespace Defense.GUI
                 }
             }
             Timer.SetAsset(new TimerController.RemainingTimeProvider(Progress.GetTimeLeft));
-            GemButton.SetAsset(new DiamondButton.ElapsedTimeProvider(Progress.GetTimeLeft), new Action<int>(OnGemsSpent), Telravo.Singleton<LevelUpManager>.Instance2.Catalog.OOHJAMLELDA);
+            GemButton.SetAsset(new DiamondButton.ElapsedTimeProvider(Progress.GetTimeLeft), new Action<int>(OnGemsSpent), Telravo.Singleton<LevelUpManager>.Instance2.Catalog.SpeedUpFactor);
             OkButton.onClick.AddListener(StartEventLevel);
             CancelButton.onClick.AddListener(CloseButton);
             CountText.text = Telravo.Singleton<LevelUpManager>.Instance2.Profile.GetEnergyAmount().ToString();
@@ -67,7 +67,7 @@ namespace Defense.GUI
         {
             Telravo.Singleton<LevelUpManager>.Instance2.ApplyWorldProgress();
             GuiMessenger.ShowEventGUI();
-            Telravo.Singleton<LevelUpManager>.Instance2.Catalog.ELHOIGFEODJ();
+            Telravo.Singleton<LevelUpManager>.Instance2.Catalog.ApplySmallSpeedUp();
             CloseButton();
         }
     }

@@ -71,7 +71,7 @@ namespace Defense.GUI
         #region Private methods
         void EquipSelectedItem()
         {
-            LevelUpManager.Instance2.Catalog.DLDCOGGHKHG(SelectedItem.id, _presetIndex);
+            LevelUpManager.Instance2.Catalog.EquipItemInSlot(SelectedItem.id, _presetIndex);
             CloseButton();
         }
 

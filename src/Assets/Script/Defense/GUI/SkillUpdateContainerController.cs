@@ -42,7 +42,7 @@ namespace Defense.GUI
 
         public void Start()
         {
-            isLocked = !Telravo.Singleton<Defense.LevelUp.LevelUpManager>.Instance2.Catalog.HNCJGNONDJB(SkillKey);
+            isLocked = !Telravo.Singleton<Defense.LevelUp.LevelUpManager>.Instance2.Catalog.IsSkillSlotUsable(SkillKey);
             CostPanel.SetActive(false);
             ReadyPanel.SetActive(isLocked);
             if (isLocked)

@@ -751,7 +751,7 @@ namespace Defense.LevelUp
 			SaveToNew();
 		}
 
-		public void DLDCOGGHKHG(string itemKey, int slot) { SetItemKey(itemKey, slot); }
+		public void EquipItemInSlot(string itemKey, int slot) { SetItemKey(itemKey, slot); }
 
 		public bool IsEventOpen()
 		{
@@ -972,10 +972,10 @@ namespace Defense.LevelUp
 			return num;
 		}
 
-		public int NGNHCJAGKKI() { return CountAmuletSlotsActive(); }
-		public bool HNCJGNONDJB(SkillSlot skillSlot) { return CanUseSkillTreeAlt(skillSlot); }
-		public float OOHJAMLELDA { get { return GetSpeedUpCoefficient(); } }
-		public void ELHOIGFEODJ() { BoostSpeedUpSmall(); }
+		public int GetActiveAmuletSlotCount() { return CountAmuletSlotsActive(); }
+		public bool IsSkillSlotUsable(SkillSlot skillSlot) { return CanUseSkillTreeAlt(skillSlot); }
+		public float SpeedUpFactor { get { return GetSpeedUpCoefficient(); } }
+		public void ApplySmallSpeedUp() { BoostSpeedUpSmall(); }
 		public int IHJKCLJPEJF() { return CountAmuletSlots(); }
 		public int OMADNNFBBOG() { return CountAmuletSlotsTwo(); }
 

@@ -25,7 +25,7 @@ namespace Defense.GUI
 
         void Start ()
         {
-            if (Level < Telravo.Singleton<Defense.LevelUp.LevelUpManager>.Instance2.Catalog.NGNHCJAGKKI()) {
+            if (Level < Telravo.Singleton<Defense.LevelUp.LevelUpManager>.Instance2.Catalog.GetActiveAmuletSlotCount()) {
                 amulet = Telravo.Singleton<AssetDataBaseManager>.Instance2.FindAmulet (Level);
                 if (amulet != null) {
                     var c = Telravo.Singleton<Defense.LevelUp.LevelUpManager>.Instance2.FindAmuletProgress (amulet);
