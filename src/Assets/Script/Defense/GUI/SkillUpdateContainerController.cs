@@ -20,14 +20,14 @@ namespace Defense.GUI
 
         public void Repaint()
         {
-            SkillAsset skillAsset1 = Telravo.Singleton<LevelController>.Instance2.IEPCFGOBING(SkillKey);
+            SkillAsset skillAsset1 = Telravo.Singleton<LevelController>.Instance2.GetSlotSkill(SkillKey);
             IconImage.sprite = skillAsset1.icon300.Value;
             IconImage.SetNativeSize();
             DescriptionText.text = Telravo.LocalizationManager.GetTextByTag(skillAsset1.descript_tag, false);
             SkillAsset skillAsset2 = Telravo.Singleton<LevelController>.Instance2.GetNextSkill(SkillKey);
             if (skillAsset2 == null)
             {
-                skillAsset2 = Telravo.Singleton<LevelController>.Instance2.IEPCFGOBING(SkillKey);
+                skillAsset2 = Telravo.Singleton<LevelController>.Instance2.GetSlotSkill(SkillKey);
                 PurchaseButton.gameObject.SetActive(false);
                 CostPanel.SetActive(true);
             }
@@ -61,7 +61,7 @@ namespace Defense.GUI
 
         public void UseButton()
         {
-            Telravo.Singleton<LevelController>.Instance2.AHLJAICBKLD(SkillKey);
+            Telravo.Singleton<LevelController>.Instance2.PurchaseSkill(SkillKey);
         }
 
         private void OnDestroy()

@@ -180,7 +180,7 @@ namespace Defense.LevelGame
         internal WeaponController CreateMaskCallback(WeaponAsset weapon, Transform parent) { return InstantiateLevelWeapon(weapon, parent); }
         internal void SetUnitActiveNode(Transform unit) { OnUnitDied(unit); }
         internal void ShowSoulReward(Transform target, int souls, bool useChance) { AddSouls(target, souls, useChance); }
-        internal void JPJLPCFNMGL(Transform target, int souls, bool useChance) { AddSouls(target, souls, useChance); }
+        internal void DropSouls(Transform target, int souls, bool useChance) { AddSouls(target, souls, useChance); }
         internal void RegisterHeroAttack() { AddLife(); }
         internal void AddMana(int amount) { ActiveHero.IncreaseMana(amount); }
 
@@ -191,8 +191,8 @@ namespace Defense.LevelGame
         internal void RemoveHeroFromSqueneList() { CompleteLevel(); }
         internal void LoseGame() { CompleteLevel(); }
         internal void AddOpenPoint(Transform target) { QueueLevelUp(target); }
-        internal SkillAsset IEPCFGOBING(SkillSlot slot) { return GetSkillLevelBySlot(slot); }
-        internal void AHLJAICBKLD(SkillSlot slot) { BuySkill(slot); }
+        internal SkillAsset GetSlotSkill(SkillSlot slot) { return GetSkillLevelBySlot(slot); }
+        internal void PurchaseSkill(SkillSlot slot) { BuySkill(slot); }
 
         // the diamond runes: that many diamonds drop by the hero
         internal void SelectSlot(int count)

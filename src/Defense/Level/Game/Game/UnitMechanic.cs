@@ -40,7 +40,7 @@ namespace Defense.LevelGame
             LevelController.Instance2.DropRandomReward(transform, false);
             if (Asset.actoinItems != null)
                 Asset.actoinItems.ForEach(item => LevelController.Instance2.DropItemReward(item, transform));
-            LevelController.Instance2.JPJLPCFNMGL(transform, 1, true);
+            LevelController.Instance2.DropSouls(transform, 1, true);
             ShellAsset shell_asset = null;
             WeaponAsset weapon_asset = null;
             if (HCNFANGDABC is ShellAsset)
