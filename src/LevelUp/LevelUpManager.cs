@@ -240,7 +240,7 @@ namespace Defense.LevelUp
 
 		internal bool CanShowRewardedAd()
 		{
-			bool adButton = AppodealController.Instance2.LMAEBFILIKC();
+			bool adButton = AppodealController.Instance2.IsRewardedVideoReady();
 			bool ableBoost = Catalog.ItemAdsUnlocked && RerollTimerProperty.IsCompletedOrSnapshot(false) && adButton;
 			return ableBoost;
 		}

@@ -9,7 +9,7 @@ namespace Defense._Appodeal
     public class AppodealController : Singleton<AppodealController>, IInterstitialAdListener, IBannerAdListener, IRewardedVideoAdListener
     {
         public static NoArgEvent RewardedVideoFinished = new NoArgEvent();
-        public static NoArgEvent PBOKHGAOJKH = RewardedVideoFinished;
+        public static NoArgEvent RewardedVideoWatched = RewardedVideoFinished;
         public static NoArgEvent RewardVideoClosed = new NoArgEvent();
         // an interstitial is over (the level's start waits for it after TryShowInterstitial); it grants nothing
         public static NoArgEvent VideoCompleted = new NoArgEvent();
@@ -41,11 +41,11 @@ namespace Defense._Appodeal
             Appodeal.show(Appodeal.BANNER_BOTTOM);
         }
 
-        public bool IsRewardedVideoLoaded() { return LMAEBFILIKC(); }
-        public bool IsRewardedVideoAvailable() { return LMAEBFILIKC(); }
-        public bool IsShown() { return LMAEBFILIKC(); }
+        public bool IsRewardedVideoLoaded() { return IsRewardedVideoReady(); }
+        public bool IsRewardedVideoAvailable() { return IsRewardedVideoReady(); }
+        public bool IsShown() { return IsRewardedVideoReady(); }
 
-        public bool LMAEBFILIKC()
+        public bool IsRewardedVideoReady()
         {
             return Appodeal.isLoaded(Appodeal.REWARDED_VIDEO);
         }

@@ -21,13 +21,13 @@ namespace Defense.GUI
         {
             base.Start();
             Singleton<PlayerController>.Instance2.PlayAudioAsset(Singleton<AssetDataBaseManager>.Instance2.GetGamesAsset2().rewardAudio, false);
-            Defense._Appodeal.AppodealController.PBOKHGAOJKH.AddListener(OnAdsRewarded);
+            Defense._Appodeal.AppodealController.RewardedVideoWatched.AddListener(OnAdsRewarded);
         }
 
         public override void OnDestroy()
         {
             base.OnDestroy();
-            Defense._Appodeal.AppodealController.PBOKHGAOJKH.RemoveListener(OnAdsRewarded);
+            Defense._Appodeal.AppodealController.RewardedVideoWatched.RemoveListener(OnAdsRewarded);
         }
 
         #region utils
