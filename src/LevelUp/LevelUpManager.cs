@@ -118,7 +118,7 @@ namespace Defense.LevelUp
 
 		internal void SetAvailablePoints(int amount)
 		{
-			amuletTable.JLIENAGIEOJ(amount);
+			amuletTable.WriteValue(amount);
 			LevelUpConfig.EventChanged.Invoke();
 		}
 
@@ -235,7 +235,7 @@ namespace Defense.LevelUp
 
 		internal int GetAvailablePoints()
 		{
-			return availablePoints.GBKGBLFLAAG();
+			return availablePoints.ReadValue();
 		}
 
 		internal bool CanShowRewardedAd()

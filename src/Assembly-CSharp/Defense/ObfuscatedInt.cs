@@ -221,7 +221,7 @@ namespace Defense
         public int GetCurHP() { return GetValue(); }
         public int GetStarCount() { return GetValue(); }
         public int AmountOfWonStars() { return GetValue(); }
-        public int GBKGBLFLAAG() { return GetValue(); }
+        public int ReadValue() { return GetValue(); }
         public int GetDifficultyLevel() { return GetValue(); }
         public static ObfuscatedInt op_Increment2(ObfuscatedInt left) { return left + 1; }
         public static ObfuscatedInt op_UnaryPlus5(ObfuscatedInt left) { return +left; }

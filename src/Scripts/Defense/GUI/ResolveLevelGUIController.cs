@@ -62,7 +62,7 @@ namespace Defense.GUI
         IEnumerator StartShakeStamp()
         {
             yield return null;
-            int stampCount = Singleton<LevelController>.Instance2.Energy.GBKGBLFLAAG();
+            int stampCount = Singleton<LevelController>.Instance2.Energy.ReadValue();
             for (int i = 0; i < stampCount; i++)
             {
                 _stamps[i].SetTrigger("Run");

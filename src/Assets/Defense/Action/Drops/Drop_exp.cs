@@ -11,7 +11,7 @@ namespace Defense.Actions
     {
       if (Application.isPlaying)
       {
-        int num = (int)(Telravo.Singleton<AssetDataBaseManager>.Instance2.GetExperienceAtLevel(Telravo.Singleton<LevelController>.Instance2.CurrentState.GBKGBLFLAAG()) * 0.33f);
+        int num = (int)(Telravo.Singleton<AssetDataBaseManager>.Instance2.GetExperienceAtLevel(Telravo.Singleton<LevelController>.Instance2.CurrentState.ReadValue()) * 0.33f);
         if (num > 0) Telravo.Singleton<LevelController>.Instance2.AddExperience(num, this.transform);
       }
     }

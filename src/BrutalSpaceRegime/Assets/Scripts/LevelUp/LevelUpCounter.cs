@@ -33,7 +33,7 @@ namespace Telravo.LevelUp {
             return record.value;
         }
 
-        public TValue GBKGBLFLAAG() {
+        public TValue ReadValue() {
             return record.value;
         }
 
@@ -42,7 +42,7 @@ namespace Telravo.LevelUp {
             record.Save();
         }
 
-        public void JLIENAGIEOJ(TValue value) {
+        public void WriteValue(TValue value) {
             SetValue(value);
         }
     }
