@@ -16,10 +16,10 @@ namespace Defense.LevelUp
 		[SerializeField] private List<string> list;
 		public List<string> UnlockedIds => list;
 		public List<string> JFFDDAFCBJL ( ) => list;
-		public List<string> PANGIJCNILO ( ) => list;
+		public List<string> GetUnlockedIdList ( ) => list;
 		public List<string> PBGOLBOAEBP ( ) => list;
-		public List<string> JHPKGLIHGKO ( ) => list;
-		public List<string> KEACDGONFPC => list;
+		public List<string> GetUnitIdList ( ) => list;
+		public List<string> UnlockedIdList => list;
 		public bool ContainsUnitTag ( UnitAsset unit ) => list.Contains ( unit.JKPLNDJDLEF ( ) );
 		public bool ContainsUnitId ( UnitAsset unit ) => list.Contains ( unit.id );
 		public bool ContainsUnitIcon ( UnitAsset unit ) => list.Contains ( unit.GetIdKey ( ) );

@@ -189,7 +189,7 @@ namespace Defense.LevelUp
 			this.energy = CombatFormulas.GetRadeEnergy();
 			this.wavecount = waveCount;
 			this.currentlevelid = levelId;
-			this.unitCollectionHas = new List<string> ((IEnumerable<string>)Telravo.Singleton<LevelUpManager>.Instance2.Progression.PANGIJCNILO());
+			this.unitCollectionHas = new List<string> ((IEnumerable<string>)Telravo.Singleton<LevelUpManager>.Instance2.Progression.GetUnlockedIdList());
 			base.SaveToStorage ();
 			base.StartTimer ();
 		}
@@ -222,7 +222,7 @@ namespace Defense.LevelUp
 			this.energy = CombatFormulas.GetRadeEnergy();
 			this.wavecount = waveCount;
 			this.currentlevelid = levelId;
-			this.unitCollectionHas = new List<string> ((IEnumerable<string>)Telravo.Singleton<LevelUpManager>.Instance2.Progression.KEACDGONFPC);
+			this.unitCollectionHas = new List<string> ((IEnumerable<string>)Telravo.Singleton<LevelUpManager>.Instance2.Progression.UnlockedIdList);
 			this.eventwavesprogress = 0;
 			SaveToNew ();
 			StartTimer ();
@@ -234,7 +234,7 @@ namespace Defense.LevelUp
 			this.energy = CombatFormulas.GetRadeEnergy();
 			this.wavecount = waveCount;
 			this.currentlevelid = levelId;
-			this.unitCollectionHas = new List<string> ((IEnumerable<string>)Telravo.Singleton<LevelUpManager>.Instance2.Progression.JHPKGLIHGKO());
+			this.unitCollectionHas = new List<string> ((IEnumerable<string>)Telravo.Singleton<LevelUpManager>.Instance2.Progression.GetUnitIdList());
 			SaveToNew ();
 			StartTimer ();
 		}
