@@ -290,7 +290,7 @@ namespace Defense.LevelUp
 			foreach (TalentEntry talent in talents)
 			{
 				TalentAsset talentAsset = talent.GetLinkedAsset() as TalentAsset;
-				int level = talent.MALNPMKFLEG();
+				int level = talent.GetCurrentLevel();
 				for (int i = 0; i < level + 1; i++)
 					accumulator.total += talentAsset.data[i].price;
 			}

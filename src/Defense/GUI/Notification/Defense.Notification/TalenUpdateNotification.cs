@@ -25,7 +25,7 @@ namespace Defense.GUI
 			{
 				return;
 			}
-			this.levelUpText.text = (talentEntry.KNKEJNJIONI().Level + 1).ToString();
+			this.levelUpText.text = (talentEntry.GetCurrentLevelTimer().Level + 1).ToString();
 		}
 
 		public override void Start()

@@ -42,7 +42,7 @@ namespace Defense.LevelUp {
 			return level;
 		}
 
-		public int MALNPMKFLEG()
+		public int GetCurrentLevel()
 		{
 			return GetLevel();
 		}
@@ -82,7 +82,7 @@ namespace Defense.LevelUp {
 			return level > 0 ? levels[level - 1] : null;
 		}
 
-		public TalentLevelUpTimer KNKEJNJIONI()
+		public TalentLevelUpTimer GetCurrentLevelTimer()
 		{
 			return GetCurrentLevelData();
 		}
