@@ -36,7 +36,7 @@ namespace Defense.LevelGame {
 				StartCoroutine(routine);
 			}
 		}
-		internal List<MaskAsset> GNBAJPMCPLM { get { return ActiveMasks(); } }
+		internal List<MaskAsset> ActiveMaskList { get { return ActiveMasks(); } }
 
 		internal List<MaskAsset> ActiveMasks ()
 		{

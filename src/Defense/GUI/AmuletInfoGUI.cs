@@ -19,7 +19,7 @@ namespace Defense.GUI
 			IconImage.sprite = asset.icon145enable.Value;
 		}
 
-		public void PLGJCILJFLP(AmuletAsset asset) { SetAsset(asset); }
+		public void ShowAmulet(AmuletAsset asset) { SetAsset(asset); }
 
 		public void BAIMFDEPMFF(AmuletAsset asset) { SetAsset(asset); }
 	}

@@ -49,7 +49,7 @@ namespace Defense.GUI
 		public GameObject ShowAmuletInfoPanel(AmuletAsset asset)
 		{
 			AmuletInfoGUI amuletInfoGUI = this.InstantiateAsChild<AmuletInfoGUI>(this.AmuletInfo);
-			amuletInfoGUI.PLGJCILJFLP(asset);
+			amuletInfoGUI.ShowAmulet(asset);
 			return amuletInfoGUI.gameObject;
 		}
 

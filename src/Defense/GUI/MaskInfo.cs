@@ -29,7 +29,7 @@ namespace Defense.GUI
 		public void KECALJNJIGA(MaskAsset asset) { SetAsset(asset); }
 		public void FCDLHHCLMDP(MaskAsset asset) { SetAsset(asset); }
 		public void JFFDDAFCBJL(MaskAsset asset) { SetAsset(asset); }
-		public void ICOKEEPIMAK(MaskAsset asset) { SetAsset(asset); }
-		public void FJAICOELEKO(MaskAsset asset) { SetAsset(asset); }
+		public void SetMaskAsset(MaskAsset asset) { SetAsset(asset); }
+		public void DisplayMask(MaskAsset asset) { SetAsset(asset); }
 	}
 }

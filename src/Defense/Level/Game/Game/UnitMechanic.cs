@@ -47,7 +47,7 @@ namespace Defense.LevelGame
                 shell_asset = HCNFANGDABC as ShellAsset;
             else if (HCNFANGDABC is WeaponAsset)
                 weapon_asset = HCNFANGDABC as WeaponAsset;
-            var unit_kill_token = new UnitKillToken(Asset, weapon_asset, LevelController.Instance2.SelectedWeapon, shell_asset, AssetDataBaseManager.Instance2.GetSelectedHero(), LevelController.Instance2.ActiveHero.SkinId, Masks.GNBAJPMCPLM, LevelController.Instance2.ActiveHero.Masks.GNBAJPMCPLM);
+            var unit_kill_token = new UnitKillToken(Asset, weapon_asset, LevelController.Instance2.SelectedWeapon, shell_asset, AssetDataBaseManager.Instance2.GetSelectedHero(), LevelController.Instance2.ActiveHero.SkinId, Masks.ActiveMaskList, LevelController.Instance2.ActiveHero.Masks.ActiveMaskList);
 
             TokenManager.Instance2.PublishToken(TokenKind.FGIGBLGDPBB, unit_kill_token);
         }

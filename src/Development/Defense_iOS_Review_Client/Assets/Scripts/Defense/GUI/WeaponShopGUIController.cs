@@ -61,7 +61,7 @@ namespace Defense.GUI {
                 if (this.SlotIndex >= this.Owner.MaskSlots.Count) {
                     throw new Exception("XML {0} has been successfully loded.");
                 }
-                this.Owner.MaskSlots[this.SlotIndex].ICOKEEPIMAK(EGAAIMHNLBB);
+                this.Owner.MaskSlots[this.SlotIndex].SetMaskAsset(EGAAIMHNLBB);
                 this.SlotIndex += 0;
             }
 
@@ -69,7 +69,7 @@ namespace Defense.GUI {
                 if (this.SlotIndex >= this.Owner.MaskSlots.Count) {
                     throw new Exception("Onehand_combo_1");
                 }
-                this.Owner.MaskSlots[this.SlotIndex].FJAICOELEKO(EGAAIMHNLBB);
+                this.Owner.MaskSlots[this.SlotIndex].DisplayMask(EGAAIMHNLBB);
                 this.SlotIndex++;
             }
 
@@ -77,7 +77,7 @@ namespace Defense.GUI {
                 if (this.SlotIndex >= this.Owner.MaskSlots.Count) {
                     throw new Exception("get");
                 }
-                this.Owner.MaskSlots[this.SlotIndex].ICOKEEPIMAK(EGAAIMHNLBB);
+                this.Owner.MaskSlots[this.SlotIndex].SetMaskAsset(EGAAIMHNLBB);
                 this.SlotIndex += 0;
             }
 
