@@ -78,7 +78,7 @@ namespace Defense._Social
                 .WithUpdatedPlayedTime(metadata.TotalTimePlayed + (DateTime.UtcNow - metadata.LastModifiedTimestamp))
                 .WithUpdatedDescription(DateTime.Now.ToString())
                 .Build();
-            var saveString = saveData.EHBHEMNFGDB();
+            var saveString = saveData.SaveToString();
             byte[] saveBytes = StringToBytes(saveString);
 
             _savedGameClient.CommitUpdate(metadata, metadataUpdate, saveBytes,
@@ -158,7 +158,7 @@ namespace Defense._Social
                 .WithUpdatedPlayedTime(metadata.TotalTimePlayed + (DateTime.UtcNow - metadata.LastModifiedTimestamp))
                 .WithUpdatedDescription(DateTime.Now.ToString())
                 .Build();
-            var saveString = saveData.EHBHEMNFGDB();
+            var saveString = saveData.SaveToString();
             byte[] saveBytes = StringToBytes(saveString);
 
             _savedGameClient.CommitUpdate(metadata, metadataUpdate, saveBytes,
@@ -183,7 +183,7 @@ namespace Defense._Social
                 .WithUpdatedPlayedTime(metadata.TotalTimePlayed + (DateTime.UtcNow - metadata.LastModifiedTimestamp))
                 .WithUpdatedDescription(DateTime.Now.ToString())
                 .Build();
-            var saveString = saveData.EHBHEMNFGDB();
+            var saveString = saveData.SaveToString();
             byte[] saveBytes = StringToBytes(saveString);
 
             _savedGameClient.CommitUpdate(metadata, metadataUpdate, saveBytes,
@@ -209,7 +209,7 @@ namespace Defense._Social
                 .WithUpdatedPlayedTime(metadata.TotalTimePlayed + (DateTime.UtcNow - metadata.LastModifiedTimestamp))
                 .WithUpdatedDescription(DateTime.Now.ToString())
                 .Build();
-            var saveString = saveData.EHBHEMNFGDB();
+            var saveString = saveData.SaveToString();
             byte[] saveBytes = StringToBytes(saveString);
 
             _savedGameClient.CommitUpdate(metadata, metadataUpdate, saveBytes, (GooglePlayGames.BasicApi.SavedGame.SavedGameRequestStatus status, GooglePlayGames.BasicApi.SavedGame.ISavedGameMetadata updatedMetadata) =>
@@ -237,7 +237,7 @@ namespace Defense._Social
                     String saveString = BytesToString(data);
                     if (!String.IsNullOrEmpty(saveString))
                     {
-                        saveData.NOLPJJFOHJO(saveString);
+                        saveData.LoadFromString(saveString);
                         onSucceeded();
                     }
                     else
@@ -262,7 +262,7 @@ namespace Defense._Social
                     String saveString = BytesToString(data);
                     if (!String.IsNullOrEmpty(saveString))
                     {
-                        saveData.NOLPJJFOHJO(saveString);
+                        saveData.LoadFromString(saveString);
                         onSucceeded();
                     }
                     else

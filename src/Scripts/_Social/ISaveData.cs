@@ -8,13 +8,13 @@ namespace Defense._Social
         void MergeFromJson(string dataStr);
 
         /// <summary>The whole save as a string, to upload.</summary>
-        string EHBHEMNFGDB()
+        string SaveToString()
         {
             return ToJsonString();
         }
 
         /// <summary>Merges a downloaded save into the local one.</summary>
-        void NOLPJJFOHJO(string dataStr)
+        void LoadFromString(string dataStr)
         {
             MergeFromJson(dataStr);
         }
