@@ -82,7 +82,7 @@ namespace Defense.GUI
 				Selected.rewardGenerators.ForEach(collector.CollectGeneratedReward);
 			}
 			Singleton<TokenManager>.Instance2.EnqueueToken(TokenKind.OKMGMGEIGLL, new ChestToken(Selected), false);
-			Singleton<AnaliticManager>.Instance2.SendEvent(new OLJBAIJMELF(Selected));
+			Singleton<AnaliticManager>.Instance2.SendEvent(new ChestOpenedEvent(Selected));
 			StartCoroutine(ShowRewards(collector.Rewards));
 		}
 

@@ -147,7 +147,7 @@ namespace Defense.LevelUp
 						MissionLevelUp missions = (MissionLevelUp)levelUpObject;
 						AchievementLevelUp record = FindCardEntry(missions);
 						record.MarkNew();
-						AnaliticManager.Instance2.SendEvent(new Defense.Analytic.MNBLDNKNBDE(record));
+						AnaliticManager.Instance2.SendEvent(new Defense.Analytic.AchievementCompletedEvent(record));
 					}
 				}
 			}

@@ -3,8 +3,8 @@ using Defense.LevelUp;
 namespace Defense.Analytic
 {
     // an achievement completed
-    public class MNBLDNKNBDE : AnalyticEvent
+    public class AchievementCompletedEvent : AnalyticEvent
     {
-        public MNBLDNKNBDE(AchievementLevelUp achievement) : base("achievement " + achievement.GetLinkedAsset().id) { }
+        public AchievementCompletedEvent(AchievementLevelUp achievement) : base("achievement " + achievement.GetLinkedAsset().id) { }
     }
 }

@@ -3,8 +3,8 @@ using Defense.Core.Assets;
 namespace Defense.Analytic
 {
     // a chest opened
-    public class OLJBAIJMELF : AnalyticEvent
+    public class ChestOpenedEvent : AnalyticEvent
     {
-        public OLJBAIJMELF(ChestAsset chest) : base("chest opened " + (chest != null ? chest.id : "free")) { }
+        public ChestOpenedEvent(ChestAsset chest) : base("chest opened " + (chest != null ? chest.id : "free")) { }
     }
 }
