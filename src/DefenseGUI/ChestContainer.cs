@@ -25,7 +25,7 @@ namespace Defense.GUI
 		private bool rewardClosed;
 
 		public static NoArgEvent RewardsShown = new NoArgEvent();
-		public static NoArgEvent BHAKFFDFMIJ { get { return RewardsShown; } }
+		public static NoArgEvent OnRewardsShown { get { return RewardsShown; } }
 
 		private void Awake()
 		{

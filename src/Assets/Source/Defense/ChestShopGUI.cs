@@ -32,7 +32,7 @@ namespace Defense.GUI
         public override void DestroyOwnerOnShow()
         {
             base.Start();
-            ChestContainer.BHAKFFDFMIJ.AddListener(OnChestSelectedShowContent);
+            ChestContainer.OnRewardsShown.AddListener(OnChestSelectedShowContent);
             Singleton<PlayerController>.Instance2.PlayAudioAsset(Singleton<AssetDataBaseManager>.Instance2.GetGamesAsset().windowsOpen, false);
         }
 
@@ -44,7 +44,7 @@ namespace Defense.GUI
         public override void BindCloseHandler()
         {
             base.Start();
-            ChestContainer.BHAKFFDFMIJ.AddListener(OnChestSelectedHideBackNotify);
+            ChestContainer.OnRewardsShown.AddListener(OnChestSelectedHideBackNotify);
             Singleton<PlayerController>.Instance2.PlayGuiSound(Singleton<AssetDataBaseManager>.Instance2.GetGamesAsset().windowsOpen, true);
         }
 
@@ -56,7 +56,7 @@ namespace Defense.GUI
         public override void Start()
         {
             base.Start();
-            ChestContainer.BHAKFFDFMIJ.AddListener(OnChestSelected);
+            ChestContainer.OnRewardsShown.AddListener(OnChestSelected);
             Singleton<PlayerController>.Instance2.PlayAudioAsset(Singleton<AssetDataBaseManager>.Instance2.GetGamesAsset2().windowsOpen, false);
         }
 
@@ -68,7 +68,7 @@ namespace Defense.GUI
         public override void OnDestroy()
         {
             base.OnDestroy();
-            ChestContainer.BHAKFFDFMIJ.RemoveListener(OnChestSelected);
+            ChestContainer.OnRewardsShown.RemoveListener(OnChestSelected);
         }
 
         protected virtual List<Core.Assets.ChestAsset> ClearOnEnableHook()
@@ -176,7 +176,7 @@ namespace Defense.GUI
         protected virtual void ShowBackButtonOnClose()
         {
             base.Start();
-            ChestContainer.BHAKFFDFMIJ.AddListener(OnChestSelectedRelease);
+            ChestContainer.OnRewardsShown.AddListener(OnChestSelectedRelease);
             Singleton<PlayerController>.Instance2.PlayGuiSound(Singleton<AssetDataBaseManager>.Instance2.GetGamesAsset().windowsOpen, false);
         }
 
@@ -194,7 +194,7 @@ namespace Defense.GUI
         protected virtual void OnDialogCancel()
         {
             base.Start();
-            ChestContainer.BHAKFFDFMIJ.AddListener(OnChestSelectedBlockBack);
+            ChestContainer.OnRewardsShown.AddListener(OnChestSelectedBlockBack);
             Singleton<PlayerController>.Instance2.PlayAudioAsset(Singleton<AssetDataBaseManager>.Instance2.GetGamesAsset().windowsOpen, false);
         }
 
@@ -216,28 +216,28 @@ namespace Defense.GUI
         public override void StartOpening()
         {
             base.Start();
-            ChestContainer.BHAKFFDFMIJ.AddListener(OnChestSelectedRelease);
+            ChestContainer.OnRewardsShown.AddListener(OnChestSelectedRelease);
             Singleton<PlayerController>.Instance2.PlayGuiSound(Singleton<AssetDataBaseManager>.Instance2.GetGamesAsset2().windowsOpen, false);
         }
 
         public override void DestroyOwnerOnOpen()
         {
             base.Start();
-            ChestContainer.BHAKFFDFMIJ.AddListener(OnChestSelectedDestroyOwner);
+            ChestContainer.OnRewardsShown.AddListener(OnChestSelectedDestroyOwner);
             Singleton<PlayerController>.Instance2.PlayGuiSound(Singleton<AssetDataBaseManager>.Instance2.GetGamesAsset2().windowsOpen, true);
         }
 
         public override void ReloadPanel()
         {
             base.Start();
-            ChestContainer.BHAKFFDFMIJ.AddListener(OnChestSelected);
+            ChestContainer.OnRewardsShown.AddListener(OnChestSelected);
             Singleton<PlayerController>.Instance2.PlayAudioAsset(Singleton<AssetDataBaseManager>.Instance2.GetGamesAsset2().windowsOpen, false);
         }
 
         public override void LayoutPanel()
         {
             base.Start();
-            ChestContainer.BHAKFFDFMIJ.AddListener(OnChestSelected);
+            ChestContainer.OnRewardsShown.AddListener(OnChestSelected);
             Singleton<PlayerController>.Instance2.PlayGuiSound(Singleton<AssetDataBaseManager>.Instance2.GetGamesAsset2().windowsOpen, true);
         }
 
@@ -266,28 +266,28 @@ namespace Defense.GUI
         public virtual void ApplyClosePause()
         {
             base.Start();
-            ChestContainer.BHAKFFDFMIJ.AddListener(OnChestSelectedHideBackNotify);
+            ChestContainer.OnRewardsShown.AddListener(OnChestSelectedHideBackNotify);
             Singleton<PlayerController>.Instance2.PlayAudioAsset(Singleton<AssetDataBaseManager>.Instance2.GetGamesAsset().windowsOpen, false);
         }
 
         public override void ConcludeAndNotify()
         {
             base.Start();
-            ChestContainer.BHAKFFDFMIJ.AddListener(OnChestSelectedDestroyOwner);
+            ChestContainer.OnRewardsShown.AddListener(OnChestSelectedDestroyOwner);
             Singleton<PlayerController>.Instance2.PlayGuiSound(Singleton<AssetDataBaseManager>.Instance2.GetGamesAsset().windowsOpen, true);
         }
 
         public virtual void ClearOnHideHook()
         {
             base.Start();
-            ChestContainer.BHAKFFDFMIJ.AddListener(OnChestSelectedCollapse);
+            ChestContainer.OnRewardsShown.AddListener(OnChestSelectedCollapse);
             Singleton<PlayerController>.Instance2.PlaySoundEffect(Singleton<AssetDataBaseManager>.Instance2.GetGamesAsset().windowsOpen, true);
         }
 
         public override void CommitAndNotify()
         {
             base.Start();
-            ChestContainer.BHAKFFDFMIJ.AddListener(OnChestSelectedDestroyOwner);
+            ChestContainer.OnRewardsShown.AddListener(OnChestSelectedDestroyOwner);
             Singleton<PlayerController>.Instance2.PlayAudioAsset(Singleton<AssetDataBaseManager>.Instance2.GetGamesAsset2().windowsOpen, false);
         }
 
@@ -336,7 +336,7 @@ namespace Defense.GUI
         public override void ApplyAndNotify()
         {
             base.Start();
-            ChestContainer.BHAKFFDFMIJ.AddListener(OnChestSelectedHideBack);
+            ChestContainer.OnRewardsShown.AddListener(OnChestSelectedHideBack);
             Singleton<PlayerController>.Instance2.PlayAudioAsset(Singleton<AssetDataBaseManager>.Instance2.GetGamesAsset2().windowsOpen, true);
         }
 
@@ -361,7 +361,7 @@ namespace Defense.GUI
         public override void ClearOnCloseAlt()
         {
             base.Start();
-            ChestContainer.BHAKFFDFMIJ.AddListener(OnChestSelectedCollapse);
+            ChestContainer.OnRewardsShown.AddListener(OnChestSelectedCollapse);
             Singleton<PlayerController>.Instance2.PlayAudioAsset(Singleton<AssetDataBaseManager>.Instance2.GetGamesAsset2().windowsOpen, false);
         }
 
@@ -374,7 +374,7 @@ namespace Defense.GUI
         public override void LockPanel()
         {
             base.Start();
-            ChestContainer.BHAKFFDFMIJ.AddListener(OnChestReleaseSelected);
+            ChestContainer.OnRewardsShown.AddListener(OnChestReleaseSelected);
             Singleton<PlayerController>.Instance2.PlaySoundEffect(Singleton<AssetDataBaseManager>.Instance2.GetGamesAsset().windowsOpen, false);
         }
 
@@ -422,14 +422,14 @@ namespace Defense.GUI
         public override void ExpandPanel()
         {
             base.Start();
-            ChestContainer.BHAKFFDFMIJ.AddListener(OnChestSelectedHideBack);
+            ChestContainer.OnRewardsShown.AddListener(OnChestSelectedHideBack);
             Singleton<PlayerController>.Instance2.PlayAudioAsset(Singleton<AssetDataBaseManager>.Instance2.GetGamesAsset().windowsOpen, false);
         }
 
         public override void OpenPanel()
         {
             base.Start();
-            ChestContainer.BHAKFFDFMIJ.AddListener(OnChestSelectedRelease);
+            ChestContainer.OnRewardsShown.AddListener(OnChestSelectedRelease);
             Singleton<PlayerController>.Instance2.PlayAudioAsset(Singleton<AssetDataBaseManager>.Instance2.GetGamesAsset().windowsOpen, false);
         }
     }
