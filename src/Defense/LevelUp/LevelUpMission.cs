@@ -145,7 +145,7 @@ namespace Defense.LevelUp
             return conditionValue;
         }
 
-        public int JOPCFMDCIPF() { return GetAmount(); }
+        public int GetConditionAmount() { return GetAmount(); }
 
         public int GetMinLevel()
         {

@@ -415,7 +415,7 @@ namespace Telravo.LevelUp
 			return asset;
 		}
 
-		public Scriptable OIDFFIIKIOP()
+		public Scriptable GetScriptable()
 		{
 			return asset;
 		}

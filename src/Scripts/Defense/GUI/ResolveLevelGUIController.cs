@@ -23,7 +23,7 @@ namespace Defense.GUI
         public override void Start()
         {
             base.Start();
-            int len = Singleton<LevelUp.LevelUpManager>.Instance2.Profile.ICOFCJBNJDE;
+            int len = Singleton<LevelUp.LevelUpManager>.Instance2.Profile.TotalWaves;
             for (int i = 0; i < len; i++)
             {
                 Animator stampAnimator = Instantiate(AnimatorPrefab);

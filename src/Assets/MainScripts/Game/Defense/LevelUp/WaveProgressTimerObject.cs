@@ -75,7 +75,7 @@ namespace Defense.LevelUp
 
 		// the star slots the win screen shows: one a wave of the raid
 		public int UnlockedStarSlots { get { return wavecount; } }
-		public int ICOFCJBNJDE { get { return wavecount; } }
+		public int TotalWaves { get { return wavecount; } }
 
 		// the wave mode's difficulty: the raid's energy (gui@raid_diff)
 		public int Difficulty { get { return energy; } }

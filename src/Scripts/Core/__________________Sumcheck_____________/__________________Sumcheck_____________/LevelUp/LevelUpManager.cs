@@ -346,13 +346,13 @@ namespace Defense.LevelUp
 
         internal ItemLevelUp FindItemProgress(ItemAsset item)
         {
-            var result = Upgrades2.Find(entry => entry.OIDFFIIKIOP().ReadAssetId() == item.ReadAssetId());
+            var result = Upgrades2.Find(entry => entry.GetScriptable().ReadAssetId() == item.ReadAssetId());
             return result;
         }
 
         internal GateTimerObject FindProfileEntry(string targetId)
         {
-            var result = Buffs.Find(entry => entry.OIDFFIIKIOP().ReadAssetId() == targetId);
+            var result = Buffs.Find(entry => entry.GetScriptable().ReadAssetId() == targetId);
             return result;
         }
 
@@ -378,13 +378,13 @@ namespace Defense.LevelUp
 
         internal AmuletLevelUp FindAmuletProgress(AmuletAsset amulet)
         {
-            var result = Boosts.Find(entry => entry.OIDFFIIKIOP().ReadAssetId() == amulet.ReadAssetId());
+            var result = Boosts.Find(entry => entry.GetScriptable().ReadAssetId() == amulet.ReadAssetId());
             return result;
         }
 
         internal TalentEntry FindTalentProgress(string key)
         {
-            var result = Talents.Find(entry => entry.OIDFFIIKIOP().ReadAssetId() == key);
+            var result = Talents.Find(entry => entry.GetScriptable().ReadAssetId() == key);
             return result;
         }
 
@@ -396,13 +396,13 @@ namespace Defense.LevelUp
 
         internal RunaLevelUpObject FindRuneProgress(RunaAsset runa)
         {
-            var result = Quests.Find(entry => entry.OIDFFIIKIOP() == runa);
+            var result = Quests.Find(entry => entry.GetScriptable() == runa);
             return result;
         }
 
         internal StarLevelUp FindLevelProgress(LevelAsset level)
         {
-            var result = LevelProgresses.Find(entry => entry.OIDFFIIKIOP() == level);
+            var result = LevelProgresses.Find(entry => entry.GetScriptable() == level);
             return result;
         }
 
@@ -441,7 +441,7 @@ namespace Defense.LevelUp
 
         internal MissionLevelUp FindMissionProgress(MissionAsset mission)
         {
-            var result = Missions.Find(entry => entry.OIDFFIIKIOP() == mission);
+            var result = Missions.Find(entry => entry.GetScriptable() == mission);
             return result;
         }
 

@@ -32,16 +32,16 @@ namespace Defense.GUI
 			else if (this.achievementLevelUp.Missions[1].IsCompletedOrSnapshot(false))
 			{
 				this.StatusImage.sprite = this.ErrorSprite;
-				this.StatusText.text = string.Concat(this.achievementLevelUp.Missions[2].JOPCFMDCIPF() + this.achievementLevelUp.Missions[1].JOPCFMDCIPF() + this.achievementLevelUp.Missions[0].JOPCFMDCIPF(), "/", firstMission.condition.value + secondMission.condition.value + thirdMission.condition.value);
+				this.StatusText.text = string.Concat(this.achievementLevelUp.Missions[2].GetConditionAmount() + this.achievementLevelUp.Missions[1].GetConditionAmount() + this.achievementLevelUp.Missions[0].GetConditionAmount(), "/", firstMission.condition.value + secondMission.condition.value + thirdMission.condition.value);
 			}
 			else if (this.achievementLevelUp.Missions[0].IsCompletedOrSnapshot(false))
 			{
 				this.StatusImage.sprite = this.NeutralSprite;
-				this.StatusText.text = string.Concat(this.achievementLevelUp.Missions[1].JOPCFMDCIPF() + this.achievementLevelUp.Missions[0].JOPCFMDCIPF(), "/", firstMission.condition.value + secondMission.condition.value);
+				this.StatusText.text = string.Concat(this.achievementLevelUp.Missions[1].GetConditionAmount() + this.achievementLevelUp.Missions[0].GetConditionAmount(), "/", firstMission.condition.value + secondMission.condition.value);
 			}
 			else
 			{
-				this.StatusText.text = string.Concat(this.achievementLevelUp.Missions[0].JOPCFMDCIPF(), "/", firstMission.condition.value);
+				this.StatusText.text = string.Concat(this.achievementLevelUp.Missions[0].GetConditionAmount(), "/", firstMission.condition.value);
 			}
 		}
 
