@@ -6,7 +6,7 @@ namespace Defense.GUI
     // Loads the map chunks (their prefabs under Resources/Maps) for MapLoader.
     public static class AssetLoader
     {
-        public static void PMLGKHIHPFG(string mapId, Action<GameObject> onLoaded)
+        public static void LoadMap(string mapId, Action<GameObject> onLoaded)
         {
             GameObject prefab = Resources.Load<GameObject>("Maps/" + mapId);
             if (prefab == null)

@@ -21,7 +21,7 @@ namespace Defense.GUI
         {
             PendingCount += 1;
             VisiblePoints.ForEach(UnsubscribePoint);
-            AssetLoader.PMLGKHIHPFG(MapId, OnMapLoaded);
+            AssetLoader.LoadMap(MapId, OnMapLoaded);
         }
 
         private void OnMapLoaded(GameObject prefab)
