@@ -36,7 +36,7 @@ namespace Defense.LevelGame {
             }
         }
 
-        public Telravo.ThreeArgEvent<ActionEvent, string, GameObject> BBLJMLAHIGF { get { return _OnAction; } }
+        public Telravo.ThreeArgEvent<ActionEvent, string, GameObject> OnAction { get { return _OnAction; } }
 
         public Telravo.ThreeArgEvent<ActionEvent, string, GameObject> ActionEvent {
             get {

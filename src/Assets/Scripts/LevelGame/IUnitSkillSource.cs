@@ -6,7 +6,7 @@ namespace Defense.LevelGame
     // a character's mechanic, as the actions and shells that it owns see it
     public interface IUnitSkillSource
     {
-        Telravo.ThreeArgEvent<ActionEvent, string, GameObject> BBLJMLAHIGF { get; }
+        Telravo.ThreeArgEvent<ActionEvent, string, GameObject> OnAction { get; }
         void AddMask(MaskAsset mask);
         DamageInfo2 SetDamage(DamageInfo2 damage);
         DamageInfo2 GetDamage();

@@ -38,7 +38,7 @@ namespace Defense.LevelGame
                 bool hitGround = base.transform.position.y < this.Mechanic.GroundCollisionHeight;
                 if (hitGround)
                 {
-                    this.Mechanic.Actions.ELOMLHDENNP.InvokeActoinEvent(ActionEvent.LHCHIBLMILI, string.Empty, base.gameObject);
+                    this.Mechanic.Actions.LevelEventSource.InvokeActoinEvent(ActionEvent.LHCHIBLMILI, string.Empty, base.gameObject);
                 }
                 BehaviourManager.Instance.DestroyGameObject(base.gameObject, 0f);
             }
@@ -74,7 +74,7 @@ namespace Defense.LevelGame
             {
                 float offset = hitCollider.bounds.center.x - base.transform.position.x;
                 float distance = Mathf.Clamp(offset - this.Mechanic.Radius, 0f, 3.4028235E+38f);
-                this.Mechanic.Actions.ELOMLHDENNP.InvokeActoinEvent(ActionEvent.LHCHIBLMILI, distance.ToString(), base.gameObject);
+                this.Mechanic.Actions.LevelEventSource.InvokeActoinEvent(ActionEvent.LHCHIBLMILI, distance.ToString(), base.gameObject);
                 this.ApplyDamage(hitCollider, this.Mechanic.CreateEffect());
                 bool countsHits = this.Mechanic.CollisionCount != 0;
                 if (countsHits)

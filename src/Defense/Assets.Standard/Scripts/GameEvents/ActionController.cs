@@ -31,7 +31,7 @@ namespace Defense
 
         internal IUnitSkillSource LevelEvents;
 
-        internal IUnitSkillSource ELOMLHDENNP { get { return LevelEvents; } }
+        internal IUnitSkillSource LevelEventSource { get { return LevelEvents; } }
 
         internal void Initialize(ActionAsset asset, IUnitSkillSource levelEvents)
         {
@@ -46,7 +46,7 @@ namespace Defense
             });
             if (this.LevelEvents != null)
             {
-                this.LevelEvents.BBLJMLAHIGF.AddListener(DispatchEvent);
+                this.LevelEvents.OnAction.AddListener(DispatchEvent);
             }
         }
 
@@ -126,7 +126,7 @@ namespace Defense
             DispatchEvent(ActionEvent.MHFCKEEFCAM, string.Empty, base.gameObject);
             if (LevelEvents != null)
             {
-                LevelEvents.BBLJMLAHIGF.RemoveListener(DispatchEvent);
+                LevelEvents.OnAction.RemoveListener(DispatchEvent);
             }
         }
 
