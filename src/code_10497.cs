@@ -7,7 +7,7 @@ namespace Defense.Actions
 	{
 		private bool isInitialized;
 		private int Count;
-		public void Begine(string PEBMLIBEDAE)
+		public void Begine(string argument)
 		{
 			if(!isInitialized)
 			{

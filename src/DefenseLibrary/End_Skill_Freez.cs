@@ -8,7 +8,7 @@ namespace Defense.Actions
 		{
 		}
 
-		public void Begine(string PEBMLIBEDAE)
+		public void Begine(string argument)
 		{
 			SpawnEffectFromOthers(1, 0, default(UnityEngine.Vector2), false, SpawnLane.Right);
 		}

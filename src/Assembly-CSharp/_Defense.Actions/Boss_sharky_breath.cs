@@ -4,7 +4,7 @@ namespace Defense.Actions;
 
 public class Boss_sharky_breath : Defense.LevelGame.Action, IActionScript
 {
-	public void Begine(string PEBMLIBEDAE)
+	public void Begine(string argument)
 	{
 		{
 			Vector2 vector = new Vector2(-1f, 0f);

@@ -5,7 +5,7 @@ namespace Defense.Actions
 	public class Runeword_ice_mana: Defense.LevelGame.Action, IActionScript
 	{
 		public Runeword_ice_mana() { }
-		public void  Begine(string PEBMLIBEDAE)
+		public void  Begine(string argument)
 		{
 			float a = 0f;
 			if (Application.isPlaying)

@@ -22,13 +22,13 @@ namespace Defense.GUI
         private CardAsset asset;
         private CardUpgrade data;
 
-        public void SetAsset(CardAsset FAJLMCBFANJ, CardUpgrade GOKLDNHKJHN)
+        public void SetAsset(CardAsset FAJLMCBFANJ, CardUpgrade cardUpgrade)
         {
             asset = FAJLMCBFANJ;
-            data = GOKLDNHKJHN;
+            data = cardUpgrade;
 
             DescriptionText.text = "x" + FAJLMCBFANJ.cardCount;
-            AssetBase itemAsset = GOKLDNHKJHN.GetCardAssetOrNull();
+            AssetBase itemAsset = cardUpgrade.GetCardAssetOrNull();
 
             IconImage.sprite = itemAsset.GetIcon().Value;
             NameText.text = LocalizationManager.GetTextByTag(itemAsset.GetDescriptionId(), false);
@@ -61,7 +61,7 @@ namespace Defense.GUI
             OnCardsBought(0);
         }
 
-        private void OnCardsBought(int HOHKNBMJCJM)
+        private void OnCardsBought(int price)
         {
             data.AddCardsAndRefresh(asset.cardCount);
             LevelUpManager.Instance2.Rank.SaveUpgrade(data);

@@ -7,7 +7,7 @@ namespace Defense.Actions
 {
 	public class Weapon_1hsw04_manasteal : Defense.LevelGame.Action, IActionScript
 	{
-		public void Begine(string PEBMLIBEDAE)
+		public void Begine(string argument)
 		{
 			float num = 0f;
 			if (Application.isPlaying)

@@ -77,11 +77,11 @@ namespace Telravo.Soomla
 		protected virtual void OnPostSave()
 		{
 		}
-		public PersistentRecord(StorageManager NLFCIIFPIGK, string MNOCBGCEMKG)
+		public PersistentRecord(StorageManager storage, string key)
 		{
-			if (NLFCIIFPIGK != null)
+			if (storage != null)
 			{
-				Asset = new StorageAsset(NLFCIIFPIGK, MNOCBGCEMKG, SerializeToJson());
+				Asset = new StorageAsset(storage, key, SerializeToJson());
 				Asset.OnSaveValue.AddListener(OnAssetSaved);
 				Asset.DeleteNow();
 			}

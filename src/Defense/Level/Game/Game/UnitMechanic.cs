@@ -32,9 +32,9 @@ namespace Defense.LevelGame
                 characterGui.ShowNightBarSimple(Asset.infografic_offset, Asset.hp_bar_width, HealthPercent);
         }
 
-        protected override void SpawnTowerFull(Scriptable HCNFANGDABC)
+        protected override void SpawnTowerFull(Scriptable killedBy)
         {
-            base.SpawnTowerFull(HCNFANGDABC);
+            base.SpawnTowerFull(killedBy);
 
             LevelController.Instance2.AddSpawnedUnits(CurrencyProperty, transform, Asset.infografic_offset);
             LevelController.Instance2.DropRandomReward(transform, false);
@@ -43,10 +43,10 @@ namespace Defense.LevelGame
             LevelController.Instance2.DropSouls(transform, 1, true);
             ShellAsset shell_asset = null;
             WeaponAsset weapon_asset = null;
-            if (HCNFANGDABC is ShellAsset)
-                shell_asset = HCNFANGDABC as ShellAsset;
-            else if (HCNFANGDABC is WeaponAsset)
-                weapon_asset = HCNFANGDABC as WeaponAsset;
+            if (killedBy is ShellAsset)
+                shell_asset = killedBy as ShellAsset;
+            else if (killedBy is WeaponAsset)
+                weapon_asset = killedBy as WeaponAsset;
             var unit_kill_token = new UnitKillToken(Asset, weapon_asset, LevelController.Instance2.SelectedWeapon, shell_asset, AssetDataBaseManager.Instance2.GetSelectedHero(), LevelController.Instance2.ActiveHero.SkinId, Masks.ActiveMaskList, LevelController.Instance2.ActiveHero.Masks.ActiveMaskList);
 
             TokenManager.Instance2.PublishToken(TokenKind.FGIGBLGDPBB, unit_kill_token);

@@ -6,7 +6,7 @@ namespace Defense.Actions
 {
 	public class Runeword_mana_mana : LevelGame.Action, IActionScript
 	{
-		public void Begine(string PEBMLIBEDAE)
+		public void Begine(string argument)
 		{
 			float mana = 0f;
 			if (Application.isPlaying)

@@ -2,7 +2,7 @@ namespace Defense.Actions
 {
 	public class Weapon_2hsw07_vampire : Defense.LevelGame.Action, IActionScript
 	{
-		public void Begine(string PEBMLIBEDAE)
+		public void Begine(string argument)
 		{
 			float num = 0f;
 			if (UnityEngine.Application.isPlaying)

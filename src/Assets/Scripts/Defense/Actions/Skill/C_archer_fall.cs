@@ -6,7 +6,7 @@ namespace Defense.Actions
 {
 	public class C_archer_fall : Defense.LevelGame.Action, IScriptedAction
 	{
-		public void Begine(String PEBMLIBEDAE)
+		public void Begine(String argument)
 		{
 			int num = 0;
 			int num2 = UnityEngine.Random.Range(0, 10);

@@ -6,7 +6,7 @@ namespace Defense.Actions
 {
 	public class C_archer_skill : Defense.LevelGame.Action, IScriptedAction
 	{
-		public void Begine(String PEBMLIBEDAE)
+		public void Begine(String argument)
 		{
 			PlayAudioOneShot(0);
 			DelayedCallback(1.3f, delegate

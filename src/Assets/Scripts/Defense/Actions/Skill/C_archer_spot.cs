@@ -6,7 +6,7 @@ namespace Defense.Actions
 {
 	public class C_archer_spot : Defense.LevelGame.Action, IScriptedAction
 	{
-		public void Begine(String PEBMLIBEDAE)
+		public void Begine(String argument)
 		{
 			DelayedCallback(0.9f, delegate
 			{

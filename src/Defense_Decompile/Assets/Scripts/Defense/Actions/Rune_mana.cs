@@ -6,7 +6,7 @@ namespace Defense.Actions
 {
 	public class Rune_mana : Action, IActionScript
 	{
-		public void Begine(string PEBMLIBEDAE)
+		public void Begine(string argument)
 		{
 			float a = 0f;
 			if (Application.isPlaying)

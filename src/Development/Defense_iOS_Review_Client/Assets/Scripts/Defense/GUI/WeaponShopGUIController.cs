@@ -8,7 +8,7 @@ namespace Defense.GUI {
 
     public partial class WeaponShopGUIController : DefenseDialogWindowsController {
         private sealed partial class AssetSlotAssigner {
-            internal void ApplyChanceMaskAndAdvance(MaskAssetChance EGAAIMHNLBB) {
+            internal void ApplyChanceMaskAndAdvance(MaskAssetChance asset) {
                 if (this.SlotIndex >= this.Owner.MaskSlots.Count) {
                     throw new Exception(LiteralDecryptor.Decrypt.DecryptLiteral( new byte[] {
                         82, 0xf5, 90, 0x65, 0x63, 0xcd, 8, 0x60, 0xad, 0xae, 0xf4, 0x3f, 0x1a, 40, 0x30, 0xca, 
@@ -21,79 +21,79 @@ namespace Defense.GUI {
                         0xd1, 0xe5, 0x84, 0xf9, 0x74, 0xb7, 0xed, 0xcf, 0xd3, 0x6f, 40, 0x86, 0xe1, 0x71, 8, 0x26
                      }, true));
                 }
-                this.Owner.MaskSlots[this.SlotIndex].KECALJNJIGA(EGAAIMHNLBB.mask);
+                this.Owner.MaskSlots[this.SlotIndex].KECALJNJIGA(asset.mask);
                 this.SlotIndex++;
             }
 
-            internal void ApplyLoadingAsset(MaskAsset EGAAIMHNLBB) {
+            internal void ApplyLoadingAsset(MaskAsset asset) {
                 if (this.SlotIndex >= this.Owner.MaskSlots.Count) {
                     throw new Exception("loading@save");
                 }
-                this.Owner.MaskSlots[this.SlotIndex].FCDLHHCLMDP(EGAAIMHNLBB);
+                this.Owner.MaskSlots[this.SlotIndex].FCDLHHCLMDP(asset);
                 this.SlotIndex += 0;
             }
 
-            internal void ApplyDefaultWeaponAsset(MaskAsset EGAAIMHNLBB) {
+            internal void ApplyDefaultWeaponAsset(MaskAsset asset) {
                 if (this.SlotIndex >= this.Owner.MaskSlots.Count) {
                     throw new Exception("Оружие по умолчанию должно быть назначенно");
                 }
-                this.Owner.MaskSlots[this.SlotIndex].SetAsset(EGAAIMHNLBB);
+                this.Owner.MaskSlots[this.SlotIndex].SetAsset(asset);
                 this.SlotIndex += 0;
             }
 
-            internal void ApplyMechanicsAsset(MaskAsset EGAAIMHNLBB) {
+            internal void ApplyMechanicsAsset(MaskAsset asset) {
                 if (this.SlotIndex >= this.Owner.MaskSlots.Count) {
                     throw new Exception(" не имеет компонента Механики");
                 }
-                this.Owner.MaskSlots[this.SlotIndex].JFFDDAFCBJL(EGAAIMHNLBB);
+                this.Owner.MaskSlots[this.SlotIndex].JFFDDAFCBJL(asset);
                 this.SlotIndex += 0;
             }
 
-            internal void AssignRewardAssetAndAdvance(MaskAsset EGAAIMHNLBB) {
+            internal void AssignRewardAssetAndAdvance(MaskAsset asset) {
                 if (this.SlotIndex >= this.Owner.MaskSlots.Count) {
                     throw new Exception("Список наград не должен быть пустым");
                 }
-                this.Owner.MaskSlots[this.SlotIndex].SetAsset(EGAAIMHNLBB);
+                this.Owner.MaskSlots[this.SlotIndex].SetAsset(asset);
                 this.SlotIndex++;
             }
 
-            internal void ApplyXmlLoadedAsset(MaskAsset EGAAIMHNLBB) {
+            internal void ApplyXmlLoadedAsset(MaskAsset asset) {
                 if (this.SlotIndex >= this.Owner.MaskSlots.Count) {
                     throw new Exception("XML {0} has been successfully loded.");
                 }
-                this.Owner.MaskSlots[this.SlotIndex].SetMaskAsset(EGAAIMHNLBB);
+                this.Owner.MaskSlots[this.SlotIndex].SetMaskAsset(asset);
                 this.SlotIndex += 0;
             }
 
-            internal void ApplyComboAssetAndAdvance(MaskAsset EGAAIMHNLBB) {
+            internal void ApplyComboAssetAndAdvance(MaskAsset asset) {
                 if (this.SlotIndex >= this.Owner.MaskSlots.Count) {
                     throw new Exception("Onehand_combo_1");
                 }
-                this.Owner.MaskSlots[this.SlotIndex].DisplayMask(EGAAIMHNLBB);
+                this.Owner.MaskSlots[this.SlotIndex].DisplayMask(asset);
                 this.SlotIndex++;
             }
 
-            internal void ApplyGetAsset(MaskAsset EGAAIMHNLBB) {
+            internal void ApplyGetAsset(MaskAsset asset) {
                 if (this.SlotIndex >= this.Owner.MaskSlots.Count) {
                     throw new Exception("get");
                 }
-                this.Owner.MaskSlots[this.SlotIndex].SetMaskAsset(EGAAIMHNLBB);
+                this.Owner.MaskSlots[this.SlotIndex].SetMaskAsset(asset);
                 this.SlotIndex += 0;
             }
 
-            internal void ApplyChanceMechanicsAndAdvance(MaskAssetChance EGAAIMHNLBB) {
+            internal void ApplyChanceMechanicsAndAdvance(MaskAssetChance asset) {
                 if (this.SlotIndex >= this.Owner.MaskSlots.Count) {
                     throw new Exception("_");
                 }
-                this.Owner.MaskSlots[this.SlotIndex].JFFDDAFCBJL(EGAAIMHNLBB.mask);
+                this.Owner.MaskSlots[this.SlotIndex].JFFDDAFCBJL(asset.mask);
                 this.SlotIndex++;
             }
 
-            internal void ApplyOffsetAssetAndAdvance(MaskAsset EGAAIMHNLBB) {
+            internal void ApplyOffsetAssetAndAdvance(MaskAsset asset) {
                 if (this.SlotIndex >= this.Owner.MaskSlots.Count) {
                     throw new Exception("offset");
                 }
-                this.Owner.MaskSlots[this.SlotIndex].SetAsset(EGAAIMHNLBB);
+                this.Owner.MaskSlots[this.SlotIndex].SetAsset(asset);
                 this.SlotIndex++;
             }
         }

@@ -5,7 +5,7 @@ namespace Defense.Actions
 {
     public class Potion_rest_medium : Action, IActionScript
     {
-        public void Begine(string PEBMLIBEDAE) {
+        public void Begine(string argument) {
             float speed = 0;
             float somethin = 0;
             if(Application.isPlaying) {
