@@ -31,7 +31,7 @@ namespace Defense
 
         internal IUnitSkillSource LevelEvents;
 
-        internal IUnitSkillSource ELOMLHDENNP { get { return LevelEvents; } }
+        internal IUnitSkillSource LevelEventSource { get { return LevelEvents; } }
 
         internal void Initialize(ActionAsset asset, IUnitSkillSource levelEvents)
         {
@@ -46,7 +46,7 @@ namespace Defense
             });
             if (this.LevelEvents != null)
             {
-                this.LevelEvents.BBLJMLAHIGF.AddListener(DispatchEvent);
+                this.LevelEvents.OnAction.AddListener(DispatchEvent);
             }
         }
 
@@ -121,12 +121,12 @@ namespace Defense
 
         protected virtual void OnDestroy()
         {
-            TokenManager.ECFGPFLOICH.RemoveListener(HandleTokenEvent);
+            TokenManager.TokenDispatched.RemoveListener(HandleTokenEvent);
             StringEvents.RemoveListener(HandleStringEvent);
             DispatchEvent(ActionEvent.MHFCKEEFCAM, string.Empty, base.gameObject);
             if (LevelEvents != null)
             {
-                LevelEvents.BBLJMLAHIGF.RemoveListener(DispatchEvent);
+                LevelEvents.OnAction.RemoveListener(DispatchEvent);
             }
         }
 
@@ -153,8 +153,8 @@ namespace Defense
             ActionsByEvent[actionType.actionEvent].Add(scriptedAction);
             if (ActionsByCondition.Count > 0)
             {
-                TokenManager.ECFGPFLOICH.RemoveListener(HandleTokenEvent);
-                TokenManager.ECFGPFLOICH.AddListener(HandleTokenEvent);
+                TokenManager.TokenDispatched.RemoveListener(HandleTokenEvent);
+                TokenManager.TokenDispatched.AddListener(HandleTokenEvent);
             }
         }
 
@@ -184,7 +184,7 @@ namespace Defense
             }
             ActionsByEvent = new Dictionary<ActionEvent, List<IScriptedAction>>();
             ActionsByCondition = new Dictionary<Condition, List<IScriptedAction>>();
-            TokenManager.ECFGPFLOICH.RemoveListener(HandleTokenEvent);
+            TokenManager.TokenDispatched.RemoveListener(HandleTokenEvent);
         }
 
         internal void HandleTokenChanged(Token token, TokenKind kind)
@@ -243,7 +243,7 @@ namespace Defense
 
         private void HandleTokenEvent(TokenManager.TokenEventArgs args)
         {
-            HandleTokenChanged(args.HKNLCGECDCB, args.NBFKNLOIEFL);
+            HandleTokenChanged(args.Token, args.Kind);
         }
     }
 }

@@ -118,13 +118,13 @@ namespace Defense.LevelUp
 
 		internal void SetAvailablePoints(int amount)
 		{
-			amuletTable.JLIENAGIEOJ(amount);
+			amuletTable.WriteValue(amount);
 			LevelUpConfig.EventChanged.Invoke();
 		}
 
 		void OnLevelUpObjectGranted(LevelUpObject levelUpObject)
 		{
-			TokenManager.Instance2.LOOADFECNPE(TokenKind.FAHOPDHNJNP, new LevelUpToken(levelUpObject), false);
+			TokenManager.Instance2.EnqueueToken(TokenKind.FAHOPDHNJNP, new LevelUpToken(levelUpObject), false);
 			if (levelUpObject is StarLevelUp)
 			{
 				this.RaiseTypedEvent<StarLevelUp>(LevelUnlocked, levelUpObject);
@@ -147,7 +147,7 @@ namespace Defense.LevelUp
 						MissionLevelUp missions = (MissionLevelUp)levelUpObject;
 						AchievementLevelUp record = FindCardEntry(missions);
 						record.MarkNew();
-						AnaliticManager.Instance2.SendEvent(new Defense.Analytic.MNBLDNKNBDE(record));
+						AnaliticManager.Instance2.SendEvent(new Defense.Analytic.AchievementCompletedEvent(record));
 					}
 				}
 			}
@@ -190,7 +190,7 @@ namespace Defense.LevelUp
 		}
 		void OnLevelUpObjectRewarded(LevelUpObject levelUpObject)
 		{
-			TokenManager.Instance2.LOOADFECNPE(TokenKind.HPONMFEGDBL, new LevelUpToken(levelUpObject), false);
+			TokenManager.Instance2.EnqueueToken(TokenKind.HPONMFEGDBL, new LevelUpToken(levelUpObject), false);
 			
 			if (levelUpObject is StarLevelUp)
 			{
@@ -221,7 +221,7 @@ namespace Defense.LevelUp
 			Gems.OnReset2();
 			KeyAsset keyAsset = AssetDataBaseManager.Instance2.GetGeneratorKey();
 			Gems.AssignAssetIdFifth(keyAsset.id);
-			Gems.LEIBJMIMPHN();
+			Gems.StartTimer();
 		}
 
 		internal bool HasPendingMilestones()
@@ -235,12 +235,12 @@ namespace Defense.LevelUp
 
 		internal int GetAvailablePoints()
 		{
-			return availablePoints.GBKGBLFLAAG();
+			return availablePoints.ReadValue();
 		}
 
 		internal bool CanShowRewardedAd()
 		{
-			bool adButton = AppodealController.Instance2.LMAEBFILIKC();
+			bool adButton = AppodealController.Instance2.IsRewardedVideoReady();
 			bool ableBoost = Catalog.ItemAdsUnlocked && RerollTimerProperty.IsCompletedOrSnapshot(false) && adButton;
 			return ableBoost;
 		}
@@ -255,7 +255,7 @@ namespace Defense.LevelUp
 				return false;
 			
 			SetAvailablePoints(soul - amount);
-			PlayerController.Instance2.FOGOLEFBKAC(AssetDataBaseManager.Instance2.GetGamesAsset2().soulSpend, false);
+			PlayerController.Instance2.PlayAudioAsset(AssetDataBaseManager.Instance2.GetGamesAsset2().soulSpend, false);
 			return true;
 		}
 
@@ -265,7 +265,7 @@ namespace Defense.LevelUp
 				return;
 			int soul = GetRelicPoints();
 			SetAvailablePoints(soul + amount);
-			PlayerController.Instance2.FOGOLEFBKAC(AssetDataBaseManager.Instance2.GetGamesAsset2().soulTake, false);
+			PlayerController.Instance2.PlayAudioAsset(AssetDataBaseManager.Instance2.GetGamesAsset2().soulTake, false);
 		}
 
 		internal bool TrySpendDiamonds(int amount)
@@ -278,7 +278,7 @@ namespace Defense.LevelUp
 				return false;
 
 			AddTalentPoints(diamond - amount);
-			PlayerController.Instance2.FOGOLEFBKAC(AssetDataBaseManager.Instance2.GetGamesAsset2().dSpend, false);
+			PlayerController.Instance2.PlayAudioAsset(AssetDataBaseManager.Instance2.GetGamesAsset2().dSpend, false);
 			return true;
 		}
 
@@ -290,7 +290,7 @@ namespace Defense.LevelUp
 			foreach (TalentEntry talent in talents)
 			{
 				TalentAsset talentAsset = talent.GetLinkedAsset() as TalentAsset;
-				int level = talent.MALNPMKFLEG();
+				int level = talent.GetCurrentLevel();
 				for (int i = 0; i < level + 1; i++)
 					accumulator.total += talentAsset.data[i].price;
 			}
@@ -356,7 +356,7 @@ namespace Defense.LevelUp
 		{
 			if (Timer.IsCompletedOrSnapshot(false))
 				Timer.OnReset2();
-			Timer.LEIBJMIMPHN(duration);
+			Timer.StartTimer(duration);
 		}
 
 		internal WeaponTreeLevelUp FindWeaponTree(WeaponTreeAsset asset)
@@ -403,7 +403,7 @@ namespace Defense.LevelUp
 		internal void ApplyRank()
 		{
 			Rank.OnReset2();
-			Rank.LEIBJMIMPHN();
+			Rank.StartTimer();
 		}
 
 		internal string                                 GetEncryptedKeyLiteral()                       { return LiteralDecryptor.Decrypt.DecryptLiteral(new byte[] { 99, 8, 24, 101, 185, 79, 234, 116, 218, 98, 185, 188, 107, 58, 0, 218, 153, 2, 79, 242, 108, 157, 234, 61, 212, 233, 243, 253, 79, 247, 34, 19, 140, 116, 182, 157, 84, 220, 69, 148, 216, 96, 220, 87, 8, 141, 33, 10, 132, 155, 218, 232, 183, 247, 130, 255, 229, 188, 50, 177, 65, 227, 197, 92, 14, 80, 155, 205, 47, 229, 58, 140, 191, 97, 184, 94, 6, 205, 79, 103, 48, 140, 37, 100, 220, 249, 74, 157, 133, 165, 205, 241, 23, 39, 93, 154, 132, 247, 203, 171, 226, 90, 206, 168, 70, 44, 230, 9, 194, 169, 129, 98, 131, 73, 179, 99, 15, 39, 232, 154, 190, 39, 58, 67, 74, 116, 76, 139 }, false); }

@@ -25,7 +25,7 @@ namespace Defense.GUI
 		private bool rewardClosed;
 
 		public static NoArgEvent RewardsShown = new NoArgEvent();
-		public static NoArgEvent BHAKFFDFMIJ { get { return RewardsShown; } }
+		public static NoArgEvent OnRewardsShown { get { return RewardsShown; } }
 
 		private void Awake()
 		{
@@ -33,7 +33,7 @@ namespace Defense.GUI
 			if (UnlockTimer != null)
 			{
 				UpdateTimer();
-				SNTPController.HLNEJDMPPKB.AddListener(UpdateTimer);
+				SNTPController.SyncStateChanged.AddListener(UpdateTimer);
 			}
 		}
 
@@ -68,7 +68,7 @@ namespace Defense.GUI
 			collector.Rewards = new List<RewardAsset>();
 			if (Selected == null)
 			{
-				if (!Singleton<SNTPController>.Instance2.KHECEGMODBN)
+				if (!Singleton<SNTPController>.Instance2.IsSynced)
 				{
 					GuiMessenger.Sell(Singleton<AssetDataBaseManager>.Instance2.GetNotInternetContent(), null);
 					return;
@@ -81,8 +81,8 @@ namespace Defense.GUI
 			{
 				Selected.rewardGenerators.ForEach(collector.CollectGeneratedReward);
 			}
-			Singleton<TokenManager>.Instance2.LOOADFECNPE(TokenKind.OKMGMGEIGLL, new ChestToken(Selected), false);
-			Singleton<AnaliticManager>.Instance2.SendEvent(new OLJBAIJMELF(Selected));
+			Singleton<TokenManager>.Instance2.EnqueueToken(TokenKind.OKMGMGEIGLL, new ChestToken(Selected), false);
+			Singleton<AnaliticManager>.Instance2.SendEvent(new ChestOpenedEvent(Selected));
 			StartCoroutine(ShowRewards(collector.Rewards));
 		}
 
@@ -97,7 +97,7 @@ namespace Defense.GUI
 					current.icon360.Value = DefaultRewardIcon;
 				}
 				Singleton<LevelUpManager>.Instance2.ApplyReward(current, true);
-				RewardGUIController rewardGUIController = GuiMessenger.PEHFMBJFOCL();
+				RewardGUIController rewardGUIController = GuiMessenger.OpenRewardGUI();
 				rewardGUIController.SetAsset(current, OnRewardClosed);
 				while (!rewardClosed)
 				{
@@ -115,7 +115,7 @@ namespace Defense.GUI
 			{
 				chestEntry.ClearNewIfSet();
 			}
-			SNTPController.HLNEJDMPPKB.RemoveListener(UpdateTimer);
+			SNTPController.SyncStateChanged.RemoveListener(UpdateTimer);
 		}
 
 		private void OnRewardClosed()
@@ -133,8 +133,8 @@ namespace Defense.GUI
 
 		private void UpdateTimer()
 		{
-			UnlockTimer.SetAsset(new TimerController.RemainingTimeProvider(Singleton<LevelUpManager>.Instance2.Relics.AOBKFFBCAHA));
-			if (!Singleton<SNTPController>.Instance2.KHECEGMODBN && !Singleton<LevelUpManager>.Instance2.Relics.IsCompletedOrSnapshot(false))
+			UnlockTimer.SetAsset(new TimerController.RemainingTimeProvider(Singleton<LevelUpManager>.Instance2.Relics.GetTimeLeft));
+			if (!Singleton<SNTPController>.Instance2.IsSynced && !Singleton<LevelUpManager>.Instance2.Relics.IsCompletedOrSnapshot(false))
 			{
 				OpenButton.interactable = true;
 			}

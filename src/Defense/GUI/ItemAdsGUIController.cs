@@ -20,14 +20,14 @@ namespace Defense.GUI
         public override void Start()
         {
             base.Start();
-            Singleton<PlayerController>.Instance2.FOGOLEFBKAC(Singleton<AssetDataBaseManager>.Instance2.GetGamesAsset2().rewardAudio, false);
-            Defense._Appodeal.AppodealController.PBOKHGAOJKH.AddListener(OnAdsRewarded);
+            Singleton<PlayerController>.Instance2.PlayAudioAsset(Singleton<AssetDataBaseManager>.Instance2.GetGamesAsset2().rewardAudio, false);
+            Defense._Appodeal.AppodealController.RewardedVideoWatched.AddListener(OnAdsRewarded);
         }
 
         public override void OnDestroy()
         {
             base.OnDestroy();
-            Defense._Appodeal.AppodealController.PBOKHGAOJKH.RemoveListener(OnAdsRewarded);
+            Defense._Appodeal.AppodealController.RewardedVideoWatched.RemoveListener(OnAdsRewarded);
         }
 
         #region utils
@@ -53,14 +53,14 @@ namespace Defense.GUI
             RewardAsset asset = RewardAsset.CreateRewardFromGenerateFour(generator.rewardsGenerate);
             asset.nativeSizeIcon = true;
             Singleton<LevelUpManager>.Instance2.ApplyReward(asset, true);
-            RewardGUIController rewardGUIController = GuiMessenger.PEHFMBJFOCL();
+            RewardGUIController rewardGUIController = GuiMessenger.OpenRewardGUI();
             rewardGUIController.SetAsset(asset, LoadItemScene);
         }
 
         private void LoadItemScene()
         {
             Singleton<LevelUpManager>.Instance2.CommitLevelState();
-            Singleton<Loader>.Instance2.LoadSceneNotAsync(SceneNames.HGGIBLAGCNL, true);
+            Singleton<Loader>.Instance2.LoadSceneNotAsync(SceneNames.ItemSceneName, true);
         }
         #endregion
     }

@@ -50,7 +50,7 @@ namespace Defense.GUI
             base.Start();
             ItemContainerGUIController.ItemSelected.AddListener(this.OnItemSelected);
             StartCoroutine(SelectItemNextFrame());
-            PlayerController.Instance2.FOGOLEFBKAC(AssetDataBaseManager.Instance2.GetGamesAsset2().windowsOpen, false);
+            PlayerController.Instance2.PlayAudioAsset(AssetDataBaseManager.Instance2.GetGamesAsset2().windowsOpen, false);
             LevelUpIndicator.SetActive(LevelUpManager.Instance2.CanShowRewardedAd());
         }
 
@@ -71,7 +71,7 @@ namespace Defense.GUI
         #region Private methods
         void EquipSelectedItem()
         {
-            LevelUpManager.Instance2.Catalog.DLDCOGGHKHG(SelectedItem.id, _presetIndex);
+            LevelUpManager.Instance2.Catalog.EquipItemInSlot(SelectedItem.id, _presetIndex);
             CloseButton();
         }
 

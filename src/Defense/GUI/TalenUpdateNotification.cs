@@ -25,14 +25,14 @@ namespace Defense.GUI
 			{
 				return;
 			}
-			this.levelUpText.text = (talentEntry.KNKEJNJIONI().Level + 1).ToString();
+			this.levelUpText.text = (talentEntry.GetCurrentLevelTimer().Level + 1).ToString();
 		}
 
 		public override void Start()
 		{
 			base.Start();
 			this.confirmButton.onClick.AddListener(new UnityAction(this.OnConfirmButtonClick));
-			Singleton<PlayerController>.Instance2.FOGOLEFBKAC(Singleton<AssetDataBaseManager>.Instance2.GetGamesAsset2().rewardAudio, false);
+			Singleton<PlayerController>.Instance2.PlayAudioAsset(Singleton<AssetDataBaseManager>.Instance2.GetGamesAsset2().rewardAudio, false);
 		}
 
 		private void OnConfirmButtonClick()

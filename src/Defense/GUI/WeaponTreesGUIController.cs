@@ -62,7 +62,7 @@ namespace Defense.GUI
         {
             base.Start();
 
-            Singleton<PlayerController>.Instance2.FOGOLEFBKAC(Singleton<AssetDataBaseManager>.Instance2.GetGamesAsset2().windowsOpen, false);
+            Singleton<PlayerController>.Instance2.PlayAudioAsset(Singleton<AssetDataBaseManager>.Instance2.GetGamesAsset2().windowsOpen, false);
         }
 
         private static WeaponTreeAsset LinkedAsTree(LevelUp.WeaponTreeLevelUp levelUp)
@@ -74,12 +74,12 @@ namespace Defense.GUI
         {
             base.Start();
 
-            Singleton<PlayerController>.Instance2.FOGOLEFBKAC(Singleton<AssetDataBaseManager>.Instance2.GetGamesAsset2().windowsOpen, false);
+            Singleton<PlayerController>.Instance2.PlayAudioAsset(Singleton<AssetDataBaseManager>.Instance2.GetGamesAsset2().windowsOpen, false);
         }
 
         public virtual void OverridePauseOnShow()
         {
-            Singleton<Loader>.Instance2.OGLGOAIPLJO(SceneNames.LobbyScene, false);
+            Singleton<Loader>.Instance2.LoadSceneInBackground(SceneNames.LobbyScene, false);
         }
 
         public virtual void ResumeTimeOnClose()
@@ -106,7 +106,7 @@ namespace Defense.GUI
         {
             base.Start();
 
-            Singleton<PlayerController>.Instance2.CEMPMBBBDPC(Singleton<AssetDataBaseManager>.Instance2.GetGamesAsset2().windowsOpen, true);
+            Singleton<PlayerController>.Instance2.PlayGuiSound(Singleton<AssetDataBaseManager>.Instance2.GetGamesAsset2().windowsOpen, true);
         }
 
         protected virtual List<WeaponTreeAsset> OpenPanel()
@@ -116,7 +116,7 @@ namespace Defense.GUI
 
         public virtual void ClearOnDisableHook()
         {
-            Singleton<Loader>.Instance2.OGLGOAIPLJO(SceneNames.LobbyScene, true);
+            Singleton<Loader>.Instance2.LoadSceneInBackground(SceneNames.LobbyScene, true);
         }
 
         public override void StartNoticeOnShow()
@@ -153,14 +153,14 @@ namespace Defense.GUI
         {
             base.Start();
 
-            Singleton<PlayerController>.Instance2.FOGOLEFBKAC(Singleton<AssetDataBaseManager>.Instance2.GetGamesAsset2().windowsOpen, true);
+            Singleton<PlayerController>.Instance2.PlayAudioAsset(Singleton<AssetDataBaseManager>.Instance2.GetGamesAsset2().windowsOpen, true);
         }
 
         public override void DestroyViewOnShow()
         {
             base.Start();
 
-            Singleton<PlayerController>.Instance2.OCCKJBJIOBG(Singleton<AssetDataBaseManager>.Instance2.GetGamesAsset().windowsOpen, true);
+            Singleton<PlayerController>.Instance2.PlaySoundEffect(Singleton<AssetDataBaseManager>.Instance2.GetGamesAsset().windowsOpen, true);
         }
 
         private void Awake()
@@ -182,7 +182,7 @@ namespace Defense.GUI
         {
             base.Start();
 
-            Singleton<PlayerController>.Instance2.FOGOLEFBKAC(Singleton<AssetDataBaseManager>.Instance2.GetGamesAsset().windowsOpen, false);
+            Singleton<PlayerController>.Instance2.PlayAudioAsset(Singleton<AssetDataBaseManager>.Instance2.GetGamesAsset().windowsOpen, false);
         }
 
         public override void ClearOnCloseAlt()
@@ -212,7 +212,7 @@ namespace Defense.GUI
 
         public virtual void ShowLobbyImmediate()
         {
-            Singleton<Loader>.Instance2.OGLGOAIPLJO(SceneNames.LobbyScene, false);
+            Singleton<Loader>.Instance2.LoadSceneInBackground(SceneNames.LobbyScene, false);
         }
 
         private static WeaponTreeAsset LinkedAsUnlockableTree(LevelUp.WeaponTreeLevelUp levelUp)
@@ -239,7 +239,7 @@ namespace Defense.GUI
         {
             base.Start();
 
-            Singleton<PlayerController>.Instance2.OCCKJBJIOBG(Singleton<AssetDataBaseManager>.Instance2.GetGamesAsset().windowsOpen, false);
+            Singleton<PlayerController>.Instance2.PlaySoundEffect(Singleton<AssetDataBaseManager>.Instance2.GetGamesAsset().windowsOpen, false);
         }
 
         private static WeaponTreeAsset StoredAsTree(LevelUp.WeaponTreeLevelUp levelUp)

@@ -30,7 +30,7 @@ namespace Defense.GUI
 
 		public void UpdateBtn()
 		{
-			GuiMessenger.HNJKCIEFDMJ ( mCurrentWeapon );
+			GuiMessenger.ShowCardUpgradeWindow ( mCurrentWeapon );
 		}
 
             private void AddContainer(WeaponAsset weapon)
@@ -128,9 +128,9 @@ namespace Defense.GUI
 
         public override void CloseButton()
         {
-            if (Singleton<Loader>.Instance2.AMLACOMICGM == SceneNames.LevelSceneName)
+            if (Singleton<Loader>.Instance2.ActiveSceneName == SceneNames.LevelSceneName)
             {
-                GuiMessenger.FNNEMHNAPED();
+                GuiMessenger.HideLevelHud();
             }
             Singleton<Loader>.Instance2.LoadLastSceneNotAcync();
         }
@@ -142,7 +142,7 @@ namespace Defense.GUI
 
             string treeName = PlayerPrefs.GetString("UpdateWeaponTree");
             m_weaponTree = Singleton<AssetDataBaseManager>.Instance2.FindWeaponTreeByName(treeName);
-            Singleton<PlayerController>.Instance2.FOGOLEFBKAC(Singleton<AssetDataBaseManager>.Instance2.GetGamesAsset2().soulSpend, false);
+            Singleton<PlayerController>.Instance2.PlayAudioAsset(Singleton<AssetDataBaseManager>.Instance2.GetGamesAsset2().soulSpend, false);
             List<WeaponLevelUp> levelUp = Singleton<LevelUpManager>.Instance2.FilterWeapons(m_weaponTree, false);
             levelUp.AddRange(Singleton<LevelUpManager>.Instance2.FilterWeapons(m_weaponTree, true));
 

@@ -32,24 +32,24 @@ namespace Defense.LevelGame
                 characterGui.ShowNightBarSimple(Asset.infografic_offset, Asset.hp_bar_width, HealthPercent);
         }
 
-        protected override void SpawnTowerFull(Scriptable HCNFANGDABC)
+        protected override void SpawnTowerFull(Scriptable killedBy)
         {
-            base.SpawnTowerFull(HCNFANGDABC);
+            base.SpawnTowerFull(killedBy);
 
             LevelController.Instance2.AddSpawnedUnits(CurrencyProperty, transform, Asset.infografic_offset);
             LevelController.Instance2.DropRandomReward(transform, false);
             if (Asset.actoinItems != null)
                 Asset.actoinItems.ForEach(item => LevelController.Instance2.DropItemReward(item, transform));
-            LevelController.Instance2.JPJLPCFNMGL(transform, 1, true);
+            LevelController.Instance2.DropSouls(transform, 1, true);
             ShellAsset shell_asset = null;
             WeaponAsset weapon_asset = null;
-            if (HCNFANGDABC is ShellAsset)
-                shell_asset = HCNFANGDABC as ShellAsset;
-            else if (HCNFANGDABC is WeaponAsset)
-                weapon_asset = HCNFANGDABC as WeaponAsset;
-            var unit_kill_token = new UnitKillToken(Asset, weapon_asset, LevelController.Instance2.SelectedWeapon, shell_asset, AssetDataBaseManager.Instance2.GetSelectedHero(), LevelController.Instance2.ActiveHero.SkinId, Masks.GNBAJPMCPLM, LevelController.Instance2.ActiveHero.Masks.GNBAJPMCPLM);
+            if (killedBy is ShellAsset)
+                shell_asset = killedBy as ShellAsset;
+            else if (killedBy is WeaponAsset)
+                weapon_asset = killedBy as WeaponAsset;
+            var unit_kill_token = new UnitKillToken(Asset, weapon_asset, LevelController.Instance2.SelectedWeapon, shell_asset, AssetDataBaseManager.Instance2.GetSelectedHero(), LevelController.Instance2.ActiveHero.SkinId, Masks.ActiveMaskList, LevelController.Instance2.ActiveHero.Masks.ActiveMaskList);
 
-            TokenManager.Instance2.CHBAABLDPGD(TokenKind.FGIGBLGDPBB, unit_kill_token);
+            TokenManager.Instance2.PublishToken(TokenKind.FGIGBLGDPBB, unit_kill_token);
         }
 
         internal override AudioAsset GetDirectAudio(string key)

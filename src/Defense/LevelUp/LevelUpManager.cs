@@ -81,7 +81,7 @@ namespace Defense.LevelUp
         {
             if (levelUpObject is CardUpgrade)
             {
-                Defense.GUI.GuiMessenger.FAJMPGNEFEP(levelUpObject as CardUpgrade);
+                Defense.GUI.GuiMessenger.ShowAssetUpdateWindow(levelUpObject as CardUpgrade);
             }
         }
 
@@ -149,7 +149,7 @@ namespace Defense.LevelUp
 
                 case RewardKind.FNHMFBNGEGF:
             reward.triggerReward.ForEach(
-                      entry => {PlayerStateChecks.FHBLJDFHBJK(entry);}
+                      entry => {PlayerStateChecks.FireTriggerNow(entry);}
                     );
             break;
                 case RewardKind.ADMNJIOFIOF:
@@ -199,7 +199,7 @@ namespace Defense.LevelUp
                         tObj.SetDatabaseAndRefresh(notify);
                         if (notify)
                         {
-                            Singleton<TokenManager>.Instance2.LOOADFECNPE(TokenKind.JNOBLFOJLCJ, new TalentToken(reward.talentReward[0], reward.talentReward[0].category[0], 0), false);
+                            Singleton<TokenManager>.Instance2.EnqueueToken(TokenKind.JNOBLFOJLCJ, new TalentToken(reward.talentReward[0], reward.talentReward[0].category[0], 0), false);
                         }
                     }
                     break;
@@ -212,7 +212,7 @@ namespace Defense.LevelUp
                         WeaponTreeAsset wt = Singleton<AssetDataBaseManager>.Instance2.FindWeaponTree2(weapon);
                         if (notify)
                         {
-                            Singleton<TokenManager>.Instance2.LOOADFECNPE(TokenKind.BLMDBAGAACA, new WeaponToken(weapon, wt, null, 0, 1), false);
+                            Singleton<TokenManager>.Instance2.EnqueueToken(TokenKind.BLMDBAGAACA, new WeaponToken(weapon, wt, null, 0, 1), false);
                         }
                     }
                     break;
@@ -230,7 +230,7 @@ namespace Defense.LevelUp
                         wtObj.SetDatabaseAndRefresh(notify);
                         if (notify)
                         {
-                            Singleton<TokenManager>.Instance2.LOOADFECNPE(TokenKind.FOFAJHCLIFP, new WeaponToken(null, wtObj.GetLinkedAsset() as WeaponTreeAsset, null, 0, 1), false);
+                            Singleton<TokenManager>.Instance2.EnqueueToken(TokenKind.FOFAJHCLIFP, new WeaponToken(null, wtObj.GetLinkedAsset() as WeaponTreeAsset, null, 0, 1), false);
                         }
                     }
                     break;
@@ -260,7 +260,7 @@ namespace Defense.LevelUp
                     if (notify)
                     {
                         Timer.OnReset2();
-                        Timer.LEIBJMIMPHN(TimeSpan.Zero);
+                        Timer.StartTimer(TimeSpan.Zero);
                     }
                     break;
                 case RewardKind.DKNIEFLGDEH:
@@ -311,7 +311,7 @@ namespace Defense.LevelUp
                     if (notify)
                     {
                         RerollTimerProperty.OnReset2();
-                        RerollTimerProperty.LEIBJMIMPHN();
+                        RerollTimerProperty.StartTimer();
                     }
                     break;
                 case RewardKind.ELCAEECPBHN:
@@ -327,10 +327,10 @@ namespace Defense.LevelUp
                     Catalog.EnableCardShop();
                     break;
                 case RewardKind.JLJBLBGJLNG:
-                    if (!Tier.IsCompletedOrSnapshot(false) && !Tier.MNDLLPEOFCB())
+                    if (!Tier.IsCompletedOrSnapshot(false) && !Tier.IsStarted())
                     {
-                        Tier.LEIBJMIMPHN();
-                        Defense.GUI.GuiMessenger.HGOPHHDDDCJ();
+                        Tier.StartTimer();
+                        Defense.GUI.GuiMessenger.ShowOfferGUI();
                     }
                     break;
                 case RewardKind.FDLAGPLFKFI:
@@ -346,13 +346,13 @@ namespace Defense.LevelUp
 
         internal ItemLevelUp FindItemProgress(ItemAsset item)
         {
-            var result = Upgrades2.Find(entry => entry.OIDFFIIKIOP().MGMAJNPGCCC() == item.MGMAJNPGCCC());
+            var result = Upgrades2.Find(entry => entry.GetScriptable().ReadAssetId() == item.ReadAssetId());
             return result;
         }
 
         internal GateTimerObject FindProfileEntry(string targetId)
         {
-            var result = Buffs.Find(entry => entry.OIDFFIIKIOP().MGMAJNPGCCC() == targetId);
+            var result = Buffs.Find(entry => entry.GetScriptable().ReadAssetId() == targetId);
             return result;
         }
 
@@ -378,13 +378,13 @@ namespace Defense.LevelUp
 
         internal AmuletLevelUp FindAmuletProgress(AmuletAsset amulet)
         {
-            var result = Boosts.Find(entry => entry.OIDFFIIKIOP().MGMAJNPGCCC() == amulet.MGMAJNPGCCC());
+            var result = Boosts.Find(entry => entry.GetScriptable().ReadAssetId() == amulet.ReadAssetId());
             return result;
         }
 
         internal TalentEntry FindTalentProgress(string key)
         {
-            var result = Talents.Find(entry => entry.OIDFFIIKIOP().MGMAJNPGCCC() == key);
+            var result = Talents.Find(entry => entry.GetScriptable().ReadAssetId() == key);
             return result;
         }
 
@@ -396,13 +396,13 @@ namespace Defense.LevelUp
 
         internal RunaLevelUpObject FindRuneProgress(RunaAsset runa)
         {
-            var result = Quests.Find(entry => entry.OIDFFIIKIOP() == runa);
+            var result = Quests.Find(entry => entry.GetScriptable() == runa);
             return result;
         }
 
         internal StarLevelUp FindLevelProgress(LevelAsset level)
         {
-            var result = LevelProgresses.Find(entry => entry.OIDFFIIKIOP() == level);
+            var result = LevelProgresses.Find(entry => entry.GetScriptable() == level);
             return result;
         }
 
@@ -429,8 +429,8 @@ namespace Defense.LevelUp
             var prevCount = GetPointsAvailable();
 
             AddTalentPoints(prevCount + count);
-            Singleton<PlayerController>.Instance2.FOGOLEFBKAC(Singleton<AssetDataBaseManager>.Instance2.GetGamesAsset2().dTake, false);
-            Singleton<TokenManager>.Instance2.LOOADFECNPE(TokenKind.DiamondsEarned, new IntToken(count), false);
+            Singleton<PlayerController>.Instance2.PlayAudioAsset(Singleton<AssetDataBaseManager>.Instance2.GetGamesAsset2().dTake, false);
+            Singleton<TokenManager>.Instance2.EnqueueToken(TokenKind.DiamondsEarned, new IntToken(count), false);
         }
 
         internal bool CanUseRerollTimer()
@@ -441,7 +441,7 @@ namespace Defense.LevelUp
 
         internal MissionLevelUp FindMissionProgress(MissionAsset mission)
         {
-            var result = Missions.Find(entry => entry.OIDFFIIKIOP() == mission);
+            var result = Missions.Find(entry => entry.GetScriptable() == mission);
             return result;
         }
 
@@ -458,7 +458,7 @@ namespace Defense.LevelUp
 
             AddSkillPoints(prevCount + count);
 
-            Singleton<TokenManager>.Instance2.LOOADFECNPE(TokenKind.OFDLKGBMGAI, new IntToken(count), false);
+            Singleton<TokenManager>.Instance2.EnqueueToken(TokenKind.OFDLKGBMGAI, new IntToken(count), false);
         }
 
         #endregion

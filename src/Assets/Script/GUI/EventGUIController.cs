@@ -49,12 +49,12 @@ namespace Defense.GUI
                     icon.SetIconSprite02(i < Progress.WavesProgress);
                 }
             }
-            Timer.SetAsset(new TimerController.RemainingTimeProvider(Progress.AOBKFFBCAHA));
-            GemButton.SetAsset(new DiamondButton.ElapsedTimeProvider(Progress.AOBKFFBCAHA), new Action<int>(OnGemsSpent), Telravo.Singleton<LevelUpManager>.Instance2.Catalog.OOHJAMLELDA);
+            Timer.SetAsset(new TimerController.RemainingTimeProvider(Progress.GetTimeLeft));
+            GemButton.SetAsset(new DiamondButton.ElapsedTimeProvider(Progress.GetTimeLeft), new Action<int>(OnGemsSpent), Telravo.Singleton<LevelUpManager>.Instance2.Catalog.SpeedUpFactor);
             OkButton.onClick.AddListener(StartEventLevel);
             CancelButton.onClick.AddListener(CloseButton);
             CountText.text = Telravo.Singleton<LevelUpManager>.Instance2.Profile.GetEnergyAmount().ToString();
-            Telravo.Singleton<PlayerController>.Instance2.FOGOLEFBKAC(Telravo.Singleton<AssetDataBaseManager>.Instance2.GetGamesAsset2().radeOpen, false);
+            Telravo.Singleton<PlayerController>.Instance2.PlayAudioAsset(Telravo.Singleton<AssetDataBaseManager>.Instance2.GetGamesAsset2().radeOpen, false);
         }
 
         private void StartEventLevel()
@@ -66,8 +66,8 @@ namespace Defense.GUI
         private void OnGemsSpent(int amount)
         {
             Telravo.Singleton<LevelUpManager>.Instance2.ApplyWorldProgress();
-            GuiMessenger.BABDBIMEPOG();
-            Telravo.Singleton<LevelUpManager>.Instance2.Catalog.ELHOIGFEODJ();
+            GuiMessenger.ShowEventGUI();
+            Telravo.Singleton<LevelUpManager>.Instance2.Catalog.ApplySmallSpeedUp();
             CloseButton();
         }
     }

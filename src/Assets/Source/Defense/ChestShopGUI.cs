@@ -32,8 +32,8 @@ namespace Defense.GUI
         public override void DestroyOwnerOnShow()
         {
             base.Start();
-            ChestContainer.BHAKFFDFMIJ.AddListener(OnChestSelectedShowContent);
-            Singleton<PlayerController>.Instance2.FOGOLEFBKAC(Singleton<AssetDataBaseManager>.Instance2.GetGamesAsset().windowsOpen, false);
+            ChestContainer.OnRewardsShown.AddListener(OnChestSelectedShowContent);
+            Singleton<PlayerController>.Instance2.PlayAudioAsset(Singleton<AssetDataBaseManager>.Instance2.GetGamesAsset().windowsOpen, false);
         }
 
         private void OnChestSelectedShowContent()
@@ -44,8 +44,8 @@ namespace Defense.GUI
         public override void BindCloseHandler()
         {
             base.Start();
-            ChestContainer.BHAKFFDFMIJ.AddListener(OnChestSelectedHideBackNotify);
-            Singleton<PlayerController>.Instance2.CEMPMBBBDPC(Singleton<AssetDataBaseManager>.Instance2.GetGamesAsset().windowsOpen, true);
+            ChestContainer.OnRewardsShown.AddListener(OnChestSelectedHideBackNotify);
+            Singleton<PlayerController>.Instance2.PlayGuiSound(Singleton<AssetDataBaseManager>.Instance2.GetGamesAsset().windowsOpen, true);
         }
 
         private void OnChestSelectedHideBackNotify()
@@ -56,8 +56,8 @@ namespace Defense.GUI
         public override void Start()
         {
             base.Start();
-            ChestContainer.BHAKFFDFMIJ.AddListener(OnChestSelected);
-            Singleton<PlayerController>.Instance2.FOGOLEFBKAC(Singleton<AssetDataBaseManager>.Instance2.GetGamesAsset2().windowsOpen, false);
+            ChestContainer.OnRewardsShown.AddListener(OnChestSelected);
+            Singleton<PlayerController>.Instance2.PlayAudioAsset(Singleton<AssetDataBaseManager>.Instance2.GetGamesAsset2().windowsOpen, false);
         }
 
         private void OnChestSelected()
@@ -68,7 +68,7 @@ namespace Defense.GUI
         public override void OnDestroy()
         {
             base.OnDestroy();
-            ChestContainer.BHAKFFDFMIJ.RemoveListener(OnChestSelected);
+            ChestContainer.OnRewardsShown.RemoveListener(OnChestSelected);
         }
 
         protected virtual List<Core.Assets.ChestAsset> ClearOnEnableHook()
@@ -176,8 +176,8 @@ namespace Defense.GUI
         protected virtual void ShowBackButtonOnClose()
         {
             base.Start();
-            ChestContainer.BHAKFFDFMIJ.AddListener(OnChestSelectedRelease);
-            Singleton<PlayerController>.Instance2.CEMPMBBBDPC(Singleton<AssetDataBaseManager>.Instance2.GetGamesAsset().windowsOpen, false);
+            ChestContainer.OnRewardsShown.AddListener(OnChestSelectedRelease);
+            Singleton<PlayerController>.Instance2.PlayGuiSound(Singleton<AssetDataBaseManager>.Instance2.GetGamesAsset().windowsOpen, false);
         }
 
         private void OnChestSelectedHideBack()
@@ -187,15 +187,15 @@ namespace Defense.GUI
 
         public override void UnregisterBackButtonOnHide()
         {
-            GuiMessenger.FNNEMHNAPED();
-            Singleton<Loader>.Instance2.CPBJDHEGEOK(SceneNames.LevelSceneName, true);
+            GuiMessenger.HideLevelHud();
+            Singleton<Loader>.Instance2.OpenScene(SceneNames.LevelSceneName, true);
         }
 
         protected virtual void OnDialogCancel()
         {
             base.Start();
-            ChestContainer.BHAKFFDFMIJ.AddListener(OnChestSelectedBlockBack);
-            Singleton<PlayerController>.Instance2.FOGOLEFBKAC(Singleton<AssetDataBaseManager>.Instance2.GetGamesAsset().windowsOpen, false);
+            ChestContainer.OnRewardsShown.AddListener(OnChestSelectedBlockBack);
+            Singleton<PlayerController>.Instance2.PlayAudioAsset(Singleton<AssetDataBaseManager>.Instance2.GetGamesAsset().windowsOpen, false);
         }
 
         private void OnChestSelectedBlockBack()
@@ -216,29 +216,29 @@ namespace Defense.GUI
         public override void StartOpening()
         {
             base.Start();
-            ChestContainer.BHAKFFDFMIJ.AddListener(OnChestSelectedRelease);
-            Singleton<PlayerController>.Instance2.CEMPMBBBDPC(Singleton<AssetDataBaseManager>.Instance2.GetGamesAsset2().windowsOpen, false);
+            ChestContainer.OnRewardsShown.AddListener(OnChestSelectedRelease);
+            Singleton<PlayerController>.Instance2.PlayGuiSound(Singleton<AssetDataBaseManager>.Instance2.GetGamesAsset2().windowsOpen, false);
         }
 
         public override void DestroyOwnerOnOpen()
         {
             base.Start();
-            ChestContainer.BHAKFFDFMIJ.AddListener(OnChestSelectedDestroyOwner);
-            Singleton<PlayerController>.Instance2.CEMPMBBBDPC(Singleton<AssetDataBaseManager>.Instance2.GetGamesAsset2().windowsOpen, true);
+            ChestContainer.OnRewardsShown.AddListener(OnChestSelectedDestroyOwner);
+            Singleton<PlayerController>.Instance2.PlayGuiSound(Singleton<AssetDataBaseManager>.Instance2.GetGamesAsset2().windowsOpen, true);
         }
 
         public override void ReloadPanel()
         {
             base.Start();
-            ChestContainer.BHAKFFDFMIJ.AddListener(OnChestSelected);
-            Singleton<PlayerController>.Instance2.FOGOLEFBKAC(Singleton<AssetDataBaseManager>.Instance2.GetGamesAsset2().windowsOpen, false);
+            ChestContainer.OnRewardsShown.AddListener(OnChestSelected);
+            Singleton<PlayerController>.Instance2.PlayAudioAsset(Singleton<AssetDataBaseManager>.Instance2.GetGamesAsset2().windowsOpen, false);
         }
 
         public override void LayoutPanel()
         {
             base.Start();
-            ChestContainer.BHAKFFDFMIJ.AddListener(OnChestSelected);
-            Singleton<PlayerController>.Instance2.CEMPMBBBDPC(Singleton<AssetDataBaseManager>.Instance2.GetGamesAsset2().windowsOpen, true);
+            ChestContainer.OnRewardsShown.AddListener(OnChestSelected);
+            Singleton<PlayerController>.Instance2.PlayGuiSound(Singleton<AssetDataBaseManager>.Instance2.GetGamesAsset2().windowsOpen, true);
         }
 
         private void OnChestSelectedCollapse()
@@ -266,41 +266,41 @@ namespace Defense.GUI
         public virtual void ApplyClosePause()
         {
             base.Start();
-            ChestContainer.BHAKFFDFMIJ.AddListener(OnChestSelectedHideBackNotify);
-            Singleton<PlayerController>.Instance2.FOGOLEFBKAC(Singleton<AssetDataBaseManager>.Instance2.GetGamesAsset().windowsOpen, false);
+            ChestContainer.OnRewardsShown.AddListener(OnChestSelectedHideBackNotify);
+            Singleton<PlayerController>.Instance2.PlayAudioAsset(Singleton<AssetDataBaseManager>.Instance2.GetGamesAsset().windowsOpen, false);
         }
 
         public override void ConcludeAndNotify()
         {
             base.Start();
-            ChestContainer.BHAKFFDFMIJ.AddListener(OnChestSelectedDestroyOwner);
-            Singleton<PlayerController>.Instance2.CEMPMBBBDPC(Singleton<AssetDataBaseManager>.Instance2.GetGamesAsset().windowsOpen, true);
+            ChestContainer.OnRewardsShown.AddListener(OnChestSelectedDestroyOwner);
+            Singleton<PlayerController>.Instance2.PlayGuiSound(Singleton<AssetDataBaseManager>.Instance2.GetGamesAsset().windowsOpen, true);
         }
 
         public virtual void ClearOnHideHook()
         {
             base.Start();
-            ChestContainer.BHAKFFDFMIJ.AddListener(OnChestSelectedCollapse);
-            Singleton<PlayerController>.Instance2.OCCKJBJIOBG(Singleton<AssetDataBaseManager>.Instance2.GetGamesAsset().windowsOpen, true);
+            ChestContainer.OnRewardsShown.AddListener(OnChestSelectedCollapse);
+            Singleton<PlayerController>.Instance2.PlaySoundEffect(Singleton<AssetDataBaseManager>.Instance2.GetGamesAsset().windowsOpen, true);
         }
 
         public override void CommitAndNotify()
         {
             base.Start();
-            ChestContainer.BHAKFFDFMIJ.AddListener(OnChestSelectedDestroyOwner);
-            Singleton<PlayerController>.Instance2.FOGOLEFBKAC(Singleton<AssetDataBaseManager>.Instance2.GetGamesAsset2().windowsOpen, false);
+            ChestContainer.OnRewardsShown.AddListener(OnChestSelectedDestroyOwner);
+            Singleton<PlayerController>.Instance2.PlayAudioAsset(Singleton<AssetDataBaseManager>.Instance2.GetGamesAsset2().windowsOpen, false);
         }
 
         public override void HidePanel()
         {
-            GuiMessenger.EMLJNICNOBH();
-            Singleton<Loader>.Instance2.CPBJDHEGEOK(SceneNames.LevelSceneName, true);
+            GuiMessenger.HideHudElements();
+            Singleton<Loader>.Instance2.OpenScene(SceneNames.LevelSceneName, true);
         }
 
         public override void BlockBackButtonOnShow()
         {
             GuiMessenger.GHHNLGBKIEG();
-            Singleton<Loader>.Instance2.CPBJDHEGEOK(SceneNames.LevelSceneName, false);
+            Singleton<Loader>.Instance2.OpenScene(SceneNames.LevelSceneName, false);
         }
 
         public override void ClearOnCloseBase()
@@ -311,71 +311,71 @@ namespace Defense.GUI
 
         public override void HideBackButtonAndRelease()
         {
-            GuiMessenger.FNNEMHNAPED();
-            Singleton<Loader>.Instance2.AIHAGOIJKJD(SceneNames.LevelSceneName, false);
+            GuiMessenger.HideLevelHud();
+            Singleton<Loader>.Instance2.LoadSceneSync(SceneNames.LevelSceneName, false);
         }
 
         public override void CloseButton()
         {
-            GuiMessenger.FNNEMHNAPED();
+            GuiMessenger.HideLevelHud();
             Singleton<Loader>.Instance2.LoadSceneNotAsync(SceneNames.LevelSceneName, true);
         }
 
         public virtual void PauseOnShow()
         {
-            GuiMessenger.FNNEMHNAPED();
-            Singleton<Loader>.Instance2.AIHAGOIJKJD(SceneNames.LevelSceneName, true);
+            GuiMessenger.HideLevelHud();
+            Singleton<Loader>.Instance2.LoadSceneSync(SceneNames.LevelSceneName, true);
         }
 
         public override void PauseOverrideOnHide()
         {
             GuiMessenger.GHHNLGBKIEG();
-            Singleton<Loader>.Instance2.AIHAGOIJKJD(SceneNames.LevelSceneName, true);
+            Singleton<Loader>.Instance2.LoadSceneSync(SceneNames.LevelSceneName, true);
         }
 
         public override void ApplyAndNotify()
         {
             base.Start();
-            ChestContainer.BHAKFFDFMIJ.AddListener(OnChestSelectedHideBack);
-            Singleton<PlayerController>.Instance2.FOGOLEFBKAC(Singleton<AssetDataBaseManager>.Instance2.GetGamesAsset2().windowsOpen, true);
+            ChestContainer.OnRewardsShown.AddListener(OnChestSelectedHideBack);
+            Singleton<PlayerController>.Instance2.PlayAudioAsset(Singleton<AssetDataBaseManager>.Instance2.GetGamesAsset2().windowsOpen, true);
         }
 
         public override void CollapsePanel()
         {
-            GuiMessenger.FNNEMHNAPED();
-            Singleton<Loader>.Instance2.CPBJDHEGEOK(SceneNames.LevelSceneName, true);
+            GuiMessenger.HideLevelHud();
+            Singleton<Loader>.Instance2.OpenScene(SceneNames.LevelSceneName, true);
         }
 
         public virtual void OnItemRelease()
         {
-            GuiMessenger.FNNEMHNAPED();
-            Singleton<Loader>.Instance2.AIHAGOIJKJD(SceneNames.LevelSceneName, false);
+            GuiMessenger.HideLevelHud();
+            Singleton<Loader>.Instance2.LoadSceneSync(SceneNames.LevelSceneName, false);
         }
 
         public virtual void OpenScrollEdge()
         {
-            GuiMessenger.EMLJNICNOBH();
+            GuiMessenger.HideHudElements();
             Singleton<Loader>.Instance2.LoadSceneNotAsync(SceneNames.LevelSceneName, true);
         }
 
         public override void ClearOnCloseAlt()
         {
             base.Start();
-            ChestContainer.BHAKFFDFMIJ.AddListener(OnChestSelectedCollapse);
-            Singleton<PlayerController>.Instance2.FOGOLEFBKAC(Singleton<AssetDataBaseManager>.Instance2.GetGamesAsset2().windowsOpen, false);
+            ChestContainer.OnRewardsShown.AddListener(OnChestSelectedCollapse);
+            Singleton<PlayerController>.Instance2.PlayAudioAsset(Singleton<AssetDataBaseManager>.Instance2.GetGamesAsset2().windowsOpen, false);
         }
 
         public override void StartBackButtonRoutine()
         {
-            GuiMessenger.FNNEMHNAPED();
+            GuiMessenger.HideLevelHud();
             Singleton<Loader>.Instance2.LoadSceneNotAsync(SceneNames.LevelSceneName, true);
         }
 
         public override void LockPanel()
         {
             base.Start();
-            ChestContainer.BHAKFFDFMIJ.AddListener(OnChestReleaseSelected);
-            Singleton<PlayerController>.Instance2.OCCKJBJIOBG(Singleton<AssetDataBaseManager>.Instance2.GetGamesAsset().windowsOpen, false);
+            ChestContainer.OnRewardsShown.AddListener(OnChestReleaseSelected);
+            Singleton<PlayerController>.Instance2.PlaySoundEffect(Singleton<AssetDataBaseManager>.Instance2.GetGamesAsset().windowsOpen, false);
         }
 
         private void OnChestReleaseSelected()
@@ -392,12 +392,12 @@ namespace Defense.GUI
         public override void ClearOnOpenHook()
         {
             GuiMessenger.CODJDOKBJLK();
-            Singleton<Loader>.Instance2.AIHAGOIJKJD(SceneNames.LevelSceneName, true);
+            Singleton<Loader>.Instance2.LoadSceneSync(SceneNames.LevelSceneName, true);
         }
 
         public override void DestroyOwnerOnClose()
         {
-            GuiMessenger.FNNEMHNAPED();
+            GuiMessenger.HideLevelHud();
             Singleton<Loader>.Instance2.LoadSceneNotAsync(SceneNames.LevelSceneName, false);
         }
 
@@ -409,7 +409,7 @@ namespace Defense.GUI
 
         public override void ApplyOpenPause()
         {
-            GuiMessenger.EMLJNICNOBH();
+            GuiMessenger.HideHudElements();
             Singleton<Loader>.Instance2.NLFHHJFMOEL(SceneNames.LevelSceneName, false);
         }
 
@@ -422,15 +422,15 @@ namespace Defense.GUI
         public override void ExpandPanel()
         {
             base.Start();
-            ChestContainer.BHAKFFDFMIJ.AddListener(OnChestSelectedHideBack);
-            Singleton<PlayerController>.Instance2.FOGOLEFBKAC(Singleton<AssetDataBaseManager>.Instance2.GetGamesAsset().windowsOpen, false);
+            ChestContainer.OnRewardsShown.AddListener(OnChestSelectedHideBack);
+            Singleton<PlayerController>.Instance2.PlayAudioAsset(Singleton<AssetDataBaseManager>.Instance2.GetGamesAsset().windowsOpen, false);
         }
 
         public override void OpenPanel()
         {
             base.Start();
-            ChestContainer.BHAKFFDFMIJ.AddListener(OnChestSelectedRelease);
-            Singleton<PlayerController>.Instance2.FOGOLEFBKAC(Singleton<AssetDataBaseManager>.Instance2.GetGamesAsset().windowsOpen, false);
+            ChestContainer.OnRewardsShown.AddListener(OnChestSelectedRelease);
+            Singleton<PlayerController>.Instance2.PlayAudioAsset(Singleton<AssetDataBaseManager>.Instance2.GetGamesAsset().windowsOpen, false);
         }
     }
 }

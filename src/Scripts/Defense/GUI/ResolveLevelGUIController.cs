@@ -23,7 +23,7 @@ namespace Defense.GUI
         public override void Start()
         {
             base.Start();
-            int len = Singleton<LevelUp.LevelUpManager>.Instance2.Profile.ICOFCJBNJDE;
+            int len = Singleton<LevelUp.LevelUpManager>.Instance2.Profile.TotalWaves;
             for (int i = 0; i < len; i++)
             {
                 Animator stampAnimator = Instantiate(AnimatorPrefab);
@@ -33,7 +33,7 @@ namespace Defense.GUI
 
             StartCoroutine(StartShakeStamp());
             
-            Singleton<PlayerController>.Instance2.FOGOLEFBKAC(Singleton<AssetDataBaseManager>.Instance2.GetGamesAsset2().endWin, false);
+            Singleton<PlayerController>.Instance2.PlayAudioAsset(Singleton<AssetDataBaseManager>.Instance2.GetGamesAsset2().endWin, false);
             StartEvent.Invoke();
             
         }
@@ -50,19 +50,19 @@ namespace Defense.GUI
 
         private void ToMapSceneAction()
         {
-            GuiMessenger.FNNEMHNAPED();
+            GuiMessenger.HideLevelHud();
             Singleton<Loader>.Instance2.LoadSceneNotAsync(SceneNames.LevelSceneName, true);
         }
 
         private void ToReplayLevelAction()
         {
-            Singleton<PlayerController>.Instance2.FEBOKOGBGLP(true);
+            Singleton<PlayerController>.Instance2.ReloadLevelScene(true);
         }
 
         IEnumerator StartShakeStamp()
         {
             yield return null;
-            int stampCount = Singleton<LevelController>.Instance2.Energy.GBKGBLFLAAG();
+            int stampCount = Singleton<LevelController>.Instance2.Energy.ReadValue();
             for (int i = 0; i < stampCount; i++)
             {
                 _stamps[i].SetTrigger("Run");

@@ -75,7 +75,7 @@ namespace Defense.Macros
 
         private IEnumerator WaitUntilIdleAlt(Action action)
         {
-            while (Singleton<LevelUpEventManager>.Instance2.HasQueuedEvents || Singleton<TokenManager>.Instance2.IOEMOJOAFOE)
+            while (Singleton<LevelUpEventManager>.Instance2.HasQueuedEvents || Singleton<TokenManager>.Instance2.HasPendingTokens)
                 yield return null;
             action();
         }
@@ -92,8 +92,8 @@ namespace Defense.Macros
 
         protected void DisposeMacro()
         {
-            if (TriggerChecker.JKIHOKOPLJA(_triggerAsset))
-                TriggerChecker.FHBLJDFHBJK(_triggerAsset);
+            if (TriggerChecker.IsTriggerPending(_triggerAsset))
+                TriggerChecker.FireTriggerNow(_triggerAsset);
 
             UnityEngine.Debug.Log("Dispose Marcos: " + Asset.assetName);
             Destroy(gameObject);
@@ -163,7 +163,7 @@ namespace Defense.Macros
 
         private IEnumerator WaitUntilIdle(Action callback)
         {
-            while (Singleton<LevelUpEventManager>.Instance2.HasQueuedEvents || Singleton<TokenManager>.Instance2.IOEMOJOAFOE)
+            while (Singleton<LevelUpEventManager>.Instance2.HasQueuedEvents || Singleton<TokenManager>.Instance2.HasPendingTokens)
                 yield return null;
             callback();
         }

@@ -66,7 +66,7 @@ namespace Defense.RuntimeTests
             isTelraVo = true;
             FindObjectOfType<LevelTouchController>().enabled = false;
 
-            if (!PlayerStateChecks.JKIHOKOPLJA(Singleton<AssetDataBaseManager>.Instance2.GetLevel0Trigger()))
+            if (!PlayerStateChecks.IsTriggerPending(Singleton<AssetDataBaseManager>.Instance2.GetLevel0Trigger()))
                 FindObjectOfType<Chits>().OnGod(null);
 
             assets = new List<WeaponAsset>();
@@ -85,13 +85,13 @@ namespace Defense.RuntimeTests
 
         void OnWin()
         {
-            GuiMessenger.FNNEMHNAPED();
+            GuiMessenger.HideLevelHud();
             Singleton<Loader>.Instance2.LoadSceneNotAsync(GameConfig.MainMenuSceneName, true);
         }
 
         void OnFail()
         {
-            GuiMessenger.FNNEMHNAPED();
+            GuiMessenger.HideLevelHud();
             Singleton<Loader>.Instance2.LoadSceneNotAsync(GameConfig.MainMenuSceneName, true);
         }
 
@@ -117,7 +117,7 @@ namespace Defense.RuntimeTests
 
         IEnumerator EquipRandomWeapons()
         {
-            while (Singleton<LevelController>.HGIFGBLKDGA)
+            while (Singleton<LevelController>.HasInstance)
             {
                 Singleton<LevelController>.Instance2.EquipWeapon(ListExtensions.RandomItem<WeaponAsset>(assets, new System.Random()), true);
                 yield return new WaitForSeconds(30f);
@@ -128,10 +128,10 @@ namespace Defense.RuntimeTests
         {
             while (
                 Singleton<LevelUpEventManager>.Instance2.HasQueuedEvents
-                || Singleton<TokenManager>.Instance2.IOEMOJOAFOE)
+                || Singleton<TokenManager>.Instance2.HasPendingTokens)
                 yield return null;
 
-            Singleton<PlayerController>.Instance2.FEBOKOGBGLP(false);
+            Singleton<PlayerController>.Instance2.ReloadLevelScene(false);
         }
     }
 }

@@ -96,10 +96,10 @@ namespace Defense.LevelGame
                         State = 1;
                         return true;
                     case 1:
-                        if (PlayerStateChecks.JKIHOKOPLJA(Singleton<AssetDataBaseManager>.Instance2.GetLevel0Trigger()))
+                        if (PlayerStateChecks.IsTriggerPending(Singleton<AssetDataBaseManager>.Instance2.GetLevel0Trigger()))
                         {
-                            Singleton<PlayerController>.Instance2.OBLAJKJJDHN();
-                            GuiMessenger.FNNEMHNAPED();
+                            Singleton<PlayerController>.Instance2.ReportTutorialLevelEnded();
+                            GuiMessenger.HideLevelHud();
                             Singleton<Loader>.Instance2.LoadSceneNotAsync(GameConfig.MainMenuSceneName, true);
                         }
                         else

@@ -265,25 +265,25 @@ namespace Defense.LevelUp
 					{
 						Owner.ReloadStateIfNeeded();
 					}
-					if (Owner.Catalog.IsRewardDiamondUnlocked() && !Owner.Gems.MNDLLPEOFCB())
+					if (Owner.Catalog.IsRewardDiamondUnlocked() && !Owner.Gems.IsStarted())
 					{
 						Owner.ReloadAsset();
 					}
-					if (!Owner.Timer.MNDLLPEOFCB())
+					if (!Owner.Timer.IsStarted())
 					{
 						Owner.StartTimer(TimeSpan.Zero);
 					}
-					if (!Owner.RerollTimerProperty.MNDLLPEOFCB())
+					if (!Owner.RerollTimerProperty.IsStarted())
 					{
 						Owner.CommitLevelState();
 					}
-					if (Owner.Catalog.OnPostSave() && (!Owner.Profile.MNDLLPEOFCB() || Owner.GHHNLGBKIEG().IDBJJLBJPML(false)))
+					if (Owner.Catalog.OnPostSave() && (!Owner.Profile.IsStarted() || Owner.GHHNLGBKIEG().IDBJJLBJPML(false)))
 					{
 						Owner.ApplyWorldProgress();
 					}
 					if (!((LevelUpTimerObject)Owner.Rank).GFJCBCIJNNJ())
 					{
-						Owner.Rank.LEIBJMIMPHN();
+						Owner.Rank.StartTimer();
 					}
 					if (Owner.Rank.KBELFDCJJIC(true))
 					{
@@ -302,9 +302,9 @@ namespace Defense.LevelUp
 						GuiMessenger.GGMHJCJFLLJ("level_id", string.Empty);
 						Owner.StorageManager.FlushDirtyValuesIterator();
 					}
-					if (PlayerStateChecks.JKIHOKOPLJA(GameAsset.level0Trigger))
+					if (PlayerStateChecks.IsTriggerPending(GameAsset.level0Trigger))
 					{
-						Owner.Catalog.SetItemKey(((Scriptable)GameAsset.tutorialItems[0]).AMOMMEOHFKF(), 0);
+						Owner.Catalog.SetItemKey(((Scriptable)GameAsset.tutorialItems[0]).GetIdKey(), 0);
 						Owner.Catalog.SetItemKey(GameAsset.tutorialItems[1].PNGGJKKIFFD(), 1);
 					}
 					OnComplete.Invoke();

@@ -42,7 +42,7 @@ namespace Defense.LevelUp {
 			return level;
 		}
 
-		public int MALNPMKFLEG()
+		public int GetCurrentLevel()
 		{
 			return GetLevel();
 		}
@@ -82,7 +82,7 @@ namespace Defense.LevelUp {
 			return level > 0 ? levels[level - 1] : null;
 		}
 
-		public TalentLevelUpTimer KNKEJNJIONI()
+		public TalentLevelUpTimer GetCurrentLevelTimer()
 		{
 			return GetCurrentLevelData();
 		}
@@ -92,7 +92,7 @@ namespace Defense.LevelUp {
 		public void StartLevelUp()
 		{
 			TalentLevelUpTimer timer = GetLevelTimer();
-			if (timer != null && !timer.MNDLLPEOFCB() && Telravo.Singleton<LevelUpManager>.Instance2.TrySpendPoints((GetLinkedAsset() as TalentAsset).data[timer.Level].price))
+			if (timer != null && !timer.IsStarted() && Telravo.Singleton<LevelUpManager>.Instance2.TrySpendPoints((GetLinkedAsset() as TalentAsset).data[timer.Level].price))
 			{
 				timer.Restart();
 			}

@@ -75,7 +75,7 @@ namespace Defense.LevelUp
 
 		// the star slots the win screen shows: one a wave of the raid
 		public int UnlockedStarSlots { get { return wavecount; } }
-		public int ICOFCJBNJDE { get { return wavecount; } }
+		public int TotalWaves { get { return wavecount; } }
 
 		// the wave mode's difficulty: the raid's energy (gui@raid_diff)
 		public int Difficulty { get { return energy; } }
@@ -180,7 +180,7 @@ namespace Defense.LevelUp
 			this.currentlevelid = levelId;
 			this.unitCollectionHas = new List<string> ((IEnumerable<string>)Telravo.Singleton<LevelUpManager>.Instance2.Progression.JFFDDAFCBJL());
 			base.SaveToPersisted ();
-			base.LEIBJMIMPHN ();
+			base.StartTimer ();
 		}
 
 		public void ResetForLevelCatalog(int waveCount, string levelId)
@@ -189,9 +189,9 @@ namespace Defense.LevelUp
 			this.energy = CombatFormulas.GetRadeEnergy();
 			this.wavecount = waveCount;
 			this.currentlevelid = levelId;
-			this.unitCollectionHas = new List<string> ((IEnumerable<string>)Telravo.Singleton<LevelUpManager>.Instance2.Progression.PANGIJCNILO());
+			this.unitCollectionHas = new List<string> ((IEnumerable<string>)Telravo.Singleton<LevelUpManager>.Instance2.Progression.GetUnlockedIdList());
 			base.SaveToStorage ();
-			base.LEIBJMIMPHN ();
+			base.StartTimer ();
 		}
 
 		public void ResetForLevelBase(int waveCount, string levelId)
@@ -202,7 +202,7 @@ namespace Defense.LevelUp
 			this.currentlevelid = levelId;
 			this.unitCollectionHas = new List<string> ((IEnumerable<string>)Telravo.Singleton<LevelUpManager>.Instance2.Progression.PBGOLBOAEBP());
 			base.SaveToPersisted ();
-			base.LEIBJMIMPHN ();
+			base.StartTimer ();
 		}
 
 		public void ResetForLevelRandom(int waveCount, string levelId)
@@ -213,7 +213,7 @@ namespace Defense.LevelUp
 			this.currentlevelid = levelId;
 			this.unitCollectionHas = new List<string> ((IEnumerable<string>)Telravo.Singleton<LevelUpManager>.Instance2.Progression.JFFDDAFCBJL());
 			base.SaveToSource ();
-			base.LEIBJMIMPHN ();
+			base.StartTimer ();
 		}
 
 		public void ResetForLevelFull(int waveCount, string levelId)
@@ -222,10 +222,10 @@ namespace Defense.LevelUp
 			this.energy = CombatFormulas.GetRadeEnergy();
 			this.wavecount = waveCount;
 			this.currentlevelid = levelId;
-			this.unitCollectionHas = new List<string> ((IEnumerable<string>)Telravo.Singleton<LevelUpManager>.Instance2.Progression.KEACDGONFPC);
+			this.unitCollectionHas = new List<string> ((IEnumerable<string>)Telravo.Singleton<LevelUpManager>.Instance2.Progression.UnlockedIdList);
 			this.eventwavesprogress = 0;
 			SaveToNew ();
-			LEIBJMIMPHN ();
+			StartTimer ();
 		}
 
 		public void ResetForLevel(int waveCount, string levelId)
@@ -234,9 +234,9 @@ namespace Defense.LevelUp
 			this.energy = CombatFormulas.GetRadeEnergy();
 			this.wavecount = waveCount;
 			this.currentlevelid = levelId;
-			this.unitCollectionHas = new List<string> ((IEnumerable<string>)Telravo.Singleton<LevelUpManager>.Instance2.Progression.JHPKGLIHGKO());
+			this.unitCollectionHas = new List<string> ((IEnumerable<string>)Telravo.Singleton<LevelUpManager>.Instance2.Progression.GetUnitIdList());
 			SaveToNew ();
-			LEIBJMIMPHN ();
+			StartTimer ();
 		}
 
 		internal void AdvanceProgressIncrement(int wavesProgress)

@@ -255,19 +255,19 @@ namespace Defense.LevelUp
 					{
 						this.Owner.ReloadAsset();
 					}
-					if (this.Owner.Catalog.IsRewardDiamondUnlocked() && !this.Owner.Relics.MNDLLPEOFCB())
+					if (this.Owner.Catalog.IsRewardDiamondUnlocked() && !this.Owner.Relics.IsStarted())
 					{
 						this.Owner.ReloadStateIfNeeded();
 					}
-					if (this.Owner.Catalog.IsRewardDiamondOn() && !this.Owner.Gems.MNDLLPEOFCB())
+					if (this.Owner.Catalog.IsRewardDiamondOn() && !this.Owner.Gems.IsStarted())
 					{
 						this.Owner.ReloadAsset();
 					}
-					if (!this.Owner.Timer.MNDLLPEOFCB())
+					if (!this.Owner.Timer.IsStarted())
 					{
 						this.Owner.StartTimer(System.TimeSpan.Zero);
 					}
-					if (!this.Owner.RerollTimerProperty.MNDLLPEOFCB())
+					if (!this.Owner.RerollTimerProperty.IsStarted())
 					{
 						this.Owner.CommitLevelState();
 					}
@@ -280,7 +280,7 @@ namespace Defense.LevelUp
 					}
 					if (!this.Owner.Rank.OnDatabaseLost())
 					{
-						this.Owner.Rank.LEIBJMIMPHN();
+						this.Owner.Rank.StartTimer();
 					}
 					if (this.Owner.Rank.IsCompleted(false))
 					{
@@ -299,9 +299,9 @@ namespace Defense.LevelUp
 						Defense.GUI.GuiMessenger.GGMHJCJFLLJ("Progress", string.Empty);
 						this.Owner.StorageManager.FlushDirtyValuesForEach();
 					}
-					if (PlayerStateChecks.JKIHOKOPLJA(this.GameAsset.level0Trigger))
+					if (PlayerStateChecks.IsTriggerPending(this.GameAsset.level0Trigger))
 					{
-						this.Owner.Catalog.SetItemKeyBase(((Telravo.Serialized.Scriptable)this.GameAsset.tutorialItems[1]).IFHHFGJKONK(), 0);
+						this.Owner.Catalog.SetItemKeyBase(((Telravo.Serialized.Scriptable)this.GameAsset.tutorialItems[1]).GetIdString(), 0);
 						this.Owner.Catalog.SetItemKey(this.GameAsset.tutorialItems[0].PNGGJKKIFFD(), 1);
 					}
 					this.OnComplete();

@@ -62,7 +62,7 @@ namespace Defense.GUI
             base.Start();
             AmuletContainerGUIController.AmuletSelected.AddListener(new UnityAction<Defense.Core.Assets.AmuletAsset>(this.OnAmuletSelected));
             base.StartCoroutine(this.SelectCurrentAmulet());
-            Singleton<PlayerController>.Instance2.FOGOLEFBKAC(Singleton<AssetDataBaseManager>.Instance2.GetGamesAsset2().windowsOpen, false);
+            Singleton<PlayerController>.Instance2.PlayAudioAsset(Singleton<AssetDataBaseManager>.Instance2.GetGamesAsset2().windowsOpen, false);
         }
 
         public override void CloseButton()
@@ -108,7 +108,7 @@ namespace Defense.GUI
             if (this.amuletLevelUp.CountIncomplete() < 3)
             {
                 this.DiamondPurchaseButton.gameObject.SetActive(true);
-                this.DiamondPurchaseButton.SetAsset(new DiamondButton.ElapsedTimeProvider(this.amuletLevelUp.GetFastestSlot().AOBKFFBCAHA), new Action<int>(this.OnDiamondPurchase), 0.35f);
+                this.DiamondPurchaseButton.SetAsset(new DiamondButton.ElapsedTimeProvider(this.amuletLevelUp.GetFastestSlot().GetTimeLeft), new Action<int>(this.OnDiamondPurchase), 0.35f);
             }
             else
             {
@@ -139,7 +139,7 @@ namespace Defense.GUI
 
         private void OnBuyCardClicked()
         {
-            GuiMessenger.HNJKCIEFDMJ(this.amuletLevelUp.GetLinkedAsset() as Defense.Core.Assets.AssetBase);
+            GuiMessenger.ShowCardUpgradeWindow(this.amuletLevelUp.GetLinkedAsset() as Defense.Core.Assets.AssetBase);
         }
 
         private System.Collections.IEnumerator SelectCurrentAmulet()
