@@ -44,7 +44,7 @@ namespace Defense.Tests
             for (int grade = 0; grade < 3; grade++)
                 sword.TryUpgradeCurrent();
             Open(GameConfig.WeaponSceneName);
-            Object.FindObjectsOfType<WeaponTreesContainerController>().Single(c => c.Selected.id == "weapon_tree_swords").ActionButton.onClick.Invoke();
+            Object.FindObjectsOfType<WeaponTreesContainerController>().Single(c => c.Selected.id == "weapon_tree_swords").ActionButton.OnPointerClick(null);
             Frames(3);
             var window = Object.FindObjectOfType<WeaponUpdateGUIController>();
             var weapons = Object.FindObjectsOfType<WeaponUpdateContainerGUIController>();
