@@ -320,7 +320,7 @@ namespace Defense.GUI
             }
             else
             {
-                this.DefenseDifferenceText.gameObject.SetActive(true);
+                this.DefenseDifferenceText.gameObject.SetActive(false);
             }
             if (!this.isGeneratorMode)
             {

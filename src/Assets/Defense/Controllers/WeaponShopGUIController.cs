@@ -75,7 +75,7 @@ namespace Defense.GUI
 
             internal void QueueWeaponIfAffordableAndLeveled(WeaponAsset weapon)
             {
-                if (ObfuscatedInt.op_LessThan3(Singleton<LevelController>.Instance2.Health, weapon.price) && ObfuscatedInt.op_GreaterThanOrEqual3(Singleton<LevelController>.Instance2.CurrentState, weapon.level))
+                if (ObfuscatedInt.op_GreaterThanOrEqual3(Singleton<LevelController>.Instance2.Health, weapon.price) && ObfuscatedInt.op_GreaterThanOrEqual3(Singleton<LevelController>.Instance2.CurrentState, weapon.level))
                 {
                     AffordableWeapons.Add(weapon);
                 }
@@ -151,7 +151,7 @@ namespace Defense.GUI
 
             internal void QueueWeaponIfCostAndLevelOk(WeaponAsset weapon)
             {
-                if (ObfuscatedInt.op_GreaterThanOrEqual3(Singleton<LevelController>.Instance2.Health, weapon.price) && ObfuscatedInt.op_LessThan3(Singleton<LevelController>.Instance2.CurrentState, weapon.level))
+                if (ObfuscatedInt.op_GreaterThanOrEqual3(Singleton<LevelController>.Instance2.Health, weapon.price) && ObfuscatedInt.op_GreaterThanOrEqual3(Singleton<LevelController>.Instance2.CurrentState, weapon.level))
                 {
                     AffordableWeapons.Add(weapon);
                 }
@@ -167,7 +167,7 @@ namespace Defense.GUI
 
             internal void QueueWeaponIfFundsAndTierFit(WeaponAsset weapon)
             {
-                if (ObfuscatedInt.op_GreaterThanOrEqual2(Singleton<LevelController>.Instance2.Health, weapon.price) && Singleton<LevelController>.Instance2.CurrentState < weapon.level)
+                if (ObfuscatedInt.op_GreaterThanOrEqual2(Singleton<LevelController>.Instance2.Health, weapon.price) && Singleton<LevelController>.Instance2.CurrentState >= weapon.level)
                 {
                     AffordableWeapons.Add(weapon);
                 }
@@ -201,7 +201,7 @@ namespace Defense.GUI
 
             internal void QueueWeaponIfBudgetAndTierOk(WeaponAsset weapon)
             {
-                if (ObfuscatedInt.op_LessThan3(Singleton<LevelController>.Instance2.Health, weapon.price) && ObfuscatedInt.op_GreaterThanOrEqual4(Singleton<LevelController>.Instance2.CurrentState, weapon.level))
+                if (ObfuscatedInt.op_GreaterThanOrEqual3(Singleton<LevelController>.Instance2.Health, weapon.price) && ObfuscatedInt.op_GreaterThanOrEqual4(Singleton<LevelController>.Instance2.CurrentState, weapon.level))
                 {
                     AffordableWeapons.Add(weapon);
                 }
@@ -214,7 +214,7 @@ namespace Defense.GUI
 
             internal void QueueWeaponIfFundsAndLevelReached(WeaponAsset weapon)
             {
-                if (ObfuscatedInt.op_GreaterThanOrEqual2(Singleton<LevelController>.Instance2.Health, weapon.price) && ObfuscatedInt.op_LessThan3(Singleton<LevelController>.Instance2.CurrentState, weapon.level))
+                if (ObfuscatedInt.op_GreaterThanOrEqual2(Singleton<LevelController>.Instance2.Health, weapon.price) && ObfuscatedInt.op_GreaterThanOrEqual3(Singleton<LevelController>.Instance2.CurrentState, weapon.level))
                 {
                     AffordableWeapons.Add(weapon);
                 }
@@ -245,7 +245,7 @@ namespace Defense.GUI
 
             internal void QueueWeaponIfCostAndLevelRange(WeaponAsset weapon)
             {
-                if (ObfuscatedInt.op_GreaterThanOrEqual3(Singleton<LevelController>.Instance2.Health, weapon.price) && ObfuscatedInt.op_LessThan3(Singleton<LevelController>.Instance2.CurrentState, weapon.level))
+                if (ObfuscatedInt.op_GreaterThanOrEqual3(Singleton<LevelController>.Instance2.Health, weapon.price) && ObfuscatedInt.op_GreaterThanOrEqual3(Singleton<LevelController>.Instance2.CurrentState, weapon.level))
                 {
                     AffordableWeapons.Add(weapon);
                 }
@@ -277,7 +277,7 @@ namespace Defense.GUI
 
             internal void QueueWeaponIfPriceAndRankMatch(WeaponAsset weapon)
             {
-                if (Singleton<LevelController>.Instance2.Health < weapon.price && ObfuscatedInt.op_GreaterThanOrEqual2(Singleton<LevelController>.Instance2.CurrentState, weapon.level))
+                if (Singleton<LevelController>.Instance2.Health >= weapon.price && ObfuscatedInt.op_GreaterThanOrEqual2(Singleton<LevelController>.Instance2.CurrentState, weapon.level))
                 {
                     AffordableWeapons.Add(weapon);
                 }
@@ -293,7 +293,7 @@ namespace Defense.GUI
 
             internal void QueueWeaponIfPriceOnlyAndRank(WeaponAsset weapon)
             {
-                if (Singleton<LevelController>.Instance2.Health >= weapon.price && Singleton<LevelController>.Instance2.CurrentState < weapon.level)
+                if (Singleton<LevelController>.Instance2.Health >= weapon.price && Singleton<LevelController>.Instance2.CurrentState >= weapon.level)
                 {
                     AffordableWeapons.Add(weapon);
                 }
@@ -309,7 +309,7 @@ namespace Defense.GUI
 
             internal void QueueWeaponIfLevelAndBudget(WeaponAsset weapon)
             {
-                if (ObfuscatedInt.op_GreaterThanOrEqual4(Singleton<LevelController>.Instance2.Health, weapon.price) && ObfuscatedInt.op_LessThan3(Singleton<LevelController>.Instance2.CurrentState, weapon.level))
+                if (ObfuscatedInt.op_GreaterThanOrEqual4(Singleton<LevelController>.Instance2.Health, weapon.price) && ObfuscatedInt.op_GreaterThanOrEqual3(Singleton<LevelController>.Instance2.CurrentState, weapon.level))
                 {
                     AffordableWeapons.Add(weapon);
                 }
@@ -317,7 +317,7 @@ namespace Defense.GUI
 
             internal void QueueWeaponIfCostAndRankReached(WeaponAsset weapon)
             {
-                if (ObfuscatedInt.op_GreaterThanOrEqual3(Singleton<LevelController>.Instance2.Health, weapon.price) && Singleton<LevelController>.Instance2.CurrentState < weapon.level)
+                if (ObfuscatedInt.op_GreaterThanOrEqual3(Singleton<LevelController>.Instance2.Health, weapon.price) && Singleton<LevelController>.Instance2.CurrentState >= weapon.level)
                 {
                     AffordableWeapons.Add(weapon);
                 }

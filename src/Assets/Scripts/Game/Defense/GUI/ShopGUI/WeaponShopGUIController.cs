@@ -107,7 +107,7 @@ namespace Defense.GUI
 
 			internal void AddWeaponIfMatch3(WeaponAsset weapon)
 			{
-				if (Singleton<LevelController>.Instance2.Health >= weapon.price && ObfuscatedInt.op_LessThan3(Singleton<LevelController>.Instance2.CurrentState, weapon.level))
+				if (Singleton<LevelController>.Instance2.Health >= weapon.price && ObfuscatedInt.op_GreaterThanOrEqual3(Singleton<LevelController>.Instance2.CurrentState, weapon.level))
 				{
 					AffordableWeapons.Add(weapon);
 				}
@@ -123,7 +123,7 @@ namespace Defense.GUI
 
 			internal void AddWeaponIfMatch4(WeaponAsset weapon)
 			{
-				if (ObfuscatedInt.op_LessThan3(Singleton<LevelController>.Instance2.Health, weapon.price) && ObfuscatedInt.op_GreaterThanOrEqual3(Singleton<LevelController>.Instance2.CurrentState, weapon.level))
+				if (ObfuscatedInt.op_GreaterThanOrEqual3(Singleton<LevelController>.Instance2.Health, weapon.price) && ObfuscatedInt.op_GreaterThanOrEqual3(Singleton<LevelController>.Instance2.CurrentState, weapon.level))
 				{
 					AffordableWeapons.Add(weapon);
 				}
@@ -186,7 +186,7 @@ namespace Defense.GUI
 
 			internal void AddWeaponIfMatch8(WeaponAsset weapon)
 			{
-				if (ObfuscatedInt.op_GreaterThanOrEqual2(Singleton<LevelController>.Instance2.Health, weapon.price) && Singleton<LevelController>.Instance2.CurrentState < weapon.level)
+				if (ObfuscatedInt.op_GreaterThanOrEqual2(Singleton<LevelController>.Instance2.Health, weapon.price) && Singleton<LevelController>.Instance2.CurrentState >= weapon.level)
 				{
 					AffordableWeapons.Add(weapon);
 				}
@@ -247,7 +247,7 @@ namespace Defense.GUI
 
 			internal void AddWeaponIfMatch11(WeaponAsset weapon)
 			{
-				if (ObfuscatedInt.op_GreaterThanOrEqual2(Singleton<LevelController>.Instance2.Health, weapon.price) && Singleton<LevelController>.Instance2.CurrentState < weapon.level)
+				if (ObfuscatedInt.op_GreaterThanOrEqual2(Singleton<LevelController>.Instance2.Health, weapon.price) && Singleton<LevelController>.Instance2.CurrentState >= weapon.level)
 				{
 					AffordableWeapons.Add(weapon);
 				}
@@ -271,7 +271,7 @@ namespace Defense.GUI
 
 			internal void AddWeaponIfMatch12(WeaponAsset weapon)
 			{
-				if (Singleton<LevelController>.Instance2.Health < weapon.price && Singleton<LevelController>.Instance2.CurrentState >= weapon.level)
+				if (Singleton<LevelController>.Instance2.Health >= weapon.price && Singleton<LevelController>.Instance2.CurrentState >= weapon.level)
 				{
 					AffordableWeapons.Add(weapon);
 				}
@@ -287,7 +287,7 @@ namespace Defense.GUI
 
 			internal void AddWeaponIfMatch13(WeaponAsset weapon)
 			{
-				if (ObfuscatedInt.op_GreaterThanOrEqual2(Singleton<LevelController>.Instance2.Health, weapon.price) && Singleton<LevelController>.Instance2.CurrentState < weapon.level)
+				if (ObfuscatedInt.op_GreaterThanOrEqual2(Singleton<LevelController>.Instance2.Health, weapon.price) && Singleton<LevelController>.Instance2.CurrentState >= weapon.level)
 				{
 					AffordableWeapons.Add(weapon);
 				}
@@ -316,7 +316,7 @@ namespace Defense.GUI
 
 			internal void AddWeaponIfMatch15(WeaponAsset weapon)
 			{
-				if (ObfuscatedInt.op_LessThan3(Singleton<LevelController>.Instance2.Health, weapon.price) && ObfuscatedInt.op_GreaterThanOrEqual3(Singleton<LevelController>.Instance2.CurrentState, weapon.level))
+				if (ObfuscatedInt.op_GreaterThanOrEqual3(Singleton<LevelController>.Instance2.Health, weapon.price) && ObfuscatedInt.op_GreaterThanOrEqual3(Singleton<LevelController>.Instance2.CurrentState, weapon.level))
 				{
 					AffordableWeapons.Add(weapon);
 				}
@@ -332,7 +332,7 @@ namespace Defense.GUI
 
 			internal void AddWeaponIfMatch16(WeaponAsset weapon)
 			{
-				if (Singleton<LevelController>.Instance2.Health < weapon.price && ObfuscatedInt.op_GreaterThanOrEqual4(Singleton<LevelController>.Instance2.CurrentState, weapon.level))
+				if (Singleton<LevelController>.Instance2.Health >= weapon.price && ObfuscatedInt.op_GreaterThanOrEqual4(Singleton<LevelController>.Instance2.CurrentState, weapon.level))
 				{
 					AffordableWeapons.Add(weapon);
 				}
@@ -426,7 +426,7 @@ namespace Defense.GUI
 
 			internal void AddWeaponIfMatch19(WeaponAsset weapon)
 			{
-				if (Singleton<LevelController>.Instance2.Health < weapon.price && ObfuscatedInt.op_GreaterThanOrEqual2(Singleton<LevelController>.Instance2.CurrentState, weapon.level))
+				if (Singleton<LevelController>.Instance2.Health >= weapon.price && ObfuscatedInt.op_GreaterThanOrEqual2(Singleton<LevelController>.Instance2.CurrentState, weapon.level))
 				{
 					AffordableWeapons.Add(weapon);
 				}

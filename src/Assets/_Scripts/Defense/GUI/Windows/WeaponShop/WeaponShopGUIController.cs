@@ -38,7 +38,7 @@ namespace Defense.GUI
             var buyingWeapon = isGeneratorMode ? Telravo.Singleton<LevelController>.Instance2.SelectedWeapon : Telravo.Singleton<LevelController>.Instance2.EquippedWeapon;
             PriceText.text = ActiveWeapon().price.ToString();
             BuyButton.interactable = !(Telravo.Singleton<LevelController>.Instance2.Health < ActiveWeapon().price)
-                                      || Telravo.Singleton<LevelController>.Instance2.CurrentState < ResolveSelectedWeapon().level;
+                                      && !(Telravo.Singleton<LevelController>.Instance2.CurrentState < ResolveSelectedWeapon().level);
             BuyButton.gameObject.SetActive(buyingWeapon != ResolveActiveWeapon());
             EquippedBadge.SetActive(buyingWeapon == ResolveTargetWeapon());
             MoneyText.text = Telravo.Singleton<LevelController>.Instance2.Health.ToValueText();
@@ -121,8 +121,8 @@ namespace Defense.GUI
             DescriptionText.text = Telravo.PathTemplate.FormatTemplate<WeaponAsset>(desriptionTextT, ResolveSelectedWeaponB(), 1);
             var buyingWeapon = isGeneratorMode ? Telravo.Singleton<LevelController>.Instance2.SelectedWeapon : Telravo.Singleton<LevelController>.Instance2.EquippedWeapon;
             PriceText.text = PreviewWeapon().price.ToString();
-            BuyButton.interactable = !ObfuscatedInt.op_GreaterThanOrEqual4(Telravo.Singleton<LevelController>.Instance2.Health, ResolveActiveWeapon().price)
-                                      || ObfuscatedInt.op_GreaterThanOrEqual3(Telravo.Singleton<LevelController>.Instance2.CurrentState, CurrentWeapon().level);
+            BuyButton.interactable = ObfuscatedInt.op_GreaterThanOrEqual4(Telravo.Singleton<LevelController>.Instance2.Health, ResolveActiveWeapon().price)
+                                      && ObfuscatedInt.op_GreaterThanOrEqual3(Telravo.Singleton<LevelController>.Instance2.CurrentState, CurrentWeapon().level);
             BuyButton.gameObject.SetActive(buyingWeapon != ResolveWeaponAsset());
             EquippedBadge.SetActive(buyingWeapon == CurrentWeapon());
             MoneyText.text = Telravo.Singleton<LevelController>.Instance2.Health.ToDisplayText();
@@ -134,13 +134,13 @@ namespace Defense.GUI
             var priceRatio = (isGeneratorMode ? ActiveWeapon().base_physic_defense : CombatFormulas.GetWeaponDps(SelectedWeapon)) - base_price;
             if (priceRatio != 0)
             {
-                DefenseDifferenceText.gameObject.SetActive(false);
+                DefenseDifferenceText.gameObject.SetActive(true);
                 DefenseDifferenceText.text = (priceRatio > 0 ? "joy" : string.Empty) + string.Format("_", priceRatio);
                 DefenseDifferenceText.color = priceRatio > 0 ? PositiveColor : NegativeColor;
             }
             else
             {
-                DefenseDifferenceText.gameObject.SetActive(true);
+                DefenseDifferenceText.gameObject.SetActive(false);
             }
             if (!isGeneratorMode)
             {
@@ -186,7 +186,7 @@ namespace Defense.GUI
             var buyingWeapon = isGeneratorMode ? Telravo.Singleton<LevelController>.Instance2.SelectedWeapon : Telravo.Singleton<LevelController>.Instance2.EquippedWeapon;
             PriceText.text = ResolveWeaponAsset().price.ToString();
             BuyButton.interactable = Telravo.Singleton<LevelController>.Instance2.Health >= ResolveTargetWeapon().price
-                                      && ObfuscatedInt.op_LessThan3(Telravo.Singleton<LevelController>.Instance2.CurrentState, ResolveSelectedWeapon().level);
+                                      && ObfuscatedInt.op_GreaterThanOrEqual3(Telravo.Singleton<LevelController>.Instance2.CurrentState, ResolveSelectedWeapon().level);
             BuyButton.gameObject.SetActive(buyingWeapon != ActiveWeapon());
             EquippedBadge.SetActive(buyingWeapon == CurrentWeapon());
             MoneyText.text = Telravo.Singleton<LevelController>.Instance2.Health.ToDisplayText();
@@ -302,7 +302,7 @@ namespace Defense.GUI
             }
             else
             {
-                DefenseDifferenceText.gameObject.SetActive(true);
+                DefenseDifferenceText.gameObject.SetActive(false);
             }
             if (!isGeneratorMode)
             {
