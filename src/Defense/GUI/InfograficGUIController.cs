@@ -203,7 +203,7 @@ namespace Defense.GUI
             {
                 _evt.Preview.transform.position 	  = target.position + (Vector3)offset;
             }
-            AttachLocal(_evt.Preview);
+            AttachWorld(_evt.Preview);
 
             ObjectInfo info  = _evt.Preview.GetComponent<ObjectInfo>();
             info.SetAsset( sprite, tweenTarget, text );
