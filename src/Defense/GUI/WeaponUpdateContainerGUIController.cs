@@ -79,5 +79,10 @@ namespace Defense.GUI
 		{
 			WeaponUpdateContainerGUIController.WeaponSelection.AddListener(new UnityAction<WeaponAsset>(this.OnWeaponSelected));
 		}
+
+		public void OnDestroy()
+		{
+			WeaponUpdateContainerGUIController.WeaponSelection.RemoveListener(new UnityAction<WeaponAsset>(this.OnWeaponSelected));
+		}
 	}
 }
