@@ -117,6 +117,22 @@ namespace Defense.Tests
         }
 
         [Fact]
+        public void ARaidWaveSpreadsItsUnitsEvenlyOverTheWholeWave()
+        {
+            // the raid's generator with its noise off: each unit comes at its share of the wave, the last near its end
+            var generator = Object.Instantiate(UnityEngine.Resources.Load<LevelGeneratorAsset>("Content/Generators/Raid"));
+            generator.noiseScaler = 0;
+            Progress.Profile.UnitCollection.AddRange(new[] { "unit_goblin", "unit_orc", "unit_goblin_archer" });
+            var wave = new Defense.Generator.LevelWaveGenerator(generator, new Random(1), 20);
+            wave.Generate();
+
+            var units = wave.BuildWaveFromUnits().timelineGrafs;
+            Assert.NotEqual(0, 100 % units.Count);
+            for (int i = 0; i < units.Count; i++)
+                Assert.Equal(100f * i / units.Count, units[i].position, 3);
+        }
+
+        [Fact]
         public void TheVeteransFirstStepNeedsTheFourLevelsWonItsMissionSays()
         {
             MissionLevelUp firstStep = Progress.Achievements.Single(a => a.GetLinkedAsset().id == "achiv_veteran").GetAllMissions()[0];

@@ -90,7 +90,7 @@ namespace Defense.Generator
 					units.Add(generatorUnit2);
 				}
 			}
-			float num3 = 100 / units.Count;
+			float num3 = 100f / units.Count;
 			for (int j = 0; j < units.Count; j++)
 			{
 				Defense.Core.Assets.GeneratorUnit generatorUnit3 = units[j];
