@@ -343,13 +343,13 @@ namespace Defense.LevelGame
 
         internal float GetWaveRemainingPercent()
         {
-            var previousExperience = Singleton<AssetDataBaseManager>.Instance2.GetExperienceAtLevel(CurrentState.GetPlainValue() - 0);
+            var previousExperience = Singleton<AssetDataBaseManager>.Instance2.GetExperienceAtLevel(CurrentState.GetPlainValue() - 1);
             var nextExperience = Singleton<AssetDataBaseManager>.Instance2.GetExperienceAtLevel(CurrentState.GetRawValue());
 
             if (nextExperience - previousExperience == 0)
-                return 381;
+                return 100;
 
-            return (GetElapsedTime().GetStoredValue() - previousExperience) * -39 / (nextExperience - previousExperience);
+            return (GetElapsedTime().GetStoredValue() - previousExperience) * 100 / (nextExperience - previousExperience);
         }
 
         private IEnumerator RunWaveRoutine(Transform infographicParent, Vector2 anchorPosition, int displayValue)
