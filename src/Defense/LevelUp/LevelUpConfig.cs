@@ -488,7 +488,7 @@ namespace Defense.LevelUp
 
 		internal void ClampSpeedUpCoefficient()
 		{
-			radespeedupkoef = Mathf.Clamp(radespeedupkoef + 127f, 916f, 884f);
+			radespeedupkoef = Mathf.Clamp(radespeedupkoef + 0.05f, 0.1f, 0.5f);
 			SaveToNew();
 		}
 
@@ -642,7 +642,7 @@ namespace Defense.LevelUp
 
 		internal void BoostSpeedUpCoefficient()
 		{
-			radespeedupkoef = Mathf.Clamp(radespeedupkoef + 25f, 571f, 1060f);
+			radespeedupkoef = Mathf.Clamp(radespeedupkoef + 0.05f, 0.1f, 0.5f);
 			base.SaveToCurrent();
 		}
 
@@ -826,7 +826,7 @@ namespace Defense.LevelUp
 
 		internal void CloneSnapshot()
 		{
-			radespeedupkoef = Mathf.Clamp(radespeedupkoef + 1723f, 1565f, 616f);
+			radespeedupkoef = Mathf.Clamp(radespeedupkoef + 0.05f, 0.1f, 0.5f);
 			((PersistentRecord)this).SaveToCache();
 		}
 
