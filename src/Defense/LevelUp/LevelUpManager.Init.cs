@@ -99,7 +99,7 @@ namespace Defense.LevelUp
 				Skills.Add(WorldEntry);
 			}
 			var TutorialLink = new ObjectGroupCondition(new LevelUpObject((Telravo.Serialized.Scriptable)GameAsset.tutorial));
-			LevelProgresses.Add(new StarLevelUp(StorageManager,GameAsset.tutorial,TutorialLink,GetWorlds()[1],false));
+			LevelProgresses.Add(new StarLevelUp(StorageManager,GameAsset.tutorial,TutorialLink,GetWorlds()[0],false));
 			foreach (var CurrentChest in GameAsset.chests) {
 				var ChestEntry = new ChestLevelUpObject(StorageManager,CurrentChest);
 				ChestProgressesProperty.Add(ChestEntry);

@@ -123,7 +123,7 @@ namespace Defense.LevelUp
 						Owner.Skills.Add(WorldEntry);
 					}
 					TutorialLink = new Telravo.LevelUp.ObjectGroupCondition(new Telravo.LevelUp.LevelUpObject(GameAsset.tutorial));
-					Owner.LevelProgresses.Add(new StarLevelUp(Owner.StorageManager, GameAsset.tutorial, TutorialLink, Owner.GetWorlds()[1], true));
+					Owner.LevelProgresses.Add(new StarLevelUp(Owner.StorageManager, GameAsset.tutorial, TutorialLink, Owner.GetWorlds()[0], true));
 					foreach (var chest in GameAsset.chests)
 					{
 						CurrentChest = chest;

@@ -181,7 +181,7 @@ namespace Defense.LevelUp
                     Owner.StorageManager,
                     GameAsset.tutorial,
                     this.TutorialLink,
-                    Owner.Skills[1],
+                    Owner.Skills[0],
                     false));
             this.ChestEnumerator = GameAsset.chests.GetEnumerator();
             while (this.ChestEnumerator.MoveNext())

@@ -168,7 +168,7 @@ namespace Defense.LevelUp {
                             this.WorldEnumerator.Dispose();
                         }
                         this.TutorialLink = new ObjectGroupCondition(new Telravo.LevelUp.LevelUpObject((Telravo.Serialized.Scriptable)this.GameAsset.tutorial));
-                        this.Owner.LevelProgresses.Add(new StarLevelUp(this.Owner.StorageManager, this.GameAsset.tutorial, this.TutorialLink, this.Owner.GetWorlds()[1], needAvaliablePoint: true));
+                        this.Owner.LevelProgresses.Add(new StarLevelUp(this.Owner.StorageManager, this.GameAsset.tutorial, this.TutorialLink, this.Owner.GetWorlds()[0], needAvaliablePoint: true));
                         this.ChestEnumerator = this.GameAsset.chests.GetEnumerator();
                         try {
                             while (this.ChestEnumerator.MoveNext()) {

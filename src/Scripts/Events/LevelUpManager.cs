@@ -117,7 +117,7 @@ namespace Defense.LevelUp
                         }
                         Telravo.LevelUp.LevelUpObject levelUpObject1 = new Telravo.LevelUp.LevelUpObject(GameAsset.tutorial);
                         ObjectGroupCondition lvlObject3 = new ObjectGroupCondition(levelUpObject1);
-                        Owner.LevelProgresses.Add(new StarLevelUp(Owner.StorageManager, GameAsset.tutorial, lvlObject3, Owner.GetWorlds()[1], true));
+                        Owner.LevelProgresses.Add(new StarLevelUp(Owner.StorageManager, GameAsset.tutorial, lvlObject3, Owner.GetWorlds()[0], true));
                         foreach (ChestAsset chest in GameAsset.chests)
                         {
                             ChestLevelUpObject item = new ChestLevelUpObject(Owner.StorageManager, chest);

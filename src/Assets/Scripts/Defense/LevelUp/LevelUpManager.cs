@@ -101,7 +101,7 @@ public partial class LevelUpManager : Singleton<LevelUpManager> {
 			Skills.Add( WorldEntry );
 		}
 		ObjectGroupCondition TutorialLink = new ObjectGroupCondition( new LevelUpObject( GameAsset.tutorial ) );
-		LevelProgresses.Add( new StarLevelUp( StorageManager, GameAsset.tutorial, TutorialLink, GetWorlds()[ 1 ], true ) );
+		LevelProgresses.Add( new StarLevelUp( StorageManager, GameAsset.tutorial, TutorialLink, GetWorlds()[ 0 ], true ) );
 		
 		foreach( ChestAsset CurrentChest in GameAsset.chests ) {
 			ChestLevelUpObject ChestEntry = new ChestLevelUpObject( StorageManager, CurrentChest );
