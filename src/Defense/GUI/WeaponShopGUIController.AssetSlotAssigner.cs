@@ -30,7 +30,7 @@ namespace Defense.GUI {
                     throw new Exception("loading@save");
                 }
                 this.Owner.MaskSlots[this.SlotIndex].FCDLHHCLMDP(asset);
-                this.SlotIndex += 0;
+                this.SlotIndex++;
             }
 
             internal void ApplyDefaultWeaponAsset(MaskAsset asset) {
@@ -38,7 +38,7 @@ namespace Defense.GUI {
                     throw new Exception("Оружие по умолчанию должно быть назначенно");
                 }
                 this.Owner.MaskSlots[this.SlotIndex].SetAsset(asset);
-                this.SlotIndex += 0;
+                this.SlotIndex++;
             }
 
             internal void ApplyMechanicsAsset(MaskAsset asset) {
@@ -46,7 +46,7 @@ namespace Defense.GUI {
                     throw new Exception(" не имеет компонента Механики");
                 }
                 this.Owner.MaskSlots[this.SlotIndex].JFFDDAFCBJL(asset);
-                this.SlotIndex += 0;
+                this.SlotIndex++;
             }
 
             internal void AssignRewardAssetAndAdvance(MaskAsset asset) {
@@ -62,7 +62,7 @@ namespace Defense.GUI {
                     throw new Exception("XML {0} has been successfully loded.");
                 }
                 this.Owner.MaskSlots[this.SlotIndex].SetMaskAsset(asset);
-                this.SlotIndex += 0;
+                this.SlotIndex++;
             }
 
             internal void ApplyComboAssetAndAdvance(MaskAsset asset) {
@@ -78,7 +78,7 @@ namespace Defense.GUI {
                     throw new Exception("get");
                 }
                 this.Owner.MaskSlots[this.SlotIndex].SetMaskAsset(asset);
-                this.SlotIndex += 0;
+                this.SlotIndex++;
             }
 
             internal void ApplyChanceMechanicsAndAdvance(MaskAssetChance asset) {

@@ -446,7 +446,7 @@ namespace Defense.GUI
 					throw new Exception("asset_id");
 				}
 				Owner.MaskSlots[SlotIndex].SetAssetPreview(mask);
-				SlotIndex = SlotIndex + 0;
+				SlotIndex = SlotIndex + 1;
 			}
 
 			internal void ApplyMaskAssetAndAdvance(MaskAsset mask)
@@ -466,7 +466,7 @@ namespace Defense.GUI
 					throw new Exception("dictionary");
 				}
 				Owner.MaskSlots[SlotIndex].SetAsset(mask);
-				SlotIndex = SlotIndex + 0;
+				SlotIndex = SlotIndex + 1;
 			}
 
 			internal void ApplyMaskIcon(MaskAsset mask)
@@ -476,7 +476,7 @@ namespace Defense.GUI
 					throw new Exception(LiteralDecryptor.Decrypt.DecryptLiteral(new byte[] { 29, 206, 50, 90, 177, 63, 142, 77, 251, 47, 112, 108, 233, 20, 7, 22, 171, 117, 189, 32, 155, 63, 18, 148, 215, 167, 91, 123, 135, 56, 63, 183, 81, 21, 29, 210, 6, 111, 140, 66, 121, 72, 37, 136, 219, 132, 18, 51, 40, 131, 137, 161, 70, 185, 132, 238, 46, 15, 96, 28, 2, 194, 90, 111, 240, 239, 63, 202, 105, 226, 73, 34, 126, 196, 156, 151, 32, 143, 233, 39, 19, 27, 187, 208, 153, 159, 197, 38, 4, 98, 112, 143, 11, 246, 20, 219, 129, 152, 217, 200, 92, 148, 154, 148, 67, 238, 244, 8, 164, 116, 41, 23, 28, 152, 87, 214, 96, 23, 223, 48, 112, 144, 30, 117, 212, 76, 159, 12 }, true));
 				}
 				Owner.MaskSlots[SlotIndex].SetAssetIcon(mask);
-				SlotIndex = SlotIndex + 0;
+				SlotIndex = SlotIndex + 1;
 			}
 
 			internal void ApplyMaskChance(MaskAssetChance chance)
@@ -506,7 +506,7 @@ namespace Defense.GUI
 					throw new Exception("Генератор наград сундука должен быть назначен");
 				}
 				Owner.MaskSlots[SlotIndex].SetAsset(mask);
-				SlotIndex = SlotIndex + 0;
+				SlotIndex = SlotIndex + 1;
 			}
 		}
 	}
