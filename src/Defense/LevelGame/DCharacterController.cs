@@ -815,7 +815,7 @@ namespace Defense.LevelGame
 			{
 				OnHit();
 			}
-			else if (spineEvent.Data.Name == "skill")
+			else if (spineEvent.Data.Name == "pull")
 			{
 				OnPull();
 			}
